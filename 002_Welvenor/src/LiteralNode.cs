@@ -1,0 +1,93 @@
+using antlr;
+using System.Collections.Generic;
+using System.IO;
+using System;
+
+namespace Welvenor
+{
+    public class LiteralNode : z_of_z
+    {
+        public z_kq_z value;
+
+        public LiteralNode(z_kq_z aValue, int aCode) : base(aValue, aCode)
+        {
+            value = aValue;
+        }
+
+        public override z_kq_z z_oj_z()
+        {
+            return value;
+        }
+
+        public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        {
+            // Codes below 256 fit in one bytecode; larger ones go through z_om_z with 128. Each
+            // literal pushes one stack slot.
+            if (z_oh_z < 256)
+            {
+                bytecodes.Add((System.Byte)z_oh_z);
+            }
+            else
+            {
+                this.z_om_z(128, bytecodes);
+            }
+            stack.Push(this);
+        }
+
+        public override bool Equals(System.Object obj)
+        {
+            if (obj is LiteralNode)
+            {
+                return value.Equals(((LiteralNode)obj).value);
+            }
+            else
+            {
+                return base.Equals(obj);
+            }
+        }
+
+        public override void z_on_z(StringWriter sw, int indent)
+        {
+
+            if (value.GetClass() == z_hs_z.z_tv_z)
+            {
+                sw.Write('\"');
+                sw.Write(value);
+                sw.Write('\"');
+                return;
+            }
+
+            if (value == z_hs_z.z_rl_z)
+            {
+                sw.Write("this");
+                return;
+            }
+
+            sw.Write(value);
+        }
+
+        public override bool z_tw_z()
+        {
+            return value.z_tx_z();
+        }
+
+        public override z_kq_z z_ty_z() { return value; }
+
+        public override void z_pd_z(z_oq_z aCompilerUtil)
+        {
+            int ct = aCompilerUtil.z_rt_z(value);
+
+            // Indices 0 to 31 get one-byte codes 32 to 63 (index 5 gives 37). Others get 768 +
+            // index (index 40 gives 808), which z_oy_z emits through z_om_z.
+            if (ct >= 0 && ct < 32)
+            {
+                z_oh_z = 32 + ct;
+            }
+            else
+            {
+                z_oh_z = 768 + ct;
+            }
+        }
+    }
+
+}

@@ -1,0 +1,60 @@
+namespace Welvenor {
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Sends several messages to one receiver that is evaluated once.
+    /// </summary>
+    public class MethodsCallExpression : z_og_z {
+
+        private z_og_z[] messageExpressions;
+        private z_og_z receiverExpression;
+
+        public MethodsCallExpression(z_og_z receiver, z_og_z[] messages) {
+            receiverExpression = receiver;
+            messageExpressions = messages;
+        }
+
+        public override void z_oy_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
+            receiverExpression.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            // Only messages before the last are preceded by dupRcvr; the last one uses the
+            // receiver itself.
+            for (int i = 0; i < messageExpressions.Length - 1; i++) {
+                bytecodes.Add((byte)136);    // dupRcvr
+                stack.z_px_z(this);
+                messageExpressions[i].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+                stack.z_pv_z();
+                z_qy_z(stack, bytecodes);
+            }
+            // messages must hold at least one expression. With none this index is -1 and throws.
+            messageExpressions[messageExpressions.Length - 1].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+        }
+
+        public override void z_pb_z(z_oq_z aCompilerUtil) {
+            receiverExpression.z_pb_z(aCompilerUtil);
+            foreach (z_og_z emsg in messageExpressions) {
+                emsg.z_pb_z(aCompilerUtil);
+            }
+        }
+
+        public z_og_z GetReceiver() {
+            return receiverExpression;
+        }
+
+        public override void z_pd_z(z_oq_z aCompilerUtil) {
+            receiverExpression.z_pd_z(aCompilerUtil);
+            foreach (z_og_z emsg in messageExpressions) {
+                emsg.z_pd_z(aCompilerUtil);
+            }
+        }
+
+        public override int z_or_z(z_oq_z aCompilerUtil) {
+            // Adds 2 bytes per message except the last, for what z_oy_z adds around each of those
+            // messages. Keep both in step.
+            int rv = receiverExpression.z_or_z(aCompilerUtil) + ((messageExpressions.Length - 1) * 2);
+            foreach (z_og_z emsg in messageExpressions) {
+                rv += emsg.z_or_z(aCompilerUtil);
+            }
+            return rv;
+        }
+    }
+}

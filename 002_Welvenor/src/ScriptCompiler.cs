@@ -1,0 +1,435 @@
+namespace Welvenor
+{
+    /// <summary>
+    /// Turns parser callbacks into message-send nodes and compiles them. nodeFactory and
+    /// compilerUtil are rebuilt together whenever the current class changes.
+    /// </summary>
+    public class ScriptCompiler : z_xq_z
+    {
+        public ScriptCompiler(bool install, System.String source)
+        {
+            compilerUtil = new z_oq_z(z_hs_z.z_xw_z);
+            currentClass = null;
+            this.install = install;
+            lastMethod = null;
+            this.source = source;
+        }
+
+        public void AddClsVar(z_og_z var)
+        {
+            System.String name = var.ToString();
+            // When z_wx_z holds, the name is added on the class's own class rather than on
+            // currentClass.
+            if (var.z_wx_z())
+            {
+                currentClass.GetClass().z_xx_z(name);
+                return;
+            }
+            currentClass.z_xx_z(name);
+        }
+
+        public z_og_z ArrayConstant(z_og_z[] nodes)
+        {
+            object[] values = new object[nodes.Length];
+            for (int i = 0; i < nodes.Length; i++)
+            {
+                values[i] = nodes[i].z_ty_z().z_oj_z();
+            }
+            return compilerUtil.z_qq_z(new VArray(values));
+        }
+
+        public void ClassBegin(System.String clsname, System.String parentname, System.String mapname)
+        {
+            currentClass = z_hs_z.FindClass(clsname);
+            // When not installing, an existing class is left as it is. nodeFactory is not rebuilt
+            // here, so it still belongs to the previously selected class.
+            if (currentClass != null && !install)
+            {
+                return;
+            }
+
+            // A null, empty or "nil" parent makes z_abp_z the current class. The class named
+            // clsname is then neither created nor reparented.
+            if (parentname == null || parentname.Length == 0 || parentname == "nil")
+            {
+                currentClass = z_hs_z.FindClass(z_abp_z);
+            }
+            else
+            {
+                z_gv_z parent = z_hs_z.FindClass(parentname);
+                if (currentClass == null)
+                {
+                    // The new subclass starts with no extra variable names; AddClsVar adds them
+                    // afterwards.
+                    currentClass = parent.AddSubclass(clsname, new System.String[0], new System.String[0], mapname);
+                }
+                else
+                {
+                    currentClass.z_xy_z(parent);
+                    currentClass.z_yz_z(mapname);
+                }
+            }
+            // Must follow the class selection, because the factory binds to currentClass and also
+            // replaces compilerUtil.
+            nodeFactory = CreateNodeFactory();
+        }
+
+        public void ClassEnd()
+        {
+            compilerUtil = new z_oq_z(z_hs_z.z_xw_z);
+            // With no current class, CreateNodeFactory falls back to the class of z_hs_z.z_ye_z.
+            currentClass = null;
+            nodeFactory = CreateNodeFactory();
+        }
+
+        public z_og_z ClassExpr(z_og_z rec)
+        {
+            int msgType = nodeFactory.GetMsgNormal();
+            return nodeFactory.CreateMessageNode(rec, z_hs_z.z_yb_z, new z_og_z[0], msgType);
+        }
+
+        public z_og_z Constant(int code, System.String txt)
+        {
+            // Codes 34, 105, 107 and 149 keep their own code on the literal. Any unlisted code
+            // becomes a literal tagged 106 rather than an error.
+            switch (code)
+            {
+                case 34:
+                case 105:
+                case 107:
+                case 149:
+                    return nodeFactory.CreateLiteralNode(txt, code);
+                case 17:
+                    return compilerUtil.z_qq_z(z_hs_z.z_yc_z);
+                case 46:
+                    return compilerUtil.z_qq_z(z_hs_z.z_yd_z);
+                case 32:
+                case 33:
+                case 49:
+                    return compilerUtil.z_qq_z(z_hs_z.z_ye_z);
+                default:
+                    return nodeFactory.CreateLiteralNode(txt, 106);
+            }
+        }
+
+        public z_og_z CreateBlock(System.Collections.Generic.List<z_og_z> args, System.Collections.Generic.List<z_og_z> temps, System.Collections.Generic.List<z_og_z> stmts)
+        {
+            // Temps with an initializer become assignments at the front of the caller's stmts
+            // list, in declaration order. For temps a = 1, b = 2 and body [s], the block runs [a
+            // := 1, b := 2, s].
+            int pos = 0;
+            foreach (z_og_z temp in temps)
+            {
+                if (temp.z_ub_z() != null)
+                {
+                    stmts.Insert(pos++, Operator2(65, temp, temp.z_ub_z()));
+                }
+            }
+            return nodeFactory.CreateBlockNode(args.ToArray(), stmts.ToArray(), false);
+        }
+
+
+        public z_og_z CreateIf(z_og_z cond, z_og_z tstmt, z_og_z fstmt)
+        {
+            // Without an else branch the shorter ifTrue: send is used.
+            if (fstmt == null)
+            {
+                return nodeFactory.CreateMessageNode(cond, "ifTrue:", new z_og_z[] { tstmt }, nodeFactory.GetMsgIfTrue_());
+            }
+            return nodeFactory.CreateMessageNode(cond, "ifTrue:ifFalse:", new z_og_z[] { tstmt, fstmt }, nodeFactory.GetMsgIfTrue_IfFalse_());
+        }
+
+
+        /* receiver z_og_z, selector str, args z_og_z[] */
+        public z_og_z CreateFnCall(z_og_z receiver, string selector, z_og_z[] args)
+        {
+            int msgType = nodeFactory.GetMsgNormal();
+            return nodeFactory.CreateMessageNode(receiver, selector, args, msgType);
+        }
+
+
+        /// <summary>
+        /// Lowered to [ |vinit| [cond] whileTrue: [ stmts value. iter... ] ] value. So vinit's
+        /// initializer runs once before the first test, and the iteration statements run after the
+        /// body on every pass. The body is sent value rather than inlined, so stmts must answer
+        /// value.
+        /// </summary>
+        public z_og_z CreateFor(z_og_z vinit, System.Collections.Generic.List<z_og_z> initlist, z_og_z cond, System.Collections.Generic.List<z_og_z> iterlist, z_og_z stmts)
+        {
+            System.Collections.Generic.List<z_og_z> outerArgs = new System.Collections.Generic.List<z_og_z>();
+            System.Collections.Generic.List<z_og_z> outerTemps = new System.Collections.Generic.List<z_og_z>();
+            System.Collections.Generic.List<z_og_z> outerStmts = new System.Collections.Generic.List<z_og_z>();
+            System.Collections.Generic.List<z_og_z> loopArgs = new System.Collections.Generic.List<z_og_z>();
+            System.Collections.Generic.List<z_og_z> loopTemps = new System.Collections.Generic.List<z_og_z>();
+            System.Collections.Generic.List<z_og_z> loopStmts = new System.Collections.Generic.List<z_og_z>();
+
+            outerTemps.Add(vinit);
+
+            z_og_z condBlock = nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { cond }, false);
+
+            loopStmts.Add(nodeFactory.CreateMessageNode(stmts, Vm.StdSelectorValue(), new z_og_z[0], nodeFactory.GetMsgNormal()));
+            foreach (z_og_z iter in iterlist)
+            {
+                loopStmts.Add(iter);
+            }
+
+            z_og_z loopBlock = CreateBlock(loopArgs, loopTemps, loopStmts);
+            outerStmts.Add(nodeFactory.CreateMessageNode(condBlock, "whileTrue:", new z_og_z[] { loopBlock }, nodeFactory.GetMsgWhileTrue_()));
+
+            z_og_z outerBlock = CreateBlock(outerArgs, outerTemps, outerStmts);
+            return nodeFactory.CreateMessageNode(outerBlock, Vm.StdSelectorValue(), new z_og_z[0], nodeFactory.GetMsgNormal());
+        }
+
+        
+        public MethodNode CreateMethod(System.Object mod, System.Object fn, bool isstatic, System.String selectorStr, System.Collections.Generic.List<z_og_z> args, System.Collections.Generic.List<z_og_z> temps, System.Collections.Generic.List<z_og_z> stmts, System.Object end)
+        {
+            // Same initializer lowering as CreateBlock, applied before the method node is built.
+            int pos = 0;
+            foreach (z_og_z temp in temps)
+            {
+                if (temp.z_ub_z() != null)
+                {
+                    stmts.Insert(pos++, Operator2(65, temp, temp.z_ub_z()));
+                }
+            }
+
+            MethodNode method = (MethodNode)nodeFactory.CreateMethodNode(isstatic, selectorStr, args.ToArray(), temps.ToArray(), "", stmts.ToArray(), false);
+            // Only LineNumberAST arguments set the position; other values, including null, are
+            // ignored.
+            method.z_wh_z(mod);
+            method.z_wh_z(fn);
+            method.z_wh_z(end);
+            method.z_qk_z();
+            // gentext true keeps the source text and temp names in the compiled method.
+            lastMethod = method.Compile(true, source);
+            z_hs_z.z_rk_z(selectorStr);
+            // Without install the method is still compiled, but it is only reachable through
+            // lastMethod.
+            if (install)
+            {
+                currentClass.z_ig_z(lastMethod);
+            }
+            return method;
+        }
+
+        public z_og_z CreateNewInstance(System.String classname, z_og_z[] args)
+        {
+            // The name is wrapped in double quotes so it takes the same literal path as a quoted
+            // token with code 105. The class is looked up by name through Vm newinstance at run
+            // time.
+            z_og_z classLiteral = nodeFactory.CreateLiteralNode("\"" + classname + "\"", 105);
+            z_og_z vm = nodeFactory.CreateVariableNode("Vm", 0);
+            return nodeFactory.CreateMessageNode(vm, "newinstance", new z_og_z[] { classLiteral }, nodeFactory.GetMsgNormal());
+        }
+
+        public z_og_z CreateReturn(z_og_z value)
+        {
+            return nodeFactory.CreateReturnNode(value);
+        }
+
+        public z_pg_z CreateSequence(System.Collections.Generic.List<z_og_z> stmts)
+        {
+            return new z_pg_z(stmts.ToArray());
+        }
+
+        public z_og_z CreateWhile(z_og_z cond, z_og_z stmts)
+        {
+            // The condition goes into a zero-argument block so whileTrue: re-evaluates it on each
+            // pass. stmts is passed as it is and must already be a block.
+            z_og_z condBlock = nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { cond }, false);
+            return nodeFactory.CreateMessageNode(condBlock, "whileTrue:", new z_og_z[] { stmts }, nodeFactory.GetMsgWhileTrue_());
+        }
+
+        private z_si_z CreateNodeFactory()
+        {
+            if (currentClass == null)
+            {
+                currentClass = (z_gv_z)z_hs_z.z_ye_z.GetClass();
+            }
+            z_si_z factory = new z_si_z(currentClass, "");
+            // Later Constant, ArrayConstant, Variable and LoaderStatement calls go through this
+            // factory's utility, not the one they had before.
+            compilerUtil = factory.GetCompilerUtil();
+            return factory;
+        }
+
+        public void HandlerDef(antlr.collections.AST handler, int n)
+        {
+
+        }
+
+        public void Import(System.String filename)
+        {
+
+        }
+
+        public void Include(System.String filename)
+        {
+            // Drops the first and last character, so "\"lib.vs\"" gives lib.vs. A name shorter
+            // than two characters throws ArgumentOutOfRangeException.
+            z_jy_z.z_kz_z(filename.Substring(1, filename.Length - 2));
+        }
+
+        public void LoaderStatement(z_og_z stmt)
+        {
+            z_pg_z block = new z_pg_z(new z_og_z[] { stmt });
+            MethodNode method = new MethodNode(block, compilerUtil);
+            // Loader code uses z_qm_z where methods use z_qk_z. It is compiled without source text
+            // under the selector "dummy".
+            method.z_qm_z();
+            z_hn_z compiled = method.Compile(false, source);
+            z_ko_z.z_yi_z(compiled);
+        }
+
+        public z_og_z Operator1(int code, z_og_z oldval)
+        {
+            System.Collections.Generic.List<z_og_z> args = new System.Collections.Generic.List<z_og_z>();
+            System.Collections.Generic.List<z_og_z> temps = new System.Collections.Generic.List<z_og_z>();
+            System.Collections.Generic.List<z_og_z> stmts = new System.Collections.Generic.List<z_og_z>();
+
+            // Postfix form: the old value is saved in "<name>_temp" before the update, and the
+            // block answers that temp. With x = 5 and code 144, x becomes 6 and the expression
+            // yields 5.
+            System.String tempName = oldval.ToString() + "_temp";
+            z_og_z one = Constant(107, "1");
+            z_og_z temp = VariableDef(false, tempName, null);
+            temps.Add(temp);
+            stmts.Add(Operator2(65, temp, oldval));
+
+            z_og_z newval;
+            switch (code)
+            {
+                case 143:
+                    // Code 143 subtracts one (selector for 75) and 144 adds one (selector for 72).
+                    newval = Operator2(75, oldval, one);
+                    break;
+                case 144:
+                    newval = Operator2(72, oldval, one);
+                    break;
+                // Other codes return the operand unchanged and discard the temp built above.
+                default:
+                    return oldval;
+            }
+
+            stmts.Add(Operator2(65, oldval, newval));
+            stmts.Add(Variable(tempName));
+            z_og_z block = CreateBlock(args, temps, stmts);
+            return nodeFactory.CreateMessageNode(block, Vm.StdSelectorValue(), new z_og_z[0], nodeFactory.GetMsgNormal());
+        }
+
+        public z_og_z Operator2(int code, z_og_z arg1, z_og_z arg2)
+        {
+            // Code 65 is assignment and never becomes a message send.
+            if (code == 65)
+            {
+                return nodeFactory.CreateAssignmentNode(arg1, arg2);
+            }
+            int msgType = nodeFactory.GetMsgNormal();
+            return nodeFactory.CreateMessageNode(arg1, OperatorSelector(code), new z_og_z[] { arg2 }, msgType);
+        }
+
+        public z_og_z Operator3(int code, z_og_z arg1, z_og_z arg2, z_og_z arg3)
+        {
+            return null;
+        }
+
+        public z_og_z PrimitiveDef(System.Object mod, System.Object prim, bool isstatic, System.String selectorStr, System.Collections.Generic.List<z_og_z> args, System.String str, System.Object end)
+        {
+            // Trim removes every leading and trailing double quote, not just one pair.
+            System.String primitive = str.Trim('"');
+            z_og_z[] temps = new z_og_z[0];
+            z_og_z[] stmts = new z_og_z[0];
+
+            MethodNode method = (MethodNode)nodeFactory.CreateMethodNode(isstatic, selectorStr, args.ToArray(), temps, primitive, stmts, true);
+            method.z_wh_z(mod);
+            method.z_wh_z(prim);
+            method.z_wh_z(end);
+            method.z_qk_z();
+            lastMethod = method.Compile(true, source);
+            z_hs_z.z_rk_z(selectorStr);
+            if (install)
+            {
+                currentClass.z_ig_z(lastMethod);
+            }
+            return method;
+        }
+
+        public void Reset()
+        {
+            nodeFactory = CreateNodeFactory();
+        }
+
+        private System.String OperatorSelector(int code)
+        {
+            switch (code)
+            {
+                case 66:
+                    return "==";
+                case 70:
+                    return "/";
+                case 72:
+                    return "+";
+                case 75:
+                    return "-";
+                case 78:
+                    return "*";
+                // The C# literal is two backslash characters.
+                case 80:
+                    return "\\\\";
+                case 86:
+                    return ">=";
+                case 87:
+                    return ">";
+                case 90:
+                    return "<=";
+                case 91:
+                    return "<";
+                // Unmapped codes still compile and send the selector "unknown" at run time.
+                default:
+                    return "unknown";
+            }
+        }
+
+        public z_og_z SuperVar()
+        {
+            return compilerUtil.z_sh_z("super");
+        }
+
+        public z_og_z ThisVar()
+        {
+            // Source this compiles as self.
+            return compilerUtil.z_sh_z("self");
+        }
+
+        public z_og_z Variable(System.String name)
+        {
+            z_og_z node = compilerUtil.z_sh_z(name);
+            if (node == null)
+            {
+                node = compilerUtil.z_ry_z(name, 0);
+            }
+            return node;
+        }
+
+        public z_og_z VariableDef(bool bstatic, System.String name, z_og_z initvalue)
+        {
+            z_og_z node = nodeFactory.CreateTempNode(name, 0, initvalue);
+            node.z_xf_z(bstatic);
+            return node;
+        }
+
+        z_gv_z currentClass;
+        z_oq_z compilerUtil;
+
+        bool install;
+
+        z_si_z nodeFactory;
+
+        private System.String source;
+
+        /// <summary>
+        /// Holds the most recent compiled method, whether installed or not.
+        /// </summary>
+        public z_hn_z lastMethod = null;
+    }
+}

@@ -1,0 +1,564 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization;
+
+namespace Welvenor {
+    #region Accessor Class >> CS Class and Class Vars
+    [Serializable]
+    public class z_avs_z : z_rb_z {
+        #region fields
+        z_gv_z instanceClass;
+
+        #endregion
+        #region constructors
+        /// <summary>
+        /// The same value is passed to the base constructor and written to z_rc_z again after it
+        /// runs.
+        /// </summary>
+        public z_avs_z(z_gv_z thisClass, string[] clsvars) : base(clsvars, z_hs_z.z_acu_z) {
+            instanceClass = thisClass;
+            z_rc_z = z_hs_z.z_acu_z;
+        }
+
+        /// <summary>
+        /// The field is read back under the key "this", which must match the key used in
+        /// GetObjectData.
+        /// </summary>
+        protected z_avs_z(SerializationInfo info, StreamingContext context) : base(info, context) {
+            instanceClass = (z_gv_z) info.GetValue("this", typeof (z_gv_z));
+        }
+        #endregion
+        #region methods
+        public override string z_hl_z() {
+            StringWriter sw = new StringWriter();
+            // An empty variable list yields an empty string, not a bare "static var;".
+            if (z_avo_z.Length > 0) {
+                sw.Write("static var ");
+                for (int i = 0; i < z_avo_z.Length; i++) {
+                    String varname = z_avo_z[i];
+                    // Only an underscore after the first character counts as a suffix marker, so
+                    // "count_2" prints as "count" while "_x" stays "_x". Everything from the last
+                    // underscore on is dropped, so "a_b_c" prints as "a_b".
+                    if (varname.LastIndexOf('_') > 0) {
+                        varname = varname.Substring(0, varname.LastIndexOf('_'));
+                    }
+                    // The last name ends the declaration with a semicolon and the others get a
+                    // comma, so { "x_1", "y_2" } prints "static var x, y;".
+                    if (i < z_avo_z.Length - 1) {
+                        sw.Write(varname + ", ");
+                    } else {
+                        sw.Write(varname + ";");
+                    }
+                }
+            }
+            return sw.ToString();
+        }
+
+        public override string z_hd_z() {
+            return instanceClass.z_hd_z() + " class";
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+            base.GetObjectData(info, context);
+            info.AddValue("this", instanceClass, typeof (z_gv_z));
+        }
+
+        public z_gv_z GetThisClass() {
+            return instanceClass;
+        }
+
+        public override String ToString() {
+            return instanceClass.z_hd_z() + " class";
+        }
+        #endregion
+    }
+    #endregion
+    #region Vi Numeric Classes
+    #region Int Class
+    [Serializable]
+    public class z_qr_z : z_kq_z {
+        int value = 0;
+        public z_qr_z(int val) : base(z_hs_z.z_aco_z) {
+            value = val;
+        }
+
+        protected z_qr_z(SerializationInfo info, StreamingContext context) : base(info, context) {
+            value = info.GetInt32("value");
+        }
+
+        public override z_kq_z z_agy_z(z_kq_z aNumber) {
+            try {
+                // Int plus int is checked, and int plus decimal yields a decimal result. Any other
+                // operand yields 0 rather than an error.
+                if (aNumber.z_tx_z()) {
+                    return new z_qr_z(checked(value + aNumber.IntGet()));
+                }
+                if (aNumber.z_ayw_z()) {
+                    return new z_tn_z(value + aNumber.DecGet());
+                }
+                return new z_qr_z(0);
+            } catch (System.OverflowException) {
+                return new z_qr_z(int.MaxValue);
+            }
+        }
+
+        public override object z_oj_z() {
+            return value;
+        }
+
+        public override z_kq_z BitAnd(z_kq_z anInteger) {
+            return new z_qr_z(value & anInteger.IntGet());
+        }
+
+        public override z_kq_z BitOr(z_kq_z anInteger) {
+            return new z_qr_z(value | anInteger.IntGet());
+        }
+
+        public override decimal DecGet() {
+            return Convert.ToDecimal(value);
+        }
+
+
+        public override z_kq_z Div(z_kq_z aNumber) {
+            // Zero is checked before any decimal or int division, so the VM reports its own error
+            // instead of a runtime DivideByZeroException.
+            if (aNumber.z_ayv_z()) {
+                throw new VmException("Divide by zero");
+            }
+            decimal dividend = this.DecGet();
+            decimal divisor = aNumber.DecGet();
+            // The division stays an int only when it is exact in decimal terms. For example, 7 / 2
+            // has remainder 1 and returns decimal 3.5, while 6 / 2 returns int 3.
+            decimal remainder = decimal.Remainder(dividend, divisor);
+            if (remainder == 0) {
+                return new z_qr_z(value / aNumber.IntGet());
+            }
+            return new z_tn_z(value / aNumber.DecGet());
+        }
+
+        public override z_kq_z DivInt(z_kq_z aNumber) {
+            if (aNumber.z_ayv_z()) {
+                throw new VmException("Divide by zero");
+            }
+            // Integer division truncates toward zero, so -7 / 2 gives -3.
+            return new z_qr_z(value / aNumber.IntGet());
+        }
+
+        public override z_kq_z Eq(z_kq_z aNumber) {
+            if (aNumber.z_tx_z()) {
+                if (value == aNumber.IntGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            if (aNumber.z_ayw_z()) {
+                if (value == aNumber.DecGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            return z_hs_z.z_yc_z;
+        }
+
+        public override bool Equals(Object obj) {
+            if (obj is z_qr_z) {
+                // Equality compares the boxed value, so only another int wrapper with the same
+                // value is equal. Anything else falls back to the base comparison.
+                return value.Equals(((z_qr_z) obj).z_oj_z());
+            }
+            return base.Equals(obj);
+        }
+
+        public override z_kq_z Ge(z_kq_z aNumber) {
+            if (aNumber.z_tx_z()) {
+                if (value >= aNumber.IntGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            if (aNumber.z_ayw_z()) {
+                if (value >= aNumber.DecGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            return z_hs_z.z_yc_z;
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+            base.GetObjectData(info, context);
+            info.AddValue("value", value);
+        }
+
+        public override z_kq_z Gt(z_kq_z aNumber) {
+            if (aNumber.z_tx_z()) {
+                if (value > aNumber.IntGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            if (aNumber.z_ayw_z()) {
+                if (value > aNumber.DecGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            return z_hs_z.z_yc_z;
+        }
+
+        public override int IntGet() {
+            return value;
+        }
+
+        public override void Inc() {
+            value++;
+        }
+
+        public override void IntSet(int val) {
+            value = val;
+        }
+
+
+        public override bool z_tx_z() {
+            return true;
+        }
+
+        /// <summary>
+        /// This reports true only for the value -1.
+        /// </summary>
+        public override bool z_ayy_z() {
+            return value == -1;
+        }
+
+        public override bool z_aei_z() {
+            return true;
+        }
+
+        public override bool z_ayv_z() {
+            return value == 0;
+        }
+
+        public override z_kq_z Le(z_kq_z aNumber) {
+            if (aNumber.z_tx_z()) {
+                if (value <= aNumber.IntGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            if (aNumber.z_ayw_z()) {
+                if (value <= aNumber.DecGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            return z_hs_z.z_yc_z;
+        }
+
+        public override z_kq_z Lt(z_kq_z aNumber) {
+            if (aNumber.z_tx_z()) {
+                if (value < aNumber.IntGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            if (aNumber.z_ayw_z()) {
+                if (value < aNumber.DecGet()) {
+                    return z_hs_z.z_yd_z;
+                }
+                return z_hs_z.z_yc_z;
+            }
+            return z_hs_z.z_yc_z;
+        }
+
+        public override z_kq_z Mod(z_kq_z aNumber) {
+            // There is no zero check here, unlike Div and DivInt. The sign of the result follows
+            // the dividend, so -7 % 3 gives -1.
+            return new z_qr_z(value % aNumber.IntGet());
+        }
+
+        public override z_kq_z Mul(z_kq_z aNumber) {
+            try {
+                if (aNumber.z_tx_z()) {
+                    // Int times int is checked. Int times decimal is computed in decimal, and any
+                    // other operand gives decimal 1.
+                    return new z_qr_z(checked(value * aNumber.IntGet()));
+                }
+                if (aNumber.z_ayw_z()) {
+                    return new z_tn_z(value * aNumber.DecGet());
+                }
+                return new z_tn_z(1);
+            } catch (System.OverflowException) {
+                return new z_tn_z(decimal.MaxValue);
+            }
+        }
+
+        public override z_kq_z Ne(z_kq_z aNumber) {
+            if (aNumber.z_tx_z()) {
+                if (value == aNumber.IntGet()) {
+                    return z_hs_z.z_yc_z;
+                }
+                return z_hs_z.z_yd_z;
+            }
+            // Unlike the other comparisons, a non-int operand is always read as a decimal here,
+            // with no decimal type check first.
+            if (value == aNumber.DecGet()) {
+                return z_hs_z.z_yc_z;
+            }
+            return z_hs_z.z_yd_z;
+        }
+
+        public override z_kq_z Negate() {
+            // This mutates the receiver and returns it rather than allocating a new number, so
+            // every holder of this object sees the sign flip. int.MinValue stays unchanged in
+            // unchecked arithmetic.
+            value *= -1;
+            return this;
+        }
+
+        public override z_kq_z Sub(z_kq_z aNumber) {
+            if (aNumber.z_tx_z()) {
+                // Subtraction is unchecked, so it wraps on overflow where addition saturates.
+                return new z_qr_z(value - aNumber.IntGet());
+            } else if (aNumber.z_ayw_z()) {
+                return new z_tn_z(value - aNumber.DecGet());
+            }
+            return new z_qr_z(0);
+        }
+
+        public override String ToString() {
+            return value.ToString();
+        }
+    }
+    #endregion
+    #region Vi Block Class
+    [Serializable]
+    public class VBlock : z_jh_z {
+        #region fields
+        protected z_jj_z z_avy_z;
+        protected int z_awz_z;
+        protected int z_awa_z;
+
+        #endregion
+        #region constructors
+        public VBlock(z_iu_z process, z_jh_z context, int pc, int args) : base(z_hs_z.z_ace_z) {
+            // This runs before z_awa_z is assigned, so the z_afo_z that z_awb_z computes here uses
+            // the default 0 and ends as -1.
+            z_awb_z();
+            // The block keeps the home context of its creator rather than the creator itself, so
+            // nested blocks share one home.
+            z_avy_z = context.HomeContext();
+            // The start pc is kept separately so z_afb_z can rewind the current pc to it.
+            z_awz_z = z_ux_z = pc;
+            z_awa_z = args;
+        }
+
+        protected VBlock(SerializationInfo info, StreamingContext context) : base(info, context) {
+            // Called before the fields are restored, so as in the public constructor z_afo_z comes
+            // out as -1 here.
+            z_awb_z();
+            z_avy_z = (z_jj_z) info.GetValue("home", typeof (z_jj_z));
+            z_awz_z = info.GetInt32("initpc");
+            z_awa_z = info.GetInt32("nargs");
+        }
+        #endregion
+        #region methods
+        public override VBlock AsBlockContext() {
+            return this;
+        }
+
+        public override void z_awb_z() {
+            base.z_awb_z();
+            // The top index sits one below the argument count, so a block with 2 args has z_afo_z
+            // = 1.
+            z_afo_z = z_awa_z - 1;
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+            base.GetObjectData(info, context);
+            info.AddValue("home", z_avy_z, typeof (z_jj_z));
+            info.AddValue("initpc", z_awz_z);
+            info.AddValue("nargs", z_awa_z);
+        }
+
+        public override z_jj_z HomeContext() {
+            return z_avy_z;
+        }
+
+        public override bool z_aha_z() {
+            return true;
+        }
+
+        public int Nargs() {
+            return z_awa_z;
+        }
+
+        public void z_afb_z() {
+            z_ux_z = z_awz_z;
+            // Resetting the pc and emptying the top index lets the same block run again from the
+            // start.
+            z_afo_z = -1;
+        }
+
+        public override z_kq_z z_up_z() {
+            return z_hs_z.z_ye_z;
+        }
+        #endregion
+    }
+    #endregion
+    #region Vi Window Class
+    [Serializable]
+    public class VXamlWindow : z_kq_z {
+        public VXamlWindow(z_gv_z aClass) : base(aClass) {
+            
+        }
+
+        protected VXamlWindow(SerializationInfo info, StreamingContext context) : base(info, context) {
+            
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+            base.GetObjectData(info, context);
+        }
+    }
+    #endregion
+    #region Vi List Class
+    [Serializable]
+    public class VList : z_kq_z {
+        #region fields
+        System.Collections.Generic.List<Object> items;
+
+        #endregion
+        #region constructors
+        public VList() : base(z_hs_z.z_acr_z) {
+            items = new System.Collections.Generic.List<object>();
+        }
+
+        public VList(Object[] val) : base(z_hs_z.z_acr_z) {
+            items = new System.Collections.Generic.List<object>(val);
+        }
+
+        /// <summary>
+        /// Items come back by index, each with the type written beside it. The keys "listCount",
+        /// "type"+i and "listItem"+i must match GetObjectData.
+        /// </summary>
+        protected VList(SerializationInfo info, StreamingContext context) : base(info, context) {
+            int count = info.GetInt32("listCount");
+            items = new System.Collections.Generic.List<object>();
+            for (int i = 0; i < count; i++) {
+                Type itemType = (Type) info.GetValue("type" + i, typeof (Type));
+                items.Add(info.GetValue("listItem" + i, itemType));
+            }
+        }
+        #endregion
+        #region methods
+
+        public void Add(Object item) {
+            items.Add(item);
+        }
+
+        public override object z_oj_z() {
+            return items;
+        }
+
+        public override object z_ajb_z() {
+            return this;
+        }
+
+        public Object At(int i) {
+            // An out-of-range index, including a negative one, returns the shared z_ye_z value
+            // instead of throwing. AtPut and RemoveAt follow the same rule.
+            if (i >= 0 && i < items.Count) {
+                return items[(i)];
+            }
+            return z_hs_z.z_ye_z;
+        }
+
+        public Object AtPut(int i, Object val) {
+            if (i >= 0 && i < items.Count) {
+                items[(i)] = val;
+                return val;
+            }
+            return z_hs_z.z_ye_z;
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+            base.GetObjectData(info, context);
+            int count = items.Count;
+            info.AddValue("listCount", count);
+            for (int i = 0; i < count; i++) {
+                // Items that do not implement ISerializable are stored as null, so after a round
+                // trip they come back as nil in the same position and the list length is
+                // preserved.
+                if (items[i] is ISerializable) {
+                    info.AddValue("type" + i, items[i].GetType(), typeof (Type));
+                    info.AddValue("listItem" + i, items[i], items[i].GetType());
+                } else {
+                    info.AddValue("type" + i, typeof (Object), typeof (Type));
+                    info.AddValue("listItem" + i, null, typeof (Object));
+                }
+            }
+        }
+
+        public int Length() {
+            return items.Count;
+        }
+
+        public Object RemoveAt(int i) {
+            if (i >= 0 && i < items.Count) {
+                Object item = items[(i)];
+                items.RemoveAt(i);
+                return item;
+            }
+            return z_hs_z.z_ye_z;
+        }
+
+        public Object[] ToArray() {
+            return items.ToArray();
+        }
+
+        public Object ToArrayOfType(string typestr) {
+            System.Type t = z_tp_z.z_tq_z(typestr);
+            Array a = Array.CreateInstance(t, items.Count);
+            for (int i = 0; i < items.Count; i++) {
+                // Convert.ChangeType throws if an item cannot convert to the target type, and a
+                // null item becomes null or throws for value types.
+                a.SetValue(Convert.ChangeType(items[i], t), i);
+            }
+            return a;
+        }
+
+        public override String ToString() {
+            return "List" + ListToString(items);
+        }
+
+        String ListToString(System.Collections.Generic.List<Object> list) {
+            StringWriter sw = new StringWriter();
+            sw.Write("(");
+            foreach (Object element in list) {
+                if (element == null) {
+                    sw.Write("nil");
+                } else if (element is System.Collections.Generic.List<object>) {
+                    sw.Write(ListToString((System.Collections.Generic.List<object>) element));
+                } else if (element is z_gs_z) {
+                    sw.Write(element.ToString());
+                } else {
+                    sw.Write(z_kq_z.z_ks_z(element));
+                }
+                sw.Write(" ");
+            }
+            // Trim drops the separator after the last element. An empty list prints "List()".
+            return sw.ToString().Trim() + ")";
+        }
+        #endregion
+    }
+    #endregion
+    #region Vi Cons Cell Class
+    public class z_alx_z : z_kq_z {
+        /// <summary>
+        /// The car and cdr arguments are not stored, and the base class is given a null class.
+        /// </summary>
+        public z_alx_z(z_kq_z car, z_kq_z cdr) : base((z_gv_z) null) {}
+    }
+    #endregion
+    #endregion
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Threading;
+
+namespace Welvenor {
+	// callback executed by a work item
+	public delegate object z_aif_z(object state);
+
+	// called after a work item has been executed
+	public delegate void z_bbu_z(z_bbp_z wir);
+
+	// called when a group of work items becomes idle
+	public delegate void z_bbw_z(z_aig_z workItemsGroup);
+
+	internal delegate void z_bhw_z(z_bbx_z workItem);
+
+	// a group of work items
+	public interface z_aig_z {
+		string z_gr_z {
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Each overload leaves out some arguments: state, priority, post-execute callback or
+		/// z_bca_z flags.
+		/// </summary>
+		z_bbp_z z_aie_z(z_aif_z callback);
+		z_bbp_z z_aie_z(z_aif_z callback, z_bby_z workItemPriority);
+		z_bbp_z z_aie_z(z_aif_z callback, object state);
+		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bby_z workItemPriority);
+		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bbu_z postExecuteWorkItemCallback);
+		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bbu_z postExecuteWorkItemCallback, z_bby_z workItemPriority);
+		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bbu_z postExecuteWorkItemCallback, z_bca_z callToPostExecute);
+		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bbu_z postExecuteWorkItemCallback, z_bca_z callToPostExecute, z_bby_z workItemPriority);
+		z_bbp_z z_aie_z(z_bcb_z workItemInfo, z_aif_z callback);
+		z_bbp_z z_aie_z(z_bcb_z workItemInfo, z_aif_z callback, object state);
+
+		void z_bcc_z();
+		bool z_bcc_z(TimeSpan timeout);
+		bool z_bcc_z(int millisecondsTimeout);
+
+		int z_bcd_z {
+			get;
+		}
+
+		event z_bbw_z z_bce_z;
+
+		void z_bcf_z();
+		void z_bcg_z();
+	}
+
+	// the result of a queued work item
+	public interface z_bbp_z {
+		object z_bbq_z();
+		object z_bbq_z(int millisecondsTimeout, bool exitContext);
+		object z_bbq_z(TimeSpan timeout, bool exitContext);
+		object z_bbq_z(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle);
+		object z_bbq_z(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle);
+		object z_bbq_z(out Exception e);
+		object z_bbq_z(int millisecondsTimeout, bool exitContext, out Exception e);
+		object z_bbq_z(TimeSpan timeout, bool exitContext, out Exception e);
+		object z_bbq_z(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e);
+		object z_bbq_z(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e);
+
+		bool z_bcm_z {
+			get;
+		}
+
+		bool z_bcn_z {
+			get;
+		}
+
+		object z_bco_z {
+			get;
+		}
+
+		bool z_bcf_z();
+
+		z_bby_z z_bby_z {
+			get;
+		}
+
+		object z_bcp_z {
+			get;
+		}
+
+		object z_bcq_z {
+			get;
+		}
+	}
+
+	// priority of a work item
+	public enum z_bby_z {
+		/// <summary>
+		/// Values rise from Lowest 0 to Highest 4, so numeric comparison follows the names.
+		/// </summary>
+		Lowest = 0,
+		BelowNormal = 1,
+		Normal = 2,
+		AboveNormal = 3,
+		Highest = 4,
+	}
+
+	// when to call the post execute callback
+	[Flags]
+	public enum z_bca_z {
+		z_bch_z = 0,
+		z_bci_z = 1,
+		z_bcj_z = 2,
+		z_bck_z = 3,
+	}
+
+	public interface z_bcz_z {
+		z_bby_z z_bby_z {
+			get;
+		}
+	}
+
+	// performance counters of the thread pool
+	internal interface z_beh_z : IDisposable {
+		void z_ajk_z();
+		/// <summary>
+		/// Counts are passed as long.
+		/// </summary>
+		void z_bff_z(long activeThreads, long inUseThreads);
+		void z_bfa_z(long workItemsQueued, long workItemsProcessed);
+		void z_bfn_z(TimeSpan workItemWaitTime);
+		void z_bfp_z(TimeSpan workItemProcessTime);
+	}
+
+	internal enum z_bgh_z {
+		z_bgg_z = 0,
+		z_bfz_z = 1,
+		z_bgi_z = 2,
+		z_bgj_z = 3,
+		z_bgk_z = 4,
+		z_bgl_z = 5,
+		z_bgm_z = 6,
+		z_bgn_z = 7,
+		z_bgo_z = 8,
+		z_bgp_z = 9,
+		z_bgq_z = 10,
+		z_bgr_z = 11,
+		z_bgs_z = 12,
+		z_bgt_z = 13,
+		z_bgu_z = 14,
+		/// <summary>
+		/// Two members share 14, so they compare equal, a switch cannot list both, and ToString on
+		/// 14 gives only one name.
+		/// </summary>
+		z_bgv_z = 14,
+	}
+
+	internal interface z_bhx_z {
+		event z_bhw_z z_bia_z;
+		event z_bhw_z z_bib_z;
+	}
+}

@@ -1,0 +1,87 @@
+using System; 
+
+namespace Welvenor
+{
+	public class z_ane_z : z_kq_z
+	{
+
+		private static string className = "VReadtable";
+		private class DispatchTable
+		{
+			public z_kq_z[] entries;
+			
+			public
+			DispatchTable()
+			{
+				entries = new z_kq_z[256];				
+			}
+			
+			/// <summary>
+			/// Copies the references held in the entries, not the objects. The source must have at
+			/// least 256 entries.
+			/// </summary>
+			public
+			DispatchTable(z_ane_z.DispatchTable dt)
+			{
+				entries = new z_kq_z[256];
+				for(int i=0;i<entries.Length;i++)
+				{
+					entries[i]=dt.entries[i];
+				}			
+			}
+
+		}
+		private void 
+		AllocateTables()
+		{   
+			z_anm_z=new byte[z_abd_z];
+			z_ann_z=new z_kq_z[z_abd_z];																		
+		}
+		
+			
+		//This defines behaviour
+		public static byte z_anf_z		= 0;
+		public static byte z_ang_z=1;
+		public static byte z_anh_z	= 2;
+		public static byte z_ani_z= 3;
+		public static byte z_anj_z	= 4;
+		public static byte z_ank_z	= 5;
+		public static byte z_anl_z		= 6;
+
+		public byte[] z_anm_z;	// Map From Character To Char Type
+		public z_kq_z[] z_ann_z;
+		public z_kq_z z_ano_z;
+
+		/// <summary>
+		/// Codes not set here stay 0, which is z_anf_z. z_abd_z must be above 124, the code of '|',
+		/// or these stores throw. Space, newline, carriage return, tab and form feed map to
+		/// z_ang_z.
+		/// </summary>
+		public z_ane_z():base(null)
+		{
+			AllocateTables();
+			
+			z_anm_z[32] = z_ang_z;
+			z_anm_z[10] = z_ang_z;
+			z_anm_z[13] = z_ang_z;
+			z_anm_z[9] = z_ang_z;
+			z_anm_z[12] = z_ang_z;
+		
+			z_anm_z['"'] = z_anh_z;
+			z_anm_z['\''] = z_anh_z;
+			z_anm_z['('] = z_anh_z;
+			z_anm_z[')'] = z_anh_z;
+			z_anm_z[';'] = z_anh_z;
+			z_anm_z[','] = z_anh_z;
+		
+			z_anm_z['`'] = z_anh_z;
+			
+			z_anm_z['#'] = z_ani_z;
+			
+			z_anm_z['\\'] = z_anj_z;
+			
+			z_anm_z['|'] = z_ank_z;
+		}
+		
+	}
+}

@@ -1,0 +1,75 @@
+#region Using directives
+
+using System.Threading;
+
+#endregion
+
+namespace Welvenor
+{
+    /// <summary>
+    /// These are thread pool start settings. The copy constructor duplicates every field, and the
+    /// base constructor copies the base part.
+    /// </summary>
+    public class z_bdu_z : z_bgc_z
+    {
+        private int _Throttle;
+        private int _MaxWorkerThreads;
+        private int _MinWorkerThreads;
+        private ThreadPriority _ThreadPriority;
+        private string _PerformanceCounterInstanceName;
+
+        public z_bdu_z()
+        {
+            // 60 * 1000 gives 60000.
+            _Throttle = 60 * 1000;
+            _MinWorkerThreads = 0;
+            // The setters do no checking, so nothing here enforces min <= max or a non-negative
+            // value.
+            _MaxWorkerThreads = 25;
+            _ThreadPriority = ThreadPriority.BelowNormal;
+            // The counter instance name starts from z_ahl_z's default. A copy keeps whatever name
+            // the source had.
+            _PerformanceCounterInstanceName = z_ahl_z.DefaultPerformanceCounterInstanceName;
+        }
+
+        public z_bdu_z(z_bdu_z stpStartInfo)
+            : base(stpStartInfo)
+        {
+            _Throttle = stpStartInfo._Throttle;
+            _MinWorkerThreads = stpStartInfo._MinWorkerThreads;
+            _MaxWorkerThreads = stpStartInfo._MaxWorkerThreads;
+            _ThreadPriority = stpStartInfo._ThreadPriority;
+            _PerformanceCounterInstanceName = stpStartInfo._PerformanceCounterInstanceName;
+        }
+
+        public int z_bem_z
+        {
+            get { return _Throttle; }
+            set { _Throttle = value; }
+        }
+
+        public int z_beo_z
+        {
+            get { return _MinWorkerThreads; }
+            set { _MinWorkerThreads = value; }
+        }
+
+        public int z_ben_z
+        {
+            get { return _MaxWorkerThreads; }
+            set { _MaxWorkerThreads = value; }
+        }
+
+        public ThreadPriority z_bfi_z
+        {
+            get { return _ThreadPriority; }
+            set { _ThreadPriority = value; }
+        }
+
+        public string z_beq_z
+        {
+            get { return _PerformanceCounterInstanceName; }
+            set { _PerformanceCounterInstanceName = value; }
+        }
+    }
+}

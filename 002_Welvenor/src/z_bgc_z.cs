@@ -1,0 +1,53 @@
+using System.Windows.Forms;
+namespace Welvenor {
+	/** A helper class holding start information, such as whether it is stopped
+		or paused, whether it uses a mutex, as well as the Priority, the group
+		name and whether it runs in debug mode. */
+	public class z_bgc_z { // WindowInfo
+		
+		/* instance variables... */
+		private bool isStopped = false;
+		private bool isPaused = false;
+		private bool usesMutex = false;
+		private z_bca_z priority = Welvenor.z_bca_z.z_bck_z;
+		private z_bbu_z groupName = z_ahl_z.z_bdl_z;
+		/// <summary>
+		/// This record carries the same fields as z_bcb_z except that a debug-mode flag takes the
+		/// place of the state. A new instance starts not stopped, not paused, with no mutex,
+		/// default priority and group, and debug mode off.
+		/// </summary>
+		private bool isDebugMode = false;
+
+		/* instance constructors... */
+		/** Constructs a new WindowInfo. */
+		public z_bgc_z( ) {
+		} // z_bgc_z()
+		
+		/** Constructs a new WindowInfo object from the given WindowInfo object. */
+		public z_bgc_z(z_bgc_z wigStartInfo) {
+			// The copy constructor duplicates every field, debug mode included, so later changes
+			// to either object do not affect the other. A null argument throws
+			// NullReferenceException.
+			isStopped = wigStartInfo.isStopped;
+			isPaused = wigStartInfo.isPaused;
+			usesMutex = wigStartInfo.usesMutex;
+			priority = wigStartInfo.priority;
+			groupName = wigStartInfo.groupName;
+			isDebugMode = wigStartInfo.isDebugMode;
+		} // z_bgc_z()
+		
+		/* instance properties... */
+		/** Gets or sets whether the thread is stopped. */
+		public bool z_bht_z { get { return isStopped; } set { isStopped = value; } } // IsStopped
+		/** Gets or sets whether the thread is paused. */
+		public bool z_bhu_z { get { return isPaused; } set { isPaused = value; } } // IsPaused
+		/** Gets or sets whether the thread uses a mutex. */
+		public bool z_bhv_z { get { return usesMutex; } set { usesMutex = value; } } // UsesMutex
+		/** Gets or sets the priority of the thread. */
+		public z_bca_z z_bca_z { get { return priority; } set { priority = value; } } // Priority
+		/** Gets or sets the group name of the thread. */
+		public z_bbu_z z_bbu_z { get { return groupName; } set { groupName = value; } } // GroupName
+		/** Gets or sets whether the thread is in debug mode. */
+		public bool z_bfg_z { get { return isDebugMode; } set { isDebugMode = value; } } // IsDebugMode
+	} // class z_bgc_z
+}

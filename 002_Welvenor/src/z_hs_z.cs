@@ -1,0 +1,936 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.IO;
+
+
+namespace Welvenor
+{
+	#region Declarations
+
+	/// <summary>
+	/// Holds the system image as static state: core classes, constants, standard selectors, the
+	/// symbol table, the global dictionary and the type-to-class map. Any instance serializes or
+	/// restores all of it at once, so there is only one image per process.
+	/// </summary>
+	[Serializable]
+	public class z_hs_z: z_pw_z, ISerializable
+	{
+		#region properties
+
+        internal static Dictionary<Type, z_gv_z> z_abt_z = new Dictionary<Type, z_gv_z>();
+		internal static DateTime z_abu_z;
+        internal static List<string> z_abv_z = new List<string>();
+		public static string z_abw_z;
+		internal static string z_abx_z = "";
+		internal static Dictionary<string, z_gs_z> z_aby_z = new Dictionary<string, z_gs_z>();
+
+        internal static Dictionary<z_gs_z, z_kq_z> z_acz_z = new Dictionary<z_gs_z, z_kq_z>();
+
+        internal static z_gs_z z_aca_z;
+        internal static z_gs_z z_acb_z = null;
+
+        internal static z_gv_z z_acc_z;
+        internal static z_gv_z z_acd_z;
+        internal static z_gv_z z_ace_z;
+        internal static z_gv_z z_acf_z;
+        internal static z_gv_z z_acg_z;
+
+        internal static z_gv_z z_ach_z;
+        internal static z_gv_z z_aci_z;
+        internal static z_gv_z z_zy_z;
+        internal static z_gv_z z_acj_z;
+
+        internal static z_gv_z z_ack_z;
+
+        internal static z_gv_z z_acl_z;
+        public static z_gv_z z_acm_z;
+        public static z_gv_z z_acn_z;
+
+        internal static z_gv_z z_aco_z;
+        internal static z_gv_z z_acp_z;
+        internal static z_gv_z z_acq_z;
+
+        internal static z_gv_z z_acr_z;
+        internal static z_gv_z z_acs_z;
+        internal static z_gv_z z_act_z;
+        internal static z_gv_z z_acu_z;
+        internal static z_gv_z z_acv_z;
+        internal static z_gv_z z_acw_z;
+        public static z_gv_z z_tv_z;
+        internal static z_gv_z z_acx_z;
+        public static z_gv_z z_xw_z;
+        internal static z_gv_z z_acy_z;
+        internal static z_gv_z z_adz_z;
+
+        //Vsportion of initial objects
+        public static z_kq_z z_yc_z;
+        internal static z_kq_z z_ada_z;
+        public static z_kq_z z_ye_z;
+        internal static z_kq_z z_adb_z;
+        public static z_kq_z z_rl_z; 
+        public static z_kq_z z_yd_z; 
+        internal static z_kq_z z_adc_z;
+        internal static z_kq_z z_add_z;
+
+
+
+        //vsprtion of standard symbols
+        static bool instanceTracingEnabled = true;
+        internal static z_gs_z z_adf_z;
+        internal static z_gs_z z_adg_z;
+        internal static z_gs_z z_adh_z;
+        internal static z_gs_z z_adi_z;
+        internal static z_gs_z z_adj_z;
+        internal static z_gs_z z_adk_z;
+        internal static z_gs_z z_adl_z;
+        internal static z_gs_z z_adm_z;
+        internal static z_gs_z z_adn_z;
+        internal static z_gs_z z_ado_z;
+        internal static z_gs_z z_adp_z;
+        internal static z_gs_z z_adq_z;
+        internal static z_gs_z z_adr_z;
+        internal static z_gs_z z_ads_z;
+        internal static z_gs_z z_adt_z ;
+        internal static z_gs_z z_adu_z;
+        internal static z_gs_z z_adv_z;
+        internal static z_gs_z z_yb_z;
+        internal static z_gs_z z_adw_z;
+        internal static z_gs_z z_adx_z;
+        internal static z_gs_z z_ady_z;
+        internal static z_gs_z z_aez_z;
+        internal static z_gs_z z_aea_z;
+        internal static z_gs_z z_aeb_z;
+        internal static z_gs_z z_aec_z;
+        internal static z_gs_z z_aed_z;
+
+
+		#endregion
+
+		#region Object Tracking
+
+		protected static WeakReference[] z_aee_z = null;
+
+		protected static int z_aef_z = 0;
+		protected static int z_aeg_z = 0;
+
+		#region Constructor Methods
+		static z_hs_z()
+		{
+			ResetObjectTracking();
+		}
+
+		public z_hs_z()
+		{
+		}
+
+        #region Constructor
+		/// <summary>
+		/// Restores the static image rather than instance fields. Every key read here must match,
+		/// by name and type, a key written in GetObjectData. Renaming one side alone makes GetValue
+		/// throw SerializationException on load.
+		/// </summary>
+		protected z_hs_z(SerializationInfo info, StreamingContext context)
+		{
+            //System Static Globals
+			z_abu_z = info.GetDateTime("dateSaved");
+			z_abx_z = info.GetString("startupString");
+
+            // Assemblies are stored as "startupAssembly0" to "startupAssembly{n-1}" under an
+            // explicit count, because SerializationInfo cannot list its entries by prefix.
+            int count = info.GetInt32("startupAssembliesCount");
+            z_abv_z = new List<string>();
+			for(int i = 0; i < count; i++)
+			{
+                z_abv_z.Add(info.GetString("startupAssembly" + i));
+			}
+
+            //global classess
+            info.GetValue("object", typeof(z_gv_z));
+            z_acc_z = (z_gv_z) info.GetValue("arrayClass", typeof(z_gv_z));
+            z_acd_z = (z_gv_z) info.GetValue("behaviorClass", typeof(z_gv_z));
+            z_ace_z = (z_gv_z) info.GetValue("blockContextClass", typeof(z_gv_z));
+            z_acg_z = (z_gv_z) info.GetValue("charClass", typeof(z_gv_z));
+            z_acf_z = (z_gv_z) info.GetValue("classClass", typeof(z_gv_z));
+            z_ach_z = (z_gv_z) info.GetValue("collectionsClass", typeof(z_gv_z));
+			z_aci_z = (z_gv_z) info.GetValue("compiledMethodClass", typeof(z_gv_z));
+
+			z_zy_z = (z_gv_z) info.GetValue("compilerClass", typeof(z_gv_z));
+            z_acj_z = (z_gv_z) info.GetValue("contextClass", typeof(z_gv_z));
+            z_ack_z = (z_gv_z) info.GetValue("decimalClass", typeof(z_gv_z)); 
+            z_acl_z = (z_gv_z) info.GetValue("dictionaryClass", typeof(z_gv_z));
+            z_acm_z = (z_gv_z) info.GetValue("handlerClass", typeof(z_gv_z));
+            z_acn_z = (z_gv_z) info.GetValue("handlerVmClass", typeof(z_gv_z));
+            z_aco_z = (z_gv_z) info.GetValue("integerClass", typeof(z_gv_z));
+
+			z_adz_z = (z_gv_z) info.GetValue("vmClass", typeof(z_gv_z));
+			z_acp_z = (z_gv_z) info.GetValue("keyedVariableClass", typeof(z_gv_z));
+            z_acq_z = (z_gv_z) info.GetValue("lispStreamClass", typeof(z_gv_z));
+			z_acr_z = (z_gv_z) info.GetValue("listClass", typeof(z_gv_z));
+
+            z_act_z = (z_gv_z) info.GetValue("messageClass", typeof(z_gv_z));
+            z_acu_z = (z_gv_z) info.GetValue("metaClassClass", typeof(z_gv_z));
+            z_acv_z = (z_gv_z) info.GetValue("methodContextClass", typeof(z_gv_z));
+            z_tv_z = (z_gv_z) info.GetValue("stringClass", typeof(z_gv_z));
+            z_acx_z = (z_gv_z) info.GetValue("symbolClass", typeof(z_gv_z));
+            z_xw_z = (z_gv_z) info.GetValue("undefinedClass", typeof(z_gv_z));
+            z_acy_z = (z_gv_z) info.GetValue("unMappedObjectClass", typeof(z_gv_z));
+
+            z_yc_z = (z_kq_z) info.GetValue("falseObject", typeof(z_kq_z));
+            z_ada_z = (z_kq_z) info.GetValue("minusOneObject", typeof(z_kq_z));
+            z_ye_z = (z_kq_z) info.GetValue("nilObject", typeof(z_kq_z));
+            z_adb_z = (z_kq_z) info.GetValue("oneObject", typeof(z_kq_z));
+            z_yd_z = (z_kq_z) info.GetValue("trueObject", typeof(z_kq_z));
+            z_adc_z = (z_kq_z) info.GetValue("twoObject", typeof(z_kq_z));
+            z_add_z = (z_kq_z) info.GetValue("zeroObject", typeof(z_kq_z));
+
+
+            //symbols
+            z_adf_z = (z_gs_z) info.GetValue("stdSelectorAdd", typeof(z_gs_z));
+			z_adg_z = (z_gs_z) info.GetValue("stdSelectorSubtract", typeof(z_gs_z));
+            z_adh_z = (z_gs_z) info.GetValue("stdSelectorLt", typeof(z_gs_z));
+            z_adi_z = (z_gs_z) info.GetValue("stdSelectorGt", typeof(z_gs_z));
+			z_adj_z = (z_gs_z) info.GetValue("stdSelectorLe", typeof(z_gs_z));
+			z_adk_z = (z_gs_z) info.GetValue("stdSelectorGe", typeof(z_gs_z));
+			z_adl_z = (z_gs_z) info.GetValue("stdSelectorEq", typeof(z_gs_z));
+			z_adm_z = (z_gs_z) info.GetValue("stdSelectorNe", typeof(z_gs_z));
+			z_adn_z = (z_gs_z) info.GetValue("stdSelectorMultiply", typeof(z_gs_z));
+			z_ado_z = (z_gs_z) info.GetValue("stdSelectorDivide", typeof(z_gs_z));
+			z_adp_z = (z_gs_z) info.GetValue("stdSelectorMod", typeof(z_gs_z));
+			z_adq_z = (z_gs_z) info.GetValue("stdSelectorDivideInt", typeof(z_gs_z));
+			z_adr_z = (z_gs_z) info.GetValue("stdSelectorBitAnd", typeof(z_gs_z));
+			z_ads_z = (z_gs_z) info.GetValue("stdSelectorBitOr", typeof(z_gs_z));
+            z_adt_z = (z_gs_z)info.GetValue("stdSelectorAt", typeof(z_gs_z));
+            z_adu_z = (z_gs_z)info.GetValue("stdSelectorAtPut", typeof(z_gs_z));
+            z_adv_z = (z_gs_z) info.GetValue("stdSelectorEquals", typeof(z_gs_z));
+            z_yb_z = (z_gs_z) info.GetValue("stdSelectorClass", typeof(z_gs_z));
+            z_adw_z = (z_gs_z)info.GetValue("stdSelectorBlockCopy", typeof(z_gs_z));
+            z_adx_z = (z_gs_z) info.GetValue("stdSelectorValue", typeof(z_gs_z));
+            z_ady_z = (z_gs_z) info.GetValue("stdSelectorValueArg", typeof(z_gs_z));
+            z_aez_z = (z_gs_z) info.GetValue("stdSelectorValueWithArguments", typeof(z_gs_z));
+			z_aea_z = (z_gs_z) info.GetValue("stdSelectorPerform", typeof(z_gs_z));
+			z_aeb_z = (z_gs_z) info.GetValue("stdSelectorPerformArg", typeof(z_gs_z));
+			z_aec_z = (z_gs_z) info.GetValue("stdSelectorPerformWithArguments", typeof(z_gs_z));
+
+            z_aca_z = (z_gs_z)info.GetValue("subclassSelector", typeof(z_gs_z));
+            z_acb_z = (z_gs_z)info.GetValue("subclassSelectorMapped", typeof(z_gs_z));
+
+            //Class Map 
+            count = info.GetInt32("classMapCount");
+            // Each map is replaced, not merged, so entries from a running image never survive a
+            // load.
+            z_abt_z = new Dictionary<Type, z_gv_z>();
+			for (int i = 0; i < count; i++)
+			{
+                Object key  = info.GetValue("cmtype" + i, typeof(Type));
+                z_abt_z[(Type)key] = (z_gv_z)info.GetValue("cmclass" + i, typeof(z_gv_z));
+			}
+
+			//symbol table
+            count = info.GetInt32("symbolTableCount");
+            // Rebuilding the symbol table keeps interning working after a load: z_rk_z returns the
+            // restored symbol objects, so symbols from the image and symbols made later still
+            // compare by reference.
+            z_aby_z = new Dictionary<string, z_gs_z>();
+            for (int i = 0; i < count; i++)
+			{
+                string key =  info.GetString("stkey" + i);
+                z_aby_z[key] = (z_gs_z)info.GetValue("stsymbol" + i, typeof(z_gs_z));
+			}
+            
+            //system dict
+            count = info.GetInt32("systemDictCount");
+            z_acz_z = new Dictionary<z_gs_z, z_kq_z>();
+            for (int i = 0; i < count; i++)
+			{
+                z_gs_z key = (z_gs_z)info.GetValue("sdsymbol" + i, typeof(z_gs_z));
+                z_acz_z[key] = (z_kq_z)info.GetValue("sdoop" + i, typeof(z_kq_z));
+			}
+		}
+
+		#endregion
+
+
+        #region Deprecated
+
+        protected static void AddObject(z_kq_z obj)
+        {
+            return;
+        }
+
+
+        /// <summary>
+        /// The name is recorded before loading, so the list is what LoadStartupAssemblies replays
+        /// later.
+        /// </summary>
+        internal static void AddStartupAssembly(string assemblyName)
+		{
+			z_abv_z.Add(assemblyName);
+
+            Assembly.Load(assemblyName);
+        }
+
+        /// <summary>
+        /// Compacts first, so the count of live objects is current and all live references sit at
+        /// the front. Class membership is tested by reference to aClass, so instances of subclasses
+        /// are not included.
+        /// </summary>
+        internal static List<z_kq_z> AllInstances(z_gv_z aClass)
+        {
+            List<z_kq_z> list = new List<z_kq_z>();
+
+            CompressObjectArray();
+
+			z_kq_z obj;
+
+			for( int i=0; i<z_aee_z.Length; i++)
+			{
+				if (z_aee_z[i].IsAlive)
+				{
+					// Target is read once into a local and checked again for null, because the
+					// object can be collected between the IsAlive test and the read.
+					obj = (z_kq_z) z_aee_z[i].Target;
+					if(obj != null && obj.z_rc_z == aClass)
+					{
+						list.Add(obj);
+					}
+				}
+			}
+
+            return list;
+        }
+
+		/// <summary>
+		/// Forces a collection first so that weak references to unreachable objects are cleared
+		/// before counting. Live targets are then packed toward the front in their original order.
+		/// Afterwards z_aef_z and z_aeg_z both equal the live count, and every slot from z_aeg_z
+		/// onward is empty.
+		/// </summary>
+		protected static void CompressObjectArray()
+		{
+			GC.Collect();
+			z_aef_z = 0;
+			z_aeg_z = 0;
+
+			for( int i = 0; i < z_aee_z.Length; i++)
+			{
+				if(z_aee_z[i].Target != null && z_aee_z[i].IsAlive)
+				{
+					z_aef_z++;
+
+					// Copies only when a gap has opened before slot i. A slot never moves onto
+					// itself, and a slot is never overwritten before it has been read.
+					if(i > z_aeg_z)
+						z_aee_z[z_aeg_z].Target = z_aee_z[i].Target;
+	
+					z_aeg_z++;
+				}
+			}
+			
+			for( int i = z_aeg_z; i<z_aee_z.Length; i++)
+			{
+				z_aee_z[i].Target = null;
+			}
+
+			// Grows the array when at least half of it is in use. For example, with length 8 and 4
+			// live objects, 4 >= 8/2, so it expands. This leaves free slots at the end.
+			if (z_aeg_z >= z_aee_z.Length / 2)
+			{
+				ExpandObjectArray();
+			}
+		}
+		#endregion
+        #endregion
+
+
+        #region Global Variable Management
+        public static void z_hx_z(String name, z_kq_z anOop)
+        {
+            z_hx_z(z_rk_z(name), anOop); 
+        }
+
+        public static z_kq_z z_hv_z(String name)
+        {
+            return z_hv_z(z_rk_z(name));
+        }
+
+        internal static z_kq_z z_hv_z(z_gs_z name)
+        {
+           z_kq_z shit = null;
+           if(z_acz_z.TryGetValue(name, out shit))
+               return shit;
+           else
+             return null;
+        }
+        #endregion
+		
+		
+		#region Object Tracking
+		/// <summary>
+		/// Rounds the new length up to the next multiple of z_abf_z above the current length, so
+		/// growth is always at least one z_abf_z block. An empty array grows to exactly z_abf_z
+		/// slots. Old references are kept in place, and every new slot gets its own empty
+		/// WeakReference so that callers can set Target without a null check.
+		/// </summary>
+		protected static void ExpandObjectArray()
+		{
+            int exPos = (z_aee_z.Length / z_abf_z);
+			WeakReference[] temp = z_aee_z;
+            z_aee_z = new WeakReference[((exPos + 1) * z_abf_z)];
+			int i;
+			for(i=0; i<temp.Length; i++)
+            {
+				z_aee_z[i] = temp[i];
+			}
+
+			for(i=temp.Length; i<z_aee_z.Length; i++)
+			  z_aee_z[i] = new WeakReference(null);
+		}
+		#endregion
+		
+		
+		#region Class Management
+		internal static z_gv_z FindClass(string name)
+		{
+			object aClass = FindObject(z_rk_z(name));
+			if (aClass != null && aClass is z_gv_z)
+			{
+				return (z_gv_z) aClass;
+			}
+			else
+			{
+				return null;
+			}
+		}
+
+		protected static z_gv_z GetMappedClass(Object obj)
+		{
+            z_gv_z shit = null;
+                if( z_abt_z.TryGetValue(obj.GetType(), out shit))
+        			return shit;
+                else
+                    return null;
+        }
+        #endregion
+
+		#region Method Management
+		/// <summary>
+		/// The args layout is [optional Assembly, class name, method name, parameter type
+		/// names...]. For example, [asm, "Ns.Foo", "Bar", "System.Int32"] gives offset 3 and one
+		/// parameter type. The same call without asm gives offset 2, and the types are searched in
+		/// every loaded assembly.
+		/// </summary>
+		internal static MethodBase FindMethod(object[] args)
+		{
+			Assembly assembly = null;
+			int offset;
+			if (args[0] is Assembly)
+			{
+				assembly = (Assembly) args[0];
+				offset = 3;
+			}
+			else
+			{
+				offset = 2;
+			}
+
+			string className = args[offset - 2].ToString();
+			string methodName = args[offset - 1].ToString();
+			Type cls = FindType(assembly, className);
+			// Returns null, not an exception, when the class cannot be found. A parameter type
+			// that cannot be found is left as null in argTypes, and GetMethod or GetConstructor
+			// throws ArgumentNullException on it.
+			if (cls == null) { return null; }
+
+			Type[] argTypes = new Type[args.Length - offset];
+			for (int i = offset; i < args.Length; i++)
+			{
+				argTypes[i - offset] = FindType(assembly, args[i].ToString());
+			}
+			MethodBase member;
+			// ".ctor" is the reflection name for instance constructors. It must go through
+			// GetConstructor, because GetMethod does not return constructors.
+			if (methodName == ".ctor")
+			{
+				member = cls.GetConstructor(argTypes);
+			}
+			else
+			{
+				member = cls.GetMethod(methodName, argTypes);
+			}
+			return member;
+		}
+		#endregion
+
+		#region Symbol Management
+		internal static z_kq_z FindObject(z_gs_z key)
+		{
+            z_kq_z shit;
+            if(z_acz_z.TryGetValue(key, out shit))
+                return shit; 
+            else
+                return null;
+		}
+
+		/// <summary>
+		/// With no assembly given, the first loaded assembly that defines className wins. The
+		/// result can therefore depend on load order when several assemblies define the same full
+		/// name.
+		/// </summary>
+		internal static Type FindType(Assembly a, string className)
+		{
+			Type ret = null;
+			if (a != null)
+			{
+				ret = a.GetType(className);
+			}
+			else
+			{
+                foreach (Assembly x in System.AppDomain.CurrentDomain.GetAssemblies())
+				{
+					ret = x.GetType(className);
+					if (ret != null)
+						break;
+				}
+			}
+			return ret;
+		}
+		#endregion
+
+        /// <summary>
+        /// Each call forces a full garbage collection through CompressObjectArray, so this is
+        /// costly.
+        /// </summary>
+        internal static int GetObjectCount()
+        {
+            CompressObjectArray();
+            return z_aef_z;
+        }
+		
+		#region Serialization
+
+        /// <summary>
+        /// Writes the whole static image. Every key and count here must stay in step with the
+        /// deserializing constructor. Dictionary entries are numbered in enumeration order, and the
+        /// reader depends only on the stored count, not on that order.
+        /// </summary>
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+            //System Static Globals
+			info.AddValue("dateSaved", z_abu_z);
+			info.AddValue("startupString", z_abx_z);
+            int count = z_abv_z.Count;
+            int i = 0;
+            info.AddValue("startupAssembliesCount",count);
+            foreach (string assembly in z_abv_z)
+            {
+				info.AddValue("startupAssembly" + i, assembly);
+                i++;
+            }
+            
+            //global classess
+            info.AddValue("object", Root());
+            info.AddValue("arrayClass", z_acc_z, typeof(z_gv_z));
+            info.AddValue("behaviorClass", z_acd_z, typeof(z_gv_z));
+            info.AddValue("blockContextClass", z_ace_z, typeof(z_gv_z));
+            info.AddValue("charClass", z_acg_z, typeof(z_gv_z));
+            info.AddValue("classClass", z_acf_z, typeof(z_gv_z));
+            info.AddValue("collectionsClass", z_ach_z, typeof(z_gv_z));
+			info.AddValue("compiledMethodClass", z_aci_z, typeof(z_gv_z));
+
+			info.AddValue("compilerClass", z_zy_z, typeof(z_gv_z));
+            info.AddValue("contextClass", z_acj_z, typeof(z_gv_z));
+            info.AddValue("decimalClass", z_ack_z, typeof(z_gv_z)); 
+            info.AddValue("dictionaryClass", z_acl_z, typeof(z_gv_z));
+            info.AddValue("handlerClass", z_acm_z, typeof(z_gv_z));
+            info.AddValue("handlerVmClass", z_acn_z, typeof(z_gv_z));
+            info.AddValue("integerClass", z_aco_z, typeof(z_gv_z));
+
+			info.AddValue("vmClass", z_adz_z, typeof(z_gv_z));
+			info.AddValue("keyedVariableClass", z_acp_z, typeof(z_gv_z));
+            info.AddValue("lispStreamClass", z_acq_z, typeof(z_gv_z));
+			info.AddValue("listClass", z_acr_z, typeof(z_gv_z));
+
+            info.AddValue("messageClass", z_act_z, typeof(z_gv_z));
+            info.AddValue("metaClassClass", z_acu_z, typeof(z_gv_z));
+            info.AddValue("methodContextClass", z_acv_z, typeof(z_gv_z));
+            info.AddValue("stringClass", z_tv_z, typeof(z_gv_z));
+            info.AddValue("symbolClass", z_acx_z, typeof(z_gv_z));
+            info.AddValue("undefinedClass", z_xw_z, typeof(z_gv_z));
+            info.AddValue("unMappedObjectClass", z_acy_z, typeof(z_gv_z));
+
+            info.AddValue("falseObject", z_yc_z, typeof(z_kq_z));
+            info.AddValue("minusOneObject", z_ada_z, typeof(z_kq_z));
+            info.AddValue("nilObject", z_ye_z, typeof(z_kq_z));
+            info.AddValue("oneObject", z_adb_z, typeof(z_kq_z));
+            info.AddValue("trueObject", z_yd_z, typeof(z_kq_z));
+            info.AddValue("twoObject", z_adc_z, typeof(z_kq_z));
+            info.AddValue("zeroObject", z_add_z, typeof(z_kq_z));
+
+            //symbols
+            info.AddValue("stdSelectorAdd", z_adf_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorSubtract", z_adg_z, typeof(z_gs_z));
+            info.AddValue("stdSelectorLt", z_adh_z, typeof(z_gs_z));
+            info.AddValue("stdSelectorGt", z_adi_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorLe", z_adj_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorGe", z_adk_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorEq", z_adl_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorNe", z_adm_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorMultiply", z_adn_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorDivide", z_ado_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorMod", z_adp_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorDivideInt", z_adq_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorBitAnd", z_adr_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorBitOr", z_ads_z, typeof(z_gs_z));
+
+            info.AddValue("stdSelectorAt", z_adt_z, typeof(z_gs_z));
+            info.AddValue("stdSelectorAtPut", z_adu_z, typeof(z_gs_z));
+            info.AddValue("stdSelectorEquals", z_adv_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorClass", z_yb_z, typeof(z_gs_z));
+            info.AddValue("stdSelectorBlockCopy", z_adw_z, typeof(z_gs_z));
+            info.AddValue("stdSelectorValue", z_adx_z, typeof(z_gs_z));
+            info.AddValue("stdSelectorValueArg", z_ady_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorValueWithArguments", z_aez_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorPerform", z_aea_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorPerformArg", z_aeb_z, typeof(z_gs_z));
+			info.AddValue("stdSelectorPerformWithArguments", z_aec_z, typeof(z_gs_z));
+
+            info.AddValue("subclassSelector", z_aca_z, typeof(z_gs_z));
+            info.AddValue("subclassSelectorMapped", z_acb_z, typeof(z_gs_z));
+
+            //Class Map
+            count = z_abt_z.Count;
+            i = 0;
+            info.AddValue("classMapCount", count);
+            foreach (KeyValuePair<Type, z_gv_z> kvp in z_abt_z)
+            {
+                info.AddValue("cmtype" + i, kvp.Key, typeof(Type));
+                info.AddValue("cmclass" + i, kvp.Value, typeof(z_gv_z));
+                i++;
+            }
+
+			//symbol table
+            count = z_aby_z.Count;
+            i = 0;
+            info.AddValue("symbolTableCount", count);
+            foreach (KeyValuePair<string, z_gs_z> kvp in z_aby_z)
+            {
+                info.AddValue("stkey" + i, kvp.Key);
+                info.AddValue("stsymbol" + i, kvp.Value, typeof(z_gs_z));
+                i++;
+            }
+
+			//system Dictionary 
+            count = z_acz_z.Count;
+            i = 0;
+            info.AddValue("systemDictCount", count);
+            foreach (KeyValuePair<z_gs_z, z_kq_z> kvp in z_acz_z)
+            {
+                info.AddValue("sdsymbol" + i, kvp.Key, typeof(z_gs_z));
+                info.AddValue("sdoop" + i, kvp.Value, typeof(z_kq_z));
+                i++;
+            }
+		}
+		#endregion
+
+        internal static string z_aek_z()
+        {
+            return z_abx_z;
+        }
+
+        public static string GetStartupDirectory()
+        {
+            return z_abw_z;
+        }
+
+	
+        /// <summary>
+        /// Rooted paths are returned unchanged. Relative paths are joined to the startup directory
+        /// with "/". If the startup directory is null, the result starts with "/".
+        /// </summary>
+        public static string GetWorkingPath(string aPath)
+        {
+            if (Path.IsPathRooted(aPath))
+            {
+                return aPath;
+            }
+            else
+            {
+                return GetStartupDirectory() + "/" + aPath;
+            }
+        }
+
+        private static void ResetObjectTracking()
+        {
+            z_aee_z = new WeakReference[0];
+            z_aef_z = 0;
+            z_aeg_z = 0;
+        }
+
+
+		/// <summary>
+		/// Setting this always discards every tracked reference, even when the value does not
+		/// change.
+		/// </summary>
+		internal static bool InstanceTracingEnabled
+		{
+		  get
+		  {
+			return z_hs_z.instanceTracingEnabled;
+		  }
+		  set
+		  {
+                ResetObjectTracking();
+			z_hs_z.instanceTracingEnabled = value;
+		  }
+		}
+		
+		#region Symbol Management
+
+        /// <summary>
+        /// Interns strings: the same text always returns the same symbol object, so symbols can be
+        /// compared by reference. Unknown text is added to the table permanently.
+        /// </summary>
+        public static z_gs_z z_rk_z(String str)
+		{
+			z_gs_z symbol;
+            if(z_aby_z.TryGetValue(str, out symbol))
+            {
+                return symbol;
+            }
+			else
+			{
+				symbol = new z_gs_z(str);
+                z_aby_z[str] = symbol;
+				return symbol;
+			}
+        }
+        #endregion
+        internal static void LoadStartupAssemblies()
+        {
+            foreach (String assemblyName in z_abv_z)
+                Assembly.Load(assemblyName);
+        }
+
+        internal static Dictionary<String, String> MethodImplementors(z_gs_z methodName)
+        {
+            Dictionary<String, String> dict = new Dictionary<String, String>();
+            MethodImplementors(Root(), methodName, dict);
+            return dict;
+        }
+
+        /// <summary>
+        /// Walks the whole hierarchy below aClass, checking both the class side and the metaclass
+        /// side. Results are keyed by class name, so if two classes share a name, the one visited
+        /// last wins.
+        /// </summary>
+        static private void MethodImplementors(z_gv_z aClass, z_gs_z methodName, Dictionary<String, String> dict)
+        {
+            z_hn_z method = aClass.z_id_z(methodName);
+            if (method != null)
+                dict[aClass.ToString()] = method.z_hp_z();
+
+            method = aClass.GetClass().z_id_z(methodName);
+            if (method != null)
+                dict[aClass.GetClass().ToString()] = method.z_hp_z();
+
+            foreach (z_gv_z subclass in aClass.z_hf_z())
+            {
+                MethodImplementors(subclass, methodName, dict);
+            }
+        }
+
+        internal static Dictionary<String, String> MethodSenders(z_gs_z methodName)
+        {
+            Dictionary<String, String> dict = new Dictionary<String, String>();
+            MethodSenders(Root(), methodName, dict);
+            return dict;
+        }
+
+        /// <summary>
+        /// Each entry key is "Class&gt;&gt;selector", and its value is the sender's source.
+        /// </summary>
+        static private void MethodSenders(z_gv_z aClass, z_gs_z methodName, Dictionary<String, String> dict)
+        {
+            z_hn_z method;
+            //in this order for predictability
+            foreach (z_gs_z aSelector in aClass.SendersOf(methodName))
+            {
+                method = aClass.z_id_z(aSelector);
+                if (method != null)
+                    dict[aClass.ToString() + ">>" + aSelector.ToString()] = method.z_hp_z();
+            }
+
+            //do the class methods
+            foreach (z_gs_z aSelector in aClass.GetClass().SendersOf(methodName))
+            {
+                method = aClass.GetClass().z_id_z(aSelector);
+                if (method != null)
+                    dict[aClass.GetClass().ToString() + ">>" + aSelector.ToString()] = method.z_hp_z();
+            }
+
+            foreach (z_gv_z subclass in aClass.z_hf_z())
+            {
+                MethodSenders(subclass, methodName, dict);
+            }
+        }
+
+        /// <summary>
+        /// Removes only the first matching name. A name that is not in the list is ignored.
+        /// Assemblies that are already loaded stay loaded.
+        /// </summary>
+        internal static void RemoveStartupAssembly(string assemblyName)
+        {
+            for (int i = 0; i < z_abv_z.Count; i++)
+            {
+                if (z_abv_z[i].ToString() == assemblyName)
+                {
+                    z_abv_z.RemoveAt(i);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The root class is looked up by name in the global dictionary on every call. The result
+        /// is null if that global is not set, and the cast throws if the global is not a class.
+        /// </summary>
+        public static z_gv_z Root()
+        {
+            return ((z_gv_z)z_hs_z.FindObject(z_hs_z.z_rk_z(z_hs_z.z_abp_z)));
+        }
+
+        internal static void SetClassMap(Type aType, z_gv_z aClass)
+        {
+            z_abt_z[aType]= aClass;
+        }
+
+        protected static void z_hx_z(z_gs_z key, z_kq_z anObject)
+        {
+            z_acz_z[key] = anObject;
+        }
+
+		/// <summary>
+		/// Always stores the object as a global. For the listed core class names it also caches the
+		/// object in the matching static field; any other name is stored only in the dictionary.
+		/// For those names, anObject must be a class, or the cast throws InvalidCastException after
+		/// the global has already been stored.
+		/// </summary>
+		internal static void SetGlobalInit(string keyname, z_kq_z anObject)
+		{
+            z_gs_z key = z_hs_z.z_rk_z(keyname);
+			z_hx_z(key, anObject);
+
+			switch (keyname)
+			{
+				case "Array":
+					z_hs_z.z_acc_z = (z_gv_z)anObject;
+					return;
+				case "Behavior":
+					z_hs_z.z_acd_z = (z_gv_z)anObject;
+					return;
+				case "BlockContext":
+					z_hs_z.z_ace_z = (z_gv_z)anObject;
+					return;
+				case "Char":
+					z_hs_z.z_acg_z = (z_gv_z)anObject;
+					return;
+				case "Class":
+					z_hs_z.z_acf_z = (z_gv_z)anObject;
+					return;
+				case "CompiledMethod":
+					z_hs_z.z_aci_z = (z_gv_z)anObject;
+					return;
+				case "Compiler":
+					z_hs_z.z_zy_z = (z_gv_z)anObject;
+					return;
+				case "Collections":
+					z_hs_z.z_ach_z = (z_gv_z)anObject;
+					return;
+				case "Decimal":
+					z_hs_z.z_ack_z = (z_gv_z)anObject;
+					return;
+				case "Dictionary":
+					z_hs_z.z_acl_z = (z_gv_z)anObject;
+					return;
+				case "Handler":
+					z_hs_z.z_acm_z = (z_gv_z)anObject;
+					return;
+				case "HandleVm":
+					z_hs_z.z_acn_z = (z_gv_z)anObject;
+					return;
+				case "Integer":
+					z_hs_z.z_aco_z = (z_gv_z)anObject;
+					return;
+				case "KeyedVariable":
+					z_hs_z.z_acp_z = (z_gv_z)anObject;
+					return;
+				case "LispStream":
+					z_hs_z.z_acq_z = (z_gv_z)anObject;
+					return;
+				case "List":
+					z_hs_z.z_acr_z = (z_gv_z)anObject;
+					return;
+				case "Message":
+					z_hs_z.z_act_z = (z_gv_z)anObject;
+					return;
+				case "MetaClass":
+					z_hs_z.z_acu_z = (z_gv_z)anObject;
+					return;
+				case "MethodContext":
+					z_hs_z.z_acv_z = (z_gv_z)anObject;
+					return;
+				case "String":
+					z_hs_z.z_tv_z = (z_gv_z)anObject;
+					return;
+				case "Symbol":
+					z_hs_z.z_acx_z = (z_gv_z)anObject;
+					return;
+				case "UndefinedObject":
+					z_hs_z.z_xw_z = (z_gv_z)anObject;
+					return;
+				case "UnmappedObject":
+					z_hs_z.z_acy_z = (z_gv_z)anObject;
+					return;
+				case "Vm":
+					z_hs_z.z_adz_z = (z_gv_z)anObject;
+					return;
+			}
+		}
+        #endregion
+
+
+        internal static void z_ael_z(string startupString)
+        {
+            //lets just save the string
+            z_abx_z = startupString;
+        }
+
+        #region scripts
+            /// <summary>
+            /// Returns a class template that extends clsname, which is inserted as given with no
+            /// validation.
+            /// </summary>
+            public static string z_ht_z(string clsname)
+            {
+                StringWriter sw = new StringWriter();
+                sw.Write("class NewClass extends ");
+                sw.Write(clsname);
+                sw.WriteLine(" {");
+                sw.WriteLine("}");
+                return sw.ToString();
+            }
+            public static string z_ib_z(bool istatic)
+            {
+                StringWriter sw = new StringWriter();
+                if (istatic)
+                    sw.Write("static ");
+                sw.WriteLine("function newMethod() {");
+                sw.WriteLine("}");
+                return sw.ToString();
+            }
+        #endregion
+    }
+	#endregion
+}

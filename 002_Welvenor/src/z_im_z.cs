@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+
+namespace Welvenor
+{
+	/// <summary>
+	/// Summary description for Interactive.
+	/// </summary>
+	public class z_im_z:z_xq_z
+	{
+		public 
+		z_im_z()
+		{
+			
+
+
+		}
+
+		
+		/// <summary>
+		/// Wraps a snippet as the body of a static method in a throwaway class, so the full parser
+		/// accepts it. A trailing ";" is added unless the snippet ends in ";" or "}". For example,
+		/// "x = 1" becomes "x = 1;".
+		/// </summary>
+		public z_hn_z 
+		z_jz_z(string snippet)
+		{
+			snippet = snippet.Trim();
+			if (!(snippet.EndsWith(";"))&&(!(snippet.EndsWith("}"))))
+				snippet+=";";
+			
+			string s="";
+			s+="class dummy extends nil {\n";
+			s+="static function _dummy() {\n";
+			s+= snippet;
+			s+="}\n";
+			s+="}\n";
+
+			z_hn_z x =z_in_z(s,false);
+			return x;
+		}
+
+		public bool 
+		z_ze_z(string s)
+		{
+			// True only when the source parses and walks, with install set to true.
+			return !(z_in_z(s,true)==null);
+		}
+		
+		/// <summary>
+		/// Returns null on any parser or walker failure. A newline is appended before lexing, and
+		/// the same text is handed to z_xp_z.
+		/// </summary>
+		public z_hn_z
+		z_in_z(string s,bool install)
+		{
+			
+			string s2 = s + "\n";
+
+			// instanciate l exer
+			System.IO.TextReader  reader = new StringReader(s2);
+			VsLexer        lexer  = new VsLexer(reader);
+
+			// instanciate the parser and start the parse
+			// using the lexer as token source
+			VsParser       parser = new VsParser(lexer);
+
+		
+			try{
+
+				parser.start();
+			
+				
+				
+			}
+			catch(Exception)
+			{
+				return null;    
+			}
+
+			antlr.CommonAST t;
+			try{
+				t= (antlr.CommonAST) parser.getAST();
+			}
+			catch(Exception x)
+			{
+				x.ToString();
+				return null;
+			}
+			// now get a new tree parser
+			VsWalker walker = new VsWalker();
+		
+			z_hn_z  result;
+
+			
+
+			try{	
+				
+				z_xp_z sinfo = new z_xp_z(install,s2);
+				sinfo.Reset();
+				walker.start(t,sinfo);		
+				
+				result = sinfo.z_xv_z;
+				
+			}
+			catch(Exception e)
+			{
+				e.ToString();
+				return null;
+			}
+			
+			return result;
+		}
+	}
+}

@@ -1,0 +1,494 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+namespace Welvenor {
+	/// <summary>
+	/// Turns literals, selectors and variable names into bytecode operand codes. Well-known values
+	/// and selectors get fixed codes. Everything else gets a code derived from its position in the
+	/// literals list or from the temp counter.
+	/// </summary>
+	public class z_oq_z : z_og_z { // Codegen
+		
+		/* Instance variables... */
+		private z_rb_z classBuilder; // the originating ClassBuilder
+		private List<z_kq_z> literals; // index=position in literals
+		private Dictionary<z_kq_z, z_pk_z> literalOperands; // Literal objects => LiteralOperands
+		private int tempCount; // next offset in the TempVector
+		private Dictionary<z_gs_z, z_og_z> temporaries; // Symbol => TempNode
+		private Dictionary<z_gs_z, z_og_z> selectorNodes; // Symbol => selector MessageNode or literal variable node
+		private static Dictionary<z_gs_z, z_og_z> specialTemps; // Symbol => pre-allocated TempNodes
+		private bool deferAllLiterals; // whether all literals are deferred
+		
+		/* static constructors... */
+		/** execute assorted statements after the class is loaded */
+		static z_oq_z() {
+			// selectors:
+			Vm.StdSelectorAdd(z_hs_z.z_rk_z("+:1"));
+			// Each symbol here is the selector name, a colon and the argument count, so "at:put:"
+			// with two arguments becomes "at:put::2". z_qs_z builds the same form, so these keys
+			// must keep it.
+			Vm.StdSelectorSubtract(z_hs_z.z_rk_z("-:1"));
+			Vm.StdSelectorLt(z_hs_z.z_rk_z("<:1"));
+			Vm.StdSelectorGt(z_hs_z.z_rk_z(">:1"));
+			Vm.StdSelectorLe(z_hs_z.z_rk_z("<=:1"));
+			Vm.StdSelectorGe(z_hs_z.z_rk_z(">=:1"));
+			Vm.StdSelectorEq(z_hs_z.z_rk_z("=:1"));
+			Vm.StdSelectorNe(z_hs_z.z_rk_z("~=:1"));
+			Vm.StdSelectorMultiply(z_hs_z.z_rk_z("*:1"));
+			Vm.StdSelectorDivide(z_hs_z.z_rk_z("/:1"));
+			Vm.StdSelectorMod(z_hs_z.z_rk_z("\\\\:1"));
+			Vm.StdSelectorDivideInt(z_hs_z.z_rk_z("//:1"));
+			Vm.StdSelectorBitAnd(z_hs_z.z_rk_z("bitAnd::1"));
+			Vm.StdSelectorBitOr(z_hs_z.z_rk_z("bitOr::1"));
+			Vm.StdSelectorAt(z_hs_z.z_rk_z("at::1"));
+			Vm.StdSelectorAtPut(z_hs_z.z_rk_z("at:put::2"));
+			Vm.StdSelectorEquals(z_hs_z.z_rk_z("==:1"));
+			Vm.StdSelectorClass(z_hs_z.z_rk_z("class:0"));
+			Vm.StdSelectorBlockCopy(z_hs_z.z_rk_z("blockCopy:1"));
+			Vm.StdSelectorValue(z_hs_z.z_rk_z("value:0"));
+			Vm.StdSelectorValueArg(z_hs_z.z_rk_z("value::1"));
+			Vm.StdSelectorValueWithArguments(z_hs_z.z_rk_z("valueWithArguments::1"));
+			Vm.StdSelectorPerform(z_hs_z.z_rk_z("perform::1"));
+			Vm.StdSelectorPerformArg(z_hs_z.z_rk_z("perform:with::2"));
+			Vm.StdSelectorPerformWithArguments(z_hs_z.z_rk_z("perform:withArguments::2"));
+			Vm.SubclassSelector(z_hs_z.z_rk_z("subclass:instanceVariableNames:classVariableNames::3"));
+			Vm.SubclassSelectorMapped(z_hs_z.z_rk_z("subclass:instanceVariableNames:classVariableNames:mapToType::4"));
+			// These codes must agree with the fixed literal operands in z_sc_z: 115, 114 and 113
+			// are used for nil, false and true in both places.
+			specialTemps = new Dictionary<z_gs_z, z_og_z>(); // Symbol => TempNode
+			z_gs_z symbol;
+			symbol = z_hs_z.z_rk_z("self");
+			z_hs_z.z_rl_z = symbol;
+			specialTemps[symbol] = z_og_z.z_qb_z = new z_ov_z(symbol, 112, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("thisContext")] = z_og_z.z_rm_z = new z_ov_z(symbol, 137, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("super")] = z_og_z.z_rn_z = new z_ov_z(symbol, 133, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("nil")] = z_og_z.z_ro_z = new z_ov_z(symbol, 115, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("false")] = z_og_z.z_rp_z = new z_ov_z(symbol, 114, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("true")] = z_og_z.z_rq_z = new z_ov_z(symbol, 113, null);
+		} // z_oq_z()
+		
+		/* instance constructors... */
+		/** Initialize a new codegen for the given class. */
+		public z_oq_z(z_rb_z cclass) {
+			// All per-class setup happens in z_rr_z, so calling it again re-initializes this
+			// instance for another class.
+			z_rr_z(cclass);
+		} // z_oq_z()
+		
+		/* instance methods... */
+		/** Return the literals collected so far as an array. */
+		public z_kq_z[] z_rs_z() {
+			// When all literals are deferred, the class builder itself becomes a literal:
+			if (deferAllLiterals) {
+				// z_rt_z skips objects already in the list, so calling this method more than once
+				// adds the class builder only once.
+				z_rt_z(classBuilder);
+			} // if
+			// Copy the literals array:
+			z_kq_z[] aLiterals = new z_kq_z[literals.Count];
+			// The copy means later additions to the list do not show up in an array already handed
+			// out.
+			for (int i = 0; i < literals.Count; ++i) {
+				aLiterals[i] = literals[i];
+			} // for i
+			// All done:
+			return aLiterals;
+		} // z_rs_z()
+		
+		//--- Literal handling...
+		
+		/** Compose and return a Literal operand that denotes the given object as a literal in our final byte code. */
+		public z_pk_z z_qq_z(z_kq_z aLiteral) {
+			// Without an explicit flag, literals are deferred and not yet placed in the literals
+			// list.
+			return z_qq_z(aLiteral, true);
+		} // z_qq_z()
+		
+		/** Compose (or re-use) and return a Literal operand that denotes the given object as a literal in our final byte code. */
+		public z_pk_z z_qq_z(z_kq_z aLiteral, bool deferred) {
+			// Is there an existing Literal operand (so that we reuse that instance)?
+			z_pk_z literalOperand;
+			// An existing operand is returned whatever the deferred flag says. An operand first
+			// made deferred keeps its -1 offset when it is asked for again without deferral.
+			if (literalOperands.TryGetValue(aLiteral, out literalOperand)) {
+				return literalOperand;
+			} // if
+			// Create a new Literal operand:
+			if (deferred) {
+				// Defer assigning an offset...
+				literalOperand = new z_pk_z(aLiteral, -1); // deferred
+			}
+			else {
+				// The literal is placed in the list now, and its code comes from its position:
+				// position 0 gives 32, position 5 gives 37, and position 40 gives 808.
+				literalOperand = z_ru_z(aLiteral, z_rt_z(aLiteral));
+			} // if
+			literalOperands[aLiteral] = literalOperand; // put into the map
+			return literalOperand;
+		} // z_qq_z()
+		
+		/** Compose (or re-use) and return a send operand for the given selector, qualified by its number of arguments. */
+		public z_pi_z z_qs_z(z_gs_z aSelector, int numargs) {
+			// Is there an existing selector node (so that we reuse that instance)?
+			z_og_z aNode;
+			string aSelectorStr = aSelector.ToString();
+			z_gs_z selectorSymb;
+			// A selector without a colon gets ":" and the argument count appended, so "+" with 1
+			// becomes "+:1" and matches the fixed entry. A selector that already contains a colon
+			// is used as given and numargs is ignored, so keyword selectors must arrive already
+			// qualified.
+			if (!aSelectorStr.Contains(":")) {
+				aSelectorStr = aSelectorStr + ":" + numargs;
+				selectorSymb = z_hs_z.z_rk_z(aSelectorStr);
+			}
+			else selectorSymb = aSelector;
+			// This map also holds variable lookup nodes from z_sa_z. The cast assumes the entry
+			// under this symbol is a message node.
+			if (selectorNodes.TryGetValue(selectorSymb, out aNode)) {
+				return (z_pi_z)aNode; // reuse
+			} // if
+			// z_rv_z also appends the selector to the literals list, so each new selector uses up
+			// a literal position.
+			aNode = z_rv_z(selectorSymb);
+			selectorNodes[selectorSymb] = aNode; // remember for reuse
+			return (z_pi_z)aNode;
+		} // z_qs_z()
+		
+		/** Allocate a new temporary for the given name at the given scope level and register it. */
+		public z_og_z z_rw_z(string name, int level, z_og_z initvalue) {
+			z_gs_z aName;
+			z_og_z node; 
+			// The key carries the scope level, so "x" at level 2 is stored as "x_2". The same name
+			// at different levels gives separate temporaries.
+			aName = z_hs_z.z_rk_z(name + "_" + level);
+			node = z_rx_z(aName, initvalue);
+			temporaries[aName] = node;
+			return node;
+		} // z_rw_z()
+		
+		/** Find the node which corresponds to the given name.
+			Instance variables are found by their plain name; a capitalized name
+			denotes a literal variable reference. Otherwise the temporaries are
+			searched from the given level down to 0; if nothing is found, a new
+			temporary without initial value is created at the given level. */
+		public z_og_z z_ry_z(string name, int level) {
+			// Is there an existing one (so that we reuse that instance)?
+			z_og_z node;
+			z_kq_z literalObject = null;
+			z_gs_z nameSymb = z_hs_z.z_rk_z(name);
+			// Instance variables are stored under their plain name, so they are found before any
+			// scoped temporary or capitalized-name handling.
+			if (temporaries.TryGetValue(nameSymb, out node)) {
+				return node;
+			} // if
+			// An empty name throws IndexOutOfRangeException here.
+			if (char.IsUpper(name[0])) {
+				// A fresh object is made on every call, but z_sa_z reuses the node already stored
+				// under this name. Only the object from the first reference reaches the literals
+				// list.
+				literalObject = new z_sz_z(nameSymb);
+				return z_sa_z(literalObject, nameSymb);
+			} // if
+			// The search runs from the innermost level outward, so a temporary at a deeper level
+			// shadows one with the same name further out.
+			for (int i=level; i >= 0; i--) {
+				nameSymb = z_hs_z.z_rk_z(name + "_" + i);
+				if (temporaries.TryGetValue(nameSymb, out node)) {
+					return node;
+				} // if
+			} // for
+			// Not found, so create a new temporary, initialized to nil:
+			return z_rw_z(name, level, null); // No initvalue, we assume it gets initialized at runtime!!
+		} // z_ry_z()
+		
+		/** Compose (or re-use) and return a node representing a variable lookup ("push variable value") through the given literal reference. */
+		public z_og_z z_sa_z(z_kq_z aRef, z_gs_z aName) {
+			// Is there an existing one (so that we reuse that instance)?
+			z_og_z aNode;
+			// Variable nodes share this map with selector nodes, keyed by the plain name symbol.
+			if (selectorNodes.TryGetValue(aName, out aNode)) {
+				return aNode;
+			} // if
+			// Compose a new one:
+			aNode = z_sb_z(aName, aRef);
+			selectorNodes[aName] = aNode; // remember for reuse
+			return aNode;
+		} // z_sa_z()
+		
+		/** Initialize a new CodeGenProcessor for the given ClassBuilder. This is where
+			we set up our Collections, populate our Literals Dictionary with the
+			values that can be denoted in the byte code as direct numerical
+			references (loadliteral instructions like 112) and register the
+			instance variables. */
+		public void z_rr_z(z_rb_z cclass) {
+			// Set cclass to be the ClassBuilder:
+			classBuilder = cclass;
+			// Initialize our Collections:
+			literals = new List<z_kq_z>();
+			// Literals and the temp counter start fresh. z_sc_z then rebuilds the maps, and it
+			// must run before the loop below writes into temporaries.
+			tempCount = 0;
+			deferAllLiterals = false;
+			// Initialize our instance entities:
+			z_sc_z();
+			// Starting at -1 with pre-increment gives the first instance variable offset 0.
+			int offset = -1;
+			foreach (string name in cclass.GetInstanceVariablesAll()) {
+				z_gs_z nameSymb = z_hs_z.z_rk_z(name);
+				// Instance variables are numbered in the order GetInstanceVariablesAll returns
+				// them, including inherited ones if that list has them.
+				temporaries[nameSymb] = NewInstanceVariableNode(nameSymb, ++offset);
+			} // foreach name
+		} // z_rr_z()
+		
+		/** Initialize our instance entities. */
+		public void z_sc_z() {
+			// Initialize our Collections:
+			literalOperands = new Dictionary<z_kq_z, z_pk_z>(); // map from literal objects to push-instruction operands
+			// These constants get fixed codes 113 to 119 and never enter the literals list, so
+			// they use up no literal position.
+			literalOperands[Vm.FalseObject()] = new z_pk_z(Vm.FalseObject(), 114);
+			literalOperands[Vm.MinusOneObject()] = new z_pk_z(Vm.MinusOneObject(), 116);
+			literalOperands[Vm.NilObject()] = new z_pk_z(Vm.NilObject(), 115);
+			literalOperands[Vm.OneObject()] = new z_pk_z(Vm.OneObject(), 118);
+			literalOperands[Vm.TrueObject()] = new z_pk_z(Vm.TrueObject(), 113);
+			literalOperands[Vm.TwoObject()] = new z_pk_z(Vm.TwoObject(), 119);
+			literalOperands[Vm.ZeroObject()] = new z_pk_z(Vm.ZeroObject(), 117);
+			selectorNodes = new Dictionary<z_gs_z, z_og_z>(); // map from string to known selectors
+			// These keys only match if the static constructor has already created the symbols that
+			// the Vm.StdSelector getters return.
+			selectorNodes[Vm.StdSelectorAdd()] = new z_pi_z(Vm.StdSelectorAdd(), 176);
+			selectorNodes[Vm.StdSelectorSubtract()] = new z_pi_z(Vm.StdSelectorSubtract(), 177);
+			selectorNodes[Vm.StdSelectorLt()] = new z_pi_z(Vm.StdSelectorLt(), 178);
+			selectorNodes[Vm.StdSelectorGt()] = new z_pi_z(Vm.StdSelectorGt(), 179);
+			selectorNodes[Vm.StdSelectorLe()] = new z_pi_z(Vm.StdSelectorLe(), 180);
+			selectorNodes[Vm.StdSelectorGe()] = new z_pi_z(Vm.StdSelectorGe(), 181);
+			selectorNodes[Vm.StdSelectorEq()] = new z_pi_z(Vm.StdSelectorEq(), 182);
+			selectorNodes[Vm.StdSelectorNe()] = new z_pi_z(Vm.StdSelectorNe(), 183);
+			selectorNodes[Vm.StdSelectorMultiply()] = new z_pi_z(Vm.StdSelectorMultiply(), 184);
+			selectorNodes[Vm.StdSelectorDivide()] = new z_pi_z(Vm.StdSelectorDivide(), 185);
+			selectorNodes[Vm.StdSelectorMod()] = new z_pi_z(Vm.StdSelectorMod(), 186);
+			selectorNodes[Vm.StdSelectorDivideInt()] = new z_pi_z(Vm.StdSelectorDivideInt(), 189);
+			selectorNodes[Vm.StdSelectorBitAnd()] = new z_pi_z(Vm.StdSelectorBitAnd(), 190);
+			selectorNodes[Vm.StdSelectorBitOr()] = new z_pi_z(Vm.StdSelectorBitOr(), 191);
+			selectorNodes[Vm.StdSelectorAt()] = new z_pi_z(Vm.StdSelectorAt(), 192);
+			selectorNodes[Vm.StdSelectorAtPut()] = new z_pi_z(Vm.StdSelectorAtPut(), 193);
+			selectorNodes[Vm.StdSelectorEquals()] = new z_pi_z(Vm.StdSelectorEquals(), 198);
+			selectorNodes[Vm.StdSelectorClass()] = new z_pi_z(Vm.StdSelectorClass(), 199);
+			selectorNodes[Vm.StdSelectorBlockCopy()] = new z_pi_z(Vm.StdSelectorBlockCopy(), 200);
+			selectorNodes[Vm.StdSelectorValue()] = new z_pi_z(Vm.StdSelectorValue(), 201);
+			selectorNodes[Vm.StdSelectorValueArg()] = new z_pi_z(Vm.StdSelectorValueArg(), 202);
+			selectorNodes[Vm.StdSelectorValueWithArguments()] = new z_pi_z(Vm.StdSelectorValueWithArguments(), 203);
+			selectorNodes[Vm.StdSelectorPerform()] = new z_pi_z(Vm.StdSelectorPerform(), 204);
+			selectorNodes[Vm.StdSelectorPerformArg()] = new z_pi_z(Vm.StdSelectorPerformArg(), 205);
+			selectorNodes[Vm.StdSelectorPerformWithArguments()] = new z_pi_z(Vm.StdSelectorPerformWithArguments(), 206);
+			// Replacing temporaries here drops any instance variables registered earlier.
+			// tempCount is not reset here, only in z_rr_z.
+			temporaries = new Dictionary<z_gs_z, z_og_z>(); // Symbol => TempNode
+		} // z_sc_z()
+		
+		/** Allocate and return a new TempVarNode for the instance variable denoted by a Symbol and an offset; this is an optimized method which deals with the first 16 instance variables. */
+		private z_ov_z NewInstanceVariableNode(z_gs_z name, int offset) {
+			// Offsets 0 to 15 are used as the code directly. Offset 16 and above get 256 plus the
+			// offset, so offset 16 gives 272.
+			int aValue = offset;
+			switch (aValue) {
+				case 0: return new z_ov_z(name, 0, null);
+				case 1: return new z_ov_z(name, 1, null);
+				case 2: return new z_ov_z(name, 2, null);
+				case 3: return new z_ov_z(name, 3, null);
+				case 4: return new z_ov_z(name, 4, null);
+				case 5: return new z_ov_z(name, 5, null);
+				case 6: return new z_ov_z(name, 6, null);
+				case 7: return new z_ov_z(name, 7, null);
+				case 8: return new z_ov_z(name, 8, null);
+				case 9: return new z_ov_z(name, 9, null);
+				case 10: return new z_ov_z(name, 10, null);
+				case 11: return new z_ov_z(name, 11, null);
+				case 12: return new z_ov_z(name, 12, null);
+				case 13: return new z_ov_z(name, 13, null);
+				case 14: return new z_ov_z(name, 14, null);
+				case 15: return new z_ov_z(name, 15, null);
+				default: return new z_ov_z(name, 256 + offset, null);
+			} // switch
+		} // NewInstanceVariableNode()
+		
+		/** Add the given object as a new literal (to the end of our literals array), unless it is already contained. */
+		public int z_rt_z(z_kq_z anObject) {
+			// IndexOf compares with Equals in a linear scan, so an object equal to one already
+			// present returns the earlier position instead of being added.
+			int aPosition = literals.IndexOf(anObject);
+			if (aPosition < 0) {
+				aPosition = literals.Count; // position index to be
+				literals.Add(anObject); // append
+			} // if
+			return aPosition;
+		} // z_rt_z()
+		
+		/** Returns the current size of our TempVector, i.e. the number of TempVar offsets that have been used. */
+		public int z_se_z() {
+			return tempCount;
+		} // z_se_z()
+		
+		/** Compose and return a Literal operand based upon the given object as a literal in our final byte code, accordingly utilizing the offset. */
+		public z_pk_z z_ru_z(z_kq_z aLiteral, int offset) {
+			// Offsets 0 to 31 map to codes 32 to 63. Larger offsets get 768 plus the offset, so
+			// offset 32 gives 800.
+			int aValue = offset;
+			switch (aValue) {
+				case 0: return new z_pk_z(aLiteral, 32);
+				case 1: return new z_pk_z(aLiteral, 33);
+				case 2: return new z_pk_z(aLiteral, 34);
+				case 3: return new z_pk_z(aLiteral, 35);
+				case 4: return new z_pk_z(aLiteral, 36);
+				case 5: return new z_pk_z(aLiteral, 37);
+				case 6: return new z_pk_z(aLiteral, 38);
+				case 7: return new z_pk_z(aLiteral, 39);
+				case 8: return new z_pk_z(aLiteral, 40);
+				case 9: return new z_pk_z(aLiteral, 41);
+				case 10: return new z_pk_z(aLiteral, 42);
+				case 11: return new z_pk_z(aLiteral, 43);
+				case 12: return new z_pk_z(aLiteral, 44);
+				case 13: return new z_pk_z(aLiteral, 45);
+				case 14: return new z_pk_z(aLiteral, 46);
+				case 15: return new z_pk_z(aLiteral, 47);
+				case 16: return new z_pk_z(aLiteral, 48);
+				case 17: return new z_pk_z(aLiteral, 49);
+				case 18: return new z_pk_z(aLiteral, 50);
+				case 19: return new z_pk_z(aLiteral, 51);
+				case 20: return new z_pk_z(aLiteral, 52);
+				case 21: return new z_pk_z(aLiteral, 53);
+				case 22: return new z_pk_z(aLiteral, 54);
+				case 23: return new z_pk_z(aLiteral, 55);
+				case 24: return new z_pk_z(aLiteral, 56);
+				case 25: return new z_pk_z(aLiteral, 57);
+				case 26: return new z_pk_z(aLiteral, 58);
+				case 27: return new z_pk_z(aLiteral, 59);
+				case 28: return new z_pk_z(aLiteral, 60);
+				case 29: return new z_pk_z(aLiteral, 61);
+				case 30: return new z_pk_z(aLiteral, 62);
+				case 31: return new z_pk_z(aLiteral, 63);
+				default: return new z_pk_z(aLiteral, 768 + offset);
+			} // switch
+		} // z_ru_z()
+		
+		/** Compose and return a node representing a variable lookup ("push variable value") through the given literal, which is added to our literals. This is an optimized method which deals with the first 32 literals. */
+		public z_sf_z z_sb_z(z_gs_z aName, z_kq_z aValue) {
+			// Literal positions 0 to 31 map to codes 64 to 95. Larger positions get 1024 plus the
+			// position, so position 40 gives 1064.
+			int anInt = z_rt_z(aValue);
+			int index = anInt;
+			switch (index) {
+				case 0:           return new z_sf_z(aName, aValue, 64);
+				case 1:           return new z_sf_z(aName, aValue, 65);
+				case 2:           return new z_sf_z(aName, aValue, 66);
+				case 3:           return new z_sf_z(aName, aValue, 67);
+				case 4:           return new z_sf_z(aName, aValue, 68);
+				case 5:           return new z_sf_z(aName, aValue, 69);
+				case 6:           return new z_sf_z(aName, aValue, 70);
+				case 7:           return new z_sf_z(aName, aValue, 71);
+				case 8:           return new z_sf_z(aName, aValue, 72);
+				case 9:           return new z_sf_z(aName, aValue, 73);
+				case 10:          return new z_sf_z(aName, aValue, 74);
+				case 11:          return new z_sf_z(aName, aValue, 75);
+				case 12:          return new z_sf_z(aName, aValue, 76);
+				case 13:          return new z_sf_z(aName, aValue, 77);
+				case 14:          return new z_sf_z(aName, aValue, 78);
+				case 15:          return new z_sf_z(aName, aValue, 79);
+				case 16:          return new z_sf_z(aName, aValue, 80);
+				case 17:          return new z_sf_z(aName, aValue, 81);
+				case 18:          return new z_sf_z(aName, aValue, 82);
+				case 19:          return new z_sf_z(aName, aValue, 83);
+				case 20:          return new z_sf_z(aName, aValue, 84);
+				case 21:          return new z_sf_z(aName, aValue, 85);
+				case 22:          return new z_sf_z(aName, aValue, 86);
+				case 23:          return new z_sf_z(aName, aValue, 87);
+				case 24:          return new z_sf_z(aName, aValue, 88);
+				case 25:          return new z_sf_z(aName, aValue, 89);
+				case 26:          return new z_sf_z(aName, aValue, 90);
+				case 27:          return new z_sf_z(aName, aValue, 91);
+				case 28:          return new z_sf_z(aName, aValue, 92);
+				case 29:          return new z_sf_z(aName, aValue, 93);
+				case 30:          return new z_sf_z(aName, aValue, 94);
+				case 31:          return new z_sf_z(aName, aValue, 95);
+				default:          return new z_sf_z(aName, aValue, 1024 + anInt);
+			} // switch
+		} // z_sb_z()
+		
+		/** Allocate and return a new MessageNode for the send of a message with the
+			given selector, which is added to our literals. The selector is a Symbol
+			containing both the name and the number of arguments; this is an optimized
+			method which deals with the first 16 literal positions. */
+		public z_pi_z z_rv_z(z_gs_z aName) {
+			// Positions are shared with all other literals, so a selector may land past 15 even
+			// when there are few selectors. Position 20, for example, gives 1300.
+			int anInt = z_rt_z(aName);
+			switch (anInt) {
+				case 0:          return new z_pi_z(aName, 208);
+				case 1:          return new z_pi_z(aName, 209);
+				case 2:          return new z_pi_z(aName, 210);
+				case 3:          return new z_pi_z(aName, 211);
+				case 4:          return new z_pi_z(aName, 212);
+				case 5:          return new z_pi_z(aName, 213);
+				case 6:          return new z_pi_z(aName, 214);
+				case 7:          return new z_pi_z(aName, 215);
+				case 8:          return new z_pi_z(aName, 216);
+				case 9:          return new z_pi_z(aName, 217);
+				case 10:         return new z_pi_z(aName, 218);
+				case 11:         return new z_pi_z(aName, 219);
+				case 12:         return new z_pi_z(aName, 220);
+				case 13:         return new z_pi_z(aName, 221);
+				case 14:         return new z_pi_z(aName, 222);
+				case 15:         return new z_pi_z(aName, 223);
+				default:         return new z_pi_z(aName, 1280 + anInt);
+			} // switch
+		} // z_rv_z()
+		
+		/** Allocate the next available TempVarNode with the given name and optional
+			initvalue (if this is for a block parameter); this is an optimized
+			method which deals with the first 16 temporaries. */
+		public z_ov_z z_rx_z(z_gs_z aName, z_og_z initvalue) {
+			// The counter moves on before the code is chosen, so z_se_z counts every temporary
+			// allocated, block parameters included.
+			int current; tempCount = (current = tempCount) + 1;
+			int index = current;
+			switch (index) {
+				case 0:          return new z_ov_z(aName, 16, initvalue);
+				case 1:          return new z_ov_z(aName, 17, initvalue);
+				case 2:          return new z_ov_z(aName, 18, initvalue);
+				case 3:          return new z_ov_z(aName, 19, initvalue);
+				case 4:          return new z_ov_z(aName, 20, initvalue);
+				case 5:          return new z_ov_z(aName, 21, initvalue);
+				case 6:          return new z_ov_z(aName, 22, initvalue);
+				case 7:          return new z_ov_z(aName, 23, initvalue);
+				case 8:          return new z_ov_z(aName, 24, initvalue);
+				case 9:          return new z_ov_z(aName, 25, initvalue);
+				case 10:         return new z_ov_z(aName, 26, initvalue);
+				case 11:         return new z_ov_z(aName, 27, initvalue);
+				case 12:         return new z_ov_z(aName, 28, initvalue);
+				case 13:         return new z_ov_z(aName, 29, initvalue);
+				case 14:         return new z_ov_z(aName, 30, initvalue);
+				case 15:         return new z_ov_z(aName, 31, initvalue);
+				// tempCount - 1 equals the current index, so index 16 gives code 528.
+				default:         return new z_ov_z(aName, 512 + tempCount - 1, initvalue);
+			} // switch
+		} // z_rx_z()
+		
+		/** Defer all literals; the class builder is then added as a literal when the literals are collected. */
+		public void z_sg_z() {
+			// Only z_rr_z sets this back to false.
+			deferAllLiterals = true;
+		} // z_sg_z()
+		
+		/** Return the pre-allocated special variable node (self, thisContext, super, nil, false, true) for the given name, or null if there is none. */
+		public z_og_z z_sh_z(string name) {
+			z_og_z node = null;
+			z_gs_z nameSymb = z_hs_z.z_rk_z(name);
+			if (specialTemps.TryGetValue(nameSymb, out node)) {
+				return node; // reuse
+			} // if
+			// Null here means the name is not one of the six special variables.
+			return node;
+		} // z_sh_z()
+	} // class z_oq_z
+}

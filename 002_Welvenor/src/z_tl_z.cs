@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+namespace Welvenor
+{
+    public class z_tl_z: z_og_z {
+        private z_og_z expression;
+        public z_tl_z(z_og_z expression) {
+            this.expression = expression;
+            // The four z_u* fields are copied from the wrapped expression, so this node reports
+            // the same values.
+            this.z_um_z = expression.z_um_z;
+            this.z_un_z = expression.z_un_z;
+            this.z_uk_z = expression.z_uk_z;
+            this.z_ul_z = expression.z_ul_z;
+        }
+        public override z_kq_z z_oj_z() {
+            return this.expression.z_oj_z();
+        }
+
+        public override z_tl_z z_ql_z() {
+            // This node returns itself as the return-statement node.
+            return this;
+        }
+
+        public override void z_wo_z(z_ol_z stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
+            this.expression.z_wo_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+        }
+
+        public override void z_oy_z(z_ol_z stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
+            this.expression.z_wo_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+        }
+
+        public override void z_pb_z(z_oq_z aCompilerUtil) {
+            this.expression.z_pb_z(aCompilerUtil);
+        }
+
+        public override bool z_pp_z() {
+            // This is always true for a return node, whatever the expression.
+            return true;
+        }
+
+        public override bool z_qd_z() {
+            return this.expression.z_ud_z();
+        }
+
+        public override bool z_uc_z() {
+            return this.expression.z_uc_z();
+        }
+
+        public override void z_on_z(StringWriter sw, int indent) {
+            // The printed form is "return " followed by the expression's own text at the same
+            // indent.
+            sw.Write("return ");
+            this.expression.z_on_z(sw, indent);
+        }
+
+        public override void z_pd_z(z_oq_z aCompilerUtil) {
+            this.expression.z_pd_z(aCompilerUtil);
+        }
+
+        public override int z_xk_z(z_oq_z aCompilerUtil) {
+            return this.expression.z_xk_z(aCompilerUtil);
+        }
+
+        public override int z_or_z(z_oq_z aCompilerUtil) {
+            return this.expression.z_xk_z(aCompilerUtil);
+        }
+    }
+}

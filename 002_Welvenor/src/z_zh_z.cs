@@ -1,0 +1,81 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using Welvenor;
+using antlr;
+
+namespace Welvenor
+{
+    /// <summary>
+    /// Compiles script text into a z_hn_z through lexer, parser and tree walker. Any failure at any
+    /// stage yields null rather than an exception.
+    /// </summary>
+    public class z_zh_z : z_xq_z
+    {
+        public z_hn_z z_zi_z(string snippet)
+        {
+            snippet = snippet.Trim();
+            // A bare expression such as "x = 1" gets a ";" so it forms a complete statement inside
+            // the wrapper function. Text ending in "}" is left as a block.
+            if (!snippet.EndsWith(";") && !snippet.EndsWith("}"))
+                snippet += ";";
+            string src = string.Empty;
+            src += "class dummy extends nil {\n";
+            src += "static function dummy() {\n";
+            src += snippet;
+            src += "}\n";
+            src += "}\n";
+            z_hn_z code = this.z_in_z(src, false);
+            return code;
+        }
+
+        public bool z_ze_z(string s)
+        {
+            return z_in_z(s, true) != null;
+        }
+
+        public z_hn_z z_in_z(string s, bool install)
+        {
+            // The walker receives this newline-padded text, not the caller's string.
+            string src = s + "\n";
+            TextReader sr = new StringReader(src);
+            VsLexer lex = new VsLexer(sr);
+            VsParser par = new VsParser(lex);
+
+            try
+            {
+               par.start();
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+
+            CommonAST ast;
+            try
+            {
+                ast = (CommonAST)par.getAST();
+            }
+            catch (Exception e)
+            {
+                e.ToString();
+                return null;
+            }
+            VsWalker twg = new VsWalker();
+
+            // Walk the Abstract Syntax Tree
+            z_xp_z z_xp;
+            try
+            {
+                z_xp = new z_xp_z(install, src);
+                z_xp.Reset();
+                twg.start(ast, z_xp);
+                return z_xp.z_xv_z;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+}
