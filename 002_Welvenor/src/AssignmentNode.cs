@@ -20,36 +20,36 @@ namespace Welvenor
             this._encoder = encoder;
         }
 
-        public override void EmitForEffect(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void z_ok_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             _variable.EmitStorePrologue(stack, bytecodes);
-            _value.EmitForValue(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-            _variable.EmitStoreAndPop(stack, bytecodes);
+            _value.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            _variable.GenerateStore(stack, bytecodes);
         }
 
         /// <summary>
         /// Uses a plain store rather than store-and-pop, so the assigned value stays on the stack
         /// as the result of the expression.
         /// </summary>
-        public override void EmitForValue(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void z_oy_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             _variable.EmitStorePrologue(stack, bytecodes);
-            _value.EmitForValue(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-            _variable.EmitStore(stack, bytecodes);
+            _value.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            _variable.GenerateAddress(stack, bytecodes);
         }
 
-        public override void BindVariables(CompilerUtil aCompilerUtil)
+        public override void z_pb_z(CompilerUtil aCompilerUtil)
         {
             // Only the value is bound. The variable node is not visited here, nor in
             // CollectLiterals.
-            _value.BindVariables(aCompilerUtil);
+            _value.z_pb_z(aCompilerUtil);
         }
 
-        public override void PrintOn(System.IO.StringWriter sw, int indent)
+        public override void z_on_z(System.IO.StringWriter sw, int indent)
         {
-            _variable.PrintOn(sw, indent);
+            _variable.z_on_z(sw, indent);
             sw.Write(" = ");
-            _value.PrintOn(sw, indent);
+            _value.z_on_z(sw, indent);
         }
 
         public override bool IsAssignment()
@@ -57,19 +57,19 @@ namespace Welvenor
             return true;
         }
 
-        public override void CollectLiterals(CompilerUtil aCompilerUtil)
+        public override void z_pd_z(CompilerUtil aCompilerUtil)
         {
-            _value.CollectLiterals(aCompilerUtil);
+            _value.z_pd_z(aCompilerUtil);
         }
 
-        public override int SizeForEffect(CompilerUtil aCompilerUtil)
+        public override int z_op_z(CompilerUtil aCompilerUtil)
         {
-            return _value.SizeForValue(aCompilerUtil) + _variable.StoreAndPopSize(aCompilerUtil);
+            return _value.z_or_z(aCompilerUtil) + _variable.StoreAndPopSize(aCompilerUtil);
         }
 
-        public override int SizeForValue(CompilerUtil aCompilerUtil)
+        public override int z_or_z(CompilerUtil aCompilerUtil)
         {
-            return _value.SizeForValue(aCompilerUtil) + _variable.StoreSize(aCompilerUtil);
+            return _value.z_or_z(aCompilerUtil) + _variable.AddressSize(aCompilerUtil);
         }
     }
 }

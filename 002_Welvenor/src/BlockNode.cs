@@ -35,7 +35,7 @@ namespace Welvenor
 
             for (int i = 0; i < _statements.Length; i++)
             {
-                if (_statements[i].IsReturn())
+                if (_statements[i].z_pp_z())
                 {
                     _hasReturn = true;
                 }
@@ -62,34 +62,34 @@ namespace Welvenor
 
             for (int i = 0; i < last; i++)
             {
-                _statements[i].EmitForEffect(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+                _statements[i].z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             }
         }
 
-        public override void EmitForEffect(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void z_ok_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
         }
 
-        public override void EmitInlineForEffect(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void z_ps_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             // With a return, the body is emitted for value and the compile stack then drops that
             // value. InlineSizeForEffect sizes this case as a value to match. At least one
             // statement is expected.
             if (HasReturn())
             {
-                EmitInlineForValue(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-                stack.Pop(1);
+                z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+                stack.z_pv_z(1);
                 return;
             }
 
             EmitLeadingStatements(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-            _statements[_statements.Length - 1].EmitForEffect(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            _statements[_statements.Length - 1].z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-        public override void EmitInlineForValue(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void z_pu_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             EmitLeadingStatements(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-            _statements[_statements.Length - 1].EmitForValue(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            _statements[_statements.Length - 1].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
         /// <summary>
@@ -97,23 +97,23 @@ namespace Welvenor
         /// and _bodySize. The order is the leading byte, the argument count literal, the blockCopy
         /// send, a jump over _bodySize bytes, then the body.
         /// </summary>
-        public override void EmitForValue(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void z_oy_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             bytecodes.Add(137);
-            stack.Push(this);
-            this._argumentCountLiteral.EmitForValue(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            stack.z_px_z(this);
+            this._argumentCountLiteral.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             this._blockCopySelector.EmitSend(stack, 1, bytecodes);
-            EmitJump(this._bodySize, 164, bytecodes);
-            stack.Push(this);
+            EmitLongJump(this._bodySize, 164, bytecodes);
+            stack.z_px_z(this);
 
             // Arguments are stored from last to first. Each store pops, so the value on top goes
             // to the last argument.
             for (int i = this._arguments.Length - 1; 0 <= i; i--)
             {
-                this._arguments[i].EmitStoreAndPop(stack, bytecodes);
+                this._arguments[i].GenerateStore(stack, bytecodes);
             }
 
-            this.EmitInlineForValue(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            this.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             // The byte 125 is added only when the block has no return of its own. SizeForValue
             // counts it as the extra 1 in _bodySize.
             if (!this._hasReturn)
@@ -121,19 +121,19 @@ namespace Welvenor
                 bytecodes.Add(125);
             }
 
-            stack.Pop(1);
+            stack.z_pv_z(1);
         }
 
-        public override void BindVariables(CompilerUtil aCompilerUtil)
+        public override void z_pb_z(CompilerUtil aCompilerUtil)
         {
             foreach (ParseNode wrapper in _arguments)
             {
-                wrapper.BindVariables(aCompilerUtil);
+                wrapper.z_pb_z(aCompilerUtil);
             }
 
             foreach (ParseNode wrapper in this._statements)
             {
-                wrapper.BindVariables(aCompilerUtil);
+                wrapper.z_pb_z(aCompilerUtil);
             }
         }
 
@@ -146,16 +146,16 @@ namespace Welvenor
             if (_statements.Length == 0)
             {
                 _statements = new ParseNode[1];
-                _statements[0] = ParseNode.NilNode;
+                _statements[0] = ParseNode.z_ro_z;
             }
         }
 
-        public override ParseNode FirstArgument()
+        public override ParseNode z_qc_z()
         {
             return _arguments[0];
         }
 
-        public override void PrintOn(System.IO.StringWriter sw, int indent)
+        public override void z_on_z(System.IO.StringWriter sw, int indent)
         {
             for (int i = 0; i < _statements.Length; i++)
             {
@@ -165,7 +165,7 @@ namespace Welvenor
                     continue;
                 }
                 WriteIndent(sw, indent);
-                _statements[i].PrintOn(sw, indent);
+                _statements[i].z_on_z(sw, indent);
                 sw.WriteLine(";");
             }
         }
@@ -185,7 +185,7 @@ namespace Welvenor
             return _statements.Length == 0;
         }
 
-        public override bool ConsistsOnlyOf(ParseNode aNode)
+        public override bool z_qi_z(ParseNode aNode)
         {
             if (_hasReturn)
             {
@@ -205,7 +205,7 @@ namespace Welvenor
         /// Calling this twice has no further effect. An empty block first gets a NilNode, which is
         /// then turned into its return form.
         /// </summary>
-        public override void AddReturn()
+        public override void z_qk_z()
         {
             if (_hasReturn)
             {
@@ -222,7 +222,7 @@ namespace Welvenor
             return _hasReturn;
         }
 
-        public override void AppendNilReturn()
+        public override void z_qm_z()
         {
             EnsureStatement();
 
@@ -233,7 +233,7 @@ namespace Welvenor
 
             // Example: statements a, b become a, b, NilNode.AsReturn(). Nothing is appended when
             // the last statement is already the NilNode instance itself.
-            if ((object)_statements[_statements.Length - 1] != (object)ParseNode.NilNode)
+            if ((object)_statements[_statements.Length - 1] != (object)ParseNode.z_ro_z)
             {
                 ParseNode[] newNodes = new ParseNode[_statements.Length + 1];
 
@@ -242,34 +242,34 @@ namespace Welvenor
                     newNodes[i] = _statements[i];
                 }
 
-                newNodes[_statements.Length] = ParseNode.NilNode;
+                newNodes[_statements.Length] = ParseNode.z_ro_z;
                 _statements = newNodes;
             }
 
-            AddReturn();
+            z_qk_z();
         }
 
-        public override void CollectLiterals(CompilerUtil aCompilerUtil)
+        public override void z_pd_z(CompilerUtil aCompilerUtil)
         {
             // The selector and the count literal stay null until SizeForValue has run.
             if (_blockCopySelector != null)
             {
-                _blockCopySelector.CollectLiterals(aCompilerUtil);
+                _blockCopySelector.z_pd_z(aCompilerUtil);
             }
 
             if (_argumentCountLiteral != null)
             {
-                _argumentCountLiteral.CollectLiterals(aCompilerUtil);
+                _argumentCountLiteral.z_pd_z(aCompilerUtil);
             }
 
             foreach (ParseNode wrapper in _arguments)
             {
-                wrapper.CollectLiterals(aCompilerUtil);
+                wrapper.z_pd_z(aCompilerUtil);
             }
 
             foreach (ParseNode wrapper in _statements)
             {
-                wrapper.CollectLiterals(aCompilerUtil);
+                wrapper.z_pd_z(aCompilerUtil);
             }
         }
 
@@ -289,37 +289,37 @@ namespace Welvenor
 
             for (int i = 0; i < length; i++)
             {
-                size += _statements[i].SizeForEffect(aCompilerUtil);
+                size += _statements[i].z_op_z(aCompilerUtil);
             }
 
             return size;
         }
 
-        public override int InlineSizeForEffect(CompilerUtil aCompilerUtil)
+        public override int z_qo_z(CompilerUtil aCompilerUtil)
         {
             if (_hasReturn)
             {
-                return InlineSizeForValue(aCompilerUtil);
+                return z_qp_z(aCompilerUtil);
             }
 
             // Expects at least one statement, like EmitInlineForEffect.
-            return LeadingStatementsSize(aCompilerUtil) + _statements[_statements.Length - 1].SizeForEffect(aCompilerUtil);
+            return LeadingStatementsSize(aCompilerUtil) + _statements[_statements.Length - 1].z_op_z(aCompilerUtil);
         }
 
-        public override int InlineSizeForValue(CompilerUtil aCompilerUtil)
+        public override int z_qp_z(CompilerUtil aCompilerUtil)
         {
-            return LeadingStatementsSize(aCompilerUtil) + _statements[_statements.Length - 1].SizeForValue(aCompilerUtil);
+            return LeadingStatementsSize(aCompilerUtil) + _statements[_statements.Length - 1].z_or_z(aCompilerUtil);
         }
 
         /// <summary>
         /// Sets the fields that EmitForValue relies on. _bodySize covers the argument stores, the
         /// inline body and, without a return, one trailing byte.
         /// </summary>
-        public override int SizeForValue(CompilerUtil aCompilerUtil)
+        public override int z_or_z(CompilerUtil aCompilerUtil)
         {
-            _argumentCountLiteral = aCompilerUtil.LiteralNodeFor(new SmallInteger(this._arguments.Length), false);
-            _blockCopySelector = aCompilerUtil.SelectorNodeFor(Vm.StdSelectorBlockCopy(), 1);
-            _bodySize = InlineSizeForValue(aCompilerUtil) + (_hasReturn ? 0 : 1);
+            _argumentCountLiteral = aCompilerUtil.z_qq_z(new SmallInteger(this._arguments.Length), false);
+            _blockCopySelector = aCompilerUtil.z_qs_z(Vm.StdSelectorBlockCopy(), 1);
+            _bodySize = z_qp_z(aCompilerUtil) + (_hasReturn ? 0 : 1);
 
             foreach (ParseNode argNodeBloat in _arguments)
             {
@@ -328,13 +328,13 @@ namespace Welvenor
 
             // Example: count literal size 1, send size 1 and body 6 give 1 + 1 + 1 + 2 + 6 = 11.
             // The fixed 1 and 2 are the leading byte and the jump in EmitForValue.
-            return 1 + _argumentCountLiteral.SizeForValue(aCompilerUtil) + _blockCopySelector.SendSize(aCompilerUtil, 1, false) + 2 + _bodySize;
+            return 1 + _argumentCountLiteral.z_or_z(aCompilerUtil) + _blockCopySelector.z_qt_z(aCompilerUtil, 1, false) + 2 + _bodySize;
         }
     
         /// <summary>
         /// Builds a block with no arguments and the given node as its only statement.
         /// </summary>
-        public static BlockNode WithStatement(ParseNode aNode)
+        public static BlockNode z_qu_z(ParseNode aNode)
         {
             ParseNode[] argNodes = new ParseNode[0];
             ParseNode[] statements = new ParseNode[1];

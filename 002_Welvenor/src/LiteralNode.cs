@@ -23,15 +23,15 @@ namespace Welvenor
         {
             // Codes below 256 fit in one bytecode; larger ones go through z_om_z with 128. Each
             // literal pushes one stack slot.
-            if (z_oh_z < 256)
+            if (code < 256)
             {
-                bytecodes.Add((System.Byte)z_oh_z);
+                bytecodes.Add((System.Byte)code);
             }
             else
             {
-                this.z_om_z(128, bytecodes);
+                this.EmitCodeWithIndex(128, bytecodes);
             }
-            stack.Push(this);
+            stack.z_px_z(this);
         }
 
         public override bool Equals(System.Object obj)
@@ -81,11 +81,11 @@ namespace Welvenor
             // index (index 40 gives 808), which z_oy_z emits through z_om_z.
             if (ct >= 0 && ct < 32)
             {
-                z_oh_z = 32 + ct;
+                code = 32 + ct;
             }
             else
             {
-                z_oh_z = 768 + ct;
+                code = 768 + ct;
             }
         }
     }

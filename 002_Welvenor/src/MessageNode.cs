@@ -20,7 +20,7 @@ namespace Welvenor
             this.code = code;
         }
 
-        public override z_kq_z GetKey()
+        public override z_kq_z z_oj_z()
         {
             return key;
         }
@@ -28,7 +28,7 @@ namespace Welvenor
         /// <summary>
         /// Emits nothing, consistent with StatementSize returning 0.
         /// </summary>
-        public override void GenerateStatement(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public override void z_ok_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // do nothing
         }
@@ -77,17 +77,17 @@ namespace Welvenor
             }
         }
 
-        public override void PrintOn(StringWriter sw, int indent)
+        public override void z_on_z(StringWriter sw, int indent)
         {
             sw.Write(key.ToString());
         }
         
-        public override z_kq_z GetValue()
+        public override z_kq_z z_oo_z()
         {
             return key;
         }
 
-        public override int StatementSize(z_oq_z aCompilerUtil)
+        public override int z_op_z(z_oq_z aCompilerUtil)
         {
             return 0;
         }
@@ -96,7 +96,7 @@ namespace Welvenor
         /// Codes below 256 take one byte. Larger codes take two when the low byte fits in six bits,
         /// and three otherwise.
         /// </summary>
-        public override int CodeSize(z_oq_z aCompilerUtil)
+        public override int z_or_z(z_oq_z aCompilerUtil)
         {
             if (code < 256)
             {

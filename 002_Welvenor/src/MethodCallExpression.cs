@@ -17,10 +17,10 @@ public class MethodCallExpression :z_of_z {
     stack.z_pv_z(nArgs);
     
     // One-byte forms. BytecodeSize repeats this test and must stay in step with it.
-    if (! supered && (z_oh_z <= 223) && (nArgs < 3)) {
+    if (! supered && (code <= 223) && (nArgs < 3)) {
       // Values below 208 are emitted unchanged as the opcode.
-      if (z_oh_z < 208) {
-        bytecodes.Add((byte)z_oh_z);
+      if (code < 208) {
+        bytecodes.Add((byte)code);
         return;
       }
 
@@ -28,7 +28,7 @@ public class MethodCallExpression :z_of_z {
       // 226.
       switch (nArgs) {
         case 0: 
-	  switch (z_oh_z) {
+	  switch (code) {
 	    case 208:    bytecodes.Add((byte)208); return; 
 	    case 209:    bytecodes.Add((byte)209); return; 
 	    case 210:    bytecodes.Add((byte)210); return; 
@@ -48,7 +48,7 @@ public class MethodCallExpression :z_of_z {
 	  }
 	  break;
         case 1: 
-	  switch (z_oh_z) {
+	  switch (code) {
 	    case 208:    bytecodes.Add((byte)224); return; 
 	    case 209:    bytecodes.Add((byte)225); return; 
 	    case 210:    bytecodes.Add((byte)226); return; 
@@ -68,7 +68,7 @@ public class MethodCallExpression :z_of_z {
 	  }
 	  break;
         case 2: 
-	  switch (z_oh_z) {
+	  switch (code) {
 	    case 208:    bytecodes.Add((byte)240); return; 
 	    case 209:    bytecodes.Add((byte)241); return; 
 	    case 210:    bytecodes.Add((byte)242); return; 
@@ -94,7 +94,7 @@ public class MethodCallExpression :z_of_z {
     
     // Below 256 the code is taken relative to 208; from 256 up only the low byte is kept, so 300
     // gives 44.
-    int operatorCode = z_oh_z < 256 ? z_oh_z - 208 : z_oh_z % 256;
+    int operatorCode = code < 256 ? code - 208 : code % 256;
     
     // Two-byte form with the argument count in the top 3 bits and the code in the low 5, so 2
     // arguments and code 5 give 69. 133 marks a super send.
@@ -116,11 +116,11 @@ public class MethodCallExpression :z_of_z {
   /// Must return the number of bytes EmitSend produces for the same arguments. aCompilerUtil is not
   /// used.
   /// </summary>
-  public int BytecodeSize (z_oq_z aCompilerUtil, int nArgs, bool supered) {
-    if (! supered && (z_oh_z <= 223) && (nArgs < 3)) {
+  public int z_qt_z (z_oq_z aCompilerUtil, int nArgs, bool supered) {
+    if (! supered && (code <= 223) && (nArgs < 3)) {
       return 1;
     }
-    int operatorCode = z_oh_z < 256 ? z_oh_z - 208 : z_oh_z % 256;
+    int operatorCode = code < 256 ? code - 208 : code % 256;
     if ((operatorCode <= 31) && (nArgs <= 7)) {
       return 2;
     }

@@ -53,7 +53,7 @@ namespace Welvenor
 
             propertySetter = isPropertySetter;
 
-            z_io_z = isstatic;
+            isStatic = isstatic;
             method = methodBase;
             primitiveCode = primitive;
 
@@ -112,10 +112,10 @@ namespace Welvenor
             if (gentext)
             {
 
-                sourceText = z_we_z(source);
+                sourceText = ExtractSource(source);
                 for (int x = 0; x < methodTemps.Length; x++)
                 {
-                    tempsAsString[x] = (methodTemps[x].z_wf_z());
+                    tempsAsString[x] = (methodTemps[x].NameWithoutSuffix());
                 }
 
             }
@@ -127,7 +127,7 @@ namespace Welvenor
                 }
             }
 
-            z_hn_z answer = new z_hn_z(bytecodes, literals, numargs, numliterals, tempsAsString, numtemps, maxStackDepth, method, propertySetter, z_io_z, selectorText, sourceText,
+            z_hn_z answer = new z_hn_z(bytecodes, literals, numargs, numliterals, tempsAsString, numtemps, maxStackDepth, method, propertySetter, isStatic, selectorText, sourceText,
               msgBreakArray.ToArray(), msgLocationArray.ToArray());
 
             return answer;
@@ -137,7 +137,7 @@ namespace Welvenor
         {
 
 
-            if (z_io_z)
+            if (isStatic)
             {
                 sw.Write("static ");
             }
@@ -179,7 +179,7 @@ namespace Welvenor
             {
                 if (methodTemps.Length > 0)
                 {
-                    z_qe_z(sw, 3);
+                    WriteIndent(sw, 3);
                     sw.Write("var ");
 
                     for (int i = 0; i < methodTemps.Length; i++)
@@ -214,7 +214,7 @@ namespace Welvenor
             return selectorSymbol;
         }
 
-        public override void z_wh_z(object o)
+        public override void SetSource(object o)
         {
 
             // Anything other than a LineNumberAST, including null, leaves the position unchanged.
@@ -240,7 +240,7 @@ namespace Welvenor
                 }
             }
 
-            z_wi_z(lno);
+            ExtendFromChildren(lno);
         }
     }
 

@@ -23,7 +23,7 @@ namespace Welvenor {
                 stack.z_px_z(this);
                 messageExpressions[i].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
                 stack.z_pv_z();
-                z_qy_z(stack, bytecodes);
+                EmitPop(stack, bytecodes);
             }
             // messages must hold at least one expression. With none this index is -1 and throws.
             messageExpressions[messageExpressions.Length - 1].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);

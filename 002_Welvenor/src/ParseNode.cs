@@ -11,12 +11,12 @@ namespace Welvenor
         /// <summary>
         /// These static slots are shared by every node and every compilation, not held per node.
         /// </summary>
-        protected static VariableNode reservedVariable1;
-        protected static VariableNode reservedVariable2;
-        protected static VariableNode reservedVariable3;
-        protected static VariableNode reservedVariable4;
-        protected static VariableNode reservedVariable5;
-        protected static VariableNode reservedVariable6;
+        protected static VariableNode z_qb_z;
+        protected static VariableNode z_rm_z;
+        protected static VariableNode z_rn_z;
+        protected static VariableNode z_ro_z;
+        protected static VariableNode z_rp_z;
+        protected static VariableNode z_rq_z;
         protected string text; 
         protected bool isDeclared; 
         protected bool isStatic;
@@ -48,7 +48,7 @@ namespace Welvenor
         {
         }
 
-        public virtual z_kq_z GetKey()
+        public virtual z_kq_z z_oj_z()
         {
             return Vm.NilObject();
         }
@@ -67,7 +67,7 @@ namespace Welvenor
             return src;
         }
 
-        public virtual z_tl_z CreateDescriptor()
+        public virtual z_tl_z AsReturn()
         {
             return new z_tl_z(this);
         }
@@ -77,13 +77,13 @@ namespace Welvenor
             return false;
         }
 
-        public int EndColumn
+        public int z_un_z
         {
             get { return endColumn; }
             set { endColumn = value; }
         }
 
-        public int StartColumn
+        public int z_um_z
         {
             get { return startColumn; }
             set { startColumn = value; }
@@ -97,7 +97,7 @@ namespace Welvenor
             }
         }
 
-        public virtual void PrintOn(StringWriter sw, int indent)
+        public virtual void z_on_z(StringWriter sw, int indent)
         {
         }
 
@@ -142,7 +142,7 @@ namespace Welvenor
         /// true always emits a two-byte jump from the 168 family. Otherwise distances 1..8 fit in
         /// one conditional opcode and longer ones take two bytes.
         /// </summary>
-        public void GenerateBranch(bool condition, int dist, z_ol_z stack, List<byte> bytecodes)
+        public void z_vz_z(bool condition, int dist, z_ol_z stack, List<byte> bytecodes)
         {
             stack.z_pv_z(1);
             if (dist == 0) // last statement
@@ -194,31 +194,31 @@ namespace Welvenor
         /// <summary>
         /// Emits the code and then one pop, so StatementSize adds 1 to CodeSize.
         /// </summary>
-        public virtual void GenerateStatement(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void z_ok_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
-            GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset); // gen code
+            z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset); // gen code
             stack.z_pv_z(); // remove it from the stack
             EmitPop(stack, bytecodes);
         }
 
-        public virtual void GenerateBodyStatement(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void z_ps_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
-            GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-      	public virtual void GenerateValue(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+      	public virtual void z_pu_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
- 	        GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+ 	        z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-        public virtual void GenerateDiscarded(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void z_wo_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
-            GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             // This one extra byte is why DiscardedSize is CodeSize + 1.
             bytecodes.Add(124);
         }
 
-        public virtual void GenerateCode(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void z_oy_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // do nothing, should be overridden
         }
@@ -227,7 +227,7 @@ namespace Welvenor
         /// Distances 1..8 use the single opcode 143 + dist, so dist 3 gives 146. Distance 0 emits
         /// nothing, and anything else takes a two-byte jump from the 164 family.
         /// </summary>
-        public void GenerateJump(int dist, List<byte> bytecodes)
+        public void z_va_z(int dist, List<byte> bytecodes)
         {
             switch (dist)
             {
@@ -263,7 +263,7 @@ namespace Welvenor
             }
         }
 
-        public virtual void GenerateReference(z_ol_z stack, List<byte> bytecodes)
+        public virtual void EmitStorePrologue(z_ol_z stack, List<byte> bytecodes)
         {
             // do nothing, should be overridden
         }
@@ -319,7 +319,7 @@ namespace Welvenor
             // do nothing, should be overridden
         }
 
-        public virtual void Prepare(z_oq_z aCompilerUtil)
+        public virtual void z_pb_z(z_oq_z aCompilerUtil)
         {
             // do nothing, should be overridden
         }
@@ -330,7 +330,7 @@ namespace Welvenor
             return null;
         }
 
-        public virtual ParseNode InitialValue()
+        public virtual ParseNode z_ub_z()
         {
             // do nothing, should be overridden
             return null;
@@ -351,17 +351,17 @@ namespace Welvenor
             return false;
         }
 
-        public virtual bool IsConstant()
+        public virtual bool z_tw_z()
         {
             return false;
         }
 
-        public virtual bool IsReturn()
+        public virtual bool z_pp_z()
         {
             return false;
         }
 
-        public virtual bool Matches(ParseNode aNode)
+        public virtual bool z_qi_z(ParseNode aNode)
         {
             return false;
         }
@@ -426,22 +426,22 @@ namespace Welvenor
             return false;
         }
 
-        public virtual bool IsDeclared()
+        public virtual bool IsTemp()
         {
             return isDeclared;
         }
 
-        public virtual bool IsVariable()
+        public virtual bool z_uc_z()
         {
             return false;
         }
 
-        public virtual z_kq_z GetValue()
+        public virtual z_kq_z z_oo_z()
         {
             return Vm.NilObject();
         }
 
-        public virtual z_kq_z GetConstant()
+        public virtual z_kq_z z_ty_z()
         {
             return Vm.NilObject();
         }
@@ -488,19 +488,19 @@ namespace Welvenor
         {
         }
 
-        public int EndLine
+        public int z_ul_z
         {
             get { return endLine; }
             set { endLine = value; }
         }
 
-        public int StartLine
+        public int z_uk_z
         {
             get { return startLine; }
             set { startLine = value; }
         }
 
-        public virtual void Resolve(z_oq_z aCompilerUtil)
+        public virtual void z_pd_z(z_oq_z aCompilerUtil)
         {
         }
 
@@ -513,7 +513,7 @@ namespace Welvenor
         /// <summary>
         /// Must match the byte count GenerateBranch emits for the same arguments.
         /// </summary>
-        public int BranchSize(bool condition, int dist)
+        public int z_vj_z(bool condition, int dist)
         {
             if (dist == 0) // last statement
             {
@@ -547,7 +547,7 @@ namespace Welvenor
         /// plus its text length, so "foo" at column 5 ends at 8. Objects that are not LineNumberAST
         /// are ignored.
         /// </summary>
-        public virtual void SetPosition(object o)
+        public virtual void SetSource(object o)
         {
             if (! (o is antlr.LineNumberAST))
 				return;
@@ -658,26 +658,26 @@ namespace Welvenor
             endColumn = lnast.Column;
         }
 
-		public virtual int StatementSize(z_oq_z aCompilerUtil)
+		public virtual int z_op_z(z_oq_z aCompilerUtil)
         {
             // The +1 counts the pop that GenerateStatement appends.
-            int val = CodeSize(aCompilerUtil) + 1; 
+            int val = z_or_z(aCompilerUtil) + 1; 
             return val;
         }
 
-        public virtual int LastStatementSize(z_oq_z aCompilerUtil)
+        public virtual int z_qo_z(z_oq_z aCompilerUtil)
         {
-            return StatementSize(aCompilerUtil);
+            return z_op_z(aCompilerUtil);
         }
 
-        public virtual int ValueSize(z_oq_z aCompilerUtil)
+        public virtual int z_qp_z(z_oq_z aCompilerUtil)
         {
-            return CodeSize(aCompilerUtil);
+            return z_or_z(aCompilerUtil);
         }
 
-        public virtual int DiscardedSize(z_oq_z aCompilerUtil)
+        public virtual int z_xk_z(z_oq_z aCompilerUtil)
         {
-            return CodeSize(aCompilerUtil) + 1;
+            return z_or_z(aCompilerUtil) + 1;
         }
 
         public virtual int AddressSize(z_oq_z aCompilerUtil)
@@ -685,12 +685,12 @@ namespace Welvenor
             return 0;
         }
 
-        public virtual int StoreSize(z_oq_z aCompilerUtil)
+        public virtual int StoreAndPopSize(z_oq_z aCompilerUtil)
         {
             return 0;
         }
 
-        public virtual int CodeSize(z_oq_z aCompilerUtil)
+        public virtual int z_or_z(z_oq_z aCompilerUtil)
         {
             return 0;
         }

@@ -8,7 +8,10 @@ using System.Windows.Forms;
 /// call is moved onto that control's thread.
 /// </summary>
 public class PrimitiveInvoker : VistaWalker {
-    protected object[] primitiveArgs;
+    protected object[] invokeArgs;
+    protected ParameterInfo[] parms;
+    // Long jumps cover 256 bytes for each step of their opcode.
+    protected const int LimitByteSize = 256;
 
     // cache for various argument counts
     protected object[] args0 = new object[0];
@@ -75,19 +78,19 @@ public class PrimitiveInvoker : VistaWalker {
 
     private void MakeMethodCall_(bool debug) {
         // Coercion applies only to methods called with exactly one argument.
-        if (primitiveArgs.Length == 1) {
-            primitiveArgs = CoercedParameters_(primitiveArgs, primitiveMethod);
+        if (invokeArgs.Length == 1) {
+            invokeArgs = CoercedParameters_(invokeArgs, primitiveMethod);
         }
         // Constructors take no target. Static methods get null. Instance methods use the
         // receiver's InvokeTarget().
         if (primitiveMethod.IsConstructor) {
-            primitiveResult = ((System.Reflection.ConstructorInfo)primitiveMethod).Invoke(primitiveArgs);
+            primitiveResult = ((System.Reflection.ConstructorInfo)primitiveMethod).Invoke(invokeArgs);
         }
         else if (primitiveMethod.IsStatic) {
-            primitiveResult = primitiveMethod.Invoke(null, primitiveArgs);
+            primitiveResult = primitiveMethod.Invoke(null, invokeArgs);
         }
         else {
-            primitiveResult = primitiveMethod.Invoke(receiver.InvokeTarget(), primitiveArgs);
+            primitiveResult = primitiveMethod.Invoke(receiver.ClrValue(), invokeArgs);
         }
     }
     delegate void PrimDebugWork(bool debug);
@@ -103,7 +106,7 @@ public class PrimitiveInvoker : VistaWalker {
     	// success is cleared only in the catch block below.
     	success = true;
         try {
-        	object targetObject = this.receiver.Value();
+        	object targetObject = this.receiver.ClrObject();
         	
             if (targetObject is Control && ((Control)targetObject).InvokeRequired) {
                 Control control = (Control)targetObject;
@@ -119,8 +122,8 @@ public class PrimitiveInvoker : VistaWalker {
                     // the arguments are captured before the fields can change.
                     MethodBase methodCopy = primitiveMethod;
                     Object thisCopy = receiver;
-                    object[] parms = new object[primitiveArgs.Length];
-                    Array.Copy(primitiveArgs, parms, primitiveArgs.Length);
+                    object[] parms = new object[invokeArgs.Length];
+                    Array.Copy(invokeArgs, parms, invokeArgs.Length);
                     ((System.Windows.Forms.Control.ControlCollection)targetObject).Owner.BeginInvoke(new DelegateInvoke(MakeMethodCallOnThread_), new object[] { methodCopy, thisCopy, parms });
                 }
                 else {
@@ -137,20 +140,21 @@ public class PrimitiveInvoker : VistaWalker {
         catch (Exception problem) {
             // Any exception from the call is shown to the user in a dialog instead of being passed
             // on.
+            Vm.ExceptionMessage((problem.InnerException ?? problem).Message);
             new Notifier("Primitive exception", problem.ToString()).ShowDialog();
             success = false;
         }
 
         // The result is wrapped from primitiveResult, which this call may not have set on the
         // asynchronous paths.
-        return Expression.FromObject(primitiveResult);
+        return Expression.FromClrObject(primitiveResult);
 
     }
 
     private void PerformSync_(Object dummy) {
         // Locking on the receiver means pool-thread calls on the same receiver run one at a time.
         lock (this.receiver) {
-            primitiveMethod.Invoke(this.receiver, primitiveArgs);
+            primitiveMethod.Invoke(this.receiver, invokeArgs);
         }
     }
 

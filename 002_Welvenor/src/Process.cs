@@ -51,7 +51,7 @@ namespace Welvenor
             initialize();
             
             requestor = null;
-            block.SetCopiedValues();
+            block.z_afb_z();
             PushNewContext(block);
             
             
@@ -75,7 +75,7 @@ namespace Welvenor
         public Process(Method method)
         {
             initialize();
-            MethodContext aBlock = new MethodContext(Global.nil, method);
+            MethodContext aBlock = new MethodContext(Global.z_ye_z, method);
             PushNewContext(aBlock);
         }
 
@@ -83,7 +83,7 @@ namespace Welvenor
         public Process(Method method, VObject[] args)
         {
             initialize();
-            MethodContext aBlock = new MethodContext(Global.nil, method);
+            MethodContext aBlock = new MethodContext(Global.z_ye_z, method);
             PushNewContext(aBlock);
             for (int i = 0; i < args.Length; i++)
             {
@@ -110,7 +110,7 @@ namespace Welvenor
         private void activateMethod()
         {
             MethodContext block = new MethodContext(receiver, meth);
-            int argCount = meth.NumArgs();
+            int argCount = meth.z_afg_z();
             int last = sp;
             int start   = last - argCount;
             
@@ -152,7 +152,7 @@ namespace Welvenor
         /// </summary>
         private void sendViaReflection()
         {
-            if (reflectionMethod != null) 
+            if (primitiveMethod != null) 
             {
                 if (sendViaReflectionMethod())
                     return;
@@ -163,32 +163,32 @@ namespace Welvenor
         private void setupContext(Context aContext)
         {
             homeContext = aContext.HomeContext();
-            method      = homeContext.method;
+            method      = homeContext.z_it_z;
             byteCodes   = method.ByteCodes();
-            literals = method.Literals();
-            ix = aContext.ix;
-            rcvr = receiver = homeContext.receiver;
+            literals = method.z_afn_z();
+            ix = aContext.z_ux_z;
+            rcvr = receiver = homeContext.z_qx_z;
             context     = aContext.context;
-            sp          = aContext.sp;
+            sp          = aContext.z_afo_z;
         }
         /// <summary>
         /// Lookup failure is reported on the error stream and then thrown as a VmException, which
         /// RunCount's handler turns into a process fault.
         /// </summary>
-        private void setAnSymbolInMethodClass(VClass aClass)
+        private void setAnSymbolInMethodClass(VBehavior aClass)
         {
             selector.ToString();
-            meth = aClass.LookupMessage((VSymbol)selector);
+            meth = aClass.LookupMethod((VSymbol)selector);
 
             if (meth == null)
             {
-                System.Console.Error.WriteLine("Class " + aClass.ClassName() + 
+                System.Console.Error.WriteLine("Class " + aClass.GetName() + 
                     " does not understand message #" + selector.ToString());
                 throw new VmException("method " + selector.ToString() + " not found");
             }
             
-            reflectionMethod = meth.reflectionMethod;
-            parms = meth.parms;
+            primitiveMethod = meth.z_sn_z;
+            parms = primitiveMethod?.GetParameters();
         }
         
         // Public access to suspended context (non destructive)
@@ -215,7 +215,7 @@ namespace Welvenor
         {
             if (SuspendedContext == null)
             {
-                return Global.nil;
+                return Global.z_ye_z;
             }
             return SuspendedContext.context[index];
         }
@@ -227,7 +227,7 @@ namespace Welvenor
         }
 
 
-        internal object Requestor()
+        internal object z_afr_z()
         {
             if (requestor == null) 
                 return null;
@@ -246,7 +246,7 @@ namespace Welvenor
             SuspendedContext = aContext;
             aContext = null;
 
-            while (!this.RunCount())
+            while (!this.z_afu_z())
             {}
 
             return SuspendedContext;
@@ -281,11 +281,11 @@ namespace Welvenor
         internal void InlineControlBranch(int offset)
         {
             VObject arg = context[sp];
-            if (arg == Global.falseObject)
+            if (arg == Global.z_yc_z)
                 ix += offset;
-            else if (arg != Global.trueObject)
+            else if (arg != Global.z_yd_z)
             {
-                selector       =  Global.doesNotUnderstandSel;
+                selector       =  Global.z_aed_z;
                 argCount       =  0;
                 SendMessageToClass();
                 return;
@@ -301,11 +301,11 @@ namespace Welvenor
         internal void InlineReverseRepeatControlBranch(int offset)
         {
             VObject arg = context[sp];
-            if (arg == Global.trueObject)
+            if (arg == Global.z_yd_z)
                 ix += offset;
-            else if (arg != Global.falseObject)
+            else if (arg != Global.z_yc_z)
             {
-                selector       =  Global.doesNotUnderstandSel;
+                selector       =  Global.z_aed_z;
                 argCount       =  0;
                 SendMessageToClass();
                 return;
@@ -331,7 +331,7 @@ namespace Welvenor
             // The receiver lies argCount slots below the top, under its arguments; argCount must
             // be set before this call.
             receiver = context[sp - argCount];
-            if (!setMessageFromParts(receiver.ObjectClass))
+            if (!setMessageFromParts(receiver.GetClass()))
             {
                 // A receiver without a class cannot take a message, so the process is suspended
                 // before the notifier is shown, leaving its state intact.
@@ -349,7 +349,7 @@ namespace Welvenor
             if (Vm.IsTracing() && selector.ToString() == "println:")
                 trace = true;
             bool handled;
-            int parmCount = reflectionMethod.GetParameters().Length;
+            int parmCount = primitiveMethod.GetParameters().Length;
             // Argument arrays for up to 7 parameters are reused rather than allocated on each
             // call; larger counts get a fresh array.
             switch (parmCount)
@@ -366,12 +366,13 @@ namespace Welvenor
             }
             for (int i = 0; i < parmCount; i++)
             {
-                invokeArgs[parmCount - i - 1] = context[sp - i].GetMetaphor();
+                invokeArgs[parmCount - i - 1] = context[sp - i].ClrObject();
             }
             // After dropping the arguments, sp points at the receiver's slot, which is overwritten
-            // with the call's result.
-            sp -= parmCount;
-            context[sp] = InvokeReflectionMethod(out handled, trace);
+            // with the call's result; a failed call leaves the stack for the compiled method.
+            VObject result = InvokePrimitive(out handled, trace);
+            if (handled)
+                context[sp -= parmCount] = result;
             // Clears the reused arrays so they hold no references to script objects after the
             // call.
             if (parmCount <= 7)
@@ -387,7 +388,7 @@ namespace Welvenor
         {
             receiver = aReceiver;
             selector = aSelector;
-            setMessageFromParts(receiver.ObjectClass);
+            setMessageFromParts(receiver.GetClass());
         }
         /// <summary>
         /// Same layout as a method activation, except that the arguments are pushed onto the
@@ -401,10 +402,10 @@ namespace Welvenor
             int last = sp;
             int start   = last - parmCount;
             
-            cx.SetCopiedValues();
+            cx.z_afb_z();
             for (int i = 0; i < parmCount; i++)
             {
-                cx.context[++cx.sp] = context[++start];
+                cx.context[++cx.z_afo_z] = context[++start];
             }
             
             // Pops the arguments and the block object beneath them from the caller's stack before
@@ -416,7 +417,7 @@ namespace Welvenor
         
         void push(Object anObject)
         {
-            context[++sp] = VObject.Object(anObject);
+            context[++sp] = VObject.FromClrObject(anObject);
         }
         
         internal void push(VObject anObject)
@@ -426,7 +427,7 @@ namespace Welvenor
         
         internal string TypeOfStackTop()
         {
-            object top = context[sp].GetMetaphor();
+            object top = context[sp].ClrObject();
             return top.GetType().Name;
         }
         
@@ -463,7 +464,7 @@ namespace Welvenor
         /// <summary>
         /// Returns false only for a missing class; a failed lookup throws instead.
         /// </summary>
-        bool setMessageFromParts(VClass aClass)
+        bool setMessageFromParts(VBehavior aClass)
         {
             if (aClass == null) 
                 return false;
@@ -477,18 +478,18 @@ namespace Welvenor
             requestor = new WeakReference(aRequestor);
         }
 
-        internal VObject stackTop()
+        internal VObject z_agn_z()
         {
             if (sp >= 0)	
                 return context[sp];
-            return Global.nil;
+            return Global.z_ye_z;
         }
         void SaveContext(Context aContext)
         {
             if (aContext != null)
             {
-                aContext.ix = ix;
-                aContext.sp = sp;
+                aContext.z_ux_z = ix;
+                aContext.z_afo_z = sp;
             }
         }
 
@@ -499,7 +500,7 @@ namespace Welvenor
         void SendMessageToSuper()
         {
             receiver = context[sp - argCount];
-            setMessageFromParts(method.MethodClass().GetSuperclass());
+            setMessageFromParts(method.z_agp_z().GetSuperclass());
         }
 
         public override string ToString()
@@ -525,7 +526,7 @@ namespace Welvenor
         public void Run()
         {
             Start();
-            while (!RunCount()) 
+            while (!z_afu_z()) 
             {}
         }
         public VObject ValueOrFault()
@@ -541,8 +542,8 @@ namespace Welvenor
         /// </summary>
         public VObject Value(Context context)
         {
-            if (context == null) return Global.nil;
-            int[] offset = context.HomeContext().Method().MessageSendOffsets();
+            if (context == null) return Global.z_ye_z;
+            int[] offset = context.HomeContext().Method().z_agr_z();
             while (!RunCount(1))
             {
                 if (aContext == context)
@@ -551,7 +552,7 @@ namespace Welvenor
                     {
                         if (ix == offset[i])
                         {
-                            meTaken = context.HomeContext().Method().GetStartTime(offset[i]);
+                            meTaken = context.HomeContext().Method().z_agt_z(offset[i]);
                             Suspend();
                             break;
                         }
@@ -560,7 +561,7 @@ namespace Welvenor
             }
             
             // Yields nil when the stack is empty.
-            return stackTop();
+            return z_agn_z();
         }
         
         /// <summary>
@@ -568,8 +569,8 @@ namespace Welvenor
         /// </summary>
         public VObject ValueOrFault(Context context)
         {
-            if (context == null) return Global.nil;
-            int[] offset = context.HomeContext().Method().MessageSendOrFaultOffsets();
+            if (context == null) return Global.z_ye_z;
+            int[] offset = context.HomeContext().Method().z_agu_z();
             while (!RunCount(1))
             {
                 if (aContext == context)
@@ -578,7 +579,7 @@ namespace Welvenor
                     {
                         if (ix == offset[i])
                         {
-                            meTaken = context.HomeContext().Method().GetStartTime(offset[i]);
+                            meTaken = context.HomeContext().Method().z_agt_z(offset[i]);
                             Suspend();
                             break;
                         }
@@ -586,9 +587,9 @@ namespace Welvenor
                 }
             }
             
-            return stackTop();
+            return z_agn_z();
         }
-        public bool RunCount()
+        public bool z_afu_z()
         {
             return RunCount(100);
         }
@@ -733,18 +734,18 @@ namespace Welvenor
                     case 111: homeContext.TempAtPut(7u, context[sp--]); break;
                     //stack move
                     case 112: context[++sp] = rcvr; break;
-                    case 113: context[++sp] = Global.trueObject; break;
-                    case 114: context[++sp] = Global.falseObject; break;
-                    case 115: context[++sp] = Global.nil; break;
-                    case 116: context[++sp] = Global.minusOne; break;
-                    case 117: context[++sp] = Global.zero; break;
-                    case 118: context[++sp] = Global.one; break;
-                    case 119: context[++sp] = Global.two; break;
+                    case 113: context[++sp] = Global.z_yd_z; break;
+                    case 114: context[++sp] = Global.z_yc_z; break;
+                    case 115: context[++sp] = Global.z_ye_z; break;
+                    case 116: context[++sp] = Global.z_ada_z; break;
+                    case 117: context[++sp] = Global.z_add_z; break;
+                    case 118: context[++sp] = Global.z_adb_z; break;
+                    case 119: context[++sp] = Global.z_adc_z; break;
                     //returns
                     case 120: ReturnFromMethodResult(rcvr, homeContext.Sender()); break;
-                    case 121: ReturnFromMethodResult(Global.trueObject, homeContext.Sender()); break;
-                    case 122: ReturnFromMethodResult(Global.falseObject, homeContext.Sender()); break;
-                    case 123: ReturnFromMethodResult(Global.nil, homeContext.Sender()); break;
+                    case 121: ReturnFromMethodResult(Global.z_yd_z, homeContext.Sender()); break;
+                    case 122: ReturnFromMethodResult(Global.z_yc_z, homeContext.Sender()); break;
+                    case 123: ReturnFromMethodResult(Global.z_ye_z, homeContext.Sender()); break;
                     case 124: ReturnFromMethodResult(context[sp], homeContext.Sender()); break;
                     // Returns from the block to its own sender; the cases above return from the
                     // home method to the method's sender.
@@ -775,9 +776,9 @@ namespace Welvenor
                         // nothing happens to the stack.
                         switch (c >> 6 & 3u)
                         {
-                            case 0: rcvr.InstanceAtPut(c & 63u, context[sp--]); break;
-                            case 1: homeContext.TempAtPut(c & 63u, context[sp--]); break;
-                            case 3: literals[c & 63u].Value(context[sp--]); break;
+                            case 0: rcvr.InstanceAtPut(c & 63u, context[sp]); break;
+                            case 1: homeContext.TempAtPut(c & 63u, context[sp]); break;
+                            case 3: literals[c & 63u].Value(context[sp]); break;
                         }
                         break;
                     }
@@ -828,7 +829,7 @@ namespace Welvenor
                         else if (e == 4) context[++sp] = literals[d].Value();
                         else if (e == 5) rcvr.InstanceAtPut(d, context[sp]);
                         else if (e == 6) rcvr.InstanceAtPut(d, context[sp--]);
-                        else if (e == 7) literals[d].Value(context[sp--]);
+                        else if (e == 7) literals[d].Value(context[sp]);
                         break;
                     }
                     case 133:
@@ -986,11 +987,11 @@ namespace Welvenor
                         if (x.IsNumeric() && y.IsNumeric())
                             context[--sp] = x.Add(y);
 
-                        else if (x.IsString())
-                            context[--sp] = VObject.Object(x.ToString() + y.ToString());
+                        else if (x.IsText())
+                            context[--sp] = VObject.FromClrObject(x.ToString() + y.ToString());
                         else
                         {
-                            selector       = Global.invalidAdd; 
+                            selector       = Global.z_adf_z; 
                             argCount       = 1; 
                             SendMessageToClass(); 
                         } 
@@ -1004,7 +1005,7 @@ namespace Welvenor
                             context[--sp] = x.Sub(y);
                         else 
                         {
-                            selector       = Global.invalidSub;  
+                            selector       = Global.z_adg_z;  
                             argCount       = 1;
                             SendMessageToClass(); 
                         }
@@ -1018,7 +1019,7 @@ namespace Welvenor
                             context[--sp] = x.Lt(y);
                         else 
                         {
-                            selector =  Global.invalidLt; argCount = 1;
+                            selector =  Global.z_adh_z; argCount = 1;
                             SendMessageToClass(); 
                         }
                         break;
@@ -1031,7 +1032,7 @@ namespace Welvenor
                             context[--sp] = x.Gt(y);
                         else 
                         {
-                            selector =  Global.invalidGt; 
+                            selector =  Global.z_adi_z; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1045,7 +1046,7 @@ namespace Welvenor
                             context[--sp] = x.Le(y);
                         else 
                         {
-                            selector =  Global.invalidLe; argCount = 1;
+                            selector =  Global.z_adj_z; argCount = 1;
                             SendMessageToClass(); 
                         }
                         break;
@@ -1058,7 +1059,7 @@ namespace Welvenor
                             context[--sp] = x.Ge(y);
                         else 
                         {
-                            selector =  Global.invalidGe; 
+                            selector =  Global.z_adk_z; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1072,7 +1073,7 @@ namespace Welvenor
                             context[--sp] = x.Eq(y);
                         else 
                         {
-                            selector =  Global.invalidEq; 
+                            selector =  Global.z_adl_z; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1086,7 +1087,7 @@ namespace Welvenor
                             context[--sp] = x.Ne(y);
                         else 
                         {
-                            selector =  Global.invalidNe; 
+                            selector =  Global.z_adm_z; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1100,7 +1101,7 @@ namespace Welvenor
                             context[--sp] = x.Mul(y);
                         else 
                         {
-                            selector =  Global.invalidMul; 
+                            selector =  Global.z_adn_z; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1114,7 +1115,7 @@ namespace Welvenor
                             context[--sp] = x.Div(y);
                         else
                         {
-                             selector =  Global.invalidDiv; 
+                             selector =  Global.z_ado_z; 
                              argCount = 1;
                              SendMessageToClass();
                         }
@@ -1128,7 +1129,7 @@ namespace Welvenor
                             context[--sp] = x.Mod(y);
                         else 
                         {
-                            selector =  Global.invalidMod; 
+                            selector =  Global.z_adp_z; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1144,7 +1145,7 @@ namespace Welvenor
                             context[--sp] = x.DivInt(y);
                         else 
                         {
-                            selector =  Global.invalidIntDiv; 
+                            selector =  Global.z_adq_z; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1158,7 +1159,7 @@ namespace Welvenor
                             context[--sp] = x.BitAnd(y);
                         else 
                         {
-                            selector =  Global.invalidBitAnd; 
+                            selector =  Global.z_adr_z; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1172,7 +1173,7 @@ namespace Welvenor
                             context[--sp] = x.BitOr(y);
                         else 
                         {
-                            selector =  Global.invalidBitOr; 
+                            selector =  Global.z_ads_z; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1187,7 +1188,7 @@ namespace Welvenor
                             context[--sp] = x.InstanceAt(y.IntGet()-1);
                         else
                         {
-                            selector =  Global.invalidElementOf;
+                            selector =  Global.z_adt_z;
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1208,7 +1209,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector = Global.invalidElementOfPut;
+                            selector = Global.z_adu_z;
                             argCount = 2;
                             SendMessageToClass(); 
                         }
@@ -1220,7 +1221,7 @@ namespace Welvenor
                     case 197: sendBreakPoint(byteCodes[ix]); break;
 
                     //equivalance op
-                    case 198: x = context[sp - 1]; y = context[sp]; context[--sp] = x.GetMetaphor().Equals(y.GetMetaphor()) ? Global.trueObject : Global.falseObject; break;
+                    case 198: x = context[sp - 1]; y = context[sp]; context[--sp] = x.ClrObject().Equals(y.ClrObject()) ? Global.z_yd_z : Global.z_yc_z; break;
 
                     case 199: x = context[sp]; context[sp] = x.GetClass(); break; 
                     case 200: handleWhileCtxCase(); break;
@@ -1229,21 +1230,21 @@ namespace Welvenor
                         x = context[sp];
                         if (x.IsContext())
                         {argCount = 0; InvokeABlock();}
-                        else {selector =  Global.doesNotUnderstandSel; argCount = 0;  SendMessageToClass();}
+                        else {selector =  Global.z_adx_z; argCount = 0;  SendMessageToClass();}
                         break;
                     case 202: 
                         x = context[sp - 1];
                         if (x.IsContext())
                         {argCount = 1; InvokeABlock();}
                         else
-                        {selector =  Global.invalidValueWith; argCount = 1; SendMessageToClass();}
+                        {selector =  Global.z_ady_z; argCount = 1; SendMessageToClass();}
                         break;
                     case 203: 
                         x = context[sp - 1]; 
                         y = context[sp];
                         if (x.IsContext() && y.IsArray())
                         {
-                            args = (object[])y.GetMetaphor();
+                            args = (object[])y.ClrObject();
                             argCount = (uint)args.Length;
                             // Drops the array and pushes its elements as individual arguments
                             // above the block, so InvokeABlock sees the ordinary layout.
@@ -1256,7 +1257,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector =  Global.doesNotUnderstandWith; 
+                            selector =  Global.z_aez_z; 
                             argCount = 1; 
                             SendMessageToClass();
                         }
@@ -1273,7 +1274,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector = Global.invalidPerform;
+                            selector = Global.z_aea_z;
                             argCount = 1;
                             SendMessageToClass();
                         }
@@ -1292,7 +1293,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector = Global.invalidPerformWith;
+                            selector = Global.z_aeb_z;
                             argCount = 2;
                             SendMessageToClass();
                         }
@@ -1303,7 +1304,7 @@ namespace Welvenor
                         z = context[sp]; 
                         if (y.IsSymbol() && z.IsArray())
                         {
-                            args = (object[])z.GetMetaphor();
+                            args = (object[])z.ClrObject();
                             argCount = (uint)args.Length; 
                             // Drops the selector and the array and leaves the receiver, then
                             // pushes the array elements as the arguments.
@@ -1314,7 +1315,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector = Global.invalidPerformWithArgs;
+                            selector = Global.z_aec_z;
                             argCount = 1;
                             SendMessageToClass();
                         }

@@ -106,7 +106,7 @@ namespace Welvenor
 			if (method != null)
 			{
 				p = new z_iu_z(method);
-				p.z_agm_z(requestor);
+				p.SetRequestor(requestor);
 
 				do
 				{
@@ -115,6 +115,8 @@ namespace Welvenor
 
 				retVal = p.z_agn_z();
 			}
+			else
+				Vm.ExceptionMessage("The text does not compile");
 			return retVal;
 		}
 
@@ -155,7 +157,7 @@ namespace Welvenor
 		{
 			z_iu_z p = new z_iu_z(method);
 			foreach (VObject argument in arguments){
-				p.z_afd_z(argument);
+				p.push(argument);
 			}
 
 			QueueProcess(p);
@@ -245,8 +247,8 @@ namespace Welvenor
 		 */
 		internal static object RunScheduler(object dummy)
 		{
-		    // Never returns; it runs on a background worker started by Boot.
-		    while(true){
+		    // Runs on a background worker started by Boot, until Shutdown clears WorkerPool.
+		    while(WorkerPool != null){
 		        if (ProcessScheduler.NextProcess())
 		        {
 		            if (currentProcess.z_afu_z())
@@ -268,8 +270,9 @@ namespace Welvenor
 		 */
 		internal static void Shutdown()
 		{
-			WorkerPool.z_aia_z();
+			z_ahl_z pool = WorkerPool;
 			WorkerPool = null;
+			pool.z_aia_z();
 		}
 
 
@@ -280,15 +283,15 @@ namespace Welvenor
 		{
 			WorkerPool = new z_ahl_z();
 
-			z_tp_z.z_aic_z();
+			z_tp_z.Initialize();
 			z_hs_z.LoadStartupAssemblies();
-			Vm.z_aid_z();
+			Vm.LoadStartupFile();
 
 			// The scheduler has to be running before the startup script is evaluated, because
 			// Evaluate spins until the process completes.
 			RunInBackground(RunScheduler);		// start background via scheduled thread worker
 
-			if(Vm.z_jw_z())
+			if(Vm.IsVisualMode())
 			{
 				Evaluate(null, z_hs_z.z_aek_z());
 			}

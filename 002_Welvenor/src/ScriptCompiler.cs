@@ -20,7 +20,7 @@ namespace Welvenor
             System.String name = var.ToString();
             // When z_wx_z holds, the name is added on the class's own class rather than on
             // currentClass.
-            if (var.z_wx_z())
+            if (var.IsStatic())
             {
                 currentClass.GetClass().z_xx_z(name);
                 return;
@@ -196,9 +196,9 @@ namespace Welvenor
             MethodNode method = (MethodNode)nodeFactory.CreateMethodNode(isstatic, selectorStr, args.ToArray(), temps.ToArray(), "", stmts.ToArray(), false);
             // Only LineNumberAST arguments set the position; other values, including null, are
             // ignored.
-            method.z_wh_z(mod);
-            method.z_wh_z(fn);
-            method.z_wh_z(end);
+            method.SetSource(mod);
+            method.SetSource(fn);
+            method.SetSource(end);
             method.z_qk_z();
             // gentext true keeps the source text and temp names in the compiled method.
             lastMethod = method.Compile(true, source);
@@ -341,9 +341,9 @@ namespace Welvenor
             z_og_z[] stmts = new z_og_z[0];
 
             MethodNode method = (MethodNode)nodeFactory.CreateMethodNode(isstatic, selectorStr, args.ToArray(), temps, primitive, stmts, true);
-            method.z_wh_z(mod);
-            method.z_wh_z(prim);
-            method.z_wh_z(end);
+            method.SetSource(mod);
+            method.SetSource(prim);
+            method.SetSource(end);
             method.z_qk_z();
             lastMethod = method.Compile(true, source);
             z_hs_z.z_rk_z(selectorStr);
@@ -414,7 +414,7 @@ namespace Welvenor
         public z_og_z VariableDef(bool bstatic, System.String name, z_og_z initvalue)
         {
             z_og_z node = nodeFactory.CreateTempNode(name, 0, initvalue);
-            node.z_xf_z(bstatic);
+            node.MarkDeclared(bstatic);
             return node;
         }
 

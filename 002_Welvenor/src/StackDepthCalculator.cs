@@ -14,18 +14,18 @@ namespace Welvenor
 			nodes = new Stack<z_og_z>();
 		}
 		
-		public void Push(z_og_z node)
+		public void z_px_z(z_og_z node)
 		{
 			nodes.Push(node);
 			maxDepth = System.Math.Max(nodes.Count,maxDepth);
 		}
 		
-		public void Pop()
+		public void z_pv_z()
 		{
-			Pop(1);
+			z_pv_z(1);
 		}
 		
-		public void Pop(int n)
+		public void z_pv_z(int n)
 		{
 			for(int i=0; i<n; ++i)
 			{

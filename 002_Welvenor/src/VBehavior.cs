@@ -95,9 +95,9 @@ namespace Welvenor {
         /// they are found on class-side lookups only.
         /// </summary>
         public void AddMethod(VMethod method) {
-            VSymbol sym = method.GetSelector();
+            VSymbol sym = method.z_avt_z();
 
-            if (method.IsClassSide) {
+            if (method.z_io_z) {
                 GetClass().AddMethod(sym, method);
             }
             else {
@@ -112,7 +112,7 @@ namespace Welvenor {
         private void AddMethod(VSymbol selector, VMethod method) {
             FlushCache(selector);
             methods[selector] = method;
-            method.SetOwner(this);
+            method.z_avv_z(this);
         }
 
         public virtual void WriteSource(System.IO.TextWriter writer) {
@@ -124,7 +124,7 @@ namespace Welvenor {
             // gives.
             sorted.Sort();
             for (int i = 0; i < sorted.Count; i++) {
-                methods[sorted[i]].WriteSource(writer);
+                methods[sorted[i]].z_kb_z(writer);
             }
         }
 
@@ -162,10 +162,10 @@ namespace Welvenor {
             return allvars;
         }
 
-        public KeyValuePair<string, VSymbol>[] GetMethodEntries() {
+        public KeyValuePair<string, VSymbol>[] Methods() {
             List<KeyValuePair<string, VSymbol>> tmp = new List<KeyValuePair<string, VSymbol>>();
             foreach (KeyValuePair<VSymbol, VMethod> pair in methods) {
-                tmp.Add(new KeyValuePair<string, VSymbol>(pair.Value.GetDescription(), pair.Key));
+                tmp.Add(new KeyValuePair<string, VSymbol>(pair.Value.GetName(), pair.Key));
             }
             return tmp.ToArray();
         }
@@ -214,7 +214,7 @@ namespace Welvenor {
         }
 
         public VMethod LookupMethod(string name) {
-            VSymbol selector = VGlobals.Intern(name);
+            VSymbol selector = VGlobals.z_rk_z(name);
             return LookupMethod(selector);
         }
 
@@ -245,6 +245,36 @@ namespace Welvenor {
             return met;
         }
 
+        /// <summary>
+        /// Local lookup: only this behavior's own table, no superclass and no cache.
+        /// </summary>
+        public VMethod FindMethod(VSymbol selector) {
+            VMethod met;
+            methods.TryGetValue(selector, out met);
+            return met;
+        }
+
+        /// <summary>
+        /// The source of this behavior's own methods, sorted by selector.
+        /// </summary>
+        public string MethodsString() {
+            System.IO.StringWriter writer = new System.IO.StringWriter();
+            List<VSymbol> sorted = new List<VSymbol>(methods.Keys);
+            sorted.Sort();
+            foreach (VSymbol key in sorted) {
+                methods[key].z_kb_z(writer);
+            }
+            return writer.ToString();
+        }
+
+        public virtual int BasicSize() {
+            return GetInstanceVariablesAll().Length;
+        }
+
+        public virtual int InstanceVariableCount() {
+            return instanceVariables.Length;
+        }
+
         public int MethodCount() {
             return methods.Count;
         }
@@ -265,9 +295,7 @@ namespace Welvenor {
         public List<VSymbol> SendersOf(VSymbol aMethod) {
             List<VSymbol> list = new List<VSymbol>();
             foreach (VSymbol key in methods.Keys) {
-                // CachedMethod returns null for a key not yet looked up, so this relies on every
-                // key having been resolved first.
-                if (CachedMethod(key).Sends(aMethod)) {
+                if (methods[key].z_avx_z(aMethod)) {
                     list.Add(key);
                 }
             }

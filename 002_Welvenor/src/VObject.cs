@@ -211,9 +211,21 @@ namespace Welvenor
 		}
 
 
-		public bool IsClass()
+		public bool IsArray()
 		{
 			return ValueClass == z_acc_z;
+		}
+
+
+		public virtual bool IsContext()
+		{
+			return false;
+		}
+
+
+		public virtual bool IsDecimal()
+		{
+			return false;
 		}
 
 
@@ -253,6 +265,12 @@ namespace Welvenor
 		}
 
 
+		public virtual bool IsInteger()
+		{
+			return false;
+		}
+
+
 		public bool IsList()
 		{
 			return ValueClass == z_acr_z;
@@ -266,6 +284,12 @@ namespace Welvenor
 
 
 		public virtual bool IsNegative()
+		{
+			return false;
+		}
+
+
+		public virtual bool IsNumeric()
 		{
 			return false;
 		}
@@ -301,6 +325,18 @@ namespace Welvenor
 
 
 		public virtual bool IsUndefined()
+		{
+			return false;
+		}
+
+
+		public virtual bool IsZero()
+		{
+			return false;
+		}
+
+
+		public virtual bool z_tu_z()
 		{
 			return false;
 		}
@@ -381,7 +417,7 @@ namespace Welvenor
 
 		            // Throws if ValueClass is null. The arguments are not forwarded to the method,
 		            // and an unknown selector yields z_ye_z instead of an error.
-		            if ((aMethod = ValueClass.z_ho_z(selector)) != null)
+		            if ((aMethod = ValueClass.LookupMethod(selector)) != null)
 		            {
 		                return ProcessScheduler.ExecuteMethod(aMethod);
 		            }

@@ -29,7 +29,7 @@ namespace Welvenor
             return code < 115;
         }
 
-        public override void GenerateCode(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public override void z_oy_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // Codes below 256 are emitted directly as one opcode, matching CodeSize 1, except that
             // 133 is written as 112.
@@ -130,7 +130,7 @@ namespace Welvenor
             }
         }
 
-        public override void PrintOn(StringWriter sw, int indent)
+        public override void z_on_z(StringWriter sw, int indent)
         {
             string source = name.ToString();
             int loc = source.LastIndexOf('_');
@@ -143,12 +143,12 @@ namespace Welvenor
             sw.Write(source);
         }
   	
-        public override ParseNode InitialValue()
+        public override ParseNode z_ub_z()
         {
             return initialValue;
         }
 
-        public override bool IsVariable()
+        public override bool z_uc_z()
         {
             return true;
         }
@@ -179,7 +179,7 @@ namespace Welvenor
         /// Codes 0..23 are sized as one byte. Codes on page 1 or 4 whose low byte exceeds 63 take 3
         /// or 4 bytes, and other pages with such a low byte report 0.
         /// </summary>
-        public override int StoreSize(z_oq_z aCompilerUtil)
+        public override int StoreAndPopSize(z_oq_z aCompilerUtil)
         {
             if (code < 24)
             {

@@ -17,7 +17,7 @@ namespace Welvenor
 			savedObjectList = null;
 		}
 
-		public static void SaveObject(object obj)
+		public static void z_avg_z(object obj)
 		{
 			if(savedObjectList.Contains(obj) == false)
 			{
@@ -84,7 +84,7 @@ namespace Welvenor
 
 			try {
 				dirStack.Push(Path.GetDirectoryName(loadFile) + "/");
-				new VeCompiler().Compile(srcText);
+				new z_im_z().z_ze_z(srcText);
 			} finally {
 				dirStack.Pop();
 			}
@@ -119,7 +119,7 @@ namespace Welvenor
 				return false;
 			}
 			fileWriter.NewLine = "\n";
-			VeImage.Root().SaveFormatOn(fileWriter);
+			VeImage.Root().WriteHierarchy(fileWriter);
 			fileWriter.Close();
 			return true;
 		}
@@ -144,7 +144,11 @@ namespace Welvenor
 
 		public static int StartLoadFile(Stream stream)
 		{
-			CheckHeader(stream);
+			if(!CheckHeader(stream))
+			{
+				stream.Close();
+				return 0;
+			}
 			long startPosition = stream.Position;
 
 			savedObjectList = new List<object>();		
@@ -153,7 +157,7 @@ namespace Welvenor
 	
 			if(false == Vm.IsVisualMode())
 			{
-				System.Console.WriteLine("image saved " + VeImage.startupDateTime);
+				System.Console.WriteLine("image saved " + VeImage.z_abu_z);
 				System.Console.WriteLine(savedObjectList.Count + " objects read");
 			}
 			int objectCount = savedObjectList.Count;

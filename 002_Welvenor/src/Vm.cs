@@ -20,7 +20,7 @@ namespace Welvenor
 		public static event VmCallback VmCallbackEvent;
 		internal static void RaiseProcessCallback(object requestor, VeObject val)
 		{
-			VmCallbackEvent(requestor, new VmEventArgs(val));
+			VmCallbackEvent?.Invoke(requestor, new VmEventArgs(val));
 		}
 		internal static void ProcessIdle()
 		{
@@ -31,35 +31,37 @@ namespace Welvenor
 		private static string	_startLoadPath = null;
 		private static string	_lastExceptionMessage = null;
 		public static VeClassDescription				objectClass;
-		public static TranscriptWriter					theTranscript;
+		public static TextWriter						Output = Console.Out;
+		// The class a class definition last added to the hierarchy (set by VClass.AddChild).
+		public static VeClassDescription				defineResultClass;
 
-		public Vm() : base(VeImage.vm)
+		public Vm() : base(VeImage.z_adz_z)
 		{
 		}
 
 		public static VeClassDescription ArrayClass()
 		{
-			return VeImage.arrayClass;
+			return VeImage.z_acc_z;
 		}
 
 		public static VeClassDescription CharClass()
 		{
-			return VeImage.charClass;
+			return VeImage.z_acg_z;
 		}
 
 		public static VeClassDescription CollectionsClass()
 		{
-			return VeImage.collectionsClass;
+			return VeImage.z_ach_z;
 		}
 
 		public static VeClassDescription DictionaryClass()
 		{
-			return VeImage.dictionaryClass;
+			return VeImage.z_acl_z;
 		}
 
-		public static VeParser CompilerFor(string rawtext)
+		public static VsParser CompilerFor(string rawtext)
 		{
-			return new VeCompiler().CompilerFor(rawtext);
+			return new VsParser(new VsLexer(new StringReader(rawtext)));
 		}
 
 		public static void Error(string msg)
@@ -70,12 +72,12 @@ namespace Welvenor
 
 		public static void Print(object anObject)
 		{
-			theTranscript.Write(anObject);
+			Output.Write(anObject);
 		}
 
 		public static void PrintLn(object anObject)
 		{
-			theTranscript.WriteLine(anObject);
+			Output.WriteLine(anObject);
 		}
 
 		public static object Eval(string expr)
@@ -88,7 +90,7 @@ namespace Welvenor
 
 		public static bool Eval(string expr, ref object retval, ref string errorMsg)
 		{
-			retval = VmSingle.EvalFor(null, expr).Run();
+			retval = VmSingle.Evaluate(null, expr);
 			errorMsg = ExceptionMessage();
 			return errorMsg == null;
 		}
@@ -105,7 +107,7 @@ namespace Welvenor
 
 		public static VeObject FalseObject()
 		{
-			return VeImage.falseObject;
+			return VeImage.z_yc_z;
 		}
 
 		public static object FindControl(object root, string name)
@@ -120,17 +122,17 @@ namespace Welvenor
 
 		public static string GetStartupString()
 		{
-			return VeImage.GetStartupString();
+			return VeImage.z_aek_z();
 		}
 
 		public static void HaltCurrentProcess()
 		{
-			VmSingle.HaltCurrentProcess();
+			VmSingle.CompleteCurrentProcess();
 		}
 
 		public static VeClassDescription HandlerClass()
 		{
-			return VeImage.handlerClass;
+			return VeImage.z_acm_z;
 		}
 
 		public static bool IsVisualMode()
@@ -147,30 +149,33 @@ namespace Welvenor
 
 		private static void VmStart()
 		{
-			VeImage.startupDirectory = System.Environment.CurrentDirectory;
+			VeImage.z_abw_z = System.Environment.CurrentDirectory;
 			_visualMode = true;
 			_startLoadPath = Application.ExecutablePath;
-			VmSingle.Initialize();
+			VmSingle.Boot();
 		}
 
 		public static void InitializeNonVisualMode()
 		{
-			VeImage.startupDirectory = System.Environment.CurrentDirectory;
-			VmSingle.Initialize();
+			VeImage.z_abw_z = System.Environment.CurrentDirectory;
+			VmSingle.Boot();
 		}
 
 		public static void InitializeStartup()
 		{
-			VmSingle.InitializeStartup();
+			VmSingle.Execute(VeImage.z_aek_z());
 		}
 
 		public static void LoadStartupFile()
 		{
+			int objectsRead = 0;
 			if(_startLoadPath != null)
 			{
-				VeFileIO.StartLoadFile(_startLoadPath);
+				// An executable without an appended image falls back to the image file.
+				try { objectsRead = VeFileIO.StartLoadFile(_startLoadPath); }
+				catch (System.Runtime.Serialization.SerializationException) { objectsRead = 0; }
 			} 
-			else 
+			if(objectsRead == 0)
 			{
 				if(VeFileIO.StartLoadFile() == 0)
 				{
@@ -198,13 +203,14 @@ namespace Welvenor
 
 		public static void ResumeProcess(VeProcess process)
 		{
-			VmSingle.ResumeProcess(process);
+			process.Start();
+			VmSingle.QueueProcess(process);
 		}
 
 		public static VeSuspendedContext Step(VeProcess process)
 		{
-			process.Step();
-			return process.Resume();
+			process.Value();
+			return process.GetSuspendedContext();
 		}
 
 		public static void RunApp(Form form)
@@ -231,12 +237,12 @@ namespace Welvenor
 
 		public static VeClassDescription LispStreamClass()
 		{
-			return VeImage.lispStreamClass;
+			return VeImage.z_acq_z;
 		}
 
 		public static VeClassDescription ListClass()
 		{
-			return VeImage.listClass;
+			return VeImage.z_acr_z;
 		}
 
 		public static Form LoadForm(string path)
@@ -246,7 +252,7 @@ namespace Welvenor
 
 		public static VeObject MinusOneObject()
 		{
-			return VeImage.minusOneObject;
+			return VeImage.z_ada_z;
 		}
 
 		public static VeObject NewInstance(string clsname)
@@ -264,12 +270,12 @@ namespace Welvenor
 
 		public static VeObject NilObject()
 		{
-			return VeImage.nilObject;
+			return VeImage.z_ye_z;
 		}
 	
 		public static VeObject OneObject()
 		{
-			return VeImage.oneObject;
+			return VeImage.z_adb_z;
 		}
 
 		public static void RaiseProcessException(VeProcess process, Exception e)
@@ -280,310 +286,310 @@ namespace Welvenor
 
 		public static void Save()
 		{
-			VeImage.startupDateTime = System.DateTime.Now;
+			VeImage.z_abu_z = System.DateTime.Now;
 			int objectsWritten = VeFileIO.SaveFile();	
-			System.Console.WriteLine("image saved " + VeImage.startupDateTime);
+			System.Console.WriteLine("image saved " + VeImage.z_abu_z);
 			System.Console.WriteLine(objectsWritten + " objects written");
 		}
 
 		public static void SetStartupString(string startupString)
 		{
-			VeImage.SetStartupString(startupString);
+			VeImage.z_ael_z(startupString);
 		}
 
 		public static VeClassDescription StringClass()
 		{
-			return VeImage.stringClass;
+			return VeImage.z_tv_z;
 		}
 
 		public static VeSymbol StdSelectorAdd()
 		{
-			return VeImage.stdSelectorAdd;
+			return VeImage.z_adf_z;
 		}
 
 		public static void StdSelectorAdd(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorAdd = aSymbol;
+			VeImage.z_adf_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorAt()
 		{
-			return VeImage.stdSelectorAt;
+			return VeImage.z_adt_z;
 		}
 
 		public static void StdSelectorAt(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorAt = aSymbol;
+			VeImage.z_adt_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorAtPut()
 		{
-			return VeImage.stdSelectorAtPut;
+			return VeImage.z_adu_z;
 		}
 
 		public static void StdSelectorAtPut(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorAtPut = aSymbol;
+			VeImage.z_adu_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorBitAnd()
 		{
-			return VeImage.stdSelectorBitAnd;
+			return VeImage.z_adr_z;
 		}
 
 		public static void StdSelectorBitAnd(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorBitAnd = aSymbol;
+			VeImage.z_adr_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorBitOr()
 		{
-			return VeImage.stdSelectorBitOr;
+			return VeImage.z_ads_z;
 		}
 
 		public static void StdSelectorBitOr(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorBitOr = aSymbol;
+			VeImage.z_ads_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorBlockCopy()
 		{
-			return VeImage.stdSelectorBlockCopy;
+			return VeImage.z_adw_z;
 		}
 
 		public static void StdSelectorBlockCopy(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorBlockCopy = aSymbol;
+			VeImage.z_adw_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorClass()
 		{
-			return VeImage.stdSelectorClass;
+			return VeImage.z_yb_z;
 		}
 
 		public static void StdSelectorClass(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorClass = aSymbol;
+			VeImage.z_yb_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorDivide()
 		{
-			return VeImage.stdSelectorDivide;
+			return VeImage.z_ado_z;
 		}
 
 		public static void StdSelectorDivide(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorDivide = aSymbol;
+			VeImage.z_ado_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorDivideInt()
 		{
-			return VeImage.stdSelectorDivideInt;
+			return VeImage.z_adq_z;
 		}
 
 		public static void StdSelectorDivideInt(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorDivideInt = aSymbol;
+			VeImage.z_adq_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorEq()
 		{
-			return VeImage.stdSelectorEq;
+			return VeImage.z_adl_z;
 		}
 
 		public static void StdSelectorEq(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorEq = aSymbol;
+			VeImage.z_adl_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorEquals()
 		{
-			return VeImage.stdSelectorEquals;
+			return VeImage.z_adv_z;
 		}
 
 		public static void StdSelectorEquals(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorEquals = aSymbol;
+			VeImage.z_adv_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorGe()
 		{
-			return VeImage.stdSelectorGe;
+			return VeImage.z_adk_z;
 		}
 
 		public static void StdSelectorGe(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorGe = aSymbol;
+			VeImage.z_adk_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorGt()
 		{
-			return VeImage.stdSelectorGt;
+			return VeImage.z_adi_z;
 		}
 
 		public static void StdSelectorGt(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorGt = aSymbol;
+			VeImage.z_adi_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorLe()
 		{
-			return VeImage.stdSelectorLe;
+			return VeImage.z_adj_z;
 		}
 
 		public static void StdSelectorLe(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorLe = aSymbol;
+			VeImage.z_adj_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorLt()
 		{
-			return VeImage.stdSelectorLt;
+			return VeImage.z_adh_z;
 		}
 
 		public static void StdSelectorLt(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorLt = aSymbol;
+			VeImage.z_adh_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorMod()
 		{
-			return VeImage.stdSelectorMod;
+			return VeImage.z_adp_z;
 		}
 
 		public static void StdSelectorMod(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorMod = aSymbol;
+			VeImage.z_adp_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorMultiply()
 		{
-			return VeImage.stdSelectorMultiply;
+			return VeImage.z_adn_z;
 		}
 
 		public static void StdSelectorMultiply(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorMultiply = aSymbol;
+			VeImage.z_adn_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorNe()
 		{
-			return VeImage.stdSelectorNe;
+			return VeImage.z_adm_z;
 		}
 
 		public static void StdSelectorNe(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorNe = aSymbol;
+			VeImage.z_adm_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorPerform()
 		{
-			return VeImage.stdSelectorPerform;
+			return VeImage.z_aea_z;
 		}
 
 		public static void StdSelectorPerform(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorPerform = aSymbol;
+			VeImage.z_aea_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorPerformArg()
 		{
-			return VeImage.stdSelectorPerformArg;
+			return VeImage.z_aeb_z;
 		}
 
 		public static void StdSelectorPerformArg(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorPerformArg = aSymbol;
+			VeImage.z_aeb_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorPerformWithArguments()
 		{
-			return VeImage.stdSelectorPerformWithArguments;
+			return VeImage.z_aec_z;
 		}
 
 		public static void StdSelectorPerformWithArguments(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorPerformWithArguments = aSymbol;
+			VeImage.z_aec_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorSubtract()
 		{
-			return VeImage.stdSelectorSubtract;
+			return VeImage.z_adg_z;
 		}
 
 		public static void StdSelectorSubtract(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorSubtract = aSymbol;
+			VeImage.z_adg_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorValue()
 		{
-			return VeImage.stdSelectorValue;
+			return VeImage.z_adx_z;
 		}
 
 		public static void StdSelectorValue(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorValue = aSymbol;
+			VeImage.z_adx_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorValueArg()
 		{
-			return VeImage.stdSelectorValueArg;
+			return VeImage.z_ady_z;
 		}
 
 		public static void StdSelectorValueArg(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorValueArg = aSymbol;
+			VeImage.z_ady_z = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorValueWithArguments()
 		{
-			return VeImage.stdSelectorValueWithArguments;
+			return VeImage.z_aez_z;
 		}
 
 		public static void StdSelectorValueWithArguments(VeSymbol aSymbol)
 		{
-			VeImage.stdSelectorValueWithArguments = aSymbol;
+			VeImage.z_aez_z = aSymbol;
 		}
 
 		public static VeSymbol SubclassSelector()
 		{
-			return VeImage.subclassSelector;
+			return VeImage.z_aca_z;
 		}
 
 		public static void SubclassSelector(VeSymbol aSymbol)
 		{
-			VeImage.subclassSelector = aSymbol;
+			VeImage.z_aca_z = aSymbol;
 		}
 	
 		public static VeSymbol SubclassSelectorMapped()
 		{
-			return VeImage.subclassSelectorMapped;
+			return VeImage.z_acb_z;
 		}
 
 		public static void SubclassSelectorMapped(VeSymbol aSymbol)
 		{
-			VeImage.subclassSelectorMapped = aSymbol;
+			VeImage.z_acb_z = aSymbol;
 		}
 
 		public static Dictionary<VeSymbol, VeObject> SystemDictionary()
 		{
-			return VeImage.systemDictionary;
+			return VeImage.z_acz_z;
 		}
 
 		public static VeObject TrueObject()
 		{
-			return VeImage.trueObject;
+			return VeImage.z_yd_z;
 		}
 
 		public static VeObject TwoObject()
 		{
-			return VeImage.twoObject;
+			return VeImage.z_adc_z;
 		}
 
 		public static VeClassDescription UndefinedClass()
 		{
-			return VeImage.undefinedClass;
+			return VeImage.z_xw_z;
 		}
 
 		public static string VmName()
@@ -593,7 +599,7 @@ namespace Welvenor
 
 		public static VeObject ZeroObject()
 		{
-			return VeImage.zeroObject;
+			return VeImage.z_add_z;
 		}
 
         /// <summary>
@@ -629,6 +635,56 @@ namespace Welvenor
             }
 
             return days;
+        }
+
+        /// <summary>
+        /// The trial check of EvaluateTrial, for the IDE's title bar.
+        /// </summary>
+        public static int DaysRemaining()
+        {
+            return EvaluateTrial();
+        }
+
+        /// <summary>
+        /// Called from inside a running message loop (the IDE), the engine boots on its own STA
+        /// thread in visual mode; otherwise it boots on the calling thread, without a user interface.
+        /// </summary>
+        public static void Initialize()
+        {
+            if (Application.MessageLoop)
+                InitializeVisualMode();
+            else
+                InitializeNonVisualMode();
+        }
+
+        public static bool IsInitialized()
+        {
+            return ProcessScheduler.WorkerPool != null;
+        }
+
+        /// <summary>
+        /// Stops the scheduler thread and the worker pool.
+        /// </summary>
+        public static void Shutdown()
+        {
+            if (IsInitialized())
+                VmSingle.Shutdown();
+        }
+
+        /// <summary>
+        /// Primitive calls are not traced: the invoker takes the flag but does nothing with it.
+        /// </summary>
+        internal static bool IsTracing()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Compiles a snippet as the body of a throwaway static method; null when it does not compile.
+        /// </summary>
+        internal static z_hn_z z_jz_z(string text)
+        {
+            return new z_im_z().z_jz_z(text);
         }
 
     }

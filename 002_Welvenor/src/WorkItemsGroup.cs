@@ -21,7 +21,7 @@ namespace Welvenor
         /// </summary>
         private readonly ManualResetEvent _isIdleWaitHandle = new ManualResetEvent(true);
 
-        private WorkItemsQueue _workItemsQueue;
+        private z_bcr_z _workItemsQueue;
         /// <summary>
         /// Items handed to the pool and not yet completed. Dispatch stops while this is at
         /// _concurrency.
@@ -60,7 +60,7 @@ namespace Welvenor
             _stp = stp;
             _concurrency = concurrency;
             _workItemsGroupStartInfo = new WorkItemsGroupStartInfo(wigStartInfo);
-            _workItemsQueue = new WorkItemsQueue();
+            _workItemsQueue = new z_bcr_z();
             _workItemsInStpQueue = _workItemsExecutingInStp;
         }
 
@@ -68,13 +68,13 @@ namespace Welvenor
 
         #region IWorkItemsGroup Implementation
 
-        public string Name
+        public string z_gr_z
         {
             get { return _name; }
             set { _name = value; }
         }
 
-        public IWorkItemResult QueueWorkItem(WorkItemCallback callback)
+        public IWorkItemResult z_aie_z(WorkItemCallback callback)
         {
             // Every overload builds the item with this group's start info and sends it through the
             // same dispatch. The item may start at once or wait in the group's queue.
@@ -83,49 +83,49 @@ namespace Welvenor
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult QueueWorkItem(WorkItemCallback callback, WorkItemPriority workItemPriority)
+        public IWorkItemResult z_aie_z(WorkItemCallback callback, WorkItemPriority workItemPriority)
         {
-            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, callback, workItemPriority);
+            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, callback, workItemPriority);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult QueueWorkItem(WorkItemInfo workItemInfo, WorkItemCallback callback)
+        public IWorkItemResult z_aie_z(WorkItemInfo workItemInfo, WorkItemCallback callback)
         {
-            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, workItemInfo, callback);
+            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, workItemInfo, callback);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state)
+        public IWorkItemResult z_aie_z(WorkItemCallback callback, object state)
         {
-            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, callback, state);
+            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, callback, state);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, WorkItemPriority workItemPriority)
+        public IWorkItemResult z_aie_z(WorkItemCallback callback, object state, WorkItemPriority workItemPriority)
         {
-            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, callback, state, workItemPriority);
+            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, callback, state, workItemPriority);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult QueueWorkItem(WorkItemInfo workItemInfo, WorkItemCallback callback, object state)
+        public IWorkItemResult z_aie_z(WorkItemInfo workItemInfo, WorkItemCallback callback, object state)
         {
-            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, workItemInfo, callback, state);
+            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, workItemInfo, callback, state);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback)
+        public IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback)
         {
             var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, callback, state, postExecuteWorkItemCallback);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult QueueWorkItem(
+        public IWorkItemResult z_aie_z(
             WorkItemCallback callback,
             object state,
             PostExecuteWorkItemCallback postExecuteWorkItemCallback,
@@ -142,7 +142,7 @@ namespace Welvenor
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult QueueWorkItem(
+        public IWorkItemResult z_aie_z(
             WorkItemCallback callback,
             object state,
             PostExecuteWorkItemCallback postExecuteWorkItemCallback,
@@ -159,7 +159,7 @@ namespace Welvenor
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult QueueWorkItem(
+        public IWorkItemResult z_aie_z(
             WorkItemCallback callback,
             object state,
             PostExecuteWorkItemCallback postExecuteWorkItemCallback,
@@ -178,17 +178,17 @@ namespace Welvenor
             return workItem.GetWorkItemResult();
         }
 
-        public void WaitForIdle()
+        public void z_bcc_z()
         {
-            WaitForIdle(Timeout.Infinite);
+            z_bcc_z(Timeout.Infinite);
         }
 
-        public bool WaitForIdle(TimeSpan timeout)
+        public bool z_bcc_z(TimeSpan timeout)
         {
-            return WaitForIdle((int) timeout.TotalMilliseconds);
+            return z_bcc_z((int) timeout.TotalMilliseconds);
         }
 
-        public bool WaitForIdle(int millisecondsTimeout)
+        public bool z_bcc_z(int millisecondsTimeout)
         {
             _stp.ValidateWaitForIdle(this);
             // Returns false if the group is still busy when the timeout runs out. Timeout.Infinite
@@ -196,19 +196,19 @@ namespace Welvenor
             return _isIdleWaitHandle.WaitOne(millisecondsTimeout, false);
         }
 
-        public int WaitingCallbacks
+        public int z_bcd_z
         {
             // Counts only items still held by the group, not those already handed to the pool.
-            get { return _workItemsQueue.Count; }
+            get { return _workItemsQueue.z_avg_z; }
         }
 
-        public event WorkItemsGroupIdleHandler OnIdle
+        public event WorkItemsGroupIdleHandler z_bce_z
         {
             add { _onIdle += value; }
             remove { _onIdle -= value; }
         }
 
-        public void Cancel()
+        public void z_bcf_z()
         {
             // Items already queued share the current CanceledWorkItemsGroup, so marking it reaches
             // all of them, and the replacement leaves later items unmarked. Items already in the
@@ -216,14 +216,14 @@ namespace Welvenor
             // zero.
             lock (_lock)
             {
-                _canceledWorkItemsGroup.IsCanceled = true;
-                _workItemsQueue.Clear();
+                _canceledWorkItemsGroup.z_bcn_z = true;
+                _workItemsQueue.z_bdz_z();
                 _workItemsInStpQueue = 0;
                 _canceledWorkItemsGroup = new CanceledWorkItemsGroup();
             }
         }
 
-        public void Start()
+        public void z_bcg_z()
         {
             // Acts only once, and only on a group created suspended. Each dispatch call starts at
             // most one item, so _concurrency calls fill every free slot.
@@ -250,8 +250,8 @@ namespace Welvenor
         private void RegisterToWorkItemCompletion(IWorkItemResult wir)
         {
             var workItem = wir as IInternalWorkItemResult;
-            workItem.OnWorkItemStarted += OnWorkItemStartedCallback;
-            workItem.OnWorkItemCompleted += OnWorkItemCompletedCallback;
+            workItem.z_bia_z += OnWorkItemStartedCallback;
+            workItem.z_bib_z += OnWorkItemCompletedCallback;
         }
 
         public void OnThreadPoolStarting()
@@ -350,22 +350,22 @@ namespace Welvenor
                 if (workItem != null)
                 {
                     // Items take the group's current cancel marker at enqueue time.
-                    workItem.CanceledWorkItemsGroup = _canceledWorkItemsGroup;
+                    workItem.z_bhy_z = _canceledWorkItemsGroup;
                     RegisterToWorkItemCompletion(workItem.GetWorkItemResult());
-                    _workItemsQueue.Enqueue(workItem);
+                    _workItemsQueue.z_bcw_z(workItem);
                     // The first item queued while nothing from this group is in the pool makes the
                     // group busy: it registers with the pool and resets the idle handle.
-                    if (1 == _workItemsQueue.Count && _workItemsInStpQueue == 0)
+                    if (1 == _workItemsQueue.z_avg_z && _workItemsInStpQueue == 0)
                     {
                         _stp.RegisterWorkItemsGroup(this);
-                        Trace.WriteLine("WorkItemsGroup " + Name + " is NOT idle");
+                        Trace.WriteLine("WorkItemsGroup " + z_gr_z + " is NOT idle");
                         _isIdleWaitHandle.Reset();
                     }
                 }
 
                 // Signal to the done event that we have done all the 
                 // work that was queued.
-                if (_workItemsQueue.Count == 0)
+                if (_workItemsQueue.z_avg_z == 0)
                 {
                     // The group is idle only when both its queue and its pool count are zero.
                     // Example with concurrency 2 and five items queued: two go to the pool at once
@@ -374,7 +374,7 @@ namespace Welvenor
                     if (_workItemsInStpQueue == 0)
                     {
                         _stp.UnregisterWorkItemsGroup(this);
-                        Trace.WriteLine("WorkItemsGroup " + Name + " is idle");
+                        Trace.WriteLine("WorkItemsGroup " + z_gr_z + " is idle");
                         _isIdleWaitHandle.Set();
                         _stp.QueueWorkItem(
                             FireOnIdle);
@@ -391,7 +391,7 @@ namespace Welvenor
                 }
 
                 // Start the next one.
-                var wi = _workItemsQueue.DequeueWorkItem() as WorkItem;
+                var wi = _workItemsQueue.z_bcx_z() as WorkItem;
                 // Exactly one item is dispatched per call, so completions keep at most
                 // _concurrency items in the pool.
                 _stp.Enqueue(wi, true);

@@ -26,11 +26,11 @@ namespace Welvenor
 			((SocketElementStream)client).AutoStartTLS = true;
 			((SocketElementStream)client).InvokeControl = (System.ComponentModel.ISynchronizeInvoke)this;
 			((SocketElementStream)client).LocalCertificate = (Org.Mentalis.Security.Certificates.Certificate)null;
-			((SocketElementStream)client).NetworkHost = "talk.google.com";
+			((SocketElementStream)client).NetworkHost = Environment.GetEnvironmentVariable("VS2VS_NETWORKHOST") ?? "talk.google.com";
 			client.Password = (System.String)null;
 			((SocketElementStream)client).PlaintextAuth = true;
 			((SocketElementStream)client).Port = 5223;
-			((SocketElementStream)client).Server = "gmail.com";
+			((SocketElementStream)client).Server = Environment.GetEnvironmentVariable("VS2VS_SERVER") ?? "gmail.com";
 			((SocketElementStream)client).SSL = true;
 			client.User = (System.String)null;				
 		}

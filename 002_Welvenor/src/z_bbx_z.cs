@@ -193,7 +193,7 @@ namespace Welvenor {
 			SignalComplete(false);
 		}
 
-		internal z_bbp_z z_bft_z() {
+		internal z_bbp_z GetWorkItemResult() {
 			return _workItemResult;
 		}
 

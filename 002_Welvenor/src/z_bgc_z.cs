@@ -47,7 +47,7 @@ namespace Welvenor {
 		public z_bca_z z_bca_z { get { return priority; } set { priority = value; } } // Priority
 		/** Gets or sets the group name of the thread. */
 		public z_bbu_z z_bbu_z { get { return groupName; } set { groupName = value; } } // GroupName
-		/** Gets or sets whether the thread is in debug mode. */
-		public bool z_bfg_z { get { return isDebugMode; } set { isDebugMode = value; } } // IsDebugMode
+		/** Gets or sets whether the group starts suspended, waiting for its start call. */
+		public bool StartSuspended { get { return isDebugMode; } set { isDebugMode = value; } }
 	} // class z_bgc_z
 }

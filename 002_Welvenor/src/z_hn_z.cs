@@ -228,8 +228,8 @@ namespace Welvenor
             }
 
             // When z_jy_z.z_avc_z is set, selector and text are written as empty strings.
-            info.AddValue("selectorString", !z_jy_z.z_avc_z ? this.z_wz_z : "");
-            info.AddValue("text", !z_jy_z.z_avc_z ? this.z_ao_z : "");
+            info.AddValue("selectorString", !z_jy_z.isCompiled ? this.z_wz_z : "");
+            info.AddValue("text", !z_jy_z.isCompiled ? this.z_ao_z : "");
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace Welvenor
         /// selector "bar", "function foo(a)" becomes "function bar(a)". If neither keyword or no
         /// "(" follows, the text is unchanged.
         /// </summary>
-        public void z_if_z(string selector)
+        public void SetName(string selector)
         {
             this.z_wz_z = selector;
 
@@ -309,7 +309,7 @@ namespace Welvenor
         /// Builds a signature from the selector and argument count. With selector "add" and 2
         /// arguments the result is "add(arg1, arg2)". With 0 arguments it is "add()".
         /// </summary>
-        public string z_ie_z()
+        public string GetName()
         {
             StringWriter writer = new StringWriter();
 

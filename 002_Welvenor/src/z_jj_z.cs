@@ -16,6 +16,7 @@ namespace Welvenor{
 			z_awb_z();
 			z_it_z = aMethod;
 			z_qx_z = aReceiver;
+			EnsureTemps(aMethod.z_axu_z());
 			// Both constructors add the method's z_axu_z after the base has run, so a deserialized
 			// record gets the same addition.
 			z_afo_z += aMethod.z_axu_z();
@@ -27,6 +28,7 @@ namespace Welvenor{
 			// The keys "method" and "receiver" must match the ones in GetObjectData.
 			z_it_z = (z_hn_z)info.GetValue("method", typeof(z_hn_z));
 			z_qx_z = (z_kq_z)info.GetValue("receiver", typeof(z_kq_z));
+			EnsureTemps(z_it_z.z_axu_z());
 			z_afo_z += z_it_z.z_axu_z();
 		}
 		
@@ -49,6 +51,17 @@ namespace Welvenor{
 		
 		public z_kq_z Receiver() {
 			return z_qx_z;
+		}
+		
+		/// <summary>
+		/// Temporaries (arguments first) live at the bottom of the method context's stack.
+		/// </summary>
+		public z_kq_z TempAt(uint index) {
+			return context[index];
+		}
+		
+		public void TempAtPut(uint index, z_kq_z value) {
+			context[index] = value;
 		}
 		
 		public override String ToString() {

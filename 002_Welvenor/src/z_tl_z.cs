@@ -18,7 +18,7 @@ namespace Welvenor
             return this.expression.z_oj_z();
         }
 
-        public override z_tl_z z_ql_z() {
+        public override z_tl_z AsReturn() {
             // This node returns itself as the return-statement node.
             return this;
         }
@@ -40,8 +40,8 @@ namespace Welvenor
             return true;
         }
 
-        public override bool z_qd_z() {
-            return this.expression.z_ud_z();
+        public override bool IsImplicitNil() {
+            return this.expression.IsNil();
         }
 
         public override bool z_uc_z() {

@@ -38,7 +38,7 @@ public class z_to_z : z_og_z {
 
 
   public bool z_uq_z(z_og_z aNode) {  // ensureBlock()
-    if (!aNode.z_pq_z() || !(aNode is z_pg_z)) {
+    if (!aNode.HasNoArguments() || !(aNode is z_pg_z)) {
       Vm.Error("must be block node");
       return false;
     }
@@ -83,7 +83,7 @@ public class z_to_z : z_og_z {
     // The break location is recorded before any code is emitted, so the break offset is the first
     // byte of this send, receiver included. Rows are stored relative to rowoffset, and columns are
     // stored as they are.
-    if (z_uw_z >= 0) {
+    if (startLine >= 0) {
       int[] locationArray = new int[4];
       locationArray[0] = z_uk_z - rowoffset;
       locationArray[1] = z_um_z;
@@ -130,7 +130,7 @@ public class z_to_z : z_og_z {
         argNodes[i].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       }
 
-      selector.z_uy_z(stack, argNodes.Length, bytecodes, receiverNode == z_og_z.z_rn_z);
+      selector.EmitSend(stack, argNodes.Length, bytecodes, receiverNode == z_og_z.z_rn_z);
       z_ux_z = bytecodes.Count;
     }
 
@@ -155,7 +155,7 @@ public class z_to_z : z_og_z {
       argNVal.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       // Only one branch's value is left at run time, so one slot is taken off the modelled stack.
       stack.z_pv_z(1);
-      if (!argNVal.z_pt_z()) {
+      if (!argNVal.HasReturn()) {
         z_va_z(selNVal, bytecodes);
       }
       argVal.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
@@ -181,12 +181,12 @@ public class z_to_z : z_og_z {
     }
     bytecodes.Add((byte)115);
       stack.z_px_z(this);  // push nil
-    compareSelector.z_py_z(stack, 1, bytecodes);
+    compareSelector.EmitSend(stack, 1, bytecodes);
     // Type 16 inverts the jump sense relative to type 15.
     z_vz_z(optType == 16, selSize, stack, bytecodes);
     if (forValue) {
       stack.z_pv_z();
-      z_qy_z(stack, bytecodes);
+      EmitPop(stack, bytecodes);
     } else {
       argVal.z_ps_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     }
@@ -374,7 +374,7 @@ public class z_to_z : z_og_z {
       nvalSize = argVal.z_qp_z(aCompilerUtil);
       // The first branch needs a trailing jump over the second unless it ends in a return.
       // Example: first branch 5 bytes, second 4, jump 2 gives selNVal 7.
-      selNVal = argNVal.z_qp_z(aCompilerUtil) + (argNVal.z_pt_z() ? 0 : z_vi_z(nvalSize));
+      selNVal = argNVal.z_qp_z(aCompilerUtil) + (argNVal.HasReturn() ? 0 : JumpSize(nvalSize));
       valSize = z_vj_z(false, selNVal);
     } else if (argVald.z_qi_z(z_og_z.z_ro_z)) {  // ifTrue:
       argVal = argVald;
@@ -634,7 +634,7 @@ public class z_to_z : z_og_z {
   private bool ensureInlinedTo(z_oq_z aCompilerUtil) {
     // The loop body must be a block literal with exactly one parameter, which becomes the loop
     // counter.
-    if (!(argNodes[argNodes.Length - 1] is z_pg_z) || argNodes[argNodes.Length - 1].z_qj_z() != 1) {
+    if (!(argNodes[argNodes.Length - 1] is z_pg_z) || argNodes[argNodes.Length - 1].ArgumentCount() != 1) {
       return false;
     }
     if (!(argNodes[argNodes.Length - 1].z_qc_z().z_uc_z())) {

@@ -1,0 +1,64 @@
+using System;
+using System.Runtime.Remoting.Messaging;
+
+namespace Welvenor {
+	/// <summary>
+	/// The context of the thread that queued a work item, put on the worker thread while the item
+	/// runs (z_bbo_z applies one). The call context's host context is carried; this library has no
+	/// web context, so asking for it records the flag and carries nothing.
+	/// </summary>
+	public class z_bbf_z {
+		private bool _captureCallContext;
+		private bool _captureHttpContext;
+		private object _hostContext;
+
+		public bool z_bbm_z {
+			get { return _captureCallContext; }
+		}
+
+		public bool z_bbn_z {
+			get { return _captureHttpContext; }
+		}
+
+		public static z_bbf_z Capture(bool captureCallContext, bool captureHttpContext) {
+			z_bbf_z callerThreadContext = new z_bbf_z();
+			callerThreadContext._captureCallContext = captureCallContext;
+			callerThreadContext._captureHttpContext = captureHttpContext;
+			if (captureCallContext) {
+				callerThreadContext._hostContext = CallContext.HostContext;
+			}
+			return callerThreadContext;
+		}
+
+		public static void z_bbo_z(z_bbf_z callerThreadContext) {
+			if (null == callerThreadContext) {
+				throw new ArgumentNullException("callerThreadContext");
+			}
+			if (callerThreadContext._captureCallContext) {
+				CallContext.HostContext = callerThreadContext._hostContext;
+			}
+		}
+	}
+
+	// thrown by a work item's result when the item was canceled
+	public class z_bbr_z : Exception {
+		public z_bbr_z(string message) : base(message) {
+		}
+	}
+
+	// thrown by a work item's result when the wait for it timed out
+	public class z_bbs_z : Exception {
+		public z_bbs_z(string message) : base(message) {
+		}
+	}
+
+	// thrown by a work item's result when its callback threw; the inner exception is the cause
+	public class z_bbt_z : Exception {
+		public z_bbt_z(string message, Exception innerException) : base(message, innerException) {
+		}
+	}
+
+	// marks the pool's work items; it has no members
+	public interface z_bic_z {
+	}
+}
