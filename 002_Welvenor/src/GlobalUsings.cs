@@ -13,6 +13,7 @@ global using z_rb_z = Welvenor.VBehavior;
 global using VMetaClass = Welvenor.z_avs_z;
 global using VSymbol = Welvenor.z_gs_z;
 global using VeSymbol = Welvenor.z_gs_z;
+global using IMessageSymbol = Welvenor.z_gs_z;
 global using VMethod = Welvenor.z_hn_z;
 global using VeImage = Welvenor.z_hs_z;
 global using VGlobals = Welvenor.z_hs_z;

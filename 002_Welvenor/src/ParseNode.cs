@@ -464,6 +464,42 @@ namespace Welvenor
             return 0;
         }
 
+        // Block protocol (HasNoArguments, HasReturn, z_qc_z FirstArgument, z_qk_z AddReturn,
+        // z_qm_z AppendNilReturn) and the receiver detach z_vc_z; BlockNode, MethodNode, z_tl_z
+        // and z_to_z override them.
+        public virtual bool HasNoArguments()
+        {
+            return false;
+        }
+
+        public virtual bool HasReturn()
+        {
+            return false;
+        }
+
+        public virtual bool IsImplicitNil()
+        {
+            return false;
+        }
+
+        public virtual ParseNode z_qc_z()
+        {
+            return null;
+        }
+
+        public virtual void z_qk_z()
+        {
+        }
+
+        public virtual void z_qm_z()
+        {
+        }
+
+        public virtual ParseNode z_vc_z()
+        {
+            return null;
+        }
+
         public int NodeIndex()
         {
             return nodeIndex;

@@ -473,6 +473,14 @@ namespace Welvenor
             return true;
         }
         
+        /// <summary>
+        /// Terminates the process: with no active context the next run reports it finished.
+        /// </summary>
+        internal void z_afs_z()
+        {
+            aContext = null;
+        }
+
         internal void SetRequestor(object aRequestor)
         {
             requestor = new WeakReference(aRequestor);

@@ -27,7 +27,7 @@ namespace Welvenor
 		/// </summary>
 		private static z_iu_z[] processQueue= new z_iu_z[50];
 
-		public static z_ahl_z WorkerPool;
+		public static volatile z_ahl_z WorkerPool;
 
 		/*
 		 * prevent spurious access while moving elements in processQueue
@@ -262,6 +262,7 @@ namespace Welvenor
 		        // otherwise tick-over and loop round
 		        Vm.ProcessIdle();
 		    }
+		    return null;
 		}
 
 

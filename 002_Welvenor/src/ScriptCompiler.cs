@@ -22,10 +22,10 @@ namespace Welvenor
             // currentClass.
             if (var.IsStatic())
             {
-                currentClass.GetClass().z_xx_z(name);
+                currentClass.GetClass().AddInstanceVariable(name);
                 return;
             }
-            currentClass.z_xx_z(name);
+            currentClass.AddInstanceVariable(name);
         }
 
         public z_og_z ArrayConstant(z_og_z[] nodes)
@@ -65,8 +65,8 @@ namespace Welvenor
                 }
                 else
                 {
-                    currentClass.z_xy_z(parent);
-                    currentClass.z_yz_z(mapname);
+                    currentClass.SetSuperclass(parent);
+                    currentClass.MapTo(mapname);
                 }
             }
             // Must follow the class selection, because the factory binds to currentClass and also
@@ -207,7 +207,7 @@ namespace Welvenor
             // lastMethod.
             if (install)
             {
-                currentClass.z_ig_z(lastMethod);
+                currentClass.AddMethod(lastMethod);
             }
             return method;
         }
@@ -227,7 +227,7 @@ namespace Welvenor
             return nodeFactory.CreateReturnNode(value);
         }
 
-        public z_pg_z CreateSequence(System.Collections.Generic.List<z_og_z> stmts)
+        public z_pg_z CreateBlock(System.Collections.Generic.List<z_og_z> stmts)
         {
             return new z_pg_z(stmts.ToArray());
         }
@@ -267,7 +267,7 @@ namespace Welvenor
         {
             // Drops the first and last character, so "\"lib.vs\"" gives lib.vs. A name shorter
             // than two characters throws ArgumentOutOfRangeException.
-            z_jy_z.z_kz_z(filename.Substring(1, filename.Length - 2));
+            z_jy_z.LoadFile(filename.Substring(1, filename.Length - 2));
         }
 
         public void LoaderStatement(z_og_z stmt)
@@ -278,7 +278,7 @@ namespace Welvenor
             // under the selector "dummy".
             method.z_qm_z();
             z_hn_z compiled = method.Compile(false, source);
-            z_ko_z.z_yi_z(compiled);
+            z_ko_z.ExecuteMethod(compiled);
         }
 
         public z_og_z Operator1(int code, z_og_z oldval)
@@ -349,7 +349,7 @@ namespace Welvenor
             z_hs_z.z_rk_z(selectorStr);
             if (install)
             {
-                currentClass.z_ig_z(lastMethod);
+                currentClass.AddMethod(lastMethod);
             }
             return method;
         }

@@ -68,12 +68,12 @@ namespace Welvenor
         /// <summary>
         /// Returns the backing array itself, not a copy.
         /// </summary>
-        public override object z_oj_z()
+        public override object ClrObject()
         {
             return items;
         }
 
-        public override object z_ajb_z()
+        public override object ClrValue()
         {
             return this;
         }
@@ -176,7 +176,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            res.Write(z_kq_z.z_ks_z(it));
+                            res.Write(z_kq_z.SourceString(it));
                         }
                     }
                 }

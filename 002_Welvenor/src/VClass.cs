@@ -16,11 +16,11 @@ namespace Welvenor {
         private List<VClass> subclasses; //subclasses
 
         protected VClass (string name, string[] instvars, string[] clsvars)
-            : base(instvars, VGlobals.ClassClass) {
+            : base(instvars, VGlobals.z_acf_z) {
             basicSize = 0;
             // Each class creates its own metaclass, which keeps the class variables as its
             // instance variables.
-            klass = new VMetaClass(this, clsvars);
+            ValueClass = new VMetaClass(this, clsvars);
             mappedType = null;
             className = name;
             subclasses = new List<VClass>();
@@ -62,7 +62,7 @@ namespace Welvenor {
         public void AddChild (VClass aClass) {
             subclasses.Add(aClass);
             // Besides recording the child, this makes it the VM's received object.
-            Vm.Received = aClass; //make the last added subclass the "received" object
+            Vm.defineResultClass = aClass; //make the last added subclass the "received" object
         }
 
         public void RemoveChild (VClass aClass) {
@@ -125,10 +125,10 @@ namespace Welvenor {
 
         public override VBase Perform(VSymbol selector, params VBase[] arguments) {
             // Compared by reference because selectors are interned symbols.
-            if (ReferenceEquals(selector, VGlobals.SubclassSelector)) {
+            if (ReferenceEquals(selector, VGlobals.z_aca_z)) {
                 return AddSubclass(arguments);
             }
-            if (ReferenceEquals(selector, VGlobals.SubclassMappedSelector)) {
+            if (ReferenceEquals(selector, VGlobals.z_acb_z)) {
                 return AddSubclassMapped(arguments);
             }
             return base.Perform(selector, arguments);
@@ -196,11 +196,11 @@ namespace Welvenor {
         public static VClass FindOrCreate (string name, string[] instvars, string[] clsvars) {
             VClass ret;
             // The cast assumes any global with this name is a VClass.
-            if ((ret = (VClass)VGlobals.FindObject(VGlobals.Intern(name))) != null) {
+            if ((ret = (VClass)VGlobals.FindObject(VGlobals.z_rk_z(name))) != null) {
                 return ret;
             }
             ret = new VClass(name, instvars, clsvars);
-            VGlobals.AddGlobal(name, ret);
+            VGlobals.z_hx_z(name, ret);
             return ret;
         }
 
@@ -286,14 +286,14 @@ namespace Welvenor {
             }
         }
 
-        public VClass[] GetSubclasses() {
+        public VClass[] Subclasses() {
             // Sorts the stored list in place, not only the returned copy.
             subclasses.Sort();
             return subclasses.ToArray();
         }
 
         public VMetaClass GetMetaClass() {
-            return (VMetaClass)klass;
+            return (VMetaClass)ValueClass;
         }
 
         public Type GetMappedType() {
@@ -305,7 +305,24 @@ namespace Welvenor {
         }
 
         public void SetName(string name) {
+            RemoveGlobal();
             className = name;
+        }
+
+        /// <summary>
+        /// Takes this class out of the hierarchy and out of the globals.
+        /// </summary>
+        public void RemoveClass() {
+            DetachFromSuperclass();
+            RemoveGlobal();
+        }
+
+        // The global under this class's name is dropped only while it still holds this class.
+        private void RemoveGlobal() {
+            VSymbol key = VGlobals.z_rk_z(className);
+            if (VGlobals.FindObject(key) == this) {
+                z_acz_z.Remove(key);
+            }
         }
 
         public void RemoveSubclass (VClass cls) {
@@ -366,7 +383,7 @@ namespace Welvenor {
         }
 
         public string StoreString() {
-            return DefinitionString((VClass)superclassRef, className, instanceVariables, klass.GetInstanceVariables());
+            return DefinitionString((VClass)superclassRef, className, instanceVariables, ValueClass.GetInstanceVariables());
         }
 
         public string DefinitionString (VClass superclass, string name, string[] instvars, string[] clsvars) {

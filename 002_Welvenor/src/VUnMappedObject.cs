@@ -21,7 +21,7 @@ namespace Welvenor{
 		
 		// methods
 		
-		public override object z_oj_z() {
+		public override object ClrObject() {
 			return z_bzc_z;
 		}
 		

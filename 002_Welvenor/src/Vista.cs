@@ -17,7 +17,7 @@ namespace Welvenor {
         /// </summary>
         public z_avs_z(z_gv_z thisClass, string[] clsvars) : base(clsvars, z_hs_z.z_acu_z) {
             instanceClass = thisClass;
-            z_rc_z = z_hs_z.z_acu_z;
+            ValueClass = z_hs_z.z_acu_z;
         }
 
         /// <summary>
@@ -29,13 +29,13 @@ namespace Welvenor {
         }
         #endregion
         #region methods
-        public override string z_hl_z() {
+        public override string DeclarationString() {
             StringWriter sw = new StringWriter();
             // An empty variable list yields an empty string, not a bare "static var;".
-            if (z_avo_z.Length > 0) {
+            if (instanceVariables.Length > 0) {
                 sw.Write("static var ");
-                for (int i = 0; i < z_avo_z.Length; i++) {
-                    String varname = z_avo_z[i];
+                for (int i = 0; i < instanceVariables.Length; i++) {
+                    String varname = instanceVariables[i];
                     // Only an underscore after the first character counts as a suffix marker, so
                     // "count_2" prints as "count" while "_x" stays "_x". Everything from the last
                     // underscore on is dropped, so "a_b_c" prints as "a_b".
@@ -44,7 +44,7 @@ namespace Welvenor {
                     }
                     // The last name ends the declaration with a semicolon and the others get a
                     // comma, so { "x_1", "y_2" } prints "static var x, y;".
-                    if (i < z_avo_z.Length - 1) {
+                    if (i < instanceVariables.Length - 1) {
                         sw.Write(varname + ", ");
                     } else {
                         sw.Write(varname + ";");
@@ -54,8 +54,8 @@ namespace Welvenor {
             return sw.ToString();
         }
 
-        public override string z_hd_z() {
-            return instanceClass.z_hd_z() + " class";
+        public override string GetName() {
+            return instanceClass.GetName() + " class";
         }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) {
@@ -68,7 +68,7 @@ namespace Welvenor {
         }
 
         public override String ToString() {
-            return instanceClass.z_hd_z() + " class";
+            return instanceClass.GetName() + " class";
         }
         #endregion
     }
@@ -86,14 +86,14 @@ namespace Welvenor {
             value = info.GetInt32("value");
         }
 
-        public override z_kq_z z_agy_z(z_kq_z aNumber) {
+        public override z_kq_z Add(z_kq_z aNumber) {
             try {
                 // Int plus int is checked, and int plus decimal yields a decimal result. Any other
                 // operand yields 0 rather than an error.
-                if (aNumber.z_tx_z()) {
+                if (aNumber.IsInteger()) {
                     return new z_qr_z(checked(value + aNumber.IntGet()));
                 }
-                if (aNumber.z_ayw_z()) {
+                if (aNumber.IsDecimal()) {
                     return new z_tn_z(value + aNumber.DecGet());
                 }
                 return new z_qr_z(0);
@@ -102,7 +102,7 @@ namespace Welvenor {
             }
         }
 
-        public override object z_oj_z() {
+        public override object ClrObject() {
             return value;
         }
 
@@ -122,7 +122,7 @@ namespace Welvenor {
         public override z_kq_z Div(z_kq_z aNumber) {
             // Zero is checked before any decimal or int division, so the VM reports its own error
             // instead of a runtime DivideByZeroException.
-            if (aNumber.z_ayv_z()) {
+            if (aNumber.IsZero()) {
                 throw new VmException("Divide by zero");
             }
             decimal dividend = this.DecGet();
@@ -137,7 +137,7 @@ namespace Welvenor {
         }
 
         public override z_kq_z DivInt(z_kq_z aNumber) {
-            if (aNumber.z_ayv_z()) {
+            if (aNumber.IsZero()) {
                 throw new VmException("Divide by zero");
             }
             // Integer division truncates toward zero, so -7 / 2 gives -3.
@@ -145,13 +145,13 @@ namespace Welvenor {
         }
 
         public override z_kq_z Eq(z_kq_z aNumber) {
-            if (aNumber.z_tx_z()) {
+            if (aNumber.IsInteger()) {
                 if (value == aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
                 }
                 return z_hs_z.z_yc_z;
             }
-            if (aNumber.z_ayw_z()) {
+            if (aNumber.IsDecimal()) {
                 if (value == aNumber.DecGet()) {
                     return z_hs_z.z_yd_z;
                 }
@@ -164,19 +164,19 @@ namespace Welvenor {
             if (obj is z_qr_z) {
                 // Equality compares the boxed value, so only another int wrapper with the same
                 // value is equal. Anything else falls back to the base comparison.
-                return value.Equals(((z_qr_z) obj).z_oj_z());
+                return value.Equals(((z_qr_z) obj).ClrObject());
             }
             return base.Equals(obj);
         }
 
         public override z_kq_z Ge(z_kq_z aNumber) {
-            if (aNumber.z_tx_z()) {
+            if (aNumber.IsInteger()) {
                 if (value >= aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
                 }
                 return z_hs_z.z_yc_z;
             }
-            if (aNumber.z_ayw_z()) {
+            if (aNumber.IsDecimal()) {
                 if (value >= aNumber.DecGet()) {
                     return z_hs_z.z_yd_z;
                 }
@@ -191,13 +191,13 @@ namespace Welvenor {
         }
 
         public override z_kq_z Gt(z_kq_z aNumber) {
-            if (aNumber.z_tx_z()) {
+            if (aNumber.IsInteger()) {
                 if (value > aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
                 }
                 return z_hs_z.z_yc_z;
             }
-            if (aNumber.z_ayw_z()) {
+            if (aNumber.IsDecimal()) {
                 if (value > aNumber.DecGet()) {
                     return z_hs_z.z_yd_z;
                 }
@@ -219,33 +219,33 @@ namespace Welvenor {
         }
 
 
-        public override bool z_tx_z() {
+        public override bool IsInteger() {
             return true;
         }
 
         /// <summary>
         /// This reports true only for the value -1.
         /// </summary>
-        public override bool z_ayy_z() {
+        public override bool IsNegative() {
             return value == -1;
         }
 
-        public override bool z_aei_z() {
+        public override bool IsNumeric() {
             return true;
         }
 
-        public override bool z_ayv_z() {
+        public override bool IsZero() {
             return value == 0;
         }
 
         public override z_kq_z Le(z_kq_z aNumber) {
-            if (aNumber.z_tx_z()) {
+            if (aNumber.IsInteger()) {
                 if (value <= aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
                 }
                 return z_hs_z.z_yc_z;
             }
-            if (aNumber.z_ayw_z()) {
+            if (aNumber.IsDecimal()) {
                 if (value <= aNumber.DecGet()) {
                     return z_hs_z.z_yd_z;
                 }
@@ -255,13 +255,13 @@ namespace Welvenor {
         }
 
         public override z_kq_z Lt(z_kq_z aNumber) {
-            if (aNumber.z_tx_z()) {
+            if (aNumber.IsInteger()) {
                 if (value < aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
                 }
                 return z_hs_z.z_yc_z;
             }
-            if (aNumber.z_ayw_z()) {
+            if (aNumber.IsDecimal()) {
                 if (value < aNumber.DecGet()) {
                     return z_hs_z.z_yd_z;
                 }
@@ -278,12 +278,12 @@ namespace Welvenor {
 
         public override z_kq_z Mul(z_kq_z aNumber) {
             try {
-                if (aNumber.z_tx_z()) {
+                if (aNumber.IsInteger()) {
                     // Int times int is checked. Int times decimal is computed in decimal, and any
                     // other operand gives decimal 1.
                     return new z_qr_z(checked(value * aNumber.IntGet()));
                 }
-                if (aNumber.z_ayw_z()) {
+                if (aNumber.IsDecimal()) {
                     return new z_tn_z(value * aNumber.DecGet());
                 }
                 return new z_tn_z(1);
@@ -293,7 +293,7 @@ namespace Welvenor {
         }
 
         public override z_kq_z Ne(z_kq_z aNumber) {
-            if (aNumber.z_tx_z()) {
+            if (aNumber.IsInteger()) {
                 if (value == aNumber.IntGet()) {
                     return z_hs_z.z_yc_z;
                 }
@@ -316,10 +316,10 @@ namespace Welvenor {
         }
 
         public override z_kq_z Sub(z_kq_z aNumber) {
-            if (aNumber.z_tx_z()) {
+            if (aNumber.IsInteger()) {
                 // Subtraction is unchecked, so it wraps on overflow where addition saturates.
                 return new z_qr_z(value - aNumber.IntGet());
-            } else if (aNumber.z_ayw_z()) {
+            } else if (aNumber.IsDecimal()) {
                 return new z_tn_z(value - aNumber.DecGet());
             }
             return new z_qr_z(0);
@@ -384,7 +384,7 @@ namespace Welvenor {
             return z_avy_z;
         }
 
-        public override bool z_aha_z() {
+        public override bool IsContext() {
             return true;
         }
 
@@ -399,7 +399,7 @@ namespace Welvenor {
             z_afo_z = -1;
         }
 
-        public override z_kq_z z_up_z() {
+        public override z_kq_z Value() {
             return z_hs_z.z_ye_z;
         }
         #endregion
@@ -456,11 +456,11 @@ namespace Welvenor {
             items.Add(item);
         }
 
-        public override object z_oj_z() {
+        public override object ClrObject() {
             return items;
         }
 
-        public override object z_ajb_z() {
+        public override object ClrValue() {
             return this;
         }
 
@@ -517,7 +517,7 @@ namespace Welvenor {
         }
 
         public Object ToArrayOfType(string typestr) {
-            System.Type t = z_tp_z.z_tq_z(typestr);
+            System.Type t = z_tp_z.FindType(typestr);
             Array a = Array.CreateInstance(t, items.Count);
             for (int i = 0; i < items.Count; i++) {
                 // Convert.ChangeType throws if an item cannot convert to the target type, and a
@@ -542,7 +542,7 @@ namespace Welvenor {
                 } else if (element is z_gs_z) {
                     sw.Write(element.ToString());
                 } else {
-                    sw.Write(z_kq_z.z_ks_z(element));
+                    sw.Write(z_kq_z.SourceString(element));
                 }
                 sw.Write(" ");
             }

@@ -51,7 +51,7 @@ namespace Welvenor
         /// <summary>
         /// When the key is absent, this returns z_hs_z.z_ye_z instead of throwing.
         /// </summary>
-        public override z_kq_z z_up_z()
+        public override z_kq_z Value()
         {
             z_kq_z result;
             if (dictionary.TryGetValue(key, out result)) return result;
@@ -61,7 +61,7 @@ namespace Welvenor
         /// <summary>
         /// Adds the key if it is missing and replaces the value otherwise.
         /// </summary>
-        public override void z_up_z(z_kq_z val)
+        public override void Value(z_kq_z val)
         {
             dictionary[key] = val;
             return;

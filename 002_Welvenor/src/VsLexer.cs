@@ -68,8 +68,8 @@ namespace Welvenor
 
 		/// <summary>
 		/// Returns the next token. Errors (a stray character, an unterminated string, character
-		/// literal or comment) come as a TokenStreamException whose message starts with
-		/// "line L:C:", the position of the faulty token.
+		/// literal or comment) come as a TokenStreamRecognitionException whose message starts
+		/// with "line L:C: ", the position where the faulty token starts.
 		/// </summary>
 		public antlr.IToken nextToken()
 		{
@@ -106,9 +106,14 @@ namespace Welvenor
 			return token;
 		}
 
+		/// <summary>
+		/// A lexical error goes to the parser as a TokenStreamException, which no parser rule
+		/// catches, so it ends the parse; the RecognitionException inside gives the position.
+		/// </summary>
 		private static antlr.TokenStreamException Error(string message, int line, int column)
 		{
-			return new antlr.TokenStreamException("line " + line + ":" + column + ": " + message);
+			return new antlr.TokenStreamRecognitionException(
+				new antlr.RecognitionException(message, null, line, column));
 		}
 
 		/// <summary>
@@ -266,7 +271,8 @@ namespace Welvenor
 					return type;
 				}
 			}
-			throw Error("unexpected character '" + source[pos] + "'", startLine, startColumn);
+			throw new antlr.TokenStreamRecognitionException(
+				new antlr.NoViableAltForCharException(source[pos], null, startLine, startColumn));
 		}
 	}
 }

@@ -2451,7 +2451,7 @@ public 	class VsWalker : antlr.TreeParser
 		
 		// Every loop or branch body becomes a closure with no parameters, whether it was a single
 		// statement or a block. Its temps and statements are split the same way as in stmtList.
-		node = f.CreateClosure(new System.Collections.Generic.List<VsNode>(), temps, stmts);
+		node = f.CreateBlock(new System.Collections.Generic.List<VsNode>(), temps, stmts);
 		
 		retTree_ = _t;
 		return node;
@@ -2631,7 +2631,7 @@ public 	class VsWalker : antlr.TreeParser
 		
 		// args is empty when the FUNCTION_ARGS node is absent. The body must always be an SLIST,
 		// which the earlier switch allows only as a lookahead.
-		node = f.CreateClosure(args, temps, stmts);
+		node = f.CreateBlock(args, temps, stmts);
 		
 		_t = __t234;
 		_t = _t.getNextSibling();

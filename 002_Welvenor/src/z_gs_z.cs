@@ -31,11 +31,11 @@ namespace Welvenor {
 			info.AddValue("string", z_bzi_z);
 		}
 
-		public override bool z_ahc_z() {
+		public override bool IsSymbol() {
 			return true;
 		}
 
-		public override String z_awc_z() {
+		public override String PrintString() {
 			// foo gives #foo.
 			return "#" + z_bzi_z;
 		}

@@ -247,6 +247,8 @@ namespace Welvenor
                 z_gs_z key = (z_gs_z)info.GetValue("sdsymbol" + i, typeof(z_gs_z));
                 z_acz_z[key] = (z_kq_z)info.GetValue("sdoop" + i, typeof(z_kq_z));
 			}
+            // Not saved in the image, so it is interned again from the restored symbol table.
+            z_aed_z = z_rk_z("doesNotUnderstand:");
 		}
 
 		#endregion
@@ -291,7 +293,7 @@ namespace Welvenor
 					// Target is read once into a local and checked again for null, because the
 					// object can be collected between the IsAlive test and the read.
 					obj = (z_kq_z) z_aee_z[i].Target;
-					if(obj != null && obj.z_rc_z == aClass)
+					if(obj != null && obj.ValueClass == aClass)
 					{
 						list.Add(obj);
 					}
@@ -727,15 +729,15 @@ namespace Welvenor
         /// </summary>
         static private void MethodImplementors(z_gv_z aClass, z_gs_z methodName, Dictionary<String, String> dict)
         {
-            z_hn_z method = aClass.z_id_z(methodName);
+            z_hn_z method = aClass.FindMethod(methodName);
             if (method != null)
                 dict[aClass.ToString()] = method.z_hp_z();
 
-            method = aClass.GetClass().z_id_z(methodName);
+            method = aClass.GetClass().FindMethod(methodName);
             if (method != null)
                 dict[aClass.GetClass().ToString()] = method.z_hp_z();
 
-            foreach (z_gv_z subclass in aClass.z_hf_z())
+            foreach (z_gv_z subclass in aClass.Subclasses())
             {
                 MethodImplementors(subclass, methodName, dict);
             }
@@ -757,7 +759,7 @@ namespace Welvenor
             //in this order for predictability
             foreach (z_gs_z aSelector in aClass.SendersOf(methodName))
             {
-                method = aClass.z_id_z(aSelector);
+                method = aClass.FindMethod(aSelector);
                 if (method != null)
                     dict[aClass.ToString() + ">>" + aSelector.ToString()] = method.z_hp_z();
             }
@@ -765,12 +767,12 @@ namespace Welvenor
             //do the class methods
             foreach (z_gs_z aSelector in aClass.GetClass().SendersOf(methodName))
             {
-                method = aClass.GetClass().z_id_z(aSelector);
+                method = aClass.GetClass().FindMethod(aSelector);
                 if (method != null)
                     dict[aClass.GetClass().ToString() + ">>" + aSelector.ToString()] = method.z_hp_z();
             }
 
-            foreach (z_gv_z subclass in aClass.z_hf_z())
+            foreach (z_gv_z subclass in aClass.Subclasses())
             {
                 MethodSenders(subclass, methodName, dict);
             }
@@ -912,7 +914,7 @@ namespace Welvenor
             /// Returns a class template that extends clsname, which is inserted as given with no
             /// validation.
             /// </summary>
-            public static string z_ht_z(string clsname)
+            public static string MethodTemplate(string clsname)
             {
                 StringWriter sw = new StringWriter();
                 sw.Write("class NewClass extends ");
@@ -921,7 +923,7 @@ namespace Welvenor
                 sw.WriteLine("}");
                 return sw.ToString();
             }
-            public static string z_ib_z(bool istatic)
+            public static string ClassMethodTemplate(bool istatic)
             {
                 StringWriter sw = new StringWriter();
                 if (istatic)

@@ -100,7 +100,7 @@ namespace Welvenor
 				sinfo.Reset();
 				walker.start(t,sinfo);		
 				
-				result = sinfo.z_xv_z;
+				result = sinfo.lastMethod;
 				
 			}
 			catch(Exception e)

@@ -14,7 +14,7 @@ public class Apply : Expression {
     private IMessageSymbol selector;
 
     public Apply(Expression receiver, IMessageSymbol selector, Expression[] arguments)
-        : base(VistaWalker.MessageClass)
+        : base(VistaWalker.z_act_z)
     {
         this.arguments = arguments;
         this.receiver = receiver;
@@ -66,7 +66,7 @@ public class Literal : Expression {
         val = info.GetValue("object", valueType);
     }
 
-    public override Object Value()
+    public override Object ClrObject()
     {
         return val;
     }
@@ -86,14 +86,14 @@ public class Literal : Expression {
         }
     }
 
-    public override bool isString()
+    public override bool IsText()
     {
         return val is String;
     }
 
-    public override string asString()
+    public override string PrintString()
     {
-        return Expression.valueOf(val);
+        return Expression.SourceString(val);
     }
 
     public override string ToString()

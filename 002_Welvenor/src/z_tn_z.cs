@@ -25,13 +25,13 @@ namespace Welvenor{
 
 		//  methods
 		
-		public override z_kq_z z_agy_z(z_kq_z aNumber) {
+		public override z_kq_z Add(z_kq_z aNumber) {
 			// The operand is read through DecGet, and the result is a new object. Decimal addition
 			// throws OverflowException beyond about 7.9e28.
 			return new z_tn_z(number + (aNumber.DecGet()));
 		}
 		
-		public override object z_oj_z() {
+		public override object ClrObject() {
 			return number;
 		}
 		
@@ -41,14 +41,14 @@ namespace Welvenor{
 
 		public override z_kq_z Div(z_kq_z aNumber) {
 			// The zero test uses the operand's own z_ayv_z, before any division is done.
-			if (aNumber.z_ayv_z()) {
+			if (aNumber.IsZero()) {
 				throw new VmException("Divide by zero");
 			}
 			return new z_tn_z(number / aNumber.DecGet());
 		}
 
 		public override z_kq_z DivInt(z_kq_z aNumber) {
-			if (aNumber.z_ayv_z()) {
+			if (aNumber.IsZero()) {
 				throw new VmException("Divide by zero");
 			}
 			// Both sides go through IntGet, which rounds to nearest even. Example: 7.5 DivInt 2
@@ -85,15 +85,15 @@ namespace Welvenor{
 			return Convert.ToInt32(number); // may throw an overflow exception
 		}
 		
-		public override bool z_ayw_z() {
+		public override bool IsDecimal() {
 			return true;
 		}
 		
-		public override bool z_aei_z() {
+		public override bool IsNumeric() {
 			return true;
 		}
 		
-		public override bool z_ayv_z() {
+		public override bool IsZero() {
 			// Decimal equality ignores scale and sign, so 0.00 and -0 also count as zero.
 			return number == 0;
 		}

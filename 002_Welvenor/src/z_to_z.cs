@@ -12,6 +12,7 @@ public class z_to_z : z_og_z {
   private z_pi_z selector;
   private int[] codeSizes;  // Bytecode sizes of the inlined parts.
   private int optType;  // Optimization type, 0 = plain message send
+  private int z_ux_z;  // Offset just past the send bytecode of a plain send.
 
   public z_to_z(z_og_z aReceiver, z_gs_z aSelector,
     z_og_z[] arguments, int msgType, z_oq_z aCompilerUtil) {
