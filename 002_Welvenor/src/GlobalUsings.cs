@@ -14,10 +14,13 @@ global using VMetaClass = Welvenor.z_avs_z;
 global using VSymbol = Welvenor.z_gs_z;
 global using VeSymbol = Welvenor.z_gs_z;
 global using IMessageSymbol = Welvenor.z_gs_z;
+global using VFunction = Welvenor.z_gs_z;
 global using VMethod = Welvenor.z_hn_z;
 global using VeImage = Welvenor.z_hs_z;
 global using VGlobals = Welvenor.z_hs_z;
 global using VistaWalker = Welvenor.z_hs_z;
+global using VmEnvironment = Welvenor.z_hs_z;
+global using UI = Welvenor.z_hs_z;
 global using VInteger = Welvenor.z_qr_z;
 global using z_tm_z = Welvenor.Literal;
 global using z_jy_z = Welvenor.VeFileIO;
@@ -51,6 +54,8 @@ global using z_xp_z = Welvenor.ScriptCompiler;
 global using VsFactory = Welvenor.ScriptCompiler;
 global using VeCompiler = Welvenor.z_im_z;
 global using SmallInteger = Welvenor.z_qr_z;
+global using z_sz_z = Welvenor.DictionaryObject;
+global using z_uo_z = Welvenor.Apply;
 
 // Interpreter, scheduler and Vm facade
 global using z_iu_z = Welvenor.Process;

@@ -68,7 +68,7 @@ namespace Welvenor
 
         public override bool z_tw_z()
         {
-            return value.z_tx_z();
+            return value.IsInteger();
         }
 
         public override z_kq_z z_ty_z() { return value; }

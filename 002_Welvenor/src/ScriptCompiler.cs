@@ -33,7 +33,7 @@ namespace Welvenor
             object[] values = new object[nodes.Length];
             for (int i = 0; i < nodes.Length; i++)
             {
-                values[i] = nodes[i].z_ty_z().z_oj_z();
+                values[i] = nodes[i].z_ty_z().ClrObject();
             }
             return compilerUtil.z_qq_z(new VArray(values));
         }

@@ -23,120 +23,129 @@ class SystemInitializer : VistaWalker {
         CreateGlobals();
 
         // doesNotUnderstand: is looked up only once the Symbol class exists.
-        VistaWalker.DoesNotUnderstandSelector = VistaWalker.LookupSymbol("doesNotUnderstand:");
+        VistaWalker.z_aed_z = VistaWalker.z_rk_z("doesNotUnderstand:");
 
-        VistaWalker.StartTime = DateTime.Now;
+        VistaWalker.z_abu_z = DateTime.Now;
     }
 
     private void CreateClasses()
     {
         // Preamble
-        VistaWalker.SymbolClass = VistaClass.NewBootstrapClass("Symbol", new string[0], new string[0]);
+        VistaWalker.z_acx_z = VistaClass.CreateUnregistered("Symbol", new string[0], new string[0]);
         // Symbol is built as a bootstrap class before anything else, because later class creation
         // may depend on symbols.
-        VistaWalker.DefineGlobal("Symbol", VistaWalker.SymbolClass);
+        VistaWalker.z_hx_z("Symbol", VistaWalker.z_acx_z);
 
-        VistaWalker.MetaClassClass = VistaClass.NewClass("MetaClass", new string[] {"thisClass"}, new string[0]);
+        VistaWalker.z_acu_z = VistaClass.CreateUnregistered("MetaClass", new string[] {"thisClass"}, new string[0]);
         // MetaClass's own metaclass is an instance of MetaClass, which closes the metaclass loop.
         // Symbol's metaclass is then attached to MetaClass, since Symbol was created before
         // MetaClass existed.
-        VistaWalker.MetaClassClass.Metaclass().SetClass(VistaWalker.MetaClassClass);
-        VistaWalker.SymbolClass.Metaclass().SetClass(VistaWalker.MetaClassClass);
+        VistaWalker.z_acu_z.GetMetaClass().SetClass(VistaWalker.z_acu_z);
+        VistaWalker.z_acx_z.GetMetaClass().SetClass(VistaWalker.z_acu_z);
 
 
         // Alphabetized, Bootstrapped Smalltalk system
-        VistaWalker.ArrayClass = VistaClass.NewClass("Array", new string[0], new string[0]);
-        VistaWalker.BehaviorClass = VistaClass.NewClass("Behavior", new string[] {"instanceVariables", "methodDict", "superclass"}, new string[0]);
-        VistaWalker.BlockClass = VistaClass.NewClass("Block", new string[0], new string[0]);
-        booleanClass = VistaClass.NewClass("Boolean", new string[0], new string[0]);
-        VistaWalker.CharClass = VistaClass.NewClass("Char", new string[0], new string[0]);
-        VistaWalker.ClassClass = VistaClass.NewClass("Class", new string[] {"name", "subclasses"}, new string[0]);
-        VistaWalker.CollectionsClass = VistaClass.NewClass("Collections", new string[0], new string[0]);
-        VistaWalker.CompiledMethodClass = VistaClass.NewClass("CompiledMethod", new string[0], new string[0]);
-        VistaWalker.CompilerClass = VistaClass.NewClass("Compiler", new string[0], new string[0]);
-        VistaWalker.ContextClass = VistaClass.NewClass("Context", new string[0], new string[0]);
-        VistaWalker.DecimalClass = VistaClass.NewClass("Decimal", new string[0], new string[0]);
-        VistaWalker.DictionaryClass = VistaClass.NewClass("Dictionary", new string[0], new string[0]);
-        falseClass = VistaClass.NewClass("False", new string[0], new string[0]);
-        VistaWalker.HandlerClass = VistaClass.NewClass("Handler", new string[0], new string[0]);
-        VistaWalker.HandlerVmClass = VistaClass.NewClass("HandlerVm", new string[0], new string[0]);
-        VistaWalker.IntegerClass = VistaClass.NewClass("Integer", new string[0], new string[0]);
-        VistaWalker.KeyedVariableClass = VistaClass.NewClass("KeyedVariable", new string[0], new string[0]);
-        VistaWalker.LispStreamClass = VistaClass.NewClass("LispStream", new string[0], new string[0]);
-        VistaWalker.ListClass = VistaClass.NewClass("List", new string[0], new string[0]);
-        VistaWalker.MagnitudeClass = VistaClass.NewClass("Magnitude", new string[0], new string[0]);
-        VistaWalker.MessageClass = VistaClass.NewClass("Message", new string[0], new string[0]);
-        VistaWalker.MethodContextClass = VistaClass.NewClass("MethodContext", new string[0], new string[0]);
-        VistaWalker.NumberClass = VistaClass.NewClass("Number", new string[0], new string[0]);
-        objectClass = VistaClass.NewClass(ObjectClassName, new string[0], new string[0]);
-        VistaWalker.StringClass = VistaClass.NewClass("String", new string[0], new string[0]);
-        trueClass = VistaClass.NewClass("True", new string[0], new string[0]);
-        VistaWalker.UndefinedObjectClass = VistaClass.NewClass("UndefinedObject", new string[0], new string[0]);
+        VistaWalker.z_acc_z = VistaClass.CreateUnregistered("Array", new string[0], new string[0]);
+        VistaWalker.z_acd_z = VistaClass.CreateUnregistered("Behavior", new string[] {"instanceVariables", "methodDict", "superclass"}, new string[0]);
+        VistaWalker.z_ace_z = VistaClass.CreateUnregistered("Block", new string[0], new string[0]);
+        booleanClass = VistaClass.CreateUnregistered("Boolean", new string[0], new string[0]);
+        VistaWalker.z_acg_z = VistaClass.CreateUnregistered("Char", new string[0], new string[0]);
+        VistaWalker.z_acf_z = VistaClass.CreateUnregistered("Class", new string[] {"name", "subclasses"}, new string[0]);
+        VistaWalker.z_ach_z = VistaClass.CreateUnregistered("Collections", new string[0], new string[0]);
+        VistaWalker.z_aci_z = VistaClass.CreateUnregistered("CompiledMethod", new string[0], new string[0]);
+        VistaWalker.z_zy_z = VistaClass.CreateUnregistered("Compiler", new string[0], new string[0]);
+        VistaWalker.z_acj_z = VistaClass.CreateUnregistered("Context", new string[0], new string[0]);
+        VistaWalker.z_ack_z = VistaClass.CreateUnregistered("Decimal", new string[0], new string[0]);
+        VistaWalker.z_acl_z = VistaClass.CreateUnregistered("Dictionary", new string[0], new string[0]);
+        falseClass = VistaClass.CreateUnregistered("False", new string[0], new string[0]);
+        VistaWalker.z_acm_z = VistaClass.CreateUnregistered("Handler", new string[0], new string[0]);
+        VistaWalker.z_acn_z = VistaClass.CreateUnregistered("HandlerVm", new string[0], new string[0]);
+        VistaWalker.z_aco_z = VistaClass.CreateUnregistered("Integer", new string[0], new string[0]);
+        VistaWalker.z_acp_z = VistaClass.CreateUnregistered("KeyedVariable", new string[0], new string[0]);
+        VistaWalker.z_acq_z = VistaClass.CreateUnregistered("LispStream", new string[0], new string[0]);
+        VistaWalker.z_acr_z = VistaClass.CreateUnregistered("List", new string[0], new string[0]);
+        VistaWalker.z_acs_z = VistaClass.CreateUnregistered("Magnitude", new string[0], new string[0]);
+        VistaWalker.z_act_z = VistaClass.CreateUnregistered("Message", new string[0], new string[0]);
+        VistaWalker.z_acv_z = VistaClass.CreateUnregistered("MethodContext", new string[0], new string[0]);
+        VistaWalker.z_acw_z = VistaClass.CreateUnregistered("Number", new string[0], new string[0]);
+        objectClass = VistaClass.CreateUnregistered(z_abp_z, new string[0], new string[0]);
+        VistaWalker.z_tv_z = VistaClass.CreateUnregistered("String", new string[0], new string[0]);
+        trueClass = VistaClass.CreateUnregistered("True", new string[0], new string[0]);
+        VistaWalker.z_xw_z = VistaClass.CreateUnregistered("UndefinedObject", new string[0], new string[0]);
+        VistaWalker.z_acy_z = VistaClass.CreateUnregistered("UnmappedObject", new string[0], new string[0]);
+        VistaWalker.z_adz_z = VistaClass.CreateUnregistered("Vm", new string[0], new string[0]);
 
         // Class hierarchy needs to be sorted out after all classes are available
 
-        VistaWalker.ArrayClass.SetSuperclass(VistaWalker.CollectionsClass);
+        VistaWalker.z_acc_z.SetSuperclass(VistaWalker.z_ach_z);
         // Superclasses are linked only after every class exists, because several classes refer to
         // classes created after them.
-        VistaWalker.BehaviorClass.SetSuperclass(objectClass);
+        VistaWalker.z_acd_z.SetSuperclass(objectClass);
         booleanClass.SetSuperclass(objectClass);
-        VistaWalker.ClassClass.SetSuperclass(VistaWalker.BehaviorClass);
-        VistaWalker.CollectionsClass.SetSuperclass(objectClass);
-        VistaWalker.ContextClass.SetSuperclass(objectClass);
-        VistaWalker.DictionaryClass.SetSuperclass(VistaWalker.CollectionsClass);
+        VistaWalker.z_acf_z.SetSuperclass(VistaWalker.z_acd_z);
+        VistaWalker.z_ach_z.SetSuperclass(objectClass);
+        VistaWalker.z_acj_z.SetSuperclass(objectClass);
+        VistaWalker.z_acl_z.SetSuperclass(VistaWalker.z_ach_z);
         falseClass.SetSuperclass(booleanClass);
-        VistaWalker.LispStreamClass.SetSuperclass(objectClass);
-        VistaWalker.ListClass.SetSuperclass(VistaWalker.CollectionsClass);
-        VistaWalker.MagnitudeClass.SetSuperclass(objectClass);
-        VistaWalker.MessageClass.SetSuperclass(objectClass);
-        VistaWalker.MetaClassClass.SetSuperclass(VistaWalker.BehaviorClass);
-        VistaWalker.NumberClass.SetSuperclass(VistaWalker.MagnitudeClass);
+        VistaWalker.z_acq_z.SetSuperclass(objectClass);
+        VistaWalker.z_acr_z.SetSuperclass(VistaWalker.z_ach_z);
+        VistaWalker.z_acs_z.SetSuperclass(objectClass);
+        VistaWalker.z_act_z.SetSuperclass(objectClass);
+        VistaWalker.z_acu_z.SetSuperclass(VistaWalker.z_acd_z);
+        VistaWalker.z_acw_z.SetSuperclass(VistaWalker.z_acs_z);
         // Object is the single root of the hierarchy.
         objectClass.SetSuperclass(null);
         trueClass.SetSuperclass(booleanClass);
-        VistaWalker.UndefinedObjectClass.SetSuperclass(objectClass);
-        VistaWalker.BlockClass.SetSuperclass(VistaWalker.ContextClass);
-        VistaWalker.DecimalClass.SetSuperclass(VistaWalker.NumberClass);
-        VistaWalker.IntegerClass.SetSuperclass(VistaWalker.NumberClass);
-        VistaWalker.MethodContextClass.SetSuperclass(VistaWalker.ContextClass);
+        VistaWalker.z_xw_z.SetSuperclass(objectClass);
+        VistaWalker.z_ace_z.SetSuperclass(VistaWalker.z_acj_z);
+        VistaWalker.z_ack_z.SetSuperclass(VistaWalker.z_acw_z);
+        VistaWalker.z_aco_z.SetSuperclass(VistaWalker.z_acw_z);
+        VistaWalker.z_acv_z.SetSuperclass(VistaWalker.z_acj_z);
+        // The remaining classes hang directly under Object.
+        foreach (VistaClass cls in new VistaClass[] {VistaWalker.z_acg_z, VistaWalker.z_aci_z, VistaWalker.z_zy_z, VistaWalker.z_acm_z, VistaWalker.z_acn_z, VistaWalker.z_acp_z, VistaWalker.z_tv_z, VistaWalker.z_acx_z, VistaWalker.z_acy_z, VistaWalker.z_adz_z}) {
+            cls.SetSuperclass(objectClass);
+        }
         // Object's metaclass inherits from Class, so class-side lookup reaches Class and Behavior.
-        objectClass.Metaclass().SetSuperclass(VistaWalker.ClassClass);
-        // Only the classes listed here, plus Symbol, are visible by name. The rest are reachable
-        // only through VistaWalker fields.
-        VistaWalker.DefineGlobal(VistaWalker.ArrayClass.Name(), VistaWalker.ArrayClass);
-        VistaWalker.DefineGlobal(VistaWalker.BehaviorClass.Name(), VistaWalker.BehaviorClass);
-        VistaWalker.DefineGlobal(booleanClass.Name(), booleanClass);
-        VistaWalker.DefineGlobal(VistaWalker.ClassClass.Name(), VistaWalker.ClassClass);
-        VistaWalker.DefineGlobal(VistaWalker.CollectionsClass.Name(), VistaWalker.CollectionsClass);
-        VistaWalker.DefineGlobal(VistaWalker.DictionaryClass.Name(), VistaWalker.DictionaryClass);
-        VistaWalker.DefineGlobal(falseClass.Name(), falseClass);
-        VistaWalker.DefineGlobal(VistaWalker.LispStreamClass.Name(), VistaWalker.LispStreamClass);
-        VistaWalker.DefineGlobal(VistaWalker.ListClass.Name(), VistaWalker.ListClass);
-        VistaWalker.DefineGlobal(VistaWalker.MessageClass.Name(), VistaWalker.MessageClass);
-        VistaWalker.DefineGlobal(VistaWalker.MetaClassClass.Name(), VistaWalker.MetaClassClass);
-        VistaWalker.DefineGlobal(objectClass.Name(), objectClass);
-        VistaWalker.DefineGlobal(trueClass.Name(), trueClass);
-        VistaWalker.DefineGlobal(VistaWalker.UndefinedObjectClass.Name(), VistaWalker.UndefinedObjectClass);
+        objectClass.GetMetaClass().SetSuperclass(VistaWalker.z_acf_z);
+        // Every class is visible by name, so source files and the class browser reach the same
+        // class objects the VM uses.
+        foreach (VistaClass cls in new VistaClass[] {VistaWalker.z_ace_z, VistaWalker.z_acg_z, VistaWalker.z_aci_z, VistaWalker.z_zy_z, VistaWalker.z_acj_z, VistaWalker.z_ack_z, VistaWalker.z_acm_z, VistaWalker.z_acn_z, VistaWalker.z_aco_z, VistaWalker.z_acp_z, VistaWalker.z_acs_z, VistaWalker.z_acv_z, VistaWalker.z_acw_z, VistaWalker.z_tv_z, VistaWalker.z_acy_z, VistaWalker.z_adz_z}) {
+            VistaWalker.z_hx_z(cls.GetName(), cls);
+        }
+        VistaWalker.z_hx_z(VistaWalker.z_acc_z.GetName(), VistaWalker.z_acc_z);
+        VistaWalker.z_hx_z(VistaWalker.z_acd_z.GetName(), VistaWalker.z_acd_z);
+        VistaWalker.z_hx_z(booleanClass.GetName(), booleanClass);
+        VistaWalker.z_hx_z(VistaWalker.z_acf_z.GetName(), VistaWalker.z_acf_z);
+        VistaWalker.z_hx_z(VistaWalker.z_ach_z.GetName(), VistaWalker.z_ach_z);
+        VistaWalker.z_hx_z(VistaWalker.z_acl_z.GetName(), VistaWalker.z_acl_z);
+        VistaWalker.z_hx_z(falseClass.GetName(), falseClass);
+        VistaWalker.z_hx_z(VistaWalker.z_acq_z.GetName(), VistaWalker.z_acq_z);
+        VistaWalker.z_hx_z(VistaWalker.z_acr_z.GetName(), VistaWalker.z_acr_z);
+        VistaWalker.z_hx_z(VistaWalker.z_act_z.GetName(), VistaWalker.z_act_z);
+        VistaWalker.z_hx_z(VistaWalker.z_acu_z.GetName(), VistaWalker.z_acu_z);
+        VistaWalker.z_hx_z(objectClass.GetName(), objectClass);
+        VistaWalker.z_hx_z(trueClass.GetName(), trueClass);
+        VistaWalker.z_hx_z(VistaWalker.z_xw_z.GetName(), VistaWalker.z_xw_z);
     }
 
     private void CreateGlobals()
     {
         // Shared small integers, created once for reuse.
-        VistaWalker.MinusOne = new VInteger(-1);
-        VistaWalker.Zero = new VInteger(0);
-        VistaWalker.One = new VInteger(1);
-        VistaWalker.Two = new VInteger(2);
+        VistaWalker.z_ada_z = new VInteger(-1);
+        VistaWalker.z_add_z = new VInteger(0);
+        VistaWalker.z_adb_z = new VInteger(1);
+        VistaWalker.z_adc_z = new VInteger(2);
 
         // Construct value globals
-        VistaWalker.NilObject = VistaWalker.UndefinedObjectClass.NewInstance(); // instance of class
+        VistaWalker.z_ye_z = VistaWalker.z_xw_z.NewInstance(); // instance of class
         // true and false each carry their own class but share Boolean as superclass.
-        VistaWalker.FalseObject = new VBoolean(false, falseClass);
-        VistaWalker.TrueObject = new VBoolean(true, trueClass);
+        VistaWalker.z_yc_z = new VBoolean(false, falseClass);
+        VistaWalker.z_yd_z = new VBoolean(true, trueClass);
 
         // The literal names nil, true and false are bound to the singletons created above.
-        VistaWalker.SetGlobalInit("nil", VistaWalker.NilObject);
-        VistaWalker.SetGlobalInit("false", VistaWalker.FalseObject);
-        VistaWalker.SetGlobalInit("true", VistaWalker.TrueObject);
+        VistaWalker.SetGlobalInit("nil", VistaWalker.z_ye_z);
+        VistaWalker.SetGlobalInit("false", VistaWalker.z_yc_z);
+        VistaWalker.SetGlobalInit("true", VistaWalker.z_yd_z);
     }
 }
 }

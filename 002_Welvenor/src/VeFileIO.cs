@@ -91,7 +91,7 @@ namespace Welvenor
 			return true;
 		}
 
-		public static object SaveSourceFile(string filename)
+		public static object FileOut(string filename)
 		{
 			string path_Extension = Path.GetExtension(filename.ToString());
 			string savePath_Extension = null;

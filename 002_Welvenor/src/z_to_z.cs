@@ -34,7 +34,7 @@ public class z_to_z : z_og_z {
     for (int i = 0; i < argNodes.Length; i++) {
       vsArguments[i] = argNodes[i].z_oj_z();
     }
-    return new z_uo_z(receiver.z_up_z(), (z_gs_z)selector.z_oo_z(), vsArguments);
+    return new z_uo_z(receiver.Value(), (z_gs_z)selector.z_oo_z(), vsArguments);
   }  // z_oj_z()
 
 
