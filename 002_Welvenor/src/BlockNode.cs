@@ -32,6 +32,7 @@ namespace Welvenor
             this._arguments = argNodes;
             this._hasReturn = false;
             this._statements = statements;
+            EnsureStatement();
 
             for (int i = 0; i < _statements.Length; i++)
             {

@@ -52,7 +52,6 @@ global using CompileStack = Welvenor.StackDepthCalculator;
 global using z_si_z = Welvenor.ParseNodeFactory;
 global using z_xp_z = Welvenor.ScriptCompiler;
 global using VsFactory = Welvenor.ScriptCompiler;
-global using VeCompiler = Welvenor.z_im_z;
 global using SmallInteger = Welvenor.z_qr_z;
 global using z_sz_z = Welvenor.DictionaryObject;
 global using z_uo_z = Welvenor.Apply;
@@ -84,3 +83,11 @@ global using WorkItemInfo = Welvenor.z_bcb_z;
 global using WorkItemFactory = Welvenor.z_bfs_z;
 global using WorkItemsGroupStartInfo = Welvenor.z_bgc_z;
 global using CanceledWorkItemsGroup = Welvenor.z_bhy_z;
+
+// Periphery
+global using z_ajn_z = Welvenor.LispStream;
+// Type of the reader's static fields (z_ajv_z); no member is used, so the widest script type.
+global using z_ajx_z = Welvenor.VObject;
+global using OpFactory = Welvenor.ScriptCompiler;
+global using VistaExpression = Welvenor.ParseNode;
+global using StmtBlockOp = Welvenor.BlockNode;

@@ -262,7 +262,7 @@ namespace Welvenor
             try
             {
                 // The character counts as consumed. Push reverses both counters.
-                int n = charReader.z_aji_z();
+                int n = charReader.Next();
                 charCount++;
                 // Each skipped '\r' still increments charCount.
                 if (n == '\r' && wasEmpty)
@@ -290,7 +290,7 @@ namespace Welvenor
         {
             try
             {
-                charReader.z_ajj_z(n);
+                charReader.Pushback(n);
                 charCount--;
                 if (n == '\n')
                 {
@@ -304,7 +304,7 @@ namespace Welvenor
 
         public virtual bool IsEmpty()
         {
-            return charReader.z_ajh_z();
+            return !charReader.HasNext();
         }
 
 
@@ -450,7 +450,7 @@ namespace Welvenor
             try
             {
                 if (charReader != null)
-                    charReader.z_ajk_z();
+                    charReader.Close();
                 if (binaryInputReader != null)
                     binaryInputReader.Close();
                 if (outputWriter != null)

@@ -36,7 +36,7 @@ namespace Welvenor
         /// <summary>
         /// Packs the code into one index byte as high*64 + low, after a mode byte. Code 40 gives
         /// high 2 and low 8, so the byte is 136. Code 300 gives low 44 and high 0, so the byte is
-        /// 44. Codes 96..255 raise an error, and when low exceeds 63 nothing is emitted here.
+        /// 44. Codes 96..255 raise an error, and a low above 63 takes the three-byte form 132.
         /// </summary>
         public override void EmitCodeWithIndex(int mode, List<byte> bytecodes)
         {
@@ -74,6 +74,14 @@ namespace Welvenor
             {
                 bytecodes.Add((byte)mode);
                 bytecodes.Add((byte)(high*64 + low));
+            }
+            else
+            {
+                // Double extended form 132: push (128) of a field, literal or literal variable
+                // takes operation 2, 3 or 4, a store (129) 5 or 7, and a pop-store (130) 6.
+                bytecodes.Add(132);
+                bytecodes.Add((byte)(32 * (mode == 128 ? (high == 0 ? 2 : high + 1) : mode == 129 ? (high == 0 ? 5 : 7) : 6)));
+                bytecodes.Add((byte)low);
             }
         }
 

@@ -132,10 +132,10 @@ namespace Welvenor
                 switch (type)
                 {
 
-                    // txt[1] skips the one-character prefix of the token.
+                    // The quotes are stripped and a backslash escape such as '\n' is decoded.
                     case 104: // character
                         return compilerUtil.z_qq_z(
-                            new z_tm_z(Vm.CharClass(), txt[1]));
+                            new z_tm_z(Vm.CharClass(), System.Text.RegularExpressions.Regex.Unescape(txt.Substring(1, txt.Length-2))[0]));
 
                     // Invariant culture makes '.' the decimal separator whatever the machine's
                     // locale.
@@ -147,12 +147,11 @@ namespace Welvenor
                         return compilerUtil.z_qq_z(
                             ParseInteger(txt));
 
-                    // Strips the outer quotes and collapses doubled quotes, so 'it''s' becomes
-                    // it's.
+                    // Strips the outer quotes and decodes backslash escapes, so "a\tb" holds a tab.
                     case 105: // string
                         return compilerUtil.z_qq_z(
                             new z_tm_z(Vm.StringClass(),
-                                txt.Substring(1, txt.Length-2).Replace("''","'")));
+                                System.Text.RegularExpressions.Regex.Unescape(txt.Substring(1, txt.Length-2))));
 
                     default:
                         return compilerUtil.z_qq_z(

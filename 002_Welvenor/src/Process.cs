@@ -399,6 +399,8 @@ namespace Welvenor
         {
             VBlock cx = context[sp - argCount].AsBlockContext();
             int parmCount = cx.Nargs();
+            if (parmCount != argCount)
+                throw new VmException("block takes " + parmCount + " arguments, not " + argCount);
             int last = sp;
             int start   = last - parmCount;
             

@@ -134,12 +134,20 @@ namespace Welvenor
 			}
 		}
 
+		/// <summary>
+		/// The process the scheduler is running, or null between processes.
+		/// </summary>
+		internal static z_iu_z CurrentProcess()
+		{
+			return currentProcess;
+		}
+
 		/**
 		 * finish the current process
 		 */
 		internal static void CompleteCurrentProcess()
 		{
-			currentProcess.z_afs_z();
+			currentProcess?.z_afs_z();
 		}
 
 		/*

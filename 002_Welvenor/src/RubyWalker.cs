@@ -466,7 +466,7 @@ namespace Welvenor
 			 OpFactory f
 		) 									//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression stmt = null;
+			VistaExpression stmt = null;
 			
 			antlr.collections.AST __t71 = _t;
 			match(_t,LOADER_STAT);
@@ -490,7 +490,7 @@ namespace Welvenor
 		/// </summary>
 		public void argList(antlr.collections.AST _t,
 			 OpFactory f,
-			 System.Collections.Generic.List<OpTree.Expr.VistaExpression> args
+			 System.Collections.Generic.List<VistaExpression> args
 		) 													//throws RecognitionException
 {
 			string pName = "";
@@ -541,25 +541,25 @@ namespace Welvenor
 		/// Builds one constant from all the constants in the nested ARRAY_LIST, in source order. An
 		/// empty list gives an empty array.
 		/// </summary>
-		public OpTree.Expr.VistaExpression  arrayConst(antlr.collections.AST _t,
+		public VistaExpression  arrayConst(antlr.collections.AST _t,
 			 OpFactory f
 		) 									//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression e = null;
+			VistaExpression e = null;
 			
 			antlr.collections.AST first = null;
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> cl = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> cl = new System.Collections.Generic.List<VistaExpression>();
 			
 			antlr.collections.AST __t87 = _t;
 			match(_t,ARRAY_CONST);
 			_t = _t.getFirstChild();
-			// The sentinel is never recorded as a source position. If the child is missing, WrapAt
+			// The sentinel is never recorded as a source position. If the child is missing, SetSource
 			// receives null instead of ASTNULL.
 			first = (_t == ASTNULL) ? null : _t;
 			arrayList(_t, f, cl);
 			_t = retTree_;
 			e = f.ArrayConstant(cl.ToArray());
-			e.WrapAt(first);
+			e.SetSource(first);
 			_t = __t87;
 			_t = _t.getNextSibling();
 			retTree_ = _t;
@@ -568,10 +568,10 @@ namespace Welvenor
 		
 		public void arrayList(antlr.collections.AST _t,
 			 OpFactory f,
-			 System.Collections.Generic.List<OpTree.Expr.VistaExpression> list
+			 System.Collections.Generic.List<VistaExpression> list
 		) 									//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression element = null;
+			VistaExpression element = null;
 			
 			antlr.collections.AST __t93 = _t;
 			match(_t,ARRAY_LIST);
@@ -602,11 +602,11 @@ namespace Welvenor
 		/// text. Conversion of the text, such as parsing numbers, is left to Constant. Symbols and
 		/// nested arrays recurse, and the result is wrapped again at the outer node.
 		/// </summary>
-		public OpTree.Expr.VistaExpression   constant(antlr.collections.AST _t,
+		public VistaExpression   constant(antlr.collections.AST _t,
 			 OpFactory f
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression constant = null;
+			VistaExpression constant = null;
 
 			antlr.collections.AST numInt = null;
 			antlr.collections.AST chrLit = null;
@@ -647,7 +647,7 @@ namespace Welvenor
 					match(_t,NUM_INT);
 					_t = _t.getNextSibling();
 					constant = f.Constant(NUM_INT, numInt.getText());
-					constant.WrapAt(numInt);
+					constant.SetSource(numInt);
 					break;
 				}
 				case CHR_LIT:
@@ -656,7 +656,7 @@ namespace Welvenor
 					match(_t,CHR_LIT);
 					_t = _t.getNextSibling();
 					constant = f.Constant(CHR_LIT, chrLit.getText());
-					constant.WrapAt(chrLit);
+					constant.SetSource(chrLit);
 					break;
 				}
 				case STR_LIT:
@@ -665,7 +665,7 @@ namespace Welvenor
 					match(_t,STR_LIT);
 					_t = _t.getNextSibling();
 					constant = f.Constant(STR_LIT, strLit.getText());
-					constant.WrapAt(strLit);
+					constant.SetSource(strLit);
 					break;
 				}
 				case NUM_DOUBLE:
@@ -674,7 +674,7 @@ namespace Welvenor
 					match(_t,NUM_DOUBLE);
 					_t = _t.getNextSibling();
 					constant = f.Constant(NUM_DOUBLE, numDouble.getText());
-					constant.WrapAt(numDouble);
+					constant.SetSource(numDouble);
 					break;
 				}
 				case FALSE:
@@ -683,7 +683,7 @@ namespace Welvenor
 					match(_t,FALSE);
 					_t = _t.getNextSibling();
 					constant = f.Constant(FALSE, false_t.getText());
-					constant.WrapAt(false_t);
+					constant.SetSource(false_t);
 					break;
 				}
 				case TRUE:
@@ -692,7 +692,7 @@ namespace Welvenor
 					match(_t,TRUE);
 					_t = _t.getNextSibling();
 					constant = f.Constant(TRUE, true_t.getText());
-					constant.WrapAt(true_t);
+					constant.SetSource(true_t);
 					break;
 				}
 				case NULL:
@@ -701,7 +701,7 @@ namespace Welvenor
 					match(_t,NULL);
 					_t = _t.getNextSibling();
 					constant = f.Constant(NULL, null_t.getText());
-					constant.WrapAt(null_t);
+					constant.SetSource(null_t);
 					break;
 				}
 				case NIL:
@@ -710,7 +710,7 @@ namespace Welvenor
 					match(_t,NIL);
 					_t = _t.getNextSibling();
 					constant = f.Constant(NIL, nil.getText());
-					constant.WrapAt(nil);
+					constant.SetSource(nil);
 					break;
 				}
 				case UNDEFINED:
@@ -719,7 +719,7 @@ namespace Welvenor
 					match(_t,UNDEFINED);
 					_t = _t.getNextSibling();
 					constant = f.Constant(UNDEFINED, undefined.getText());
-					constant.WrapAt(undefined);
+					constant.SetSource(undefined);
 					break;
 				}
 				default:
@@ -734,7 +734,7 @@ namespace Welvenor
 				symb = (_t == ASTNULL) ? null : _t;
 				constant = symbolConst(_t, f);
 				_t = retTree_;
-				constant.WrapAt(symb);
+				constant.SetSource(symb);
 				break;
 			}
 			case ARRAY_CONST:
@@ -742,7 +742,7 @@ namespace Welvenor
 				arr = (_t == ASTNULL) ? null : _t;
 				constant = arrayConst(_t, f);
 				_t = retTree_;
-				constant.WrapAt(arr);
+				constant.SetSource(arr);
 				break;
 			}
 			default:
@@ -765,7 +765,7 @@ namespace Welvenor
 {
 			antlr.collections.AST wrapRoot = null;
 			antlr.collections.AST indexWrapper = null;
-			OpTree.Expr.VistaExpression qualifier = null;
+			VistaExpression qualifier = null;
 
 			antlr.collections.AST __t176 = _t;
 			match(_t,INDEX_OP);
@@ -774,14 +774,14 @@ namespace Welvenor
 			qualifier = expr(_t, f);
 			_t = retTree_;
 			
-			qualifier.WrapAt(wrapRoot);
+			qualifier.SetSource(wrapRoot);
 			
 			indexWrapper = (_t == ASTNULL) ? null : _t;
 			
 			qualifier = expression(_t, f);
 			_t = retTree_;
 			
-			qualifier.WrapAt(indexWrapper);
+			qualifier.SetSource(indexWrapper);
 			
 			_t = __t176;
 			_t = _t.getNextSibling();
@@ -794,15 +794,15 @@ namespace Welvenor
 		/// token type, so the constant values must stay in step with the parser that built the
 		/// tree.
 		/// </summary>
-		public OpTree.Expr.VistaExpression  expr(antlr.collections.AST _t,
+		public VistaExpression  expr(antlr.collections.AST _t,
 			 OpFactory f
 		) 									//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression o = null;
+			VistaExpression o = null;
 			
-			OpTree.Expr.VistaExpression a1;
-			OpTree.Expr.VistaExpression b;
-			OpTree.Expr.VistaExpression c;
+			VistaExpression a1;
+			VistaExpression b;
+			VistaExpression c;
 			
 			if (null == _t)
 				_t = ASTNULL;
@@ -1407,11 +1407,11 @@ namespace Welvenor
 		/// An EXPR node is a wrapper around exactly one expr child. It adds no operation of its
 		/// own.
 		/// </summary>
-		public OpTree.Expr.VistaExpression  expression(antlr.collections.AST _t,
+		public VistaExpression  expression(antlr.collections.AST _t,
 			 OpFactory f
 		) 						//throws RecognitionException
 			{
-			OpTree.Expr.VistaExpression expression = null;
+			VistaExpression expression = null;
 			
 			antlr.collections.AST __t174 = _t;
 			match(_t,EXPR);
@@ -1428,11 +1428,11 @@ namespace Welvenor
 		/// Walks nested initializers in order and wraps each one at its node. Only the last
 		/// initializer's expression is returned, and the result is null when there are no children.
 		/// </summary>
-		public OpTree.Expr.VistaExpression   arrayInitializer(antlr.collections.AST _t,
+		public VistaExpression   arrayInitializer(antlr.collections.AST _t,
 			 OpFactory f
 		) 									//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression e = null;
+			VistaExpression e = null;
 			
 			antlr.collections.AST a_t = null;
 			
@@ -1449,7 +1449,7 @@ namespace Welvenor
 					a_t = (_t == ASTNULL) ? null : _t;
 					e = initializer(_t, f);
 					_t = retTree_;
-					e.WrapAt(a_t);
+					e.SetSource(a_t);
 				}
 			}    // ( ... )*
 			_t = __t101;
@@ -1458,11 +1458,11 @@ namespace Welvenor
 			return e;
 		}
 		
-		public OpTree.Expr.VistaExpression  initializer(antlr.collections.AST _t,
+		public VistaExpression  initializer(antlr.collections.AST _t,
 			 OpFactory f
 		)							//throws RecognitionException
 			{
-			OpTree.Expr.VistaExpression ret = null;
+			VistaExpression ret = null;
 			
 			if (null == _t)
 				_t = ASTNULL;
@@ -1544,7 +1544,7 @@ namespace Welvenor
 {
 			antlr.collections.AST x = null;
 			antlr.collections.AST stmtBlock1 = null;
-			OpTree.Expr.VistaExpression caseExpr = null;
+			VistaExpression caseExpr = null;
 			
 			antlr.collections.AST __t88 = _t;
 			match(_t,CASE_GROUP);
@@ -1565,7 +1565,7 @@ namespace Welvenor
 						caseExpr = expression(_t, f);
 						_t = retTree_;
 						
-						caseExpr.WrapAt(x);
+						caseExpr.SetSource(x);
 						
 						_t = __t89;
 						_t = _t.getNextSibling();
@@ -1588,10 +1588,10 @@ namespace Welvenor
 			}    // ( ... )+
 			stmtBlock1 = (_t == ASTNULL) ? null : _t;
 			
-			OpTree.Ops.StmtBlockOp block = stmtBlock(_t, f);
+			StmtBlockOp block = stmtBlock(_t, f);
 			_t = retTree_;
 			
-			block.WrapAt(stmtBlock1);
+			block.SetSource(stmtBlock1);
 			
 			_t = __t88;
 			_t = _t.getNextSibling();
@@ -1603,15 +1603,15 @@ namespace Welvenor
 		/// does not separate temporaries from other statements. An empty SLIST gives an empty
 		/// block.
 		/// </summary>
-		public OpTree.Ops.StmtBlockOp  stmtBlock(antlr.collections.AST _t,
+		public StmtBlockOp  stmtBlock(antlr.collections.AST _t,
 			 OpFactory f
 		) 								//throws RecognitionException
 {
-			OpTree.Ops.StmtBlockOp b = null;
+			StmtBlockOp b = null;
 			
-			OpTree.Expr.VistaExpression s;
+			VistaExpression s;
 			
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> stmts = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> stmts = new System.Collections.Generic.List<VistaExpression>();
 			
 			antlr.collections.AST __t98 = _t;
 			match(_t,SLIST);
@@ -1631,7 +1631,7 @@ namespace Welvenor
 				}
 			}    // ( ... )*
 			
-			b = f.CreateStatementBlock(stmts);
+			b = f.CreateBlock(stmts);
 			
 			_t = __t98;
 			_t = _t.getNextSibling();
@@ -1644,7 +1644,7 @@ namespace Welvenor
 		) 									//throws RecognitionException
 {
 			antlr.collections.AST stmtBlock8 = null;
-			OpTree.Ops.StmtBlockOp block = null;
+			StmtBlockOp block = null;
 			
 			antlr.collections.AST __t72 = _t;
 			match(_t,LITERAL_catch);
@@ -1657,7 +1657,7 @@ namespace Welvenor
 			block = stmtBlock(_t, f);
 			_t = retTree_;
 			
-			block.WrapAt(stmtBlock8);
+			block.SetSource(stmtBlock8);
 			
 			_t = __t72;
 			_t = _t.getNextSibling();
@@ -1673,7 +1673,7 @@ namespace Welvenor
 		) 										//throws RecognitionException
 {
 			antlr.collections.AST x = null;
-			OpTree.Expr.VistaExpression vl = null;
+			VistaExpression vl = null;
 			
 			antlr.collections.AST __t24 = _t;
 			match(_t,CLASS_BLOCK);
@@ -1720,7 +1720,7 @@ namespace Welvenor
 						// A class variable is registered while the class opened by ClassBegin is
 						// still current.
 						f.AddClsVar(vl);
-						vl.WrapAt(x);
+						vl.SetSource(x);
 						break;
 					}
 					default:
@@ -1741,7 +1741,7 @@ namespace Welvenor
 		) 								//throws RecognitionException
 {
 			antlr.collections.AST x = null;
-			OpTree.Ops.StmtBlockOp stmts = null;
+			StmtBlockOp stmts = null;
 			System.Collections.Generic.List<string> parameters = new System.Collections.Generic.List<string>();
 			
 			antlr.collections.AST __t56 = _t;
@@ -1774,7 +1774,7 @@ namespace Welvenor
 					stmts = stmtBlock(_t, f);
 					_t = retTree_;
 					
-					stmts.WrapAt(x);
+					stmts.SetSource(x);
 					
 					break;
 				}
@@ -1789,11 +1789,11 @@ namespace Welvenor
 			retTree_ = _t;
 		}
 		
-		public OpTree.Expr.VistaExpression  functionDef(antlr.collections.AST _t,
+		public VistaExpression  functionDef(antlr.collections.AST _t,
 			 OpFactory f
 		) 									//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression func = null;
+			VistaExpression func = null;
 			
 			antlr.collections.AST modifiersNode = null;
 			antlr.collections.AST retType = null;
@@ -1805,9 +1805,9 @@ namespace Welvenor
 			f.Reset();
 			bool[] md;
 			
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> parList = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> temps = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> stmts = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> parList = new System.Collections.Generic.List<VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> temps = new System.Collections.Generic.List<VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> stmts = new System.Collections.Generic.List<VistaExpression>();
 			
 			antlr.collections.AST __t28 = _t;
 			match(_t,METHOD_DEF);
@@ -1843,7 +1843,7 @@ namespace Welvenor
 			// md[1] is the static flag set by modifier(). The const flag in md[0] is not passed
 			// on. Temporaries and ordinary statements reach the factory as separate lists, split
 			// by stmtList.
-			func = f.FunctionDef(modifiersNode, retType, md[1], fnName.getText(), parList, temps, stmts, stmtBlockWrapper);
+			func = f.CreateMethod(modifiersNode, retType, md[1], fnName.getText(), parList, temps, stmts, stmtBlockWrapper);
 			
 	        _t = __t28;
 	        _t = _t.getNextSibling();
@@ -1852,11 +1852,11 @@ namespace Welvenor
 	        return func;
 		}
 		
-		public OpTree.Expr.VistaExpression  primitiveDef(antlr.collections.AST _t,
+		public VistaExpression  primitiveDef(antlr.collections.AST _t,
 			 OpFactory f
 		) 												//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression ret = null;
+			VistaExpression ret = null;
 			
 			antlr.collections.AST x = null;
 			antlr.collections.AST rt = null;
@@ -1864,7 +1864,7 @@ namespace Welvenor
 			antlr.collections.AST annType = null;
 			antlr.collections.AST annValue = null;
 			bool[] md;
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> _parList = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> _parList = new System.Collections.Generic.List<VistaExpression>();
 			
 			antlr.collections.AST __t38 = _t;
 			match(_t,PRIMITIVE_DEF);
@@ -1922,15 +1922,15 @@ namespace Welvenor
 			retTree_ = _t;
 		}
 
-		public OpTree.Expr.VistaExpression  variableDef(antlr.collections.AST _t,
+		public VistaExpression  variableDef(antlr.collections.AST _t,
 			 OpFactory f
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression varList = null;
+			VistaExpression varList = null;
 			
 			antlr.collections.AST identifierAST = null;
 			bool[] md;
-			OpTree.Expr.VistaExpression varInitializerNode = null;
+			VistaExpression varInitializerNode = null;
 			
 			antlr.collections.AST __t52 = _t;
 			match(_t,VARIABLE_DEF);
@@ -1990,12 +1990,12 @@ namespace Welvenor
 			return t;
 		}
 		
-		public OpTree.Expr.VistaExpression  symbolConst(antlr.collections.AST _t,
+		public VistaExpression  symbolConst(antlr.collections.AST _t,
 			 OpFactory f
 		) 							//throws RecognitionException
 			
 		{
-			OpTree.Expr.VistaExpression sc = null;
+			VistaExpression sc = null;
 			
 			antlr.collections.AST symbolName = null;
 			
@@ -2008,7 +2008,7 @@ namespace Welvenor
 			_t = _t.getNextSibling();
 
 			sc = f.Constant(SYMBOL_CONST, symbolName.getText());
-			sc.WrapAt(symbolName);
+			sc.SetSource(symbolName);
 			_t = __t96;
 			_t = _t.getNextSibling();
 			retTree_ = _t;
@@ -2051,14 +2051,14 @@ namespace Welvenor
 		/// SUPER_CTOR_CALL, an optional primary expression can come before the argument list; that
 		/// expression is what gets returned.
 		/// </summary>
-		public OpTree.Expr.VistaExpression  ctorCall(antlr.collections.AST _t,
+		public VistaExpression  ctorCall(antlr.collections.AST _t,
 			 OpFactory f
 		) 							//throws RecognitionException
 			{
-			OpTree.Expr.VistaExpression ctor = null;
+			VistaExpression ctor = null;
 			
 			antlr.collections.AST pSuper = null;
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> _args = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> _args = new System.Collections.Generic.List<VistaExpression>();
 			
 			if (null == _t)
 				_t = ASTNULL;
@@ -2114,7 +2114,7 @@ namespace Welvenor
 					_t = retTree_;
 					elist(_t, f, _args);
 					_t = retTree_;
-					ctor.WrapAt(pSuper);
+					ctor.SetSource(pSuper);
 					break;
 				}
 				default:
@@ -2140,10 +2140,10 @@ namespace Welvenor
 		/// </summary>
 		public void elist(antlr.collections.AST _t,
 			 OpFactory f,
-			 System.Collections.Generic.List<OpTree.Expr.VistaExpression> args
+			 System.Collections.Generic.List<VistaExpression> args
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression arg = null;
+			VistaExpression arg = null;
 			
 			antlr.collections.AST __t62 = _t;
 			match(_t,ELIST);
@@ -2169,11 +2169,11 @@ namespace Welvenor
 		/// Dispatches on the leaf or primary node kind. IDENT becomes a variable reference wrapped
 		/// at its node, and literal kinds go to constant().
 		/// </summary>
-		public OpTree.Expr.VistaExpression  primaryExpr(antlr.collections.AST _t,
+		public VistaExpression  primaryExpr(antlr.collections.AST _t,
 			 OpFactory f
 		) 									//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression e = null;
+			VistaExpression e = null;
 			
 			if (null == _t)
 				_t = ASTNULL;
@@ -2304,7 +2304,7 @@ namespace Welvenor
 {
 			antlr.collections.AST s = null;
 			antlr.collections.AST e = null;
-			OpTree.Expr.VistaExpression part = null;
+			VistaExpression part = null;
 			
 			antlr.collections.AST __t46 = _t;
 			match(_t,DO);
@@ -2314,14 +2314,14 @@ namespace Welvenor
 			part = statement(_t, f);
 			_t = retTree_;
 			
-			part.WrapAt(s);
+			part.SetSource(s);
 			
 			e = (_t == ASTNULL) ? null : _t;
 			
 			part = expression(_t, f);
 			_t = retTree_;
 
-			part.WrapAt(e);
+			part.SetSource(e);
 
 			_t = __t46;
 			_t = _t.getNextSibling();
@@ -2333,12 +2333,12 @@ namespace Welvenor
 		/// empty, continue, break, switch and do. Callers that use the result, such as stmtList,
 		/// need it to be non-null.
 		/// </summary>
-		public OpTree.Expr.VistaExpression  statement(antlr.collections.AST _t,
+		public VistaExpression  statement(antlr.collections.AST _t,
 			 OpFactory f
 		) 							//throws RecognitionException
 			
 		{
-			OpTree.Expr.VistaExpression stmt = null;
+			VistaExpression stmt = null;
 
 			if (null == _t)
 				_t = ASTNULL;
@@ -2440,11 +2440,11 @@ namespace Welvenor
 			retTree_ = _t;
 		}
 		
-		public OpTree.Expr.VistaExpression    expressionStmt(antlr.collections.AST _t,
+		public VistaExpression    expressionStmt(antlr.collections.AST _t,
 			 OpFactory f
 		) 											//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression expr1 = null;
+			VistaExpression expr1 = null;
 			
 			expr1 = expression(_t, f);
 			_t = retTree_;
@@ -2494,17 +2494,17 @@ namespace Welvenor
 			return e;
 		}
 		
-		public OpTree.Expr.VistaExpression  forStmt(antlr.collections.AST _t,
+		public VistaExpression  forStmt(antlr.collections.AST _t,
 			 OpFactory f
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression forStmt1 = null;
-			OpTree.Expr.VistaExpression forCond = null;
-			OpTree.Expr.VistaExpression forBlock = null;
-			OpTree.Expr.VistaExpression varList = null;
+			VistaExpression forStmt1 = null;
+			VistaExpression forCond = null;
+			VistaExpression forBlock = null;
+			VistaExpression varList = null;
 			
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> init = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> iter = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> init = new System.Collections.Generic.List<VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> iter = new System.Collections.Generic.List<VistaExpression>();
 			
 			// A for loop always has FOR_INIT, FOR_CONDITION and FOR_ITERATOR children, in that
 			// order, even when each one is empty. After them comes the body.
@@ -2627,15 +2627,15 @@ namespace Welvenor
 			return forStmt1;
 		}
 		
-		public OpTree.Expr.VistaExpression stmtOrStmtList(antlr.collections.AST _t,
+		public VistaExpression stmtOrStmtList(antlr.collections.AST _t,
 			 OpFactory f
 		) 							//throws RecognitionException
 			
 		{
-			OpTree.Expr.VistaExpression ret = null;
+			VistaExpression ret = null;
 
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> temps = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> stmts = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> temps = new System.Collections.Generic.List<VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> stmts = new System.Collections.Generic.List<VistaExpression>();
 			
 			if (null == _t)
 				_t = ASTNULL;
@@ -2672,7 +2672,7 @@ namespace Welvenor
 			}
 			// Each single statement or statement list becomes a block with no arguments.
 			// Temporaries and other statements are kept apart, as they are in method bodies.
-			ret = f.CreateBlock(new System.Collections.Generic.List<OpTree.Expr.VistaExpression>(), temps, stmts);
+			ret = f.CreateBlock(new System.Collections.Generic.List<VistaExpression>(), temps, stmts);
 			retTree_ = _t;
 			return ret;
 		}
@@ -2681,13 +2681,13 @@ namespace Welvenor
 		/// A call is made of a receiver, a method name (an IDENT), and an argument ELIST, in that
 		/// order. Arguments are handed over as an array.
 		/// </summary>
-		public OpTree.Expr.VistaExpression  functionCall(antlr.collections.AST _t,
+		public VistaExpression  functionCall(antlr.collections.AST _t,
 			 OpFactory f
 		) 												//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression call = null;
-			OpTree.Expr.VistaExpression recver2 = null;
-			var args = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
+			VistaExpression call = null;
+			VistaExpression recver2 = null;
+			var args = new System.Collections.Generic.List<VistaExpression>();
 			string mname = "";
 
 			antlr.collections.AST __t112 = _t;
@@ -2713,11 +2713,11 @@ namespace Welvenor
 		/// The receiver may be super, this, a named variable, or a parenthesised expression. Only
 		/// the named variable gets a source position.
 		/// </summary>
-		public OpTree.Expr.VistaExpression   receiver(antlr.collections.AST _t,
+		public VistaExpression   receiver(antlr.collections.AST _t,
 			 OpFactory f
 		) 											//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression e = null;
+			VistaExpression e = null;
 			antlr.collections.AST i = null;
 			
 			if (null == _t)
@@ -2752,7 +2752,7 @@ namespace Welvenor
 					match(_t,IDENT);
 					_t = _t.getNextSibling();
 					e = f.Variable(i.getText());
-					e.WrapAt(i);
+					e.SetSource(i);
 					break;
 				}
 				default:
@@ -2796,11 +2796,11 @@ namespace Welvenor
 		
 		public void stmtList(antlr.collections.AST _t,
 			 OpFactory f,
-			 System.Collections.Generic.List<OpTree.Expr.VistaExpression> temps,
-			 System.Collections.Generic.List<OpTree.Expr.VistaExpression> stmts
+			 System.Collections.Generic.List<VistaExpression> temps,
+			 System.Collections.Generic.List<VistaExpression> stmts
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression s;
+			VistaExpression s;
 			
 			antlr.collections.AST __t98 = _t;
 			match(_t,SLIST);
@@ -2830,14 +2830,14 @@ namespace Welvenor
 		/// A block may have no children at all, in which case all three lists stay empty. If there
 		/// are arguments, BLOCK_ARGS must come before the SLIST.
 		/// </summary>
-		public OpTree.Expr.VistaExpression  blockExpr(antlr.collections.AST _t,
+		public VistaExpression  blockExpr(antlr.collections.AST _t,
 			 OpFactory f
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression block = null;
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> args = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> stmts = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> temps = new System.Collections.Generic.List<OpTree.Expr.VistaExpression>();
+			VistaExpression block = null;
+			System.Collections.Generic.List<VistaExpression> args = new System.Collections.Generic.List<VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> stmts = new System.Collections.Generic.List<VistaExpression>();
+			System.Collections.Generic.List<VistaExpression> temps = new System.Collections.Generic.List<VistaExpression>();
 			
 			antlr.collections.AST __t200 = _t;
 			match(_t,BLOCK_DEF);
@@ -2878,7 +2878,7 @@ namespace Welvenor
 		
 		public void blockArgs(antlr.collections.AST _t,
 			 OpFactory f,
-			 System.Collections.Generic.List<OpTree.Expr.VistaExpression> args
+			 System.Collections.Generic.List<VistaExpression> args
 		) 								//throws RecognitionException
 {
 			antlr.collections.AST i = null;
@@ -2906,12 +2906,12 @@ namespace Welvenor
 			retTree_ = _t;
 		}
 		
-		public OpTree.Expr.VistaExpression  classExpr(antlr.collections.AST _t,
+		public VistaExpression  classExpr(antlr.collections.AST _t,
 			 OpFactory f
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression cls = null;
-			OpTree.Expr.VistaExpression recv;
+			VistaExpression cls = null;
+			VistaExpression recv;
 			
 			antlr.collections.AST __t204 = _t;
 			match(_t,CLASS_EXPR);
@@ -3051,14 +3051,14 @@ namespace Welvenor
 			return ns;
 		}
 		
-		public OpTree.Expr.VistaExpression  ifStmt(antlr.collections.AST _t,
+		public VistaExpression  ifStmt(antlr.collections.AST _t,
 			 OpFactory f
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression if_stmt = null;
-			OpTree.Expr.VistaExpression cond = null;
-			OpTree.Expr.VistaExpression thenBlock = null;
-			OpTree.Expr.VistaExpression elseBlock = null;
+			VistaExpression if_stmt = null;
+			VistaExpression cond = null;
+			VistaExpression thenBlock = null;
+			VistaExpression elseBlock = null;
 			
 			antlr.collections.AST __t67 = _t;
 			match(_t,IF);
@@ -3257,14 +3257,14 @@ namespace Welvenor
 			retTree_ = _t;
 		}
 		
-		public OpTree.Expr.VistaExpression  newExpr(antlr.collections.AST _t,
+		public VistaExpression  newExpr(antlr.collections.AST _t,
 			 OpFactory f
 		) 							//throws RecognitionException
 			
 		{
-			OpTree.Expr.VistaExpression newExpr1 = null;
+			VistaExpression newExpr1 = null;
 			antlr.collections.AST type = null;
-			System.Collections.Generic.List<OpTree.Expr.VistaExpression> args = new System.Collections.Generic.List<OpTree.Expr.VistaExpression> ();
+			System.Collections.Generic.List<VistaExpression> args = new System.Collections.Generic.List<VistaExpression> ();
 			
 			antlr.collections.AST __t20 = _t;
 			match(_t,NEW_EXPR);
@@ -3289,12 +3289,12 @@ namespace Welvenor
 			return newExpr1;
 		}
 		
-		public OpTree.Expr.VistaExpression  parenExpr(antlr.collections.AST _t,
+		public VistaExpression  parenExpr(antlr.collections.AST _t,
 			 OpFactory f
 		) 							//throws RecognitionException
 			
 		{
-			OpTree.Expr.VistaExpression expr1 = null;
+			VistaExpression expr1 = null;
 			
 			antlr.collections.AST __t22 = _t;
 			match(_t,PAREN_EXPR);
@@ -3311,11 +3311,11 @@ namespace Welvenor
 		/// <summary>
 		/// THIS is matched as a subtree root, and any children it has are skipped.
 		/// </summary>
-		public OpTree.Expr.VistaExpression  thisVar(antlr.collections.AST _t,
+		public VistaExpression  thisVar(antlr.collections.AST _t,
 			 OpFactory f
 		) 										//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression thisVar_z = null;
+			VistaExpression thisVar_z = null;
 			
 			antlr.collections.AST __t28 = _t;
 			match(_t,THIS);
@@ -3327,11 +3327,11 @@ namespace Welvenor
 			return thisVar_z;
 		}
 		
-		public OpTree.Expr.VistaExpression   variable(antlr.collections.AST _t,
+		public VistaExpression   variable(antlr.collections.AST _t,
 			 OpFactory f
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression v = null;
+			VistaExpression v = null;
 			antlr.collections.AST i = null;
 			
 			i = _t;
@@ -3339,20 +3339,20 @@ namespace Welvenor
 			_t = _t.getNextSibling();
 			v = f.Variable(i.getText());
 			
-			v.WrapAt(i);
+			v.SetSource(i);
 			
 			retTree_ = _t;
 			
 			return v;
 		}
 		
-		public OpTree.Expr.VistaExpression  returnStmt(antlr.collections.AST _t,
+		public VistaExpression  returnStmt(antlr.collections.AST _t,
 			 OpFactory f
 		) 						//throws RecognitionException
 			
 		{
-			OpTree.Expr.VistaExpression retStmt = null;
-			OpTree.Expr.VistaExpression value = null;
+			VistaExpression retStmt = null;
+			VistaExpression value = null;
 			
 			antlr.collections.AST __t29 = _t;
 			match(_t,RETURN);
@@ -3388,11 +3388,11 @@ namespace Welvenor
 		
 		public void singleStmt(antlr.collections.AST _t,
 			 OpFactory f,
-			 System.Collections.Generic.List<OpTree.Expr.VistaExpression> temps,
-			 System.Collections.Generic.List<OpTree.Expr.VistaExpression> stmts
+			 System.Collections.Generic.List<VistaExpression> temps,
+			 System.Collections.Generic.List<VistaExpression> stmts
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression s = statement(_t, f);
+			VistaExpression s = statement(_t, f);
 			_t = retTree_;
 			
 			if (s.IsTemp()) temps.Add(s);
@@ -3401,11 +3401,11 @@ namespace Welvenor
 			retTree_ = _t;
 		}
 		
-		public OpTree.Expr.VistaExpression  varStmt(antlr.collections.AST _t,
+		public VistaExpression  varStmt(antlr.collections.AST _t,
 			 OpFactory f
 		) 								//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression varStmt1 = null;
+			VistaExpression varStmt1 = null;
 			
 			varStmt1 = variableDef(_t, f);
 			_t = retTree_;
@@ -3499,14 +3499,14 @@ namespace Welvenor
 			retTree_ = _t;
 		}
 		
-		public OpTree.Expr.VistaExpression  whileStmt(antlr.collections.AST _t,
+		public VistaExpression  whileStmt(antlr.collections.AST _t,
 			 OpFactory f) 				//throws RecognitionException
 			
 		{
-			OpTree.Expr.VistaExpression whileStmt = null;
+			VistaExpression whileStmt = null;
 			
-			OpTree.Expr.VistaExpression cond = null;
-			OpTree.Expr.VistaExpression stmtList = null;
+			VistaExpression cond = null;
+			VistaExpression stmtList = null;
 			
 			antlr.collections.AST __t105 = _t;
 			match(_t,WHILE);
@@ -3597,11 +3597,11 @@ namespace Welvenor
 			retTree_ = _t;
 		}
 		
-		public OpTree.Expr.VistaExpression   varInitializer(antlr.collections.AST _t,
+		public VistaExpression   varInitializer(antlr.collections.AST _t,
 			 OpFactory f
 		) 									//throws RecognitionException
 {
-			OpTree.Expr.VistaExpression i = null;
+			VistaExpression i = null;
 			
 			if (null == _t)
 				_t = ASTNULL;

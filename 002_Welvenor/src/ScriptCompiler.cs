@@ -48,9 +48,17 @@ namespace Welvenor
                 return;
             }
 
-            // A null, empty or "nil" parent makes z_abp_z the current class. The class named
-            // clsname is then neither created nor reparented.
-            if (parentname == null || parentname.Length == 0 || parentname == "nil")
+            // Without extends, an existing class keeps its superclass and a new one derives from
+            // the root class z_abp_z. An empty or "nil" parent makes z_abp_z the current class; the
+            // class named clsname is then neither created nor reparented.
+            if (parentname == null && currentClass != null)
+            {
+            }
+            else if (parentname == null && clsname != z_abp_z)
+            {
+                currentClass = z_hs_z.FindClass(z_abp_z).AddSubclass(clsname, new System.String[0], new System.String[0], mapname);
+            }
+            else if (parentname == null || parentname.Length == 0 || parentname == "nil")
             {
                 currentClass = z_hs_z.FindClass(z_abp_z);
             }
@@ -90,11 +98,12 @@ namespace Welvenor
 
         public z_og_z Constant(int code, System.String txt)
         {
-            // Codes 34, 105, 107 and 149 keep their own code on the literal. Any unlisted code
-            // becomes a literal tagged 106 rather than an error.
+            // Codes 34, 104, 105, 107 and 149 keep their own code on the literal. Any unlisted
+            // code becomes a literal tagged 106 rather than an error.
             switch (code)
             {
                 case 34:
+                case 104:
                 case 105:
                 case 107:
                 case 149:
@@ -114,17 +123,7 @@ namespace Welvenor
 
         public z_og_z CreateBlock(System.Collections.Generic.List<z_og_z> args, System.Collections.Generic.List<z_og_z> temps, System.Collections.Generic.List<z_og_z> stmts)
         {
-            // Temps with an initializer become assignments at the front of the caller's stmts
-            // list, in declaration order. For temps a = 1, b = 2 and body [s], the block runs [a
-            // := 1, b := 2, s].
-            int pos = 0;
-            foreach (z_og_z temp in temps)
-            {
-                if (temp.z_ub_z() != null)
-                {
-                    stmts.Insert(pos++, Operator2(65, temp, temp.z_ub_z()));
-                }
-            }
+            // The walker has already put an assignment where each initialised temp was declared.
             return nodeFactory.CreateBlockNode(args.ToArray(), stmts.ToArray(), false);
         }
 
@@ -144,6 +143,8 @@ namespace Welvenor
         public z_og_z CreateFnCall(z_og_z receiver, string selector, z_og_z[] args)
         {
             int msgType = nodeFactory.GetMsgNormal();
+            // f.value(x) calls a one-argument closure (special selector value: with one argument).
+            if (selector == "value" && args.Length == 1) return nodeFactory.CreateMessageNode(receiver, Vm.StdSelectorValueArg(), args, msgType);
             return nodeFactory.CreateMessageNode(receiver, selector, args, msgType);
         }
 
@@ -163,9 +164,14 @@ namespace Welvenor
             System.Collections.Generic.List<z_og_z> loopTemps = new System.Collections.Generic.List<z_og_z>();
             System.Collections.Generic.List<z_og_z> loopStmts = new System.Collections.Generic.List<z_og_z>();
 
-            outerTemps.Add(vinit);
+            if (vinit != null)
+            {
+                outerTemps.Add(vinit);
+                if (vinit.z_ub_z() != null) outerStmts.Add(Operator2(65, vinit, vinit.z_ub_z()));
+            }
+            outerStmts.AddRange(initlist);
 
-            z_og_z condBlock = nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { cond }, false);
+            z_og_z condBlock = nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { cond ?? Constant(46, "true") }, false);
 
             loopStmts.Add(nodeFactory.CreateMessageNode(stmts, Vm.StdSelectorValue(), new z_og_z[0], nodeFactory.GetMsgNormal()));
             foreach (z_og_z iter in iterlist)
@@ -183,16 +189,6 @@ namespace Welvenor
         
         public MethodNode CreateMethod(System.Object mod, System.Object fn, bool isstatic, System.String selectorStr, System.Collections.Generic.List<z_og_z> args, System.Collections.Generic.List<z_og_z> temps, System.Collections.Generic.List<z_og_z> stmts, System.Object end)
         {
-            // Same initializer lowering as CreateBlock, applied before the method node is built.
-            int pos = 0;
-            foreach (z_og_z temp in temps)
-            {
-                if (temp.z_ub_z() != null)
-                {
-                    stmts.Insert(pos++, Operator2(65, temp, temp.z_ub_z()));
-                }
-            }
-
             MethodNode method = (MethodNode)nodeFactory.CreateMethodNode(isstatic, selectorStr, args.ToArray(), temps.ToArray(), "", stmts.ToArray(), false);
             // Only LineNumberAST arguments set the position; other values, including null, are
             // ignored.
@@ -204,10 +200,10 @@ namespace Welvenor
             lastMethod = method.Compile(true, source);
             z_hs_z.z_rk_z(selectorStr);
             // Without install the method is still compiled, but it is only reachable through
-            // lastMethod.
+            // lastMethod. With install it is added to the class by InstallPending.
             if (install)
             {
-                currentClass.AddMethod(lastMethod);
+                z_gv_z cls = currentClass; z_hn_z m = lastMethod; pending.Add(delegate { cls.AddMethod(m); });
             }
             return method;
         }
@@ -224,7 +220,7 @@ namespace Welvenor
 
         public z_og_z CreateReturn(z_og_z value)
         {
-            return nodeFactory.CreateReturnNode(value);
+            return nodeFactory.CreateReturnNode(value ?? compilerUtil.z_sh_z("nil"));
         }
 
         public z_pg_z CreateBlock(System.Collections.Generic.List<z_og_z> stmts)
@@ -272,6 +268,7 @@ namespace Welvenor
 
         public void LoaderStatement(z_og_z stmt)
         {
+            InstallPending();
             z_pg_z block = new z_pg_z(new z_og_z[] { stmt });
             MethodNode method = new MethodNode(block, compilerUtil);
             // Loader code uses z_qm_z where methods use z_qk_z. It is compiled without source text
@@ -283,6 +280,11 @@ namespace Welvenor
 
         public z_og_z Operator1(int code, z_og_z oldval)
         {
+            // -x is sent as 0 - x, !x as x == false, and ++x / --x assign x + 1 / x - 1 and
+            // answer the new value. Unary plus (153) and ~ (68) answer the operand unchanged.
+            if (code == 152) return Operator2(75, Constant(107, "0"), oldval);
+            if (code == 67) return Operator2(66, oldval, Constant(17, "false"));
+            if (code == 74 || code == 77) return Operator2(65, oldval, Operator2(code == 74 ? 72 : 75, oldval, Constant(107, "1")));
             System.Collections.Generic.List<z_og_z> args = new System.Collections.Generic.List<z_og_z>();
             System.Collections.Generic.List<z_og_z> temps = new System.Collections.Generic.List<z_og_z>();
             System.Collections.Generic.List<z_og_z> stmts = new System.Collections.Generic.List<z_og_z>();
@@ -324,13 +326,19 @@ namespace Welvenor
             {
                 return nodeFactory.CreateAssignmentNode(arg1, arg2);
             }
+            // a op= b is a = a op b, a != b is (a == b) == false, and && / || are inlined and: /
+            // or: sends whose argument is a block holding the right operand.
+            if (code == 71 || code == 73 || code == 76 || code == 79 || code == 81) return Operator2(65, arg1, Operator2(code - 1, arg1, arg2));
+            if (code == 69) return Operator2(66, Operator2(66, arg1, arg2), Constant(17, "false"));
+            if (code == 99 || code == 96) return nodeFactory.CreateMessageNode(arg1, code == 99 ? "and:" : "or:", new z_og_z[] { nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { arg2 }, false) }, code == 99 ? nodeFactory.GetMsgAnd_() : nodeFactory.GetMsgOr_());
             int msgType = nodeFactory.GetMsgNormal();
             return nodeFactory.CreateMessageNode(arg1, OperatorSelector(code), new z_og_z[] { arg2 }, msgType);
         }
 
         public z_og_z Operator3(int code, z_og_z arg1, z_og_z arg2, z_og_z arg3)
         {
-            return null;
+            // a ? b : c is an inlined ifTrue:ifFalse: with b and c in blocks.
+            return CreateIf(arg1, nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { arg2 }, false), nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { arg3 }, false));
         }
 
         public z_og_z PrimitiveDef(System.Object mod, System.Object prim, bool isstatic, System.String selectorStr, System.Collections.Generic.List<z_og_z> args, System.String str, System.Object end)
@@ -349,7 +357,7 @@ namespace Welvenor
             z_hs_z.z_rk_z(selectorStr);
             if (install)
             {
-                currentClass.AddMethod(lastMethod);
+                z_gv_z cls = currentClass; z_hn_z m = lastMethod; pending.Add(delegate { cls.AddMethod(m); });
             }
             return method;
         }
@@ -357,6 +365,15 @@ namespace Welvenor
         public void Reset()
         {
             nodeFactory = CreateNodeFactory();
+        }
+
+        /// <summary>
+        /// A static method is compiled against the class side, so it sees the static variables.
+        /// </summary>
+        public void Reset(bool isstatic)
+        {
+            nodeFactory = isstatic ? new z_si_z(currentClass.GetClass(), "") : CreateNodeFactory();
+            compilerUtil = nodeFactory.GetCompilerUtil();
         }
 
         private System.String OperatorSelector(int code)
@@ -426,6 +443,18 @@ namespace Welvenor
         z_si_z nodeFactory;
 
         private System.String source;
+
+        /// <summary>
+        /// Methods compiled with install wait here until the whole text has been walked, or until a
+        /// loader statement runs, so a text that fails installs none of the methods before the error.
+        /// </summary>
+        System.Collections.Generic.List<System.Action> pending = new System.Collections.Generic.List<System.Action>();
+
+        public void InstallPending()
+        {
+            foreach (System.Action a in pending) a();
+            pending.Clear();
+        }
 
         /// <summary>
         /// Holds the most recent compiled method, whether installed or not.

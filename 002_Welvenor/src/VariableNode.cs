@@ -176,12 +176,13 @@ namespace Welvenor
         }
 
         /// <summary>
-        /// Codes 0..23 are sized as one byte. Codes on page 1 or 4 whose low byte exceeds 63 take 3
-        /// or 4 bytes, and other pages with such a low byte report 0.
+        /// Codes 0..7 and 16..23 are sized as one byte, as GenerateStore emits them. Codes on page
+        /// 1 or 4 whose low byte exceeds 63 take 3 or 4 bytes, and other pages with such a low byte
+        /// report 0.
         /// </summary>
         public override int StoreAndPopSize(z_oq_z aCompilerUtil)
         {
-            if (code < 24)
+            if (code < 8 || (code >= 16 && code < 24))
             {
                 return 1;
             }

@@ -24,9 +24,8 @@ namespace Welvenor
         }        
         
         /// <summary>
-        /// The dictionary is read back from the stream rather than fetched again with
-        /// Vm.SystemDictionary(). After deserialization, this object uses whatever dictionary
-        /// instance the stream produced.
+        /// The dictionary is read back from the stream; reads and writes still go to the live
+        /// system dictionary (z_acz_z), which a load rebuilds.
         /// </summary>
         protected DictionaryObject(SerializationInfo info, StreamingContext context) : base(info,context) 
         {
@@ -54,7 +53,7 @@ namespace Welvenor
         public override z_kq_z Value()
         {
             z_kq_z result;
-            if (dictionary.TryGetValue(key, out result)) return result;
+            if (z_acz_z.TryGetValue(key, out result)) return result;
             return z_hs_z.z_ye_z;
         }
         
@@ -63,7 +62,7 @@ namespace Welvenor
         /// </summary>
         public override void Value(z_kq_z val)
         {
-            dictionary[key] = val;
+            z_acz_z[key] = val;
             return;
         }
     }

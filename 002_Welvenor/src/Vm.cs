@@ -125,6 +125,14 @@ namespace Welvenor
 			return VeImage.z_aek_z();
 		}
 
+		/// <summary>
+		/// The process the scheduler is running (for the debugger), or null.
+		/// </summary>
+		public static VeProcess CurrentProcess()
+		{
+			return VmSingle.CurrentProcess();
+		}
+
 		public static void HaltCurrentProcess()
 		{
 			VmSingle.CompleteCurrentProcess();

@@ -3818,7 +3818,7 @@ public class VsParser : antlr.LLkParser {
 			astFactory.addASTChild(currentAST, returnAST);
 		}
 		match(RPAREN);
-		statement();
+		stmtOrStmtList();
 		if (0 == inputState.guessing)
 		{
 			astFactory.addASTChild(currentAST, returnAST);

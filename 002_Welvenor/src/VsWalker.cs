@@ -367,6 +367,7 @@ public 	class VsWalker : antlr.TreeParser
 		antlr.collections.AST __t25 = _t;
 		match(_t,LOADER_STAT);
 		_t = _t.getFirstChild();
+		f.Reset();
 		a2=statement(_t,f);
 		_t = retTree_;
 		_t = __t25;
@@ -1169,8 +1170,14 @@ public 	class VsWalker : antlr.TreeParser
 			node = f.Operator1(UNARY_PLUS, a);
 			break;
 		}
-		// Leaf and primary forms are delegated to primaryExpr. SUPER and PAREN_EXPR are not
-		// accepted here; they are reachable only as a receiver.
+		case PAREN_EXPR:
+		{
+			node=parenExpr(_t,f);
+			_t = retTree_;
+			break;
+		}
+		// Leaf and primary forms are delegated to primaryExpr. SUPER is not accepted here; it is
+		// reachable only as a receiver.
 		case NEW_EXPR:
 		case SYMBOL_CONST:
 		case ARRAY_CONST:
@@ -1616,6 +1623,7 @@ public 	class VsWalker : antlr.TreeParser
 		// function keyword node, the name and the first body node.
 		mods=modifiers(_t);
 		_t = retTree_;
+		if (mods[1]) f.Reset(true);
 		s2 = _t;
 		match(_t,FUNCTION);
 		_t = _t.getNextSibling();
@@ -1652,6 +1660,7 @@ public 	class VsWalker : antlr.TreeParser
 		antlr.collections.AST s3 = null;
 		antlr.collections.AST s4 = null;
 		antlr.collections.AST s5 = null;
+		f.Reset();
 		bool [] mods;
 		List args = new System.Collections.Generic.List<VsNode>();
 		
@@ -1665,7 +1674,7 @@ public 	class VsWalker : antlr.TreeParser
 		mods=modifiers(_t);
 		_t = retTree_;
 		s2 = _t;
-		match(_t,FUNCTION);
+		match(_t,PRIMITIVE);
 		_t = _t.getNextSibling();
 		s3 = _t;
 		match(_t,IDENT);
@@ -1673,14 +1682,14 @@ public 	class VsWalker : antlr.TreeParser
 		argList(_t,f, args);
 		_t = retTree_;
 		s4 = _t;
-		match(_t,PRIMITIVE);
+		match(_t,STR_LIT);
 		_t = _t.getNextSibling();
 		s5 = _t;
-		match(_t,IDENT);
+		match(_t,RCURLY);
 		_t = _t.getNextSibling();
 		
-		// A primitive has no body. The primitive name comes from the PRIMITIVE token's text, and
-		// the trailing IDENT node is passed whole.
+		// A primitive has no body. The primitive text comes from the STR_LIT token's text, and
+		// the closing RCURLY node is passed whole.
 		node = f.PrimitiveDef(s1, s2, mods[1], s3.getText(), args, s4.getText(), s5);
 		
 		_t = __t237;
@@ -2197,6 +2206,7 @@ public 	class VsWalker : antlr.TreeParser
 		{
 			emptyStmt(_t,f);
 			_t = retTree_;
+			node = f.Constant(NIL, "nil");  // a statement that does nothing
 			break;
 		}
 		case LABELED_STAT:
@@ -2575,8 +2585,11 @@ public 	class VsWalker : antlr.TreeParser
 				// Statements the factory marks as temps are moved to a separate list. Order is
 				// kept within each list but not between the two. For example, a temp declared
 				// after a statement still ends up in temps.
-				if (node.IsTemp()) 
-					temps.Add(node);
+				if (node == null) Vm.Error("break, continue, do, switch, try and labels are not supported");
+				else if (node.IsTemp()) 
+				{	// an initialiser runs where the var stands
+					temps.Add(node); if (node.z_ub_z() != null) stmts.Add(f.Operator2(ASSIGN, node, node.z_ub_z()));
+				}
 				else
 					stmts.Add(node);
 				
@@ -3154,8 +3167,11 @@ public 	class VsWalker : antlr.TreeParser
 		
 		// Same temp/statement split as stmtList, applied to a single statement.
 		VsNode node = statement(_t, f); _t = retTree_;
-		if (node.IsTemp()) 
-			temps.Add(node);
+		if (node == null) Vm.Error("break, continue, do, switch, try and labels are not supported");
+		else if (node.IsTemp()) 
+		{	// an initialiser runs where the var stands
+			temps.Add(node); if (node.z_ub_z() != null) stmts.Add(f.Operator2(ASSIGN, node, node.z_ub_z()));
+		}
 		else
 			stmts.Add(node);
 		

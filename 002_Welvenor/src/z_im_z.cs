@@ -73,8 +73,9 @@ namespace Welvenor
 				
 				
 			}
-			catch(Exception)
+			catch(Exception x)
 			{
+				Vm.ExceptionMessage(x.Message);
 				return null;    
 			}
 
@@ -84,7 +85,7 @@ namespace Welvenor
 			}
 			catch(Exception x)
 			{
-				x.ToString();
+				Vm.ExceptionMessage(x.Message);
 				return null;
 			}
 			// now get a new tree parser
@@ -99,13 +100,14 @@ namespace Welvenor
 				z_xp_z sinfo = new z_xp_z(install,s2);
 				sinfo.Reset();
 				walker.start(t,sinfo);		
+				sinfo.InstallPending();
 				
 				result = sinfo.lastMethod;
 				
 			}
 			catch(Exception e)
 			{
-				e.ToString();
+				Vm.ExceptionMessage(e.Message);
 				return null;
 			}
 			

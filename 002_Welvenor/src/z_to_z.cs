@@ -162,10 +162,10 @@ public class z_to_z : z_og_z {
       argVal.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     } else if (selVal>0) {
       z_vz_z(false, selVal, stack, bytecodes);
-      argNVal.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+      argNVal.z_ps_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     } else {
       z_vz_z(true, selNVal, stack, bytecodes);
-      argVal.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+      argVal.z_ps_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     }
   }
 
@@ -380,12 +380,12 @@ public class z_to_z : z_og_z {
     } else if (argVald.z_qi_z(z_og_z.z_ro_z)) {  // ifTrue:
       argVal = argVald;
       nvalSize = 0;
-      selNVal = argNVal.z_qp_z(aCompilerUtil);
+      selNVal = argNVal.z_qo_z(aCompilerUtil);
       valSize = z_vj_z(false, selNVal);
     } else {  // IfFalse:
       argVal = argVald;
       selNVal = 0;
-      nvalSize = argVal.z_qp_z(aCompilerUtil);
+      nvalSize = argVal.z_qo_z(aCompilerUtil);
       valSize = z_vj_z(true, nvalSize);
     }
 
