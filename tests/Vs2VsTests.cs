@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using Process = System.Diagnostics.Process;
 using System.IO;
 using System.Net.Sockets;
 using System.Security.Authentication;
