@@ -156,9 +156,9 @@ namespace Welvenor
 			VFunction func;
 			// A list item with no entry in the map is ignored.
 			if (!instMethodNames.TryGetValue(instMethodsList.SelectedItem.ToString(), out func)) return;
-			var method = shownClass.GetMethod(func);
+			var method = shownClass.FindMethod(func);
 			if (method != null) {
-				methodText.Text = method.GetText();
+				methodText.Text = method.z_hp_z();
 			}
 		}
 
@@ -167,9 +167,9 @@ namespace Welvenor
 			if (classMethodsList.SelectedItems.Count == 0) return;
 			VFunction func;
 			if (!classMethodNames.TryGetValue(classMethodsList.SelectedItem.ToString(), out func)) return;
-			var method = shownClass.GetClass().GetMethod(func);
+			var method = shownClass.GetClass().FindMethod(func);
 			if (method != null) {
-				methodText.Text = method.GetText();
+				methodText.Text = method.z_hp_z();
 			}
 		}
 
@@ -189,9 +189,9 @@ namespace Welvenor
 			if (prmpt.Ok()) {
 				// The class is looked up again by name through UI rather than using shownClass
 				// directly.
-				VClass cls = (VClass)UI.ClassForName(origname);
+				VClass cls = (VClass)UI.FindClass(origname);
 				cls.SetName(prmpt.Value());
-				UI.SaveClassWithName(cls.GetName(), cls);
+				UI.z_hx_z(cls.GetName(), cls);
 				DoClassLoad();
 			}
 		}
@@ -203,7 +203,7 @@ namespace Welvenor
 			var notify = new Notifier("Remove class", origname);
 			notify.ShowDialog();
 			if (notify.Ok()) {
-				VClass cls = (VClass)UI.ClassForName(origname);
+				VClass cls = (VClass)UI.FindClass(origname);
 				cls.RemoveClass();
 				// The removed class can no longer be shown, so the display moves to its superclass
 				// before the tree is rebuilt.
@@ -318,7 +318,7 @@ namespace Welvenor
 			// Reset first so shownClass reflects only what this parse defined. If nothing is
 			// defined it stays null, and DoClassLoad then falls back to the root node.
 			Vm.defineResultClass = null;
-			new Parser().ParseText(text, true);
+			new Parser().z_in_z(text, true);
 			shownClass = Vm.defineResultClass;
 			DoClassLoad();
 		}
@@ -335,13 +335,13 @@ namespace Welvenor
 			sw.WriteLine("class " + cname + "{");
 			sw.WriteLine(text);
 			sw.WriteLine("}");
-			var func = new Parser().ParseText(sw.ToString(), false);
+			var func = new Parser().z_in_z(sw.ToString(), false);
 			if (func != null) {
 				shownClass.AddMethod(func);
 				ShowMethodList(shownClass);
 				// Switch to the tab that holds the new method before selecting it, so the
 				// selection lands in the visible list.
-				if (func.IsClassMethod) {
+				if (func.z_io_z) {
 					methodsTabs.SelectedIndex = 1;
 					classMethodsList.SelectedItem = func.GetName();
 				} else {

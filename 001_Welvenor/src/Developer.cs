@@ -478,7 +478,7 @@ namespace Welvenor
 			if(fileName.Length == 0)
 				return;
 
-			ScriptFile.FileIn(fileName);
+			ScriptFile.LoadFile(fileName);
 		}
 
 		private void 

@@ -53,6 +53,7 @@ global using z_si_z = Welvenor.ParseNodeFactory;
 global using z_xp_z = Welvenor.ScriptCompiler;
 global using VsFactory = Welvenor.ScriptCompiler;
 global using SmallInteger = Welvenor.z_qr_z;
+global using Parser = Welvenor.z_im_z;
 global using z_sz_z = Welvenor.DictionaryObject;
 global using z_uo_z = Welvenor.Apply;
 

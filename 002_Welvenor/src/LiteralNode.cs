@@ -21,8 +21,8 @@ namespace Welvenor
 
         public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
-            // Codes below 256 fit in one bytecode; larger ones go through z_om_z with 128. Each
-            // literal pushes one stack slot.
+            // Codes below 256 fit in one bytecode; larger ones go through EmitCodeWithIndex with
+            // 128. Each literal pushes one stack slot.
             if (code < 256)
             {
                 bytecodes.Add((System.Byte)code);
@@ -78,7 +78,7 @@ namespace Welvenor
             int ct = aCompilerUtil.z_rt_z(value);
 
             // Indices 0 to 31 get one-byte codes 32 to 63 (index 5 gives 37). Others get 768 +
-            // index (index 40 gives 808), which z_oy_z emits through z_om_z.
+            // index (index 40 gives 808), which z_oy_z emits through EmitCodeWithIndex.
             if (ct >= 0 && ct < 32)
             {
                 code = 32 + ct;

@@ -24,7 +24,7 @@ public class MethodCallExpression :z_of_z {
         return;
       }
 
-      // Codes 208 to 223 map to 208 + 16*nArgs + (z_oh_z - 208), so 210 with one argument gives
+      // Codes 208 to 223 map to 208 + 16*nArgs + (code - 208), so 210 with one argument gives
       // 226.
       switch (nArgs) {
         case 0: 

@@ -18,7 +18,7 @@ namespace Welvenor
         public void AddClsVar(z_og_z var)
         {
             System.String name = var.ToString();
-            // When z_wx_z holds, the name is added on the class's own class rather than on
+            // When IsStatic holds, the name is added on the class's own class rather than on
             // currentClass.
             if (var.IsStatic())
             {
@@ -80,6 +80,7 @@ namespace Welvenor
             // Must follow the class selection, because the factory binds to currentClass and also
             // replaces compilerUtil.
             nodeFactory = CreateNodeFactory();
+            if (install) Vm.defineResultClass = currentClass;  // the class browser shows it
         }
 
         public void ClassEnd()
@@ -349,11 +350,13 @@ namespace Welvenor
             z_og_z[] stmts = new z_og_z[0];
 
             MethodNode method = (MethodNode)nodeFactory.CreateMethodNode(isstatic, selectorStr, args.ToArray(), temps, primitive, stmts, true);
+            if (method == null) Vm.Error("primitive " + selectorStr + ": \"" + primitive + "\" names no type and member");
             method.SetSource(mod);
             method.SetSource(prim);
             method.SetSource(end);
             method.z_qk_z();
             lastMethod = method.Compile(true, source);
+            if (lastMethod.z_sn_z == null) Vm.Error("primitive " + selectorStr + ": no .NET member matches \"" + primitive + "\"");
             z_hs_z.z_rk_z(selectorStr);
             if (install)
             {

@@ -19,7 +19,7 @@ namespace Welvenor{
 				return;
 			}
 			else {
-				// An index below 256 fits in one byte. Larger ones go through z_om_z with 128.
+				// An index below 256 fits in one byte. Larger ones go through EmitCodeWithIndex with 128.
 				if (code < 256) {
 					bytecodes.Add((byte) code);
 				} else {
@@ -45,7 +45,7 @@ namespace Welvenor{
 		}
 
 		public override int AddressSize(z_oq_z aCompilerUtil) {
-			// This count is 0 only when both checks on z_oi_z hold.
+			// This count is 0 only when both checks on key hold.
 			if (key.z_tu_z() && key.IsSpecialWriteBinding()) {
 				return 0;
 			}
