@@ -318,7 +318,10 @@ namespace Welvenor
 			// Reset first so shownClass reflects only what this parse defined. If nothing is
 			// defined it stays null, and DoClassLoad then falls back to the root node.
 			Vm.defineResultClass = null;
-			new Parser().z_in_z(text, true);
+			if (!new Parser().z_ze_z(text)) {
+				new Notifier("Compile error", Vm.ExceptionMessage()).ShowDialog();
+				return;
+			}
 			shownClass = Vm.defineResultClass;
 			DoClassLoad();
 		}
@@ -348,6 +351,8 @@ namespace Welvenor
 					methodsTabs.SelectedIndex = 0;
 					instMethodsList.SelectedItem = func.GetName();
 				}
+			} else {
+				new Notifier("Compile error", Vm.ExceptionMessage()).ShowDialog();
 			}
 		}
 

@@ -151,6 +151,8 @@ namespace Welvenor
 				pos2 = str.IndexOf(":", pos);
 				string tlen = str.Substring(pos, pos2 - pos);
 				len = System.Int32.Parse(tlen);
+				// PHP counts UTF-8 bytes; len becomes the chars they make, so s:7:"Grüße"; takes 5.
+				len = Encoding.UTF8.GetCharCount(Encoding.UTF8.GetBytes(str.Substring(pos2 + 2, Math.Min(len, str.Length - pos2 - 2))), 0, len);
 				// The tag, two colons, two quotes and ";" make 6, so s:3:"abc"; advances 6+1+3 =
 				// 10.
 				position += 2 + 2 + 2 + tlen.Length + len;

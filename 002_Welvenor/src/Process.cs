@@ -29,6 +29,7 @@ namespace Welvenor
             VObject[] literals;		// The compiled method literals
             DateTime lastAdjust;
             Context SuspendedContext;
+            volatile bool suspendRequested;	// set while another thread waits in Suspend
         
             /// <summary>
             /// Weak, so the process does not keep its requestor alive; Requestor returns null once
@@ -242,6 +243,11 @@ namespace Welvenor
         /// </summary>
         internal Context Suspend()
         {
+            // A process the scheduler's thread is running stops at its next bytecode first, and
+            // the scheduler waits (z_afu_z) while a debugger steps it (Value).
+            suspendRequested = true;
+            System.Threading.Monitor.Enter(this);
+            suspendRequested = false;
             SaveContext(aContext);
             SuspendedContext = aContext;
             aContext = null;
@@ -249,6 +255,7 @@ namespace Welvenor
             while (!this.z_afu_z())
             {}
 
+            System.Threading.Monitor.Exit(this);
             return SuspendedContext;
         }
         
@@ -331,6 +338,8 @@ namespace Welvenor
             // The receiver lies argCount slots below the top, under its arguments; argCount must
             // be set before this call.
             receiver = context[sp - argCount];
+            // f.value(a, b, ...) evaluates a closure with that many arguments.
+            if (argCount > 1 && receiver.IsContext() && selector.ToString() == "value:" + argCount) { InvokeABlock(); return; }
             if (!setMessageFromParts(receiver.GetClass()))
             {
                 // A receiver without a class cannot take a message, so the process is suspended
@@ -530,8 +539,7 @@ namespace Welvenor
         }
         public VObject Value()
         {
-            Start();
-            return Value(aContext);
+            lock (this) { Start(); return Value(aContext); }
         }
         public void Run()
         {
@@ -601,7 +609,7 @@ namespace Welvenor
         }
         public bool z_afu_z()
         {
-            return RunCount(100);
+            lock (this) return RunCount(100);
         }
         /// <summary>
         /// Runs at most count bytecodes of the current process. stepCount is reset on every call,
@@ -610,7 +618,7 @@ namespace Welvenor
         bool RunCount(int count)
         {
             stepCount = 0;
-            while (stepCount < count && (aContext != null))
+            while (stepCount < count && (aContext != null) && !suspendRequested)
             try
             {
                 stepCount++;

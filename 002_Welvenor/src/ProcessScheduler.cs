@@ -115,7 +115,7 @@ namespace Welvenor
 
 				retVal = p.z_agn_z();
 			}
-			else
+			else if (Vm.ExceptionMessage() == null)
 				Vm.ExceptionMessage("The text does not compile");
 			return retVal;
 		}

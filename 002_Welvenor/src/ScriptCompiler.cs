@@ -270,6 +270,8 @@ namespace Welvenor
         public void LoaderStatement(z_og_z stmt)
         {
             InstallPending();
+            // var x = e; makes the global x, which the file's later statements and methods see.
+            if (stmt.IsTemp()) { z_gs_z sym = z_hs_z.z_rk_z(stmt.NameWithoutSuffix()); stmt = Operator2(65, compilerUtil.z_sa_z(new z_sz_z(sym), sym), stmt.z_ub_z() ?? Constant(32, "nil")); }
             z_pg_z block = new z_pg_z(new z_og_z[] { stmt });
             MethodNode method = new MethodNode(block, compilerUtil);
             // Loader code uses z_qm_z where methods use z_qk_z. It is compiled without source text

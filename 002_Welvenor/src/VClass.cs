@@ -220,7 +220,34 @@ namespace Welvenor {
         /// </summary>
         /// <returns>and instance of this class.</returns>
         public VObject NewInstance() {
-            return new VObject(this);
+            VObject obj = new VObject(this);
+            // One nil slot per instance variable, inherited ones first, as the compiler numbers them.
+            obj.instVars = new VObject[UpdateBasicSize()];
+            for (int i = 0; i < obj.instVars.Length; i++) { obj.instVars[i] = z_ye_z; }
+            return obj;
+        }
+
+        // A class object's slots are numbered as its metaclass lists them: first those of Class
+        // (instanceVariables, methodDict, superclass, name, subclasses), held in the fields above and
+        // not reachable by slot, then the class-side (static) variables, held in instVars.
+        public override VObject InstanceAt(int n) {
+            return base.InstanceAt(StaticSlot(n));
+        }
+
+        public override void InstanceAtPut(int n, VObject val) {
+            base.InstanceAtPut(StaticSlot(n), val);
+        }
+
+        // n when it names a static variable (instVars grown with nil to hold them all), else -1.
+        private int StaticSlot(int n) {
+            int size = GetClass().GetInstanceVariablesAll().Length;
+            if (n < VGlobals.z_acf_z.GetInstanceVariablesAll().Length || n >= size) { return -1; }
+            int old = instVars == null ? 0 : instVars.Length;
+            if (old < size) {
+                Array.Resize(ref instVars, size);
+                for (int i = old; i < size; i++) { instVars[i] = z_ye_z; }
+            }
+            return n;
         }
 
         public override void WriteSource(TextWriter writer) {

@@ -10,6 +10,8 @@ namespace Welvenor
 	[Serializable()]
 	public class VObject : z_hs_z {
 		public z_rb_z ValueClass;
+		// The instance-variable slots of an object made by VClass.NewInstance; null for others.
+		internal VObject[] instVars;
 
 		public VObject(z_gv_z aClass)
 			: base()
@@ -38,6 +40,7 @@ namespace Welvenor
 			} else if (classType == "VMetaClass") {
 				ValueClass = (z_rb_z)info.GetValue("class", typeof(z_avs_z));
 			}
+			instVars = (VObject[])info.GetValue("instVars", typeof(VObject[]));
 
 			// Deserialized objects pass through z_jy_z.z_avg_z before registration, the same call
 			// GetObjectData makes before writing.
@@ -158,6 +161,7 @@ namespace Welvenor
 			else{
 				info.AddValue("class", ValueClass, typeof(z_avs_z));
 			}
+			info.AddValue("instVars", instVars, typeof(VObject[]));
 		}
 
 
@@ -167,25 +171,24 @@ namespace Welvenor
 
 
 		public virtual VObject InstanceAt(int n) {
+			if (instVars != null && n >= 0 && n < instVars.Length) return instVars[n];
 			throw new VmException(ToString() + " is not an indexable object");
 		}
 
 
 		public virtual VObject InstanceAt(uint n) {
-			throw new VmException(ToString() + " is not an indexable object");
+			return InstanceAt((int)n);
 		}
 
 
 		public virtual void InstanceAtPut(int n, VObject val) {
+			if (instVars != null && n >= 0 && n < instVars.Length) { instVars[n] = val; return; }
 			throw new VmException(ToString() + " is not an indexable object");
 		}
 
 
-		/// <summary>
-		/// Unlike the int overload this does not throw; writes through a uint index are silently
-		/// ignored.
-		/// </summary>
 		public virtual void InstanceAtPut(uint n, VObject val) {
+			InstanceAtPut((int)n, val);
 		}
 
 

@@ -82,13 +82,16 @@ namespace Welvenor
 			string srcText = fileReader.ReadToEnd();
 			fileReader.Close();
 
+			bool compiled;
 			try {
 				dirStack.Push(Path.GetDirectoryName(loadFile) + "/");
-				new z_im_z().z_ze_z(srcText);
+				compiled = new z_im_z().z_ze_z(srcText);
 			} finally {
 				dirStack.Pop();
 			}
-			return true;
+			if(!compiled)
+				Vm.PrintLn(loadFile + ": " + Vm.ExceptionMessage());
+			return compiled;
 		}
 
 		public static object FileOut(string filename)

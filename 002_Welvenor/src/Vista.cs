@@ -67,6 +67,15 @@ namespace Welvenor {
             return instanceClass;
         }
 
+        protected override void FlushCache(z_gs_z selector) {
+            base.FlushCache(selector);
+            // The metaclasses of the subclasses inherit class-side methods from this one and may
+            // have cached them, so the flush spreads to them as VClass's does to its subclasses.
+            foreach (z_gv_z cls in instanceClass.Subclasses()) {
+                cls.GetMetaClass().FlushCache(selector);
+            }
+        }
+
         public override String ToString() {
             return instanceClass.GetName() + " class";
         }

@@ -24,7 +24,10 @@ namespace Welvenor
 		}
 		internal static void ProcessIdle()
 		{
-			Application.DoEvents();
+			// Only a thread that can own windows (STA) pumps them: under Mono, the scheduler's worker
+			// reading the X display while the UI thread paints crashes Xlib.
+			if (Thread.CurrentThread.GetApartmentState() == ApartmentState.STA)
+				Application.DoEvents();
 		}
 
 		private static bool	_visualMode = false;
@@ -693,6 +696,28 @@ namespace Welvenor
         internal static z_hn_z z_jz_z(string text)
         {
             return new z_im_z().z_jz_z(text);
+        }
+
+        /// <summary>
+        /// Entry of the executables z_ip_z builds: loads the image from the entry assembly's "image"
+        /// resource and runs the static function main of the first class that has one.
+        /// </summary>
+        public static void z_aaw_z()
+        {
+            VeImage.z_abw_z = System.Environment.CurrentDirectory;
+            TypeDescription.Initialize();
+            VeFileIO.StartLoadFile(Assembly.GetEntryAssembly().GetManifestResourceStream("image"));
+            VeImage.LoadStartupAssemblies();
+            VeSymbol main = VeImage.z_rk_z("main:0");
+            foreach (VeObject global in VeImage.z_acz_z.Values)
+            {
+                if (global is VeClassDescription && global.GetClass().FindMethod(main) != null)
+                {
+                    global.Perform(main);
+                    return;
+                }
+            }
+            Error("The program has no main function");
         }
 
     }

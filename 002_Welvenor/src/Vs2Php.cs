@@ -17,7 +17,7 @@ namespace Welvenor{
 		// serializes a welvenor data structure for
 		// transfer across the web to the server
 		public string encodeForServer(object anObject) {
-			string serializedState = serializer.z_ef_z(anObject);
+			string serializedState = serializer.Serialize(anObject);
 			// Encoding.ASCII turns any non-ASCII character into '?' before Base64. Example: "ab"
 			// becomes bytes 0x61 0x62, which encode as "YWI=".
 			return Convert.ToBase64String(Encoding.ASCII.GetBytes(serializedState));
@@ -28,9 +28,9 @@ namespace Welvenor{
 			// get a serialized welvenor object from the server
 			string response = connector.z_yt_z(aQuery);
 			// deserialize
-			object responseObj = serializer.z_yp_z(response);
+			object responseObj = serializer.Deserialize(response);
 			// turn that object into a welvenor object
-			return z_kq_z.z_yu_z(responseObj);
+			return z_kq_z.FromClrObject(responseObj);
 		}
 		
 		// sends a message to the server

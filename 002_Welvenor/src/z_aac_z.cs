@@ -37,7 +37,7 @@ namespace Welvenor
             // RunAndSave is required so FinishAndSave can write the assembly to disk with Save; a
             // run-only assembly cannot be saved.
             this.assemblyBuilder = AppDomain.CurrentDomain.DefineDynamicAssembly(this.assemblyName, AssemblyBuilderAccess.RunAndSave);
-            this.moduleBuilder = this.assemblyBuilder.DefineDynamicModule(this.assemblyName.Name + ".exe", this.assemblyName.Name + ".exe");
+            this.moduleBuilder = this.assemblyBuilder.DefineDynamicModule(this.assemblyName.Name + ".exe", Path.GetFileName(this.moduleName));
             // The script image goes in as a public manifest resource named "image", so the name
             // must match whatever reads it back.
             this.moduleBuilder.DefineManifestResource("image", stream, ResourceAttributes.Public);

@@ -18,7 +18,7 @@ namespace Welvenor
 
 		
 		/// <summary>
-		/// Wraps a snippet as the body of a static method in a throwaway class, so the full parser
+		/// Wraps a snippet as the body of a method in a throwaway class, so the full parser
 		/// accepts it. A trailing ";" is added unless the snippet ends in ";" or "}". For example,
 		/// "x = 1" becomes "x = 1;".
 		/// </summary>
@@ -31,7 +31,7 @@ namespace Welvenor
 			
 			string s="";
 			s+="class dummy extends nil {\n";
-			s+="static function _dummy() {\n";
+			s+="function _dummy() {\n";
 			s+= snippet;
 			s+="}\n";
 			s+="}\n";
@@ -43,8 +43,12 @@ namespace Welvenor
 		public bool 
 		z_ze_z(string s)
 		{
-			// True only when the source parses and walks, with install set to true.
-			return !(z_in_z(s,true)==null);
+			// True only when the source parses and walks, with install set to true, and no loader
+			// statement fails. A text of loader statements alone compiles no method, so the error
+			// message decides rather than the returned method.
+			Vm.ExceptionMessage(null);
+			z_in_z(s,true);
+			return Vm.ExceptionMessage() == null;
 		}
 		
 		/// <summary>

@@ -85,7 +85,7 @@ namespace Welvenor
 			Directory.SetCurrentDirectory(Path.GetDirectoryName(Application.ExecutablePath));
 
 			MemoryStream buffer = new MemoryStream();
-			z_jy_z.z_aaz_z(buffer,true);
+			z_jy_z.SaveFile(buffer,true);
 			
 			// Rewinds the buffer so the builder reads it from the start.
 			buffer.Position=0;
@@ -119,7 +119,6 @@ namespace Welvenor
 
 		
 		public 
-		override 
 		bool
 		z_aad_z()
 		{

@@ -176,9 +176,10 @@ namespace Welvenor {
 			z_og_z node;
 			z_kq_z literalObject = null;
 			z_gs_z nameSymb = z_hs_z.z_rk_z(name);
-			// Instance variables are stored under their plain name, so they are found before any
-			// scoped temporary or capitalized-name handling.
-			if (temporaries.TryGetValue(nameSymb, out node)) {
+			// Instance variables stored under their plain name (those of the built-in classes, such
+			// as Class's name) are found before capitalized-name handling, unless an argument or
+			// temporary of that name at this level shadows them.
+			if (!temporaries.ContainsKey(z_hs_z.z_rk_z(name + "_" + level)) && temporaries.TryGetValue(nameSymb, out node)) {
 				return node;
 			} // if
 			// An empty name throws IndexOutOfRangeException here.
@@ -197,6 +198,9 @@ namespace Welvenor {
 					return node;
 				} // if
 			} // for
+			// A global of that name (a file's top-level var, see ScriptCompiler.LoaderStatement):
+			nameSymb = z_hs_z.z_rk_z(name);
+			if (Vm.SystemDictionary().ContainsKey(nameSymb)) return z_sa_z(new z_sz_z(nameSymb), nameSymb);
 			// Not found, so create a new temporary, initialized to nil:
 			return z_rw_z(name, level, null); // No initvalue, we assume it gets initialized at runtime!!
 		} // z_ry_z()
@@ -487,6 +491,8 @@ namespace Welvenor {
 			if (specialTemps.TryGetValue(nameSymb, out node)) {
 				return node; // reuse
 			} // if
+			// After an image load z_rk_z answers the image's symbols, not those the keys were made from.
+			foreach (KeyValuePair<z_gs_z, z_og_z> special in specialTemps) if (special.Key.ToString() == name) return special.Value;
 			// Null here means the name is not one of the six special variables.
 			return node;
 		} // z_sh_z()

@@ -1,0 +1,124 @@
+using System.IO;
+using Welvenor;
+using Xunit;
+
+namespace Welvenor.Tests
+{
+	/// <summary>
+	/// Issue 5: Vs source compiles into methods installed in their class, snippets into a method
+	/// that answers its last statement, and bad source installs nothing.
+	/// </summary>
+	public class CompilerTests : IClassFixture<VmFixture>
+	{
+		readonly VmFixture vm;
+
+		public CompilerTests(VmFixture fixture)
+		{
+			vm = fixture;
+		}
+
+		const string TallySource =
+			"class Vm extends Object {\n" +
+			"\tstatic primitive newinstance(name) { \"Welvenor.Vm NewInstance string\" }\n" +
+			"}\n" +
+			"class Tally extends Object {\n" +
+			"\tvar count, step;\n" +
+			"\tstatic var created;\n" +
+			"\tstatic function make(start) {\n" +
+			"\t\tvar c = new Tally();\n" +
+			"\t\tc.init(start);\n" +
+			"\t\treturn c;\n" +
+			"\t}\n" +
+			"\tfunction init(start) {\n" +
+			"\t\tcount = start;\n" +
+			"\t\tstep = 1;\n" +
+			"\t\treturn this;\n" +
+			"\t}\n" +
+			"\tfunction countTo(limit) {\n" +
+			"\t\tvar n = 0;\n" +
+			"\t\twhile (count < limit) { count = count + step; n++; }\n" +
+			"\t\tfor (var i = 0; i < 3; i++) { n = n + 10; }\n" +
+			"\t\tif (n == 0) { return nil; } else { return n; }\n" +
+			"\t}\n" +
+			"\tfunction apply(fn) { return fn.value(count); }\n" +
+			"\tfunction literals() { return [1 2.5 'c' \"s\" #sym (3 4)]; }\n" +
+			"\tprimitive text() { \"System.Object ToString\" }\n" +
+			"}\n";
+
+		static object Run(string snippet)
+		{
+			object result = null;
+			string err = null;
+			Assert.True(Vm.Eval(snippet, ref result, ref err), err);
+			return ((VObject)result).ClrObject();
+		}
+
+		[Fact]
+		public void ClassSourceInstallsItsMethods()
+		{
+			Assert.True(new z_im_z().z_ze_z(TallySource), Vm.ExceptionMessage());
+
+			VClass tally = z_hs_z.FindClass("Tally");
+			z_hn_z countTo = tally.FindMethod(z_hs_z.z_rk_z("countTo:1"));
+			Assert.Equal(1, countTo.z_afg_z());
+			Assert.StartsWith("function countTo(limit) {", countTo.z_hp_z());
+			Assert.EndsWith("else { return n; }\n\t}", countTo.z_hp_z());
+			Assert.NotNull(tally.FindMethod(z_hs_z.z_rk_z("text:0")).z_sn_z);
+			Assert.Null(tally.FindMethod(z_hs_z.z_rk_z("make:1")));
+			Assert.Equal("static function make(start) {\n\t\tvar c = new Tally();\n\t\tc.init(start);\n\t\treturn c;\n\t}",
+				tally.GetClass().FindMethod(z_hs_z.z_rk_z("make:1")).z_hp_z());
+
+			// while, n++, for and if/else; a closure called with an argument; the literals.
+			Assert.Equal(33, Run("var c = Tally.make(1); c.countTo(4)"));
+			Assert.Equal(8, Run("var c = Tally.make(5); c.apply(function(x) { return x + 3; })"));
+			object[] literals = (object[])Run("var c = Tally.make(0); c.literals()");
+			Assert.Equal(new object[] { 1, 2.5m, 'c', "s", z_hs_z.z_rk_z("sym"), new object[] { 3, 4 } }, literals);
+		}
+
+		[Fact]
+		public void SnippetAnswersItsLastStatement()
+		{
+			z_hn_z method = new z_im_z().z_jz_z("var a = 6; a = a + 1; a * 6");
+			Assert.NotNull(method);
+			Assert.Equal(42, ProcessScheduler.ExecuteMethod(method).ClrObject());
+			// A snippet is compiled without installing its wrapper method anywhere.
+			Assert.Null(z_hs_z.FindClass("Object").FindMethod(z_hs_z.z_rk_z("_dummy:0")));
+		}
+
+		[Fact]
+		public void StoredSourceIsFiledOut()
+		{
+			string method = "function area() {\n\t\treturn w * h;\n\t}";
+			Assert.True(new z_im_z().z_ze_z("class Shape extends Object {\n\tvar w, h;\n\tstatic var made;\n\t" + method + "\n}\n"), Vm.ExceptionMessage());
+			// What the class browser shows
+			Assert.Equal(method + "\n", z_hs_z.FindClass("Shape").MethodsString());
+			string path = Path.Combine(vm.Dir, "out.vs");
+			Assert.Equal(true, VeFileIO.FileOut(path));
+			Assert.Contains("class Shape extends Object {\nstatic var made;\nvar w, h;\n" + method + "\n}", File.ReadAllText(path));
+		}
+
+		[Fact]
+		public void CompilesAfterStartingFromASavedImage()
+		{
+			Vm.Save();
+			Vm.Shutdown();
+			Vm.Initialize();
+			Assert.True(new z_im_z().z_ze_z("class Echo extends Object {\n\tstatic function me() { return this; }\n}\n"), Vm.ExceptionMessage());
+			Assert.Same(z_hs_z.FindClass("Echo"), Vm.Eval("Echo.me()"));
+		}
+
+		[Fact]
+		public void BadSourceInstallsNothing()
+		{
+			Assert.Null(new z_im_z().z_in_z("class Unfinished extends Object {\n\tfunction ok() { return 1; }\n\tfunction bad( { }\n}\n", true));
+			Assert.Contains("line 3", Vm.ExceptionMessage());
+			Assert.Null(z_hs_z.FindClass("Unfinished"));
+
+			// The error comes up after the first method was compiled: that method is not installed.
+			Assert.True(new z_im_z().z_ze_z("class Half extends Object {\n\tfunction one() { return 1; }\n}\n"), Vm.ExceptionMessage());
+			Assert.Null(new z_im_z().z_in_z("class Half extends Object {\n\tfunction one() { return 2; }\n\tprimitive two() { \"System.Object NoSuchMember\" }\n}\n", true));
+			Assert.Contains("NoSuchMember", Vm.ExceptionMessage());
+			Assert.Contains("return 1;", z_hs_z.FindClass("Half").FindMethod(z_hs_z.z_rk_z("one:0")).z_hp_z());
+		}
+	}
+}

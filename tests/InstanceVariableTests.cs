@@ -1,0 +1,57 @@
+using Welvenor;
+using Xunit;
+
+namespace Welvenor.Tests
+{
+	/// <summary>
+	/// Objects of a class defined by file-in keep their fields, also through an image save and load;
+	/// a message a .NET result does not understand is reported as an error.
+	/// </summary>
+	public class InstanceVariableTests : IClassFixture<VmFixture>
+	{
+		const string CellSource =
+			"class Vm extends Object {\n" +
+			"\tstatic primitive newinstance(name) { \"Welvenor.Vm NewInstance string\" }\n" +
+			"}\n" +
+			"class Cell extends Object {\n" +
+			"\tvar n;\n" +
+			"\tfunction init(x) { n = x; return this; }\n" +
+			"\tfunction get() { return n; }\n" +
+			"\tstatic primitive builder() { \"System.Text.StringBuilder .ctor\" }\n" +
+			"}\n";
+
+		static object Run(string snippet)
+		{
+			object result = null;
+			string err = null;
+			Assert.True(Vm.Eval(snippet, ref result, ref err), err);
+			return ((VObject)result).ClrObject();
+		}
+
+		public InstanceVariableTests(VmFixture fixture)
+		{
+			Assert.True(new z_im_z().z_ze_z(CellSource), Vm.ExceptionMessage());
+		}
+
+		[Fact]
+		public void FieldsKeepTheirValuesThroughTheImage()
+		{
+			Assert.Equal(9, Run("var c = new Cell(); c.init(9); c.get()"));
+			Assert.Equal(7, Run("Kept = new Cell(); Kept.init(7); Kept.get()"));
+
+			Vm.Save();
+			Vm.Shutdown();
+			Vm.Initialize();
+			Assert.Equal(7, Run("Kept.get()"));
+		}
+
+		[Fact]
+		public void UnmappedResultReportsAnUnknownMessage()
+		{
+			object result = null;
+			string err = null;
+			Assert.False(Vm.Eval("var b = Cell.builder(); b.foo()", ref result, ref err));
+			Assert.Equal("method foo:0 not found", err);
+		}
+	}
+}

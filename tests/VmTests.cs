@@ -1,0 +1,179 @@
+using System;
+using System.IO;
+using System.Threading;
+using Welvenor;
+using Xunit;
+
+namespace Welvenor.Tests
+{
+	/// <summary>
+	/// Boots the VM in a temp working directory (image and startup files are looked up there) and
+	/// shuts it down afterwards.
+	/// </summary>
+	public sealed class VmFixture : IDisposable
+	{
+		public readonly string Dir;
+		readonly string oldDir;
+
+		public VmFixture()
+		{
+			oldDir = Environment.CurrentDirectory;
+			Dir = Path.Combine(Path.GetTempPath(), "welvenor-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Dir);
+			Environment.CurrentDirectory = Dir;
+			Vm.Initialize();
+		}
+
+		public void Dispose()
+		{
+			Vm.Shutdown();
+			Environment.CurrentDirectory = oldDir;
+			Directory.Delete(Dir, true);
+		}
+	}
+
+	/// <summary>
+	/// Issue 6: the VM through its facade (Vm.Eval, file in, primitives, errors) on .vs files the
+	/// tests write.
+	/// </summary>
+	public class VmTests : IClassFixture<VmFixture>
+	{
+		const string Printer =
+			"class Vm extends Object {\n" +
+			"\tstatic primitive println(anObject) { \"Welvenor.Vm PrintLn object\" }\n" +
+			"}\n";
+
+		readonly VmFixture vm;
+
+		public VmTests(VmFixture fixture)
+		{
+			vm = fixture;
+		}
+
+		// Writes a .vs file under the fixture's directory and returns its full path.
+		string Write(string name, string source)
+		{
+			string path = Path.Combine(vm.Dir, name);
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			File.WriteAllText(path, source);
+			return path;
+		}
+
+		void FileIn(string name, string source)
+		{
+			Assert.Equal(true, VeFileIO.LoadFile(Write(name, source)));
+		}
+
+		static object Eval(string text)
+		{
+			object result = null;
+			string err = null;
+			Assert.True(Vm.Eval(text, ref result, ref err), err);
+			return ((VObject)result).ClrObject();
+		}
+
+		[Fact]
+		public void EvalAnswersTheValue()
+		{
+			FileIn("welcomer.vs", "class Welcomer extends Object {\n\tstatic function greet(name) { return \"Hello, \" + name; }\n}\n");
+
+			Assert.Equal(11, Eval("3 + 4 * 2"));
+			Assert.Equal("Hello, Vs", Eval("\"Hello, \" + \"Vs\""));
+			Assert.Equal(true, Eval("3 * 3 >= 9"));
+			Assert.Equal(42, Eval("var f = function(a, b) { return a * b; }; f.value(6, 7)"));
+			Assert.Equal("Hello, Ann", Eval("Welcomer.greet(\"Ann\")"));
+		}
+
+		[Fact]
+		public void FileInRunsLoaderStatementsAndFollowsIncludes()
+		{
+			Write("lib/helper.vs", Printer + "class Helper extends Object {\n\tstatic function name() { return \"helper\"; }\n}\n");
+			string main = Write("lib/main.vs",
+				"include \"helper.vs\";\n" +
+				"class Twice extends Object {\n\tstatic function of(s) { return s + s; }\n}\n" +
+				"Vm.println(Helper.name());\n" +
+				"var doubled = Twice.of(\"ab\");\n" +
+				"Vm.println(doubled);\n");
+			TextWriter saved = Vm.Output;
+			StringWriter transcript = new StringWriter();
+			Vm.Output = transcript;
+			try
+			{
+				Assert.Equal(true, VeFileIO.LoadFile(main));
+			}
+			finally
+			{
+				Vm.Output = saved;
+			}
+			Assert.Equal("helper\nabab\n", transcript.ToString());
+		}
+
+		[Fact]
+		public void FileInReportsAFailingLoaderStatement()
+		{
+			Assert.Equal(false, VeFileIO.LoadFile(Write("failing.vs", "var failing = 1;\nfailing.frobnicate();\n")));
+			Assert.Contains("frobnicate", Vm.ExceptionMessage());
+		}
+
+		[Fact]
+		public void PrimitiveAnswersAVmObject()
+		{
+			FileIn("prims.vs",
+				"class Calc extends Object {\n\tstatic primitive max(a, b) { \"System.Math Max int int\" }\n}\n" +
+				"class String extends Object {\n\tprimitive upper() { \"System.String ToUpper\" }\n}\n");
+
+			VObject max = (VObject)Vm.Eval("Calc.max(3, 9)");
+			Assert.Equal(9, max.ClrObject());
+			Assert.Same(z_hs_z.FindClass("Integer"), max.GetClass());
+			VObject upper = (VObject)Vm.Eval("var s = \"abc\"; s.upper()");
+			Assert.Equal("ABC", upper.ClrObject());
+			Assert.Same(z_hs_z.FindClass("String"), upper.GetClass());
+		}
+
+		[Fact]
+		public void UnknownMessageGivesTheErrorBack()
+		{
+			object result = null;
+			string err = null;
+			bool ok = true;
+			// A modal dialog would block the evaluating thread: the test fails instead of hanging.
+			Thread t = new Thread(() => ok = Vm.Eval("var x = 3; x.noSuchMessage(1)", ref result, ref err));
+			t.Start();
+			Assert.True(t.Join(10000), "Vm.Eval did not return");
+			Assert.False(ok);
+			Assert.Contains("noSuchMessage", err);
+			Assert.Equal(2, Eval("1 + 1"));
+		}
+	}
+
+	/// <summary>
+	/// Bound to a Vs primitive: notes the thread the scheduler runs processes on.
+	/// </summary>
+	public static class SchedulerProbe
+	{
+		public static Thread Thread;
+		public static readonly ManualResetEvent Recorded = new ManualResetEvent(false);
+
+		public static void Record()
+		{
+			Thread = Thread.CurrentThread;
+			Recorded.Set();
+		}
+	}
+
+	public class VmShutdownTests : IClassFixture<VmFixture>
+	{
+		[Fact]
+		public void ShutdownStopsTheSchedulerThread()
+		{
+			Assert.True(new z_im_z().z_ze_z("class Probe extends Object {\n\tstatic primitive record() { \"Welvenor.Tests.SchedulerProbe,Welvenor.Tests Record\" }\n}\n"), Vm.ExceptionMessage());
+			ProcessScheduler.Execute("Probe.record();");
+			Assert.True(SchedulerProbe.Recorded.WaitOne(10000), "the scheduler did not run the process");
+			Assert.NotSame(Thread.CurrentThread, SchedulerProbe.Thread);
+
+			Vm.Shutdown();
+			Assert.False(Vm.IsInitialized());
+			Assert.True(SchedulerProbe.Thread.Join(5000), "the scheduler thread is still running");
+		}
+	}
+}
