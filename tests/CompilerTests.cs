@@ -1,6 +1,7 @@
 using System.IO;
 using Welvenor;
 using Xunit;
+using static Welvenor.Tests.VmFixture;
 
 namespace Welvenor.Tests
 {
@@ -44,14 +45,6 @@ namespace Welvenor.Tests
 			"\tfunction literals() { return [1 2.5 'c' \"s\" #sym (3 4)]; }\n" +
 			"\tprimitive text() { \"System.Object ToString\" }\n" +
 			"}\n";
-
-		static object Run(string snippet)
-		{
-			object result = null;
-			string err = null;
-			Assert.True(Vm.Eval(snippet, ref result, ref err), err);
-			return ((VObject)result).ClrObject();
-		}
 
 		[Fact]
 		public void ClassSourceInstallsItsMethods()

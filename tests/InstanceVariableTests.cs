@@ -1,5 +1,6 @@
 using Welvenor;
 using Xunit;
+using static Welvenor.Tests.VmFixture;
 
 namespace Welvenor.Tests
 {
@@ -19,14 +20,6 @@ namespace Welvenor.Tests
 			"\tfunction get() { return n; }\n" +
 			"\tstatic primitive builder() { \"System.Text.StringBuilder .ctor\" }\n" +
 			"}\n";
-
-		static object Run(string snippet)
-		{
-			object result = null;
-			string err = null;
-			Assert.True(Vm.Eval(snippet, ref result, ref err), err);
-			return ((VObject)result).ClrObject();
-		}
 
 		public InstanceVariableTests(VmFixture fixture)
 		{

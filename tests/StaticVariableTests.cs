@@ -1,5 +1,6 @@
 using Welvenor;
 using Xunit;
+using static Welvenor.Tests.VmFixture;
 
 namespace Welvenor.Tests
 {
@@ -15,14 +16,6 @@ namespace Welvenor.Tests
 			"\tstatic function reset() { count = 0; return count; }\n" +
 			"\tstatic function bump() { count = count + 1; return count; }\n" +
 			"}\n";
-
-		static object Run(string snippet)
-		{
-			object result = null;
-			string err = null;
-			Assert.True(Vm.Eval(snippet, ref result, ref err), err);
-			return ((VObject)result).ClrObject();
-		}
 
 		public StaticVariableTests(VmFixture fixture)
 		{

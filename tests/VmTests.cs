@@ -24,6 +24,15 @@ namespace Welvenor.Tests
 			Vm.Initialize();
 		}
 
+		/// <summary>Evaluates a snippet through Vm.Eval and answers the CLR value of its result.</summary>
+		public static object Run(string snippet)
+		{
+			object result = null;
+			string err = null;
+			Assert.True(Vm.Eval(snippet, ref result, ref err), err);
+			return ((VObject)result).ClrObject();
+		}
+
 		public void Dispose()
 		{
 			Vm.Shutdown();
