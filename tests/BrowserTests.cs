@@ -179,6 +179,20 @@ namespace Welvenor.Tests
 		}
 
 		[Fact]
+		public void RenameClassToTheNameOfAnotherClassChangesNothing()
+		{
+			ClassBrowser cb = OpenClassBrowser("class " + shape + "Other extends Object {\n}\n");
+			Select(cb, "classTree", shape);
+			VClass cls = z_hs_z.FindClass(shape);
+			VClass other = z_hs_z.FindClass(shape + "Other");
+			ide.Click(cb, "renameMI");
+			ide.Answer(shape + "Other");
+			Assert.Same(cls, z_hs_z.FindClass(shape));
+			Assert.Same(other, z_hs_z.FindClass(shape + "Other"));
+			Assert.Equal(shape, cls.GetName());
+		}
+
+		[Fact]
 		public void RemoveClassRemovesItAndShowsTheSuperclass()
 		{
 			ClassBrowser cb = OpenClassBrowser();
@@ -210,6 +224,7 @@ namespace Welvenor.Tests
 			Select(cb, "classTree", shape);
 			SelectMethod(cb, true, "sides()");
 			ide.Click(cb, "renameMethodMI");
+			Assert.Equal("sides", ide.Offered(ide.Dialog()));
 			ide.Answer("corners");
 			Assert.Equal(new[] { "corners()" }, Items(cb, "classMethodsList"));
 			Assert.Null(MethodOf(z_hs_z.FindClass(shape).GetClass(), "sides:0"));
@@ -259,7 +274,7 @@ namespace Welvenor.Tests
 			return Path.Combine(ide.Dir, "Scripts", name);
 		}
 
-		FileBrowser OpenFileBrowser()
+		FileBrowser OpenFileBrowser(bool selectRoot = true)
 		{
 			File.WriteAllText(InScripts("a.vs"), "first");
 			File.WriteAllText(InScripts("b.vs"), "second");
@@ -267,7 +282,7 @@ namespace Welvenor.Tests
 			File.WriteAllText(InScripts("lib/c.vs"), "third");
 			ide.Click(ide.Window, "fileBrowser");
 			FileBrowser fb = ide.Tool<FileBrowser>();
-			Select(fb, "directoryTree", "Scripts");
+			if (selectRoot) Select(fb, "directoryTree", "Scripts");
 			return fb;
 		}
 
@@ -312,6 +327,16 @@ namespace Welvenor.Tests
 			ide.Answer("d.vs");
 			Assert.Equal("", File.ReadAllText(InScripts("d.vs")));
 			Assert.Equal(new[] { "a.vs", "b.vs", "d.vs" }, Items(fb, "fileList"));
+		}
+
+		[Fact]
+		public void NewFileWithoutAFolderSelectedDoesNothing()
+		{
+			// As the browser opens, no folder is selected.
+			FileBrowser fb = OpenFileBrowser(false);
+			Menu(fb, "newMI");
+			Assert.DoesNotContain(ide.OpenForms(), f => f.Modal);
+			Assert.Equal(new[] { "a.vs", "b.vs" }, Directory.GetFiles(InScripts("")).Select(Path.GetFileName).OrderBy(n => n));
 		}
 
 		[Fact]

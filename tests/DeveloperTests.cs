@@ -62,7 +62,16 @@ namespace Welvenor.Tests
 			Directory.CreateDirectory(Path.Combine(Dir, "Welvenor"));
 			Directory.CreateDirectory(Path.Combine(Dir, "Scripts"));
 			Environment.CurrentDirectory = Dir;
-			Start();
+			try
+			{
+				Start();
+			}
+			catch
+			{
+				// xunit disposes no test class whose constructor failed.
+				Dispose();
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -159,6 +168,14 @@ namespace Welvenor.Tests
 		}
 
 		/// <summary>
+		/// The text a prompt offers in its text box.
+		/// </summary>
+		public string Offered(Form dialog)
+		{
+			return On(() => All(dialog).OfType<TextBox>().First().Text);
+		}
+
+		/// <summary>
 		/// The message of a dialog: a Notifier's label, or the text Mono's message box draws itself.
 		/// </summary>
 		public string Message(Form dialog)
@@ -177,10 +194,10 @@ namespace Welvenor.Tests
 
 		public void Dispose()
 		{
-			if (ui.IsAlive)
+			if (ui.IsAlive && Window != null && Window.IsHandleCreated)
 			{
 				// What a failed test left open: dialogs first, then the tool windows, the main window last.
-				while (OpenForms().Any(f => f.Modal)) On(() => OpenForms().First(f => f.Modal).Close());
+				for (int i = 0; i < 10 && OpenForms().Any(f => f.Modal); i++) On(() => OpenForms().First(f => f.Modal).Close());
 				On(() => { foreach (Form f in OpenForms()) if (f != Window) f.Close(); Window.Close(); });
 				ui.Join(10000);
 			}
@@ -198,10 +215,12 @@ namespace Welvenor.Tests
 		/// </summary>
 		static void Within(Action work, string what)
 		{
-			Thread run = new Thread(() => work());
+			Exception failure = null;
+			Thread run = new Thread(() => { try { work(); } catch (Exception e) { failure = e; } });
 			run.IsBackground = true;
 			run.Start();
 			Assert.True(run.Join(10000), what + " did not finish");
+			if (failure != null) throw failure;
 		}
 
 		public static void Define(string source)
@@ -252,17 +271,17 @@ namespace Welvenor.Tests
 		public void FileinLoadsTheChosenFileAndShowsItsOutput()
 		{
 			InWelvenor("greet.vs",
-				"class Greeter extends Object {\n" +
+				"class Welcome extends Object {\n" +
 				"\tstatic primitive println(anObject) { \"Welvenor.Vm PrintLn object\" }\n" +
 				"}\n" +
-				"Greeter.println(\"hello from greet.vs\");\n");
+				"Welcome.println(\"hello from greet.vs\");\n");
 			ide.Click(ide.Window, "fileIn");
 			// A bare name: the dialog opens in the working folder's Welvenor/.
 			ide.Answer("greet.vs");
 			// The file's statements run in the interpreter, which lets the window go on meanwhile.
 			Ide.Until(() => ide.Console().Contains("hello from greet.vs"), "greet.vs printed nothing");
 			Assert.Equal(Banner + Environment.NewLine + "hello from greet.vs" + Environment.NewLine, ide.Console());
-			Assert.NotNull(z_hs_z.FindClass("Greeter"));
+			Assert.NotNull(z_hs_z.FindClass("Welcome"));
 		}
 
 		[Fact]
@@ -296,17 +315,17 @@ namespace Welvenor.Tests
 		[Fact]
 		public void SaveImageWritesTheImageThatTheNextStartLoads()
 		{
-			Ide.Define("class Kept extends Object {\n\tstatic function answer() { return 7; }\n}\n");
+			Ide.Define("class ImageKept extends Object {\n\tstatic function answer() { return 7; }\n}\n");
 			ide.Click(ide.Window, "saveImage");
 			ide.Settle();
 			Assert.True(File.Exists(Path.Combine(ide.Dir, "welvenor.image")));
 			ide.Exit();
 
 			// Only the image can bring the class back.
-			z_hs_z.FindClass("Kept").RemoveClass();
+			z_hs_z.FindClass("ImageKept").RemoveClass();
 			ide.Start();
-			Ide.Until(() => z_hs_z.FindClass("Kept") != null, "the image was not loaded");
-			Assert.Equal(7, Ide.Eval("Kept.answer()"));
+			Ide.Until(() => z_hs_z.FindClass("ImageKept") != null, "the image was not loaded");
+			Assert.Equal(7, Ide.Eval("ImageKept.answer()"));
 		}
 
 		[Fact]

@@ -186,7 +186,7 @@ namespace Welvenor
 			string origname = shownClass.GetName();
 			var prmpt = new Prompter("Rename class", origname);
 			prmpt.ShowDialog();
-			if (prmpt.Ok()) {
+			if (prmpt.Ok() && UI.FindClass(prmpt.Value()) == null) {
 				// The class is looked up again by name through UI rather than using shownClass
 				// directly.
 				VClass cls = (VClass)UI.FindClass(origname);
@@ -228,7 +228,7 @@ namespace Welvenor
 				var method = shownClass.FindMethod(ifunc);
 				if (method == null) return;
 				var mname = method.GetName();
-				var prmpt = new Prompter("Rename method", mname);
+				var prmpt = new Prompter("Rename method", mname.Split('(')[0]);
 				prmpt.ShowDialog();
 				if (prmpt.Ok()) {
 					// Removed under its current entry before the name changes, then added back
@@ -248,7 +248,7 @@ namespace Welvenor
 				var method = shownClass.GetClass().FindMethod(ifunc);
 				if (method == null) return;
 				var mname = method.GetName();
-				var prmpt = new Prompter("Rename method", mname);
+				var prmpt = new Prompter("Rename method", mname.Split('(')[0]);
 				prmpt.ShowDialog();
 				if (prmpt.Ok()) {
 					shownClass.GetClass().RemoveMethod(ifunc);

@@ -150,6 +150,8 @@ namespace Welvenor
 
 		private void newFileMI_Click(object sender, EventArgs e)
 		{
+			if (directoryTree.SelectedNode == null) return;
+
 			Prompter p = new Prompter("Enter new file name", "newfile");
 			p.ShowDialog();
 			
