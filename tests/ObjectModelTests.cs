@@ -111,7 +111,9 @@ namespace Welvenor.Tests
 			Assert.Equal(z_pw_z.vistaSignature, Encoding.ASCII.GetString(image, 0, z_pw_z.vistaSignature.Length));
 			// The next start runs in a fresh application domain, so none of this process's static
 			// image is left when Vm.LoadStartupFile reads the file back.
-			AppDomain next = AppDomain.CreateDomain("next start", null, AppDomain.CurrentDomain.SetupInformation);
+			AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+			setup.ApplicationBase = Path.GetDirectoryName(typeof(ObjectModelTests).Assembly.Location);
+			AppDomain next = AppDomain.CreateDomain("next start", null, setup);
 			try {
 				next.SetData("dir", dir);
 				next.DoCallBack(StartAndCheckLoadedImage);

@@ -36,7 +36,7 @@ public class LocalXmppServer : IDisposable
 	// tests/xmpp/start-prosody.sh, found upwards from the test assembly (tests/bin/...).
 	static string Script()
 	{
-		for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
+		for (DirectoryInfo d = new DirectoryInfo(Path.GetDirectoryName(typeof(LocalXmppServer).Assembly.Location)); d != null; d = d.Parent)
 		{
 			string s = Path.Combine(d.FullName, "xmpp", "start-prosody.sh");
 			if (File.Exists(s))
