@@ -19,9 +19,6 @@ namespace Welvenor.Tests
 		}
 
 		const string TallySource =
-			"class Vm extends Object {\n" +
-			"\tstatic primitive newinstance(name) { \"Welvenor.Vm NewInstance string\" }\n" +
-			"}\n" +
 			"class Tally extends Object {\n" +
 			"\tvar count, step;\n" +
 			"\tstatic var created;\n" +

@@ -11,9 +11,6 @@ namespace Welvenor.Tests
 	public class InstanceVariableTests : IClassFixture<VmFixture>
 	{
 		const string CellSource =
-			"class Vm extends Object {\n" +
-			"\tstatic primitive newinstance(name) { \"Welvenor.Vm NewInstance string\" }\n" +
-			"}\n" +
 			"class Cell extends Object {\n" +
 			"\tvar n;\n" +
 			"\tfunction init(x) { n = x; return this; }\n" +

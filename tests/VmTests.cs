@@ -1,5 +1,8 @@
 using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
 using System.IO;
+using Microsoft.CSharp;
 using System.Threading;
 using Welvenor;
 using Xunit;
@@ -20,6 +23,8 @@ namespace Welvenor.Tests
 			oldDir = Environment.CurrentDirectory;
 			Dir = Path.Combine(Path.GetTempPath(), "welvenor-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Dir);
+			// The shipped startup.vs, which a start without an image files in from the working folder.
+			File.Copy(Path.Combine(Path.GetDirectoryName(typeof(VmFixture).Assembly.Location), "startup.vs"), Path.Combine(Dir, "startup.vs"));
 			Environment.CurrentDirectory = Dir;
 			Vm.Initialize();
 		}
@@ -140,18 +145,51 @@ namespace Welvenor.Tests
 		}
 
 		[Fact]
-		public void UnknownMessageGivesTheErrorBack()
+		public void BareVariableStatementAnswersTheVariable()
 		{
-			object result = null;
-			string err = null;
-			bool ok = true;
-			// A modal dialog would block the evaluating thread: the test fails instead of hanging.
-			Thread t = new Thread(() => ok = Vm.Eval("var x = 3; x.noSuchMessage(1)", ref result, ref err));
-			t.Start();
-			Assert.True(t.Join(10000), "Vm.Eval did not return");
-			Assert.False(ok);
-			Assert.Contains("noSuchMessage", err);
-			Assert.Equal(2, Eval("1 + 1"));
+			FileIn("adder.vs", "class Adder extends Object {\n\tstatic function f() { var a = 3; a = a + 4; a; return a; }\n}\n");
+
+			Assert.Equal(7, Eval("var a = 3; a = a + 4; a"));
+			Assert.Equal(7, Eval("Adder.f()"));
+		}
+
+		[Fact]
+		public void LiteralsKeepTheirText()
+		{
+			Assert.Equal("C:\\dir", Eval("\"C:\\dir\""));
+			Assert.Equal("it's", Eval("\"it''s\""));
+			Assert.Equal('x', Eval("'x'"));
+		}
+
+		/// <summary>
+		/// A program of its own, without a display, evaluates an unknown message in non-visual mode: the
+		/// evaluation answers false with the error, and the error goes to the error output.
+		/// </summary>
+		[Fact]
+		public void UnknownMessageWithoutADisplayGivesTheErrorBack()
+		{
+			string exe = Path.Combine(vm.Dir, "nodisplay.exe");
+			CompilerParameters options = new CompilerParameters(new[] { typeof(Vm).Assembly.Location }, exe);
+			options.GenerateExecutable = true;
+			CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(options,
+				"class P { static void Main() { Welvenor.Vm.InitializeNonVisualMode(); object r = null; string e = null;\n" +
+				"System.Console.WriteLine(Welvenor.Vm.Eval(\"var x = 3; x.noSuchMessage(1)\", ref r, ref e) + \": \" + e); System.Environment.Exit(0); } }");
+			Assert.False(built.Errors.HasErrors);
+
+			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\"");
+			info.UseShellExecute = false;
+			info.RedirectStandardOutput = true;
+			info.RedirectStandardError = true;
+			info.EnvironmentVariables.Remove("DISPLAY");
+			info.EnvironmentVariables["MONO_PATH"] = Path.GetDirectoryName(typeof(Vm).Assembly.Location);
+			using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(info))
+			{
+				var error = p.StandardError.ReadToEndAsync();
+				string output = p.StandardOutput.ReadToEnd();
+				Assert.True(p.WaitForExit(60000));
+				Assert.Equal("False: method noSuchMessage:1 not found", output.Trim());
+				Assert.Contains("noSuchMessage:1 not found", error.Result);
+			}
 		}
 	}
 

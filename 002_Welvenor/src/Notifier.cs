@@ -10,48 +10,16 @@ namespace Welvenor
 	/// in visual mode) ShowDialog shows nothing: the message goes to the error output, and the
 	/// answer counts as OK.
 	/// </summary>
-	public class Notifier : Form
+	public class Notifier
 	{
-		private Label messageLabel;
-		private Button okButton;
-		private Button cancelButton;
+		private string title;
 		private string message;
 		private bool ok = false;
 
 		public Notifier(string title, string message)
 		{
+			this.title = title;
 			this.message = message;
-			this.Text = title;
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.StartPosition = FormStartPosition.CenterScreen;
-			this.MinimizeBox = false;
-			this.MaximizeBox = false;
-			this.ShowInTaskbar = false;
-			this.ClientSize = new Size(360, 150);
-
-			messageLabel = new Label();
-			messageLabel.Text = message;
-			messageLabel.Location = new Point(12, 12);
-			messageLabel.Size = new Size(336, 90);
-
-			okButton = new Button();
-			okButton.Text = "OK";
-			okButton.DialogResult = DialogResult.OK;
-			okButton.Location = new Point(192, 112);
-			okButton.Size = new Size(75, 25);
-			okButton.Click += new EventHandler(OkClick);
-
-			cancelButton = new Button();
-			cancelButton.Text = "Cancel";
-			cancelButton.DialogResult = DialogResult.Cancel;
-			cancelButton.Location = new Point(273, 112);
-			cancelButton.Size = new Size(75, 25);
-
-			this.Controls.Add(messageLabel);
-			this.Controls.Add(okButton);
-			this.Controls.Add(cancelButton);
-			this.AcceptButton = okButton;
-			this.CancelButton = cancelButton;
 		}
 
 		private void OkClick(object sender, EventArgs e)
@@ -59,15 +27,49 @@ namespace Welvenor
 			ok = true;
 		}
 
-		public new DialogResult ShowDialog()
+		public DialogResult ShowDialog()
 		{
 			if (!Vm.IsVisualMode())
 			{
-				Console.Error.WriteLine(Text + ": " + message);
+				Console.Error.WriteLine(title + ": " + message);
 				ok = true;
 				return DialogResult.OK;
 			}
-			return base.ShowDialog();
+			// The window is made only here, so that without a user interface nothing of Windows
+			// Forms is touched.
+			Form form = new Form();
+			form.Text = title;
+			form.FormBorderStyle = FormBorderStyle.FixedDialog;
+			form.StartPosition = FormStartPosition.CenterScreen;
+			form.MinimizeBox = false;
+			form.MaximizeBox = false;
+			form.ShowInTaskbar = false;
+			form.ClientSize = new Size(360, 150);
+
+			Label messageLabel = new Label();
+			messageLabel.Text = message;
+			messageLabel.Location = new Point(12, 12);
+			messageLabel.Size = new Size(336, 90);
+
+			Button okButton = new Button();
+			okButton.Text = "OK";
+			okButton.DialogResult = DialogResult.OK;
+			okButton.Location = new Point(192, 112);
+			okButton.Size = new Size(75, 25);
+			okButton.Click += new EventHandler(OkClick);
+
+			Button cancelButton = new Button();
+			cancelButton.Text = "Cancel";
+			cancelButton.DialogResult = DialogResult.Cancel;
+			cancelButton.Location = new Point(273, 112);
+			cancelButton.Size = new Size(75, 25);
+
+			form.Controls.Add(messageLabel);
+			form.Controls.Add(okButton);
+			form.Controls.Add(cancelButton);
+			form.AcceptButton = okButton;
+			form.CancelButton = cancelButton;
+			return form.ShowDialog();
 		}
 
 		public bool Ok()

@@ -132,10 +132,10 @@ namespace Welvenor
                 switch (type)
                 {
 
-                    // The quotes are stripped and a backslash escape such as '\n' is decoded.
+                    // txt[1] skips the one-character prefix of the token.
                     case 104: // character
                         return compilerUtil.z_qq_z(
-                            new z_tm_z(Vm.CharClass(), System.Text.RegularExpressions.Regex.Unescape(txt.Substring(1, txt.Length-2))[0]));
+                            new z_tm_z(Vm.CharClass(), txt[1]));
 
                     // Invariant culture makes '.' the decimal separator whatever the machine's
                     // locale.
@@ -147,11 +147,12 @@ namespace Welvenor
                         return compilerUtil.z_qq_z(
                             ParseInteger(txt));
 
-                    // Strips the outer quotes and decodes backslash escapes, so "a\tb" holds a tab.
+                    // Strips the outer quotes and collapses doubled quotes, so 'it''s' becomes
+                    // it's.
                     case 105: // string
                         return compilerUtil.z_qq_z(
                             new z_tm_z(Vm.StringClass(),
-                                System.Text.RegularExpressions.Regex.Unescape(txt.Substring(1, txt.Length-2))));
+                                txt.Substring(1, txt.Length-2).Replace("''","'")));
 
                     default:
                         return compilerUtil.z_qq_z(

@@ -2579,16 +2579,20 @@ public 	class VsWalker : antlr.TreeParser
 		for (;;) {
 			if ( _t==null ) _t=ASTNULL;
 			if ((tokenSet_1_.member(_t.Type))) {
+				antlr.collections.AST s1 = _t;
 				node=statement(_t,f);
 				_t = retTree_;
 				
 				// Statements the factory marks as temps are moved to a separate list. Order is
 				// kept within each list but not between the two. For example, a temp declared
-				// after a statement still ends up in temps.
+				// after a statement still ends up in temps. A later reference to the temp is the
+				// same node, but it is a statement.
 				if (node == null) Vm.Error("break, continue, do, switch, try and labels are not supported");
-				else if (node.IsTemp()) 
+				else if (node.IsTemp() && s1.Type == VARIABLE_DEF) 
 				{	// an initialiser runs where the var stands
-					temps.Add(node); if (node.z_ub_z() != null) stmts.Add(f.Operator2(ASSIGN, node, node.z_ub_z()));
+					temps.Add(node);
+					if (node.z_ub_z() != null)
+						stmts.Add(f.Operator2(ASSIGN, node, node.z_ub_z()));
 				}
 				else
 					stmts.Add(node);
@@ -3166,11 +3170,14 @@ public 	class VsWalker : antlr.TreeParser
 	) {
 		
 		// Same temp/statement split as stmtList, applied to a single statement.
+		antlr.collections.AST s1 = _t;
 		VsNode node = statement(_t, f); _t = retTree_;
 		if (node == null) Vm.Error("break, continue, do, switch, try and labels are not supported");
-		else if (node.IsTemp()) 
+		else if (node.IsTemp() && s1.Type == VARIABLE_DEF) 
 		{	// an initialiser runs where the var stands
-			temps.Add(node); if (node.z_ub_z() != null) stmts.Add(f.Operator2(ASSIGN, node, node.z_ub_z()));
+			temps.Add(node);
+			if (node.z_ub_z() != null)
+				stmts.Add(f.Operator2(ASSIGN, node, node.z_ub_z()));
 		}
 		else
 			stmts.Add(node);
