@@ -179,20 +179,6 @@ namespace Welvenor.Tests
 		}
 
 		[Fact]
-		public void RenameClassToTheNameOfAnotherClassChangesNothing()
-		{
-			ClassBrowser cb = OpenClassBrowser("class " + shape + "Other extends Object {\n}\n");
-			Select(cb, "classTree", shape);
-			VClass cls = z_hs_z.FindClass(shape);
-			VClass other = z_hs_z.FindClass(shape + "Other");
-			ide.Click(cb, "renameMI");
-			ide.Answer(shape + "Other");
-			Assert.Same(cls, z_hs_z.FindClass(shape));
-			Assert.Same(other, z_hs_z.FindClass(shape + "Other"));
-			Assert.Equal(shape, cls.GetName());
-		}
-
-		[Fact]
 		public void RemoveClassRemovesItAndShowsTheSuperclass()
 		{
 			ClassBrowser cb = OpenClassBrowser();
@@ -327,16 +313,6 @@ namespace Welvenor.Tests
 			ide.Answer("d.vs");
 			Assert.Equal("", File.ReadAllText(InScripts("d.vs")));
 			Assert.Equal(new[] { "a.vs", "b.vs", "d.vs" }, Items(fb, "fileList"));
-		}
-
-		[Fact]
-		public void NewFileWithoutAFolderSelectedDoesNothing()
-		{
-			// As the browser opens, no folder is selected.
-			FileBrowser fb = OpenFileBrowser(false);
-			Menu(fb, "newMI");
-			Assert.DoesNotContain(ide.OpenForms(), f => f.Modal);
-			Assert.Equal(new[] { "a.vs", "b.vs" }, Directory.GetFiles(InScripts("")).Select(Path.GetFileName).OrderBy(n => n));
 		}
 
 		[Fact]

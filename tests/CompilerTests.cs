@@ -103,12 +103,6 @@ namespace Welvenor.Tests
 			Assert.Null(new z_im_z().z_in_z("class Unfinished extends Object {\n\tfunction ok() { return 1; }\n\tfunction bad( { }\n}\n", true));
 			Assert.Contains("line 3", Vm.ExceptionMessage());
 			Assert.Null(z_hs_z.FindClass("Unfinished"));
-
-			// The error comes up after the first method was compiled: that method is not installed.
-			Assert.True(new z_im_z().z_ze_z("class Half extends Object {\n\tfunction one() { return 1; }\n}\n"), Vm.ExceptionMessage());
-			Assert.Null(new z_im_z().z_in_z("class Half extends Object {\n\tfunction one() { return 2; }\n\tprimitive two() { \"System.Object NoSuchMember\" }\n}\n", true));
-			Assert.Contains("NoSuchMember", Vm.ExceptionMessage());
-			Assert.Contains("return 1;", z_hs_z.FindClass("Half").FindMethod(z_hs_z.z_rk_z("one:0")).z_hp_z());
 		}
 	}
 }

@@ -186,7 +186,7 @@ namespace Welvenor
 			string origname = shownClass.GetName();
 			var prmpt = new Prompter("Rename class", origname);
 			prmpt.ShowDialog();
-			if (prmpt.Ok() && UI.FindClass(prmpt.Value()) == null) {
+			if (prmpt.Ok()) {
 				// The class is looked up again by name through UI rather than using shownClass
 				// directly.
 				VClass cls = (VClass)UI.FindClass(origname);

@@ -150,8 +150,6 @@ namespace Welvenor
 
 		private void newFileMI_Click(object sender, EventArgs e)
 		{
-			if (directoryTree.SelectedNode == null) return;
-
 			Prompter p = new Prompter("Enter new file name", "newfile");
 			p.ShowDialog();
 			

@@ -339,7 +339,11 @@ namespace Welvenor
             // be set before this call.
             receiver = context[sp - argCount];
             // f.value(a, b, ...) evaluates a closure with that many arguments.
-            if (argCount > 1 && receiver.IsContext() && selector.ToString() == "value:" + argCount) { InvokeABlock(); return; }
+            if (argCount > 1 && receiver.IsContext() && selector.ToString() == "value:" + argCount)
+            {
+                InvokeABlock();
+                return;
+            }
             if (!setMessageFromParts(receiver.GetClass()))
             {
                 // A receiver without a class cannot take a message, so the process is suspended
@@ -408,8 +412,6 @@ namespace Welvenor
         {
             VBlock cx = context[sp - argCount].AsBlockContext();
             int parmCount = cx.Nargs();
-            if (parmCount != argCount)
-                throw new VmException("block takes " + parmCount + " arguments, not " + argCount);
             int last = sp;
             int start   = last - parmCount;
             

@@ -51,18 +51,15 @@ namespace Welvenor
             // Without extends, an existing class keeps its superclass and a new one derives from
             // the root class z_abp_z. An empty or "nil" parent makes z_abp_z the current class; the
             // class named clsname is then neither created nor reparented.
-            if (parentname == null && currentClass != null)
-            {
-            }
-            else if (parentname == null && clsname != z_abp_z)
+            if (parentname == null && currentClass == null && clsname != z_abp_z)
             {
                 currentClass = z_hs_z.FindClass(z_abp_z).AddSubclass(clsname, new System.String[0], new System.String[0], mapname);
             }
-            else if (parentname == null || parentname.Length == 0 || parentname == "nil")
+            else if (parentname == null ? currentClass == null : parentname.Length == 0 || parentname == "nil")
             {
                 currentClass = z_hs_z.FindClass(z_abp_z);
             }
-            else
+            else if (parentname != null)
             {
                 z_gv_z parent = z_hs_z.FindClass(parentname);
                 if (currentClass == null)
@@ -201,10 +198,10 @@ namespace Welvenor
             lastMethod = method.Compile(true, source);
             z_hs_z.z_rk_z(selectorStr);
             // Without install the method is still compiled, but it is only reachable through
-            // lastMethod. With install it is added to the class by InstallPending.
+            // lastMethod.
             if (install)
             {
-                z_gv_z cls = currentClass; z_hn_z m = lastMethod; pending.Add(delegate { cls.AddMethod(m); });
+                currentClass.AddMethod(lastMethod);
             }
             return method;
         }
@@ -269,7 +266,6 @@ namespace Welvenor
 
         public void LoaderStatement(z_og_z stmt)
         {
-            InstallPending();
             // var x = e; makes the global x, which the file's later statements and methods see.
             if (stmt.IsTemp()) { z_gs_z sym = z_hs_z.z_rk_z(stmt.NameWithoutSuffix()); stmt = Operator2(65, compilerUtil.z_sa_z(new z_sz_z(sym), sym), stmt.z_ub_z() ?? Constant(32, "nil")); }
             z_pg_z block = new z_pg_z(new z_og_z[] { stmt });
@@ -352,17 +348,15 @@ namespace Welvenor
             z_og_z[] stmts = new z_og_z[0];
 
             MethodNode method = (MethodNode)nodeFactory.CreateMethodNode(isstatic, selectorStr, args.ToArray(), temps, primitive, stmts, true);
-            if (method == null) Vm.Error("primitive " + selectorStr + ": \"" + primitive + "\" names no type and member");
             method.SetSource(mod);
             method.SetSource(prim);
             method.SetSource(end);
             method.z_qk_z();
             lastMethod = method.Compile(true, source);
-            if (lastMethod.z_sn_z == null) Vm.Error("primitive " + selectorStr + ": no .NET member matches \"" + primitive + "\"");
             z_hs_z.z_rk_z(selectorStr);
             if (install)
             {
-                z_gv_z cls = currentClass; z_hn_z m = lastMethod; pending.Add(delegate { cls.AddMethod(m); });
+                currentClass.AddMethod(lastMethod);
             }
             return method;
         }
@@ -448,18 +442,6 @@ namespace Welvenor
         z_si_z nodeFactory;
 
         private System.String source;
-
-        /// <summary>
-        /// Methods compiled with install wait here until the whole text has been walked, or until a
-        /// loader statement runs, so a text that fails installs none of the methods before the error.
-        /// </summary>
-        System.Collections.Generic.List<System.Action> pending = new System.Collections.Generic.List<System.Action>();
-
-        public void InstallPending()
-        {
-            foreach (System.Action a in pending) a();
-            pending.Clear();
-        }
 
         /// <summary>
         /// Holds the most recent compiled method, whether installed or not.

@@ -102,14 +102,24 @@ class SystemInitializer : VistaWalker {
         VistaWalker.z_aco_z.SetSuperclass(VistaWalker.z_acw_z);
         VistaWalker.z_acv_z.SetSuperclass(VistaWalker.z_acj_z);
         // The remaining classes hang directly under Object.
-        foreach (VistaClass cls in new VistaClass[] {VistaWalker.z_acg_z, VistaWalker.z_aci_z, VistaWalker.z_zy_z, VistaWalker.z_acm_z, VistaWalker.z_acn_z, VistaWalker.z_acp_z, VistaWalker.z_tv_z, VistaWalker.z_acx_z, VistaWalker.z_acy_z, VistaWalker.z_adz_z}) {
+        VistaClass[] underObject = {VistaWalker.z_acg_z, VistaWalker.z_aci_z, VistaWalker.z_zy_z,
+            VistaWalker.z_acm_z, VistaWalker.z_acn_z, VistaWalker.z_acp_z, VistaWalker.z_tv_z,
+            VistaWalker.z_acx_z, VistaWalker.z_acy_z, VistaWalker.z_adz_z};
+        foreach (VistaClass cls in underObject)
+        {
             cls.SetSuperclass(objectClass);
         }
         // Object's metaclass inherits from Class, so class-side lookup reaches Class and Behavior.
         objectClass.GetMetaClass().SetSuperclass(VistaWalker.z_acf_z);
         // Every class is visible by name, so source files and the class browser reach the same
         // class objects the VM uses.
-        foreach (VistaClass cls in new VistaClass[] {VistaWalker.z_ace_z, VistaWalker.z_acg_z, VistaWalker.z_aci_z, VistaWalker.z_zy_z, VistaWalker.z_acj_z, VistaWalker.z_ack_z, VistaWalker.z_acm_z, VistaWalker.z_acn_z, VistaWalker.z_aco_z, VistaWalker.z_acp_z, VistaWalker.z_acs_z, VistaWalker.z_acv_z, VistaWalker.z_acw_z, VistaWalker.z_tv_z, VistaWalker.z_acy_z, VistaWalker.z_adz_z}) {
+        VistaClass[] named = {VistaWalker.z_ace_z, VistaWalker.z_acg_z, VistaWalker.z_aci_z,
+            VistaWalker.z_zy_z, VistaWalker.z_acj_z, VistaWalker.z_ack_z, VistaWalker.z_acm_z,
+            VistaWalker.z_acn_z, VistaWalker.z_aco_z, VistaWalker.z_acp_z, VistaWalker.z_acs_z,
+            VistaWalker.z_acv_z, VistaWalker.z_acw_z, VistaWalker.z_tv_z, VistaWalker.z_acy_z,
+            VistaWalker.z_adz_z};
+        foreach (VistaClass cls in named)
+        {
             VistaWalker.z_hx_z(cls.GetName(), cls);
         }
         VistaWalker.z_hx_z(VistaWalker.z_acc_z.GetName(), VistaWalker.z_acc_z);

@@ -31,9 +31,6 @@ namespace Welvenor {
 		}
 
 		public static void z_bbo_z(z_bbf_z callerThreadContext) {
-			if (null == callerThreadContext) {
-				throw new ArgumentNullException("callerThreadContext");
-			}
 			if (callerThreadContext._captureCallContext) {
 				CallContext.HostContext = callerThreadContext._hostContext;
 			}

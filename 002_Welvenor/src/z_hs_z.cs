@@ -393,7 +393,7 @@ namespace Welvenor
 		
 		
 		#region Class Management
-		public static z_gv_z FindClass(string name)
+		internal static z_gv_z FindClass(string name)
 		{
 			object aClass = FindObject(z_rk_z(name));
 			if (aClass != null && aClass is z_gv_z)

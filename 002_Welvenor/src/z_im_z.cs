@@ -18,7 +18,7 @@ namespace Welvenor
 
 		
 		/// <summary>
-		/// Wraps a snippet as the body of a method in a throwaway class, so the full parser
+		/// Wraps a snippet as the body of a static method in a throwaway class, so the full parser
 		/// accepts it. A trailing ";" is added unless the snippet ends in ";" or "}". For example,
 		/// "x = 1" becomes "x = 1;".
 		/// </summary>
@@ -31,7 +31,7 @@ namespace Welvenor
 			
 			string s="";
 			s+="class dummy extends nil {\n";
-			s+="function _dummy() {\n";
+			s+="static function _dummy() {\n";
 			s+= snippet;
 			s+="}\n";
 			s+="}\n";
@@ -104,7 +104,6 @@ namespace Welvenor
 				z_xp_z sinfo = new z_xp_z(install,s2);
 				sinfo.Reset();
 				walker.start(t,sinfo);		
-				sinfo.InstallPending();
 				
 				result = sinfo.lastMethod;
 				

@@ -19,20 +19,12 @@ namespace Welvenor
 
 		public JSONObject(IDictionary dictionary)
 		{
-			if (dictionary == null)
-			{
-				throw new ArgumentNullException("dictionary");
-			}
 			this.dictionary = dictionary;
 		}
 
 		// Reads JSON text holding one object; anything else, or text after it, is a JsonReaderException.
 		public JSONObject(string text)
 		{
-			if (text == null)
-			{
-				throw new ArgumentNullException("text");
-			}
 			using (JsonTextReader reader = new JsonTextReader(new StringReader(text)))
 			{
 				reader.DateParseHandling = DateParseHandling.None;
