@@ -9,7 +9,7 @@ using Xunit;
 namespace Welvenor.Tests
 {
 	/// <summary>
-	/// Issue 8: the class browser (Tools > Class browser) and the file browser (File > File browser),
+	/// The class browser (Tools > Class browser) and the file browser (File > File browser),
 	/// driven through their lists, text and context menus.
 	/// </summary>
 	public class BrowserTests : IClassFixture<WindowManager>, IDisposable
@@ -260,7 +260,7 @@ namespace Welvenor.Tests
 			return Path.Combine(ide.Dir, "Scripts", name);
 		}
 
-		FileBrowser OpenFileBrowser(bool selectRoot = true)
+		FileBrowser OpenFileBrowser()
 		{
 			File.WriteAllText(InScripts("a.vs"), "first");
 			File.WriteAllText(InScripts("b.vs"), "second");
@@ -268,7 +268,7 @@ namespace Welvenor.Tests
 			File.WriteAllText(InScripts("lib/c.vs"), "third");
 			ide.Click(ide.Window, "fileBrowser");
 			FileBrowser fb = ide.Tool<FileBrowser>();
-			if (selectRoot) Select(fb, "directoryTree", "Scripts");
+			Select(fb, "directoryTree", "Scripts");
 			return fb;
 		}
 

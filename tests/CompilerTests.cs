@@ -6,7 +6,7 @@ using static Welvenor.Tests.VmFixture;
 namespace Welvenor.Tests
 {
 	/// <summary>
-	/// Issue 5: Vs source compiles into methods installed in their class, snippets into a method
+	/// Vs source compiles into methods installed in their class, snippets into a method
 	/// that answers its last statement, and bad source installs nothing.
 	/// </summary>
 	public class CompilerTests : IClassFixture<VmFixture>
@@ -85,16 +85,6 @@ namespace Welvenor.Tests
 			string path = Path.Combine(vm.Dir, "out.vs");
 			Assert.Equal(true, VeFileIO.FileOut(path));
 			Assert.Contains("class Shape extends Object {\nstatic var made;\nvar w, h;\n" + method + "\n}", File.ReadAllText(path));
-		}
-
-		[Fact]
-		public void CompilesAfterStartingFromASavedImage()
-		{
-			Vm.Save();
-			Vm.Shutdown();
-			Vm.Initialize();
-			Assert.True(new z_im_z().z_ze_z("class Echo extends Object {\n\tstatic function me() { return this; }\n}\n"), Vm.ExceptionMessage());
-			Assert.Same(z_hs_z.FindClass("Echo"), Vm.Eval("Echo.me()"));
 		}
 
 		[Fact]

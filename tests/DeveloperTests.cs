@@ -242,7 +242,7 @@ namespace Welvenor.Tests
 	}
 
 	/// <summary>
-	/// Issue 7: the main window of Welvenor Developer, driven through its menus.
+	/// The main window of Welvenor Developer, driven through its menus.
 	/// </summary>
 	public class DeveloperTests : IClassFixture<WindowManager>, IDisposable
 	{

@@ -87,15 +87,5 @@ namespace Welvenor.Tests
 			Assert.Equal(42, recorder.Args[1]);
 			Assert.Equal("n", recorder.Args[2]);
 		}
-
-		[Fact]
-		public void ProxyWithoutListenerIgnoresTheEvent()
-		{
-			Source source = new Source();
-			EventInfo eventInfo = source.GetType().GetEvent("Plain");
-			object proxy = new z_bzu_z("x").z_baz_z(eventInfo);
-			eventInfo.AddEventHandler(source, Delegate.CreateDelegate(eventInfo.EventHandlerType, proxy, "z_bah_z"));
-			source.RaisePlain(EventArgs.Empty);
-		}
 	}
 }

@@ -60,7 +60,6 @@ namespace Welvenor.Tests
 			}
 		}
 
-		// A name with capitals: Mono used to abort the whole process when saving such an exe.
 		[Fact]
 		public void BuiltExeRunsMain()
 		{

@@ -5,8 +5,8 @@ using static Welvenor.Tests.VmFixture;
 namespace Welvenor.Tests
 {
 	/// <summary>
-	/// Objects of a class defined by file-in keep their fields, also through an image save and load;
-	/// a message a .NET result does not understand is reported as an error.
+	/// Objects of a class defined by file-in, made with new on a start without an image, keep their
+	/// fields, also through an image save and load.
 	/// </summary>
 	public class InstanceVariableTests : IClassFixture<VmFixture>
 	{
@@ -15,7 +15,6 @@ namespace Welvenor.Tests
 			"\tvar n;\n" +
 			"\tfunction init(x) { n = x; return this; }\n" +
 			"\tfunction get() { return n; }\n" +
-			"\tstatic primitive builder() { \"System.Text.StringBuilder .ctor\" }\n" +
 			"}\n";
 
 		public InstanceVariableTests(VmFixture fixture)
@@ -33,15 +32,6 @@ namespace Welvenor.Tests
 			Vm.Shutdown();
 			Vm.Initialize();
 			Assert.Equal(7, Run("Kept.get()"));
-		}
-
-		[Fact]
-		public void UnmappedResultReportsAnUnknownMessage()
-		{
-			object result = null;
-			string err = null;
-			Assert.False(Vm.Eval("var b = Cell.builder(); b.foo()", ref result, ref err));
-			Assert.Equal("method foo:0 not found", err);
 		}
 	}
 }

@@ -14,7 +14,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace Welvenor.Tests
 {
 	/// <summary>
-	/// Issues 9 and 10: the IDE's tool windows, made and shown as Developer's menu handlers do,
+	/// The IDE's tool windows, made and shown as Developer's menu handlers do,
 	/// driven through their own controls. Modal dialogs (Mono's managed file dialogs and message
 	/// boxes) are answered from a timer, which ticks inside their modal loop.
 	/// </summary>
@@ -102,7 +102,7 @@ namespace Welvenor.Tests
 			return Field<TextBox>(workspace, "resultText").Text;
 		}
 
-		// Issue 9.1: Tools → Workspace evaluates an expression and a message to a filed-in class.
+		// Tools → Workspace evaluates an expression and a message to a filed-in class.
 		[Fact]
 		public void WorkspaceEvaluatesExpressionsAndMessages()
 		{
@@ -124,7 +124,7 @@ namespace Welvenor.Tests
 			}
 		}
 
-		// Issue 9.2: File → File editor opens a .vs file, saves a change, and shows it when opened again.
+		// File → File editor opens a .vs file, saves a change, and shows it when opened again.
 		[Fact]
 		public void FileEditorSavesAChangeThatReopeningShows()
 		{
@@ -148,7 +148,7 @@ namespace Welvenor.Tests
 			}
 		}
 
-		// Issue 9.3: Tools → Debug joins the process the scheduler is running (here waiting in a
+		// Tools → Debug joins the process the scheduler is running (here waiting in a
 		// primitive), stops it at its first send, steps it send by send and resumes it.
 		[Fact]
 		public void DebugStepsARunningProcessAndResumesIt()
@@ -201,7 +201,7 @@ namespace Welvenor.Tests
 			}
 		}
 
-		// Issue 10.1: Tools → Winfx Browser lists the members of a type picked in the tree.
+		// Tools → Winfx Browser lists the members of a type picked in the tree.
 		[Fact]
 		public void WinfxBrowserListsTheMembersOfAType()
 		{
@@ -233,7 +233,7 @@ namespace Welvenor.Tests
 			}
 		}
 
-		// Issue 10.2: Gui → Form designer lays out a form that a script loads, wires and runs.
+		// Gui → Form designer lays out a form that a script loads, wires and runs.
 		[Fact]
 		public void DesignedFormRunsFromAScript()
 		{
@@ -290,7 +290,7 @@ namespace Welvenor.Tests
 			}
 		}
 
-		// Issue 10.3: Server → Ftp browser lists a server, uploads, downloads and deletes a file.
+		// Server → Ftp browser lists a server, uploads, downloads and deletes a file.
 		[Fact]
 		public void FtpBrowserUploadsDownloadsAndDeletes()
 		{

@@ -47,7 +47,7 @@ namespace Welvenor.Tests
 	}
 
 	/// <summary>
-	/// Issue 6: the VM through its facade (Vm.Eval, file in, primitives, errors) on .vs files the
+	/// The VM through its facade (Vm.Eval, file in, primitives, errors) on .vs files the
 	/// tests write.
 	/// </summary>
 	public class VmTests : IClassFixture<VmFixture>

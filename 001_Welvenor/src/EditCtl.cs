@@ -163,21 +163,5 @@ namespace Welvenor
 			get { return syntaxLanguage; }
 			set { syntaxLanguage = value; }
 		}
-
-		/// <summary>
-		/// Raises BreakpointAdded for the zero-based line row.
-		/// </summary>
-		protected virtual void OnBreakpointAdded(int row)
-		{
-			if (BreakpointAdded != null) BreakpointAdded(this, new RowEventArgs(new Row(row)));
-		}
-
-		/// <summary>
-		/// Raises BreakpointRemoved for the zero-based line row.
-		/// </summary>
-		protected virtual void OnBreakpointRemoved(int row)
-		{
-			if (BreakpointRemoved != null) BreakpointRemoved(this, new RowEventArgs(new Row(row)));
-		}
 	}
 }

@@ -161,28 +161,12 @@ namespace Welvenor
 		}
 
 		/// <summary>
-		/// Makes path the edited file: the title shows its name and the syntax follows its
-		/// extension.
+		/// Makes path the edited file: the title shows its name.
 		/// </summary>
 		private void SetFile(string path)
 		{
 			filePath = path;
 			Text = "File Editor - " + Path.GetFileName(path);
-			fileText.SyntaxLanguage = SyntaxFor(path);
-		}
-
-		private static SyntaxLanguage SyntaxFor(string path)
-		{
-			switch (Path.GetExtension(path).ToLowerInvariant())
-			{
-				case ".xml":
-				case ".xaml":
-					return SyntaxLanguage.Xml;
-				case ".cs":
-					return SyntaxLanguage.Cs;
-				default:
-					return SyntaxLanguage.Vsc;
-			}
 		}
 	}
 }

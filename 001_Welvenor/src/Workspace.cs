@@ -7,7 +7,7 @@ using Fireball.CodeEditor.SyntaxFiles;
 namespace Welvenor
 {
 	/// <summary>
-	/// Tools → Workspace: a scratch editor for script statements. "Do it" (or Ctrl+D) evaluates the
+	/// Tools → Workspace: a scratch editor for script statements. "Do it" evaluates the
 	/// selected text, or all of the text when nothing is selected, and shows the result or the
 	/// error message below the editor.
 	/// </summary>
@@ -17,15 +17,10 @@ namespace Welvenor
 		private Panel resultPanel;
 		private TextBox resultText;
 		private Button doItButton;
-		private ToolStripMenuItem doItMI;
-		private ToolStripSeparator textSep1MI;
 
 		public Workspace()
 		{
 			InitializeComponent();
-			// The command is also offered at the top of the editor's own menu.
-			workText.ContextMenuStrip.Items.Insert(0, textSep1MI);
-			workText.ContextMenuStrip.Items.Insert(0, doItMI);
 		}
 
 		private void InitializeComponent()
@@ -34,8 +29,6 @@ namespace Welvenor
 			this.resultPanel = new Panel();
 			this.resultText = new TextBox();
 			this.doItButton = new Button();
-			this.doItMI = new ToolStripMenuItem();
-			this.textSep1MI = new ToolStripSeparator();
 			this.resultPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -75,17 +68,6 @@ namespace Welvenor
 			this.doItButton.Text = "Do it";
 			this.doItButton.Click += new EventHandler(this.DoIt);
 			// 
-			// doItMI
-			// 
-			this.doItMI.Name = "doItMI";
-			this.doItMI.ShortcutKeyDisplayString = "Ctrl+D";
-			this.doItMI.Text = "Do it";
-			this.doItMI.Click += new EventHandler(this.DoIt);
-			// 
-			// textSep1MI
-			// 
-			this.textSep1MI.Name = "textSep1MI";
-			// 
 			// Workspace
 			// 
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
@@ -99,19 +81,6 @@ namespace Welvenor
 			this.resultPanel.ResumeLayout(false);
 			this.resultPanel.PerformLayout();
 			this.ResumeLayout(false);
-		}
-
-		/// <summary>
-		/// Ctrl+D runs "Do it" from anywhere in the window.
-		/// </summary>
-		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-		{
-			if (keyData == (Keys.Control | Keys.D))
-			{
-				DoIt(this, EventArgs.Empty);
-				return true;
-			}
-			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
 		/// <summary>

@@ -267,7 +267,12 @@ namespace Welvenor
         public void LoaderStatement(z_og_z stmt)
         {
             // var x = e; makes the global x, which the file's later statements and methods see.
-            if (stmt.IsTemp()) { z_gs_z sym = z_hs_z.z_rk_z(stmt.NameWithoutSuffix()); stmt = Operator2(65, compilerUtil.z_sa_z(new z_sz_z(sym), sym), stmt.z_ub_z() ?? Constant(32, "nil")); }
+            if (stmt.IsTemp())
+            {
+                z_gs_z sym = z_hs_z.z_rk_z(stmt.NameWithoutSuffix());
+                z_og_z global = compilerUtil.z_sa_z(new z_sz_z(sym), sym);
+                stmt = Operator2(65, global, stmt.z_ub_z() ?? Constant(32, "nil"));
+            }
             z_pg_z block = new z_pg_z(new z_og_z[] { stmt });
             MethodNode method = new MethodNode(block, compilerUtil);
             // Loader code uses z_qm_z where methods use z_qk_z. It is compiled without source text
@@ -281,9 +286,19 @@ namespace Welvenor
         {
             // -x is sent as 0 - x, !x as x == false, and ++x / --x assign x + 1 / x - 1 and
             // answer the new value. Unary plus (153) and ~ (68) answer the operand unchanged.
-            if (code == 152) return Operator2(75, Constant(107, "0"), oldval);
-            if (code == 67) return Operator2(66, oldval, Constant(17, "false"));
-            if (code == 74 || code == 77) return Operator2(65, oldval, Operator2(code == 74 ? 72 : 75, oldval, Constant(107, "1")));
+            if (code == 152)
+            {
+                return Operator2(75, Constant(107, "0"), oldval);
+            }
+            if (code == 67)
+            {
+                return Operator2(66, oldval, Constant(17, "false"));
+            }
+            if (code == 74 || code == 77)
+            {
+                z_og_z updated = Operator2(code == 74 ? 72 : 75, oldval, Constant(107, "1"));
+                return Operator2(65, oldval, updated);
+            }
             System.Collections.Generic.List<z_og_z> args = new System.Collections.Generic.List<z_og_z>();
             System.Collections.Generic.List<z_og_z> temps = new System.Collections.Generic.List<z_og_z>();
             System.Collections.Generic.List<z_og_z> stmts = new System.Collections.Generic.List<z_og_z>();
@@ -327,9 +342,23 @@ namespace Welvenor
             }
             // a op= b is a = a op b, a != b is (a == b) == false, and && / || are inlined and: /
             // or: sends whose argument is a block holding the right operand.
-            if (code == 71 || code == 73 || code == 76 || code == 79 || code == 81) return Operator2(65, arg1, Operator2(code - 1, arg1, arg2));
-            if (code == 69) return Operator2(66, Operator2(66, arg1, arg2), Constant(17, "false"));
-            if (code == 99 || code == 96) return nodeFactory.CreateMessageNode(arg1, code == 99 ? "and:" : "or:", new z_og_z[] { nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { arg2 }, false) }, code == 99 ? nodeFactory.GetMsgAnd_() : nodeFactory.GetMsgOr_());
+            if (code == 71 || code == 73 || code == 76 || code == 79 || code == 81)
+            {
+                return Operator2(65, arg1, Operator2(code - 1, arg1, arg2));
+            }
+            if (code == 69)
+            {
+                return Operator2(66, Operator2(66, arg1, arg2), Constant(17, "false"));
+            }
+            if (code == 99 || code == 96)
+            {
+                z_og_z right = nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { arg2 }, false);
+                if (code == 99)
+                {
+                    return nodeFactory.CreateMessageNode(arg1, "and:", new z_og_z[] { right }, nodeFactory.GetMsgAnd_());
+                }
+                return nodeFactory.CreateMessageNode(arg1, "or:", new z_og_z[] { right }, nodeFactory.GetMsgOr_());
+            }
             int msgType = nodeFactory.GetMsgNormal();
             return nodeFactory.CreateMessageNode(arg1, OperatorSelector(code), new z_og_z[] { arg2 }, msgType);
         }

@@ -223,7 +223,9 @@ namespace Welvenor {
             VObject obj = new VObject(this);
             // One nil slot per instance variable, inherited ones first, as the compiler numbers them.
             obj.instVars = new VObject[UpdateBasicSize()];
-            for (int i = 0; i < obj.instVars.Length; i++) { obj.instVars[i] = z_ye_z; }
+            for (int i = 0; i < obj.instVars.Length; i++) {
+                obj.instVars[i] = z_ye_z;
+            }
             return obj;
         }
 

@@ -13,10 +13,5 @@ namespace Welvenor
 		{
 			result = val;
 		}
-
-		public VObject Result()
-		{
-			return result;
-		}
 	}
 }

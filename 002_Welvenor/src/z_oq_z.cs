@@ -492,7 +492,11 @@ namespace Welvenor {
 				return node; // reuse
 			} // if
 			// After an image load z_rk_z answers the image's symbols, not those the keys were made from.
-			foreach (KeyValuePair<z_gs_z, z_og_z> special in specialTemps) if (special.Key.ToString() == name) return special.Value;
+			foreach (KeyValuePair<z_gs_z, z_og_z> special in specialTemps) {
+				if (special.Key.ToString() == name) {
+					return special.Value;
+				} // if
+			} // foreach
 			// Null here means the name is not one of the six special variables.
 			return node;
 		} // z_sh_z()
