@@ -347,6 +347,7 @@ namespace Welvenor.Tests
 			ide.Click(fb, "addSubdirectoryMI");
 			ide.Answer("docs");
 			Assert.True(Directory.Exists(InScripts("lib/docs")));
+			Assert.True(ide.Running());
 			Assert.Equal("Scripts/lib/docs", PathOf(fb, "directoryTree", "docs"));
 		}
 
@@ -359,6 +360,7 @@ namespace Welvenor.Tests
 			ide.Answer("src");
 			Assert.Equal("third", File.ReadAllText(InScripts("src/c.vs")));
 			Assert.False(Directory.Exists(InScripts("lib")));
+			Assert.True(ide.Running());
 			Assert.Equal("Scripts/src", PathOf(fb, "directoryTree", "src"));
 		}
 
@@ -371,6 +373,7 @@ namespace Welvenor.Tests
 			Assert.Equal("Delete lib?", ide.Message(ide.Dialog()));
 			ide.Answer(null);
 			Assert.False(Directory.Exists(InScripts("lib")));
+			Assert.True(ide.Running());
 			Assert.Null(PathOf(fb, "directoryTree", "lib"));
 		}
 

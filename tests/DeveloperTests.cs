@@ -126,13 +126,24 @@ namespace Welvenor.Tests
 		}
 
 		/// <summary>
-		/// Clicks a menu item of form without waiting, since the click may open a modal dialog.
+		/// Clicks a menu item of form without waiting, since the click may open a modal dialog. An
+		/// exception out of its handler goes to Application.OnThreadException, as one from a real click
+		/// does (under Mono it ends the IDE).
 		/// </summary>
 		public void Click(Form form, string item)
 		{
 			object mi = Field<object>(form, item);
-			form.BeginInvoke((Action)(() => { if (mi is MenuItem) ((MenuItem)mi).PerformClick(); else ((ToolStripItem)mi).PerformClick(); }));
+			form.BeginInvoke((Action)(() =>
+			{
+				try { if (mi is MenuItem) ((MenuItem)mi).PerformClick(); else ((ToolStripItem)mi).PerformClick(); }
+				catch (Exception e) { Application.OnThreadException(e); }
+			}));
 		}
+
+		/// <summary>
+		/// Whether the IDE still runs: its window's thread is alive and answers, and the window is open.
+		/// </summary>
+		public bool Running() { return ui.IsAlive && On(() => Window.Visible); }
 
 		public Form[] OpenForms() { return On(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray()); }
 

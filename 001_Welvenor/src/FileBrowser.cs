@@ -30,6 +30,8 @@ namespace Welvenor
 
 		private void initialize()
 		{
+			// Mono's TreeView keeps a removed node as its selected node, so the selection is cleared first.
+			directoryTree.SelectedNode = null;
 			directoryTree.Nodes.Clear();
 			fileList.Items.Clear();
 			fileText.Text = "";
