@@ -59,9 +59,12 @@ namespace Welvenor.Tests
 			timer.Start();
 		}
 
-		// Answers the file dialog's next showing with path, as typed into its file name box.
+		// Answers the file dialog's next showing with path, as typed into its file name box. Mono's
+		// dialog takes no typed path while it opens in a folder that is gone (the last one an earlier
+		// test chose), so it opens in path's folder unless the window sets a folder of its own.
 		static void Choose(FileDialog dialog, string path)
 		{
+			dialog.InitialDirectory = Path.GetDirectoryName(path);
 			Answer(delegate
 			{
 				Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
@@ -128,7 +131,8 @@ namespace Welvenor.Tests
 		[Fact]
 		public void FileEditorSavesAChangeThatReopeningShows()
 		{
-			string path = Path.Combine(vm.Dir, "note.vs");
+			// The File editor's Open dialog opens in the working folder's Welvenor/.
+			string path = Path.Combine(Directory.CreateDirectory(Path.Combine(vm.Dir, "Welvenor")).FullName, "note.vs");
 			File.WriteAllText(path, "Vm.println(1);\n");
 			using (FileEditor editor = Show(new FileEditor()))
 			{
