@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Designer;
 using Welvenor;
 using Xunit;
 
@@ -357,6 +358,54 @@ namespace Welvenor.Tests
 			ide.Answer(null);
 			Assert.Equal(new Form[] { ide.Window }, ide.OpenForms());
 			Assert.Equal(Banner + Environment.NewLine, ide.Console());
+		}
+
+		// Gui > Form designer lays out a form that a script filed in loads, wires and runs: the Filein
+		// ends while the form is open, and closing the form leaves the IDE running.
+		[Fact]
+		public void DesignedFormRunsFromAScriptAndClosesLeavingTheIdeRunning()
+		{
+			ide.Click(ide.Window, "formDesigner");
+			FormDesigner designer = ide.Tool<FormDesigner>();
+			ide.On(() =>
+			{
+				MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach (string[] c in new[] { new[] { "TextBox", "10", "userText", "ann" }, new[] { "Button", "50", "okButton", "OK" } })
+				{
+					Ide.Field<ListBox>(designer, "toolbox").SelectedItem = c[0];
+					mouseDown.Invoke(Ide.Field<Panel>(designer, "surface"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, int.Parse(c[1]), 0) });
+					Ide.Field<TextBox>(designer, "nameText").Text = c[2];
+					Ide.Field<TextBox>(designer, "textText").Text = c[3];
+				}
+			});
+			ide.Click(designer, "saveMI");
+			ide.Answer(Path.Combine(ide.Dir, "Login.xml"));
+
+			InWelvenor("login.vs",
+				"class Login extends Object {\n" +
+				"\tstatic primitive println(o) { \"Welvenor.Vm PrintLn object\" }\n" +
+				"\tstatic primitive loadForm(path) { \"Welvenor.Vm LoadForm string\" }\n" +
+				"\tstatic primitive findControl(root, name) { \"Welvenor.Vm FindControl object string\" }\n" +
+				"\tstatic primitive onEvent(source, name, block) { \"Welvenor.VHandler AddHandler object string Welvenor.VBlock\" }\n" +
+				"\tstatic primitive runApp(form) { \"Welvenor.Vm RunApp System.Windows.Forms.Form\" }\n" +
+				"\tstatic function show() {\n" +
+				"\t\tform = Login.loadForm(\"Login.xml\");\n" +
+				"\t\tok = Login.findControl(form, \"okButton\");\n" +
+				"\t\tLogin.onEvent(ok, \"Click\", function(sender, e) { Login.println(\"clicked\"); });\n" +
+				"\t\tLogin.runApp(form);\n" +
+				"\t}\n" +
+				"}\n" +
+				"Login.show();\n" +
+				"Login.println(\"shown\");\n");
+			ide.Click(ide.Window, "fileIn");
+			ide.Answer("login.vs");
+			Ide.Until(() => ide.Console().Contains("shown"), "the Filein did not end while the form is open");
+			Form form = ide.OpenForms().Single(f => f.Controls.Find("okButton", false).Length > 0);
+			Assert.Equal("ann", ide.On(() => form.Controls.Find("userText", false)[0].Text));
+			ide.On(() => ((Button)form.Controls.Find("okButton", false)[0]).PerformClick());
+			Assert.EndsWith("shown" + Environment.NewLine + "clicked" + Environment.NewLine, ide.Console());
+			ide.On(() => form.Close());
+			Assert.True(ide.Running());
 		}
 
 		[Fact]

@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Designer;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
 
@@ -234,63 +233,6 @@ namespace Welvenor.Tests
 				Assert.Contains("Method: Void PerformClick()", members);
 				Assert.Contains("Property: DialogResult DialogResult", members);
 				Assert.Contains("Event: EventHandler Click", members);
-			}
-		}
-
-		// Gui → Form designer lays out a form that a script loads, wires and runs.
-		[Fact]
-		public void DesignedFormRunsFromAScript()
-		{
-			string path = Path.Combine(vm.Dir, "Login.xml");
-			using (FormDesigner designer = Show(new FormDesigner()))
-			{
-				ListBox toolbox = Field<ListBox>(designer, "toolbox");
-				Panel surface = Field<Panel>(designer, "surface");
-				MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
-				Action<string, int, string, string> place = delegate(string type, int y, string name, string text)
-				{
-					toolbox.SelectedItem = type;
-					mouseDown.Invoke(surface, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, y, 0) });
-					Field<TextBox>(designer, "nameText").Text = name;
-					Field<TextBox>(designer, "textText").Text = text;
-				};
-				place("TextBox", 10, "userText", "ann");
-				place("Button", 50, "okButton", "OK");
-				Choose(Field<SaveFileDialog>(designer, "saveFileDialog"), path);
-				Field<ToolStripMenuItem>(designer, "saveMI").PerformClick();
-			}
-
-			FileIn("login.vs",
-				"class Login extends Object {\n" +
-				"\tstatic primitive println(o) { \"Welvenor.Vm PrintLn object\" }\n" +
-				"\tstatic primitive loadForm(path) { \"Welvenor.Vm LoadForm string\" }\n" +
-				"\tstatic primitive findControl(root, name) { \"Welvenor.Vm FindControl object string\" }\n" +
-				"\tstatic primitive onEvent(source, name, block) { \"Welvenor.VHandler AddHandler object string Welvenor.VBlock\" }\n" +
-				"\tstatic primitive runApp(form) { \"Welvenor.Vm RunApp System.Windows.Forms.Form\" }\n" +
-				"\tstatic function show() {\n" +
-				"\t\tform = Login.loadForm(\"Login.xml\");\n" +
-				"\t\tok = Login.findControl(form, \"okButton\");\n" +
-				"\t\tLogin.onEvent(ok, \"Click\", function(sender, e) { Login.println(\"clicked\"); });\n" +
-				"\t\tLogin.runApp(form);\n" +
-				"\t\treturn form;\n" +
-				"\t}\n" +
-				"}\n");
-			TextWriter saved = Vm.Output;
-			StringWriter transcript = new StringWriter();
-			Vm.Output = transcript;
-			try
-			{
-				using (Form form = (Form)((VObject)Vm.Eval("Login.show()")).ClrObject())
-				{
-					Assert.True(form.Visible);
-					Assert.Equal("ann", form.Controls.Find("userText", false)[0].Text);
-					((Button)form.Controls.Find("okButton", false)[0]).PerformClick();
-					Assert.Equal("clicked" + Environment.NewLine, transcript.ToString());
-				}
-			}
-			finally
-			{
-				Vm.Output = saved;
 			}
 		}
 

@@ -226,13 +226,19 @@ namespace Welvenor
 
 		public static void RunApp(Form form)
 		{
-			if(IsVisualMode()) 
+			// A thread with a window of its own open (the IDE's) runs a message loop already, and that
+			// loop runs the form too; Mono's Application.MessageLoop can't tell, as it turns false once a
+			// modal dialog has closed. On any other thread the form runs the application's loop.
+			bool looping = false;
+			foreach(Form open in Application.OpenForms)
+				looping |= !open.InvokeRequired;
+			if(looping) 
 			{
-				Application.Run(form);
+				form.Show();
 			} 
 			else 
 			{
-				form.Show();
+				Application.Run(form);
 			}
 		}
 
