@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -152,7 +153,8 @@ namespace Welvenor.Tests
 		}
 
 		// Tools → Debug joins the process the scheduler is running (here waiting in a
-		// primitive), stops it at its first send, steps it send by send and resumes it.
+		// primitive), suspends it, keeps it on Join, steps it send by send showing the temporary
+		// (not the argument before it) and resumes it.
 		[Fact]
 		public void DebugStepsARunningProcessAndResumesIt()
 		{
@@ -161,12 +163,12 @@ namespace Welvenor.Tests
 				"\tstatic primitive println(o) { \"Welvenor.Vm PrintLn object\" }\n" +
 				"\tstatic primitive pause(ms) { \"System.Threading.Thread Sleep int\" }\n" +
 				"\tstatic function twice(x) { return x * 2; }\n" +
-				"\tstatic function run() {\n" +
+				"\tstatic function run(k) {\n" +
+				"\t\tvar s;\n" +
 				"\t\tStepper.pause(1500);\n" +
-				"\t\ta = Stepper.twice(1);\n" +
-				"\t\tb = Stepper.twice(a);\n" +
-				"\t\tc = Stepper.twice(b);\n" +
-				"\t\treturn c;\n" +
+				"\t\ts = Stepper.twice(k);\n" +
+				"\t\ts = Stepper.twice(s);\n" +
+				"\t\treturn Stepper.twice(s);\n" +
 				"\t}\n" +
 				"}\n");
 			TextWriter saved = Vm.Output;
@@ -174,13 +176,15 @@ namespace Welvenor.Tests
 			Vm.Output = transcript;
 			try
 			{
-				ProcessScheduler.Execute("Stepper.println(Stepper.run());");
+				ProcessScheduler.Execute("Stepper.println(Stepper.run(1));");
 				Stopwatch clock = Stopwatch.StartNew();
 				while (Vm.CurrentProcess() == null && clock.ElapsedMilliseconds < 5000)
 					Thread.Sleep(10);
 
 				using (Debug debug = Show(new Debug()))
 				{
+					Field<Button>(debug, "suspendButton").PerformClick();
+					Field<Button>(debug, "joinButton").PerformClick();
 					EditCtl source = Field<EditCtl>(debug, "sourceText");
 					List<string> rows = new List<string>();
 					for (int i = 0; i < 3; i++)
@@ -188,7 +192,8 @@ namespace Welvenor.Tests
 						Field<Button>(debug, "stepButton").PerformClick();
 						rows.Add(source.SelectedText.Trim());
 					}
-					Assert.Equal(new[] { "a = Stepper.twice(1);", "b = Stepper.twice(a);", "c = Stepper.twice(b);" }, rows);
+					Assert.Equal(new[] { "s = Stepper.twice(k);", "s = Stepper.twice(s);", "return Stepper.twice(s);" }, rows);
+					Assert.Equal(new object[] { "this = Stepper", "s = 4" }, Field<ListBox>(debug, "valueList").Items.Cast<object>());
 					Assert.Equal("", transcript.ToString());
 
 					Field<Button>(debug, "resumeButton").PerformClick();

@@ -12,7 +12,7 @@ namespace Welvenor
 	/// innermost first; for the selected context it shows the method's source with the row being
 	/// run selected, the receiver and the temporaries. Step runs the process to the next message
 	/// send of its innermost context, Suspend stops it, Resume hands it back to the scheduler and
-	/// Halt ends it. Join looks for the VM's process again.
+	/// Halt ends it. Join looks for the VM's process again, unless the joined one is suspended.
 	/// </summary>
 	public class Debug : Form
 	{
@@ -196,7 +196,9 @@ namespace Welvenor
 
 		private void OnJoin(object sender, EventArgs e)
 		{
-			process = Vm.CurrentProcess();
+			// A suspended process is out of the scheduler, so it is kept rather than looked for.
+			if (process == null || !process.IsSuspended())
+				process = Vm.CurrentProcess();
 			ShowProcess();
 		}
 
@@ -293,12 +295,14 @@ namespace Welvenor
 				return;
 
 			valueList.Items.Add("this = " + ValueString(home.Receiver()));
+			// The names are the temporaries' only; the method's arguments take the slots before them.
 			string[] names = home.Method().z_jo_z();
+			int args = home.Method().z_afg_z();
 			for (int i = 0; i < names.Length; i++)
 			{
 				// The innermost context of a suspended process is read through the process; its
-				// temporaries are at the bottom of its stack.
-				VObject value = index == 0 && cx == home && process.IsSuspended() ? process.CxRead(i) : home.TempAt((uint)i);
+				// arguments and then its temporaries are at the bottom of its stack.
+				VObject value = index == 0 && cx == home && process.IsSuspended() ? process.CxRead(args + i) : home.TempAt((uint)(args + i));
 				string name = names[i].Length > 0 ? names[i] : "t" + (i + 1);
 				valueList.Items.Add(name + " = " + ValueString(value));
 			}
