@@ -280,11 +280,15 @@ namespace Welvenor.Tests
 		[Fact]
 		public void FileBrowserShowsTheScriptsTreeAndFileList()
 		{
+			Directory.CreateDirectory(InScripts("lib.old"));
+			File.WriteAllText(InScripts("lib.old/d.vs"), "fourth");
 			FileBrowser fb = OpenFileBrowser();
 			Assert.Equal("Scripts/lib", PathOf(fb, "directoryTree", "lib"));
 			Assert.Equal(new[] { "a.vs", "b.vs" }, Items(fb, "fileList"));
 			Select(fb, "directoryTree", "lib");
 			Assert.Equal(new[] { "c.vs" }, Items(fb, "fileList"));
+			Select(fb, "directoryTree", "lib.old");
+			Assert.Equal(new[] { "d.vs" }, Items(fb, "fileList"));
 		}
 
 		[Fact]
@@ -313,6 +317,13 @@ namespace Welvenor.Tests
 			ide.Answer("d.vs");
 			Assert.Equal("", File.ReadAllText(InScripts("d.vs")));
 			Assert.Equal(new[] { "a.vs", "b.vs", "d.vs" }, Items(fb, "fileList"));
+
+			// Without a selected folder there is nowhere to put the file, so nothing is asked.
+			Select(fb, "directoryTree", null);
+			ide.Click(fb, "newMI");
+			ide.Settle();
+			Assert.DoesNotContain(ide.OpenForms(), f => f.Modal);
+			Assert.True(ide.Running());
 		}
 
 		[Fact]

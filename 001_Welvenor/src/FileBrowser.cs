@@ -56,7 +56,7 @@ namespace Welvenor
 		/// </summary>
 		private TreeNode getDirNode(String dir, int n)
 		{
-			String name = Path.GetFileNameWithoutExtension(
+			String name = Path.GetFileName(
 						  Path.GetFullPath(dir));
 			TreeNode node = new TreeNode(name);
 			// Name is the key that ContainsKey looks up when checking for duplicate subfolder
@@ -152,6 +152,8 @@ namespace Welvenor
 
 		private void newFileMI_Click(object sender, EventArgs e)
 		{
+			if (directoryTree.SelectedNode == null) return;
+
 			Prompter p = new Prompter("Enter new file name", "newfile");
 			p.ShowDialog();
 			
