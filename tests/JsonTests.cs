@@ -24,7 +24,7 @@ namespace Welvenor.Tests
 			Assert.Equal("\"\"", JSONUtils.Enquote(null));
 			Assert.Equal("\"\"", JSONUtils.Enquote(""));
 			Assert.Equal("\"plain text\"", JSONUtils.Enquote("plain text"));
-			Assert.Equal("\"a\\\\b\\\"c\\>d\"", JSONUtils.Enquote("a\\b\"c>d"));
+			Assert.Equal("\"a\\\\b\\\"c\\u003ed\"", JSONUtils.Enquote("a\\b\"c>d"));
 			Assert.Equal("\"\\b\\t\\n\\f\\r\"", JSONUtils.Enquote("\b\t\n\f\r"));
 			Assert.Equal("\"\\u0001\\u001f\"", JSONUtils.Enquote("\u0001\u001f"));
 		}

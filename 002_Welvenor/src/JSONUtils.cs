@@ -24,7 +24,7 @@ namespace Welvenor
             for (i = 0; i < len; i++)
             {
                 c = s[i];
-                if ((c == '\\') || (c == '"') || (c == '>'))
+                if ((c == '\\') || (c == '"'))
                 {
                     sb.Append('\\');
                     sb.Append(c);
@@ -41,7 +41,7 @@ namespace Welvenor
                     sb.Append("\\r");
                 else
                 {
-                    if (c < ' ')
+                    if (c < ' ' || c == '>')
                     {
                         t = "000" + ((int)c).ToString("x");
                         sb.Append("\\u" + t.Substring(t.Length - 4));
