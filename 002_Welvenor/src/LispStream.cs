@@ -403,7 +403,7 @@ namespace Welvenor
         {
             try
             {
-                return binaryInputReader.Read();
+                return binaryInputReader.ReadByte();
             }
             catch (IOException)
             {
@@ -416,8 +416,7 @@ namespace Welvenor
         {
             try
             {
-                // BinaryWriter.Write(int) writes four bytes, not one.
-                binaryOutputWriter.Write(n);
+                binaryOutputWriter.Write((byte) n);
             }
             catch (IOException)
             {
