@@ -34,14 +34,15 @@ namespace Welvenor
 			else if ((obj is String))
 			{
 				string ts = (string) obj;
-				// Length is counted after conversion: "a\r\nb" is written as s:3:"a\nb";.
+				// Length is counted in UTF-8 bytes, as PHP does, after conversion: "a\r\nb" is written
+				// as s:3:"a\nb";.
 				if (convertLineBreaks)
 				{
 					ts = ts.Replace("\r\n", "\n");
 					ts = ts.Replace("\r", "\n");
 				}
 				return result.Append(
-					"s:" + ts.Length + ":" +
+					"s:" + Encoding.UTF8.GetByteCount(ts) + ":" +
 					"\"" + ts + "\";");
 
 				
@@ -54,6 +55,18 @@ namespace Welvenor
 			{
 				int ti = (int) obj;
 				return result.Append("i:" + ti + ";");
+			}
+			else if ((obj is long))
+			{
+				return result.Append("i:" + (long) obj + ";");
+			}
+			else if ((obj is float) || (obj is decimal))
+			{
+				return result.Append("d:" + obj + ";");
+			}
+			else if ((obj is char))
+			{
+				return SerializeValue(obj.ToString());
 			}
 			else if ((obj is double))
 			{
