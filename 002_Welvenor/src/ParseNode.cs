@@ -290,7 +290,7 @@ namespace Welvenor
             }
             else if (d > 1023)
             {
-                d = d - 1;
+                Vm.Error("Block cannot be greater than 1K bytes.");
             }
 
             // Only a backward distance below -1024 is still negative here.
