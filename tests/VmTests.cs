@@ -133,12 +133,15 @@ namespace Welvenor.Tests
 		public void PrimitiveAnswersAVmObject()
 		{
 			FileIn("prims.vs",
-				"class Calc extends Object {\n\tstatic primitive max(a, b) { \"System.Math Max int int\" }\n}\n" +
+				"class Calc extends Object {\n\tstatic primitive max(a, b) { \"System.Math Max int int\" }\n" +
+				"\tstatic primitive dir() { \"System.Environment CurrentDirectory\" }\n}\n" +
 				"class String extends Object {\n\tprimitive upper() { \"System.String ToUpper\" }\n}\n");
 
 			VObject max = (VObject)Vm.Eval("Calc.max(3, 9)");
 			Assert.Equal(9, max.ClrObject());
 			Assert.Same(z_hs_z.FindClass("Integer"), max.GetClass());
+			// A property that can also be set answers its getter when the primitive names no type.
+			Assert.Equal(Environment.CurrentDirectory, Eval("Calc.dir()"));
 			VObject upper = (VObject)Vm.Eval("var s = \"abc\"; s.upper()");
 			Assert.Equal("ABC", upper.ClrObject());
 			Assert.Same(z_hs_z.FindClass("String"), upper.GetClass());

@@ -451,9 +451,9 @@ namespace Welvenor
             if (property == null) 
                 return;
 
-            // A writable property always binds its setter, even when the getter matched.
+            // A writable property binds its setter only when the setter's signature matched.
             // isWriteable tells the method node which one it got.
-            if (property.CanWrite)
+            if (property.CanWrite && parameterTypes.Length > property.GetIndexParameters().Length)
             {
                 isWriteable = true;
                 methodBase = property.GetSetMethod();
