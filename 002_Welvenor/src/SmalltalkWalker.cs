@@ -500,8 +500,8 @@ public class SmalltalkWalker : antlr.TreeParser
 	}
 	
 	/// <summary>
-	/// The grammar allows one or more target names, as in a := b := expr, but each pass overwrites
-	/// vn. Only the last name parsed reaches CreateAssignmentNode.
+	/// The grammar allows one or more target names, as in a := b := expr. Each name gets its own
+	/// assignment node, nested so the rightmost name is assigned first.
 	/// </summary>
 	public  z_og_z  assignment(AST _t,
 		z_si_z f
@@ -510,7 +510,7 @@ public class SmalltalkWalker : antlr.TreeParser
 		z_og_z self = null;
 		
 		try {      // for error handling
-			z_og_z vn = null; z_og_z exp = null;
+			z_og_z vn = null; z_og_z exp = null; List<z_og_z> vns = new List<z_og_z>();
 			AST __t488 = _t;
 			match(_t,ASSIGNMENT);
 			_t = _t.getFirstChild();
@@ -521,6 +521,7 @@ public class SmalltalkWalker : antlr.TreeParser
 					if ((_t.Type==VARIABLE_NAME)) {
 						vn=variableNode(_t,f);
 						_t = retTree_;
+						vns.Add(vn);
 					}
 					else {
 						if (_cnt490 >= 1) { break; } else { throw new NoViableAltException(_t);}
@@ -535,7 +536,10 @@ public class SmalltalkWalker : antlr.TreeParser
 			_t = retTree_;
 			_t = __t488;
 			_t = _t.getNextSibling();
-			self = f.CreateAssignmentNode(vn, exp);
+			self = exp;
+			for (int i = vns.Count - 1; i >= 0; i--) {
+				self = f.CreateAssignmentNode(vns[i], self);
+			}
 		}
 		catch (RecognitionException ex) {
 			reportError(ex);
