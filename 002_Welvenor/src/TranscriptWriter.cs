@@ -62,15 +62,17 @@ namespace Welvenor
 			if (screen == null) return;		
 
 			// Passed in a field because LocalDelegate takes no arguments.
-			seaweeed = s;
 			if (screen.InvokeRequired)
 			{
-				IAsyncResult result = screen.BeginInvoke(new LocalDelegate(WriteOnThread));
+				IAsyncResult result = screen.BeginInvoke(new LocalDelegate(delegate { seaweeed = s; WriteOnThread(); }));
 				// Waits at most one second for the UI thread, then returns either way.
 				result.AsyncWaitHandle.WaitOne(1000, true);
 			}
 			else
-				WriteOnThread();			
+			{
+				seaweeed = s;
+				WriteOnThread();
+			}
 		}
 
 		private void WriteOnThread()
