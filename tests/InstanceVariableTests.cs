@@ -6,7 +6,7 @@ namespace Welvenor.Tests
 {
 	/// <summary>
 	/// Objects of a class defined by file-in, made with new on a start without an image, keep their
-	/// fields, also through an image save and load.
+	/// fields, also through an image save and load; so does a dictionary its entries.
 	/// </summary>
 	public class InstanceVariableTests : IClassFixture<VmFixture>
 	{
@@ -15,6 +15,11 @@ namespace Welvenor.Tests
 			"\tvar n;\n" +
 			"\tfunction init(x) { n = x; return this; }\n" +
 			"\tfunction get() { return n; }\n" +
+			"}\n" +
+			"class Dictionary extends Object {\n" +
+			"\tstatic primitive make() { \"Welvenor.VDictionary .ctor\" }\n" +
+			"\tprimitive atPut(k, v) { \"Welvenor.VDictionary AtPut object object\" }\n" +
+			"\tprimitive at(k) { \"Welvenor.VDictionary At object\" }\n" +
 			"}\n";
 
 		public InstanceVariableTests(VmFixture fixture)
@@ -27,11 +32,13 @@ namespace Welvenor.Tests
 		{
 			Assert.Equal(9, Run("var c = new Cell(); c.init(9); c.get()"));
 			Assert.Equal(7, Run("Kept = new Cell(); Kept.init(7); Kept.get()"));
+			Assert.Equal(5, Run("Table = Dictionary.make(); Table.atPut(\"n\", 5); Table.at(\"n\")"));
 
 			Vm.Save();
 			Vm.Shutdown();
 			Vm.Initialize();
 			Assert.Equal(7, Run("Kept.get()"));
+			Assert.Equal(5, Run("Table.at(\"n\")"));
 		}
 	}
 }

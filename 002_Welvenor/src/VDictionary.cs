@@ -89,9 +89,9 @@ namespace Welvenor
 			int i=0;
 			foreach(KeyValuePair<string, Object> entry in entries) {
 				info.AddValue("dictionaryKey" + i, entry.Key);
-				// Only ISerializable values keep their content; any other value is written as
-				// z_ye_z, so it comes back as that value after a reload.
-				if (entry.Value is System.Runtime.Serialization.ISerializable) {
+				// Only ISerializable or serializable-typed values keep their content; any other value
+				// is written as z_ye_z, so it comes back as that value after a reload.
+				if (entry.Value is System.Runtime.Serialization.ISerializable || (entry.Value != null && entry.Value.GetType().IsSerializable)) {
 					info.AddValue("type" + i, entry.Value.GetType(), typeof(Type));
 					info.AddValue("dictionaryValue" + i, entry.Value, entry.Value.GetType());
 				} else {
