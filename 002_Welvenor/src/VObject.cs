@@ -16,13 +16,12 @@ namespace Welvenor
 		public VObject(z_gv_z aClass)
 			: base()
 		{
-			// When aClass is null only the local parameter is reassigned, so ValueClass stays null
-			// here.
+			// When aClass is null the class of z_ye_z is used, if z_ye_z exists.
 			if(aClass != null) {
 				ValueClass = aClass;
 			}
 			else if(z_ye_z != null){
-				aClass = (z_gv_z) z_ye_z.GetClass();
+				ValueClass = (z_gv_z) z_ye_z.GetClass();
 			}
 
 			AddObject(this);
