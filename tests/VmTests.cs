@@ -94,6 +94,7 @@ namespace Welvenor.Tests
 			Assert.Equal(11, Eval("3 + 4 * 2"));
 			Assert.Equal("Hello, Vs", Eval("\"Hello, \" + \"Vs\""));
 			Assert.Equal(true, Eval("3 * 3 >= 9"));
+			Assert.Equal(2, Eval("3 / 1.5"));
 			Assert.Equal(42, Eval("var f = function(a, b) { return a * b; }; f.value(6, 7)"));
 			Assert.Equal("Hello, Ann", Eval("Welcomer.greet(\"Ann\")"));
 		}

@@ -140,7 +140,7 @@ namespace Welvenor {
             // has remainder 1 and returns decimal 3.5, while 6 / 2 returns int 3.
             decimal remainder = decimal.Remainder(dividend, divisor);
             if (remainder == 0) {
-                return new z_qr_z(value / aNumber.IntGet());
+                return new z_qr_z(decimal.ToInt32(dividend / divisor));
             }
             return new z_tn_z(value / aNumber.DecGet());
         }
@@ -150,7 +150,7 @@ namespace Welvenor {
                 throw new VmException("Divide by zero");
             }
             // Integer division truncates toward zero, so -7 / 2 gives -3.
-            return new z_qr_z(value / aNumber.IntGet());
+            return new z_qr_z(decimal.ToInt32(decimal.Truncate(DecGet() / aNumber.DecGet())));
         }
 
         public override z_kq_z Eq(z_kq_z aNumber) {
