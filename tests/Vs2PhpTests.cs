@@ -89,9 +89,9 @@ namespace Welvenor.Tests
 		[Fact]
 		public void EncodeForServerGivesBase64OfThePhpSerialization()
 		{
-			System.Collections.ArrayList list = new System.Collections.ArrayList { 7, "ab", false };
+			System.Collections.ArrayList list = new System.Collections.ArrayList { 7, "ab", false, "Grüße", 'x', 2.5m };
 			string encoded = new Vs2Php().encodeForServer(list);
-			Assert.Equal("a:3:{i:0;i:7;i:1;s:2:\"ab\";i:2;b:0;}", Encoding.ASCII.GetString(Convert.FromBase64String(encoded)));
+			Assert.Equal("a:6:{i:0;i:7;i:1;s:2:\"ab\";i:2;b:0;i:3;s:7:\"Grüße\";i:4;s:1:\"x\";i:5;d:2.5;}", Encoding.UTF8.GetString(Convert.FromBase64String(encoded)));
 		}
 	}
 }

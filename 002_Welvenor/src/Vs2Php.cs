@@ -18,9 +18,9 @@ namespace Welvenor{
 		// transfer across the web to the server
 		public string encodeForServer(object anObject) {
 			string serializedState = serializer.Serialize(anObject);
-			// Encoding.ASCII turns any non-ASCII character into '?' before Base64. Example: "ab"
+			// Encoding.UTF8 keeps every character intact before Base64. Example: "ab"
 			// becomes bytes 0x61 0x62, which encode as "YWI=".
-			return Convert.ToBase64String(Encoding.ASCII.GetBytes(serializedState));
+			return Convert.ToBase64String(Encoding.UTF8.GetBytes(serializedState));
 		}
 		
 		// makes a request to the server
