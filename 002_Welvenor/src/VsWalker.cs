@@ -677,7 +677,7 @@ public 	class VsWalker : antlr.TreeParser
 			_t = retTree_;
 			_t = __t303;
 			_t = _t.getNextSibling();
-			node = f.Operator3(ASSIGN, a, b, c);
+			node = f.Operator3(QUESTION, a, b, c);
 			break;
 		}
 		case INSTANCEOF:
