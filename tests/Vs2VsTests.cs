@@ -86,7 +86,6 @@ namespace Welvenor.Tests
 			Vs2Vs v = new Vs2Vs();
 			v.User = user;
 			v.Passwd = passwd;
-			v.Vs2VsEvent += (sender, msg) => { };
 			return v;
 		}
 
@@ -108,6 +107,14 @@ namespace Welvenor.Tests
 				Assert.True(arrived.Wait(10000), "no message within 10 s");
 				Assert.Equal("hello <bob> & \"VM\"", received);
 				Assert.Same(bob, from);
+
+				// Alice has no handler: a message to her is dropped, and the program goes on.
+				bob.SendTo("alice@localhost", "unheard");
+				Thread.Sleep(500);
+				arrived.Reset();
+				alice.SendTo("bob@localhost", "again");
+				Assert.True(arrived.Wait(10000), "no second message within 10 s");
+				Assert.Equal("again", received);
 			}
 			finally
 			{

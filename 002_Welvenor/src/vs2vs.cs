@@ -145,7 +145,9 @@ namespace Welvenor
 				{
 					lock(this)
 					{
-						Vs2VsEvent(this,pendingMessage.Body);
+						MessageHandler handler = Vs2VsEvent;
+						if (handler!=null)
+							handler(this,pendingMessage.Body);
 						pendingMessage = null;
 					}
 				}	
