@@ -384,7 +384,7 @@ namespace Welvenor {
 			} else {
 				WaitHandle wh = InternalGetWaitHandle();
 
-				int index = WaitHandle.WaitAny(new WaitHandle[] { wh, cancelWaitHandle });
+				int index = WaitHandle.WaitAny(new WaitHandle[] { wh, cancelWaitHandle }, millisecondsTimeout, exitContext);
 				InternalReleaseWaitHandle();
 
 				// Index 1 is the cancel handle, reported as a timeout.
