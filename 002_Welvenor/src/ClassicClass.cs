@@ -2,9 +2,9 @@ namespace Welvenor {
 /// <summary>
 /// Both fields stay null after the parameterless constructor.
 /// </summary>
-public class ClassicClass : z_ajn_z {
-		private z_ajn_z superclass;
-		private z_ajn_z metaclass;
+public class ClassicClass : LispStream {
+		private LispStream superclass;
+		private LispStream metaclass;
 	
 		public ClassicClass() {
 		}

@@ -2,14 +2,11 @@
 // other names at the class that holds the code, so that callers keep their lines.
 
 // Object model and image
-global using z_kq_z = Welvenor.VObject;
 global using VeObject = Welvenor.VObject;
 global using VBase = Welvenor.VObject;
 global using Expression = Welvenor.VObject;
-global using z_gv_z = Welvenor.VClass;
 global using VeClassDescription = Welvenor.VClass;
 global using VistaClass = Welvenor.VClass;
-global using z_rb_z = Welvenor.VBehavior;
 global using VMetaClass = Welvenor.z_avs_z;
 global using VSymbol = Welvenor.z_gs_z;
 global using VeSymbol = Welvenor.z_gs_z;
@@ -22,43 +19,23 @@ global using VistaWalker = Welvenor.z_hs_z;
 global using VmEnvironment = Welvenor.z_hs_z;
 global using UI = Welvenor.z_hs_z;
 global using VInteger = Welvenor.z_qr_z;
-global using z_tm_z = Welvenor.Literal;
-global using z_jy_z = Welvenor.VeFileIO;
 global using ScriptFile = Welvenor.VeFileIO;
 global using VeBase = Welvenor.z_pw_z;
 global using TypeMapper = Welvenor.TypeResolver;
 global using TypeDescription = Welvenor.TypeResolver;
-global using z_tp_z = Welvenor.TypeResolver;
 global using ControlDescription = Welvenor.ControlFinder;
-global using z_yl_z = Welvenor.Marshal;
-global using z_ajd_z = Welvenor.VeCharacterBuffer;
 
 // Compiler
-global using z_og_z = Welvenor.ParseNode;
 global using VsNode = Welvenor.ParseNode;
-global using z_pg_z = Welvenor.BlockNode;
 global using VsBlock = Welvenor.BlockNode;
-global using z_of_z = Welvenor.MessageNode;
-global using z_ov_z = Welvenor.VariableNode;
-global using z_pk_z = Welvenor.LiteralNode;
-global using z_pi_z = Welvenor.MethodCallExpression;
 global using SelectorNode = Welvenor.MethodCallExpression;
-global using z_os_z = Welvenor.AssignmentNode;
-global using z_ts_z = Welvenor.MethodNode;
-global using z_qv_z = Welvenor.MethodsCallExpression;
 global using CompilerUtil = Welvenor.z_oq_z;
-global using z_ol_z = Welvenor.StackDepthCalculator;
 global using CompileStack = Welvenor.StackDepthCalculator;
-global using z_si_z = Welvenor.ParseNodeFactory;
-global using z_xp_z = Welvenor.ScriptCompiler;
 global using VsFactory = Welvenor.ScriptCompiler;
 global using SmallInteger = Welvenor.z_qr_z;
 global using Parser = Welvenor.z_im_z;
-global using z_sz_z = Welvenor.DictionaryObject;
-global using z_uo_z = Welvenor.Apply;
 
 // Interpreter, scheduler and Vm facade
-global using z_iu_z = Welvenor.Process;
 global using VeProcess = Welvenor.Process;
 global using VInterpreter = Welvenor.PrimitiveInvoker;
 global using Context = Welvenor.z_jh_z;
@@ -67,7 +44,6 @@ global using MethodContext = Welvenor.z_jj_z;
 global using Method = Welvenor.z_hn_z;
 global using Global = Welvenor.z_hs_z;
 global using VmSingle = Welvenor.ProcessScheduler;
-global using z_ko_z = Welvenor.ProcessScheduler;
 
 // Thread pool
 global using SmartThreadPool = Welvenor.z_ahl_z;
@@ -86,9 +62,6 @@ global using WorkItemsGroupStartInfo = Welvenor.z_bgc_z;
 global using CanceledWorkItemsGroup = Welvenor.z_bhy_z;
 
 // Periphery
-global using z_ajn_z = Welvenor.LispStream;
-// Type of the reader's static fields (z_ajv_z); no member is used, so the widest script type.
-global using z_ajx_z = Welvenor.VObject;
 global using OpFactory = Welvenor.ScriptCompiler;
 global using VistaExpression = Welvenor.ParseNode;
 global using StmtBlockOp = Welvenor.BlockNode;

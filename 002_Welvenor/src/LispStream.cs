@@ -14,14 +14,14 @@ namespace Welvenor
     /// characters read, lines read and the output column. IOException is swallowed: reads return -1
     /// and writes are skipped.
     /// </summary>
-    public class LispStream : z_kq_z
+    public class LispStream : VObject
     {
         private static String prim = "LispStream";
 
         /// <summary>
         /// The type of element for blocks of this class
         /// </summary>
-        protected z_kq_z elementType;
+        protected VObject elementType;
 
         protected int charCount;
         protected bool isOpen;
@@ -46,7 +46,7 @@ namespace Welvenor
         /// <summary>
         /// The reader from which to get characters
         /// </summary>
-        private z_ajd_z charReader;
+        private VeCharacterBuffer charReader;
 
         //
         // Binary Streams
@@ -77,7 +77,7 @@ namespace Welvenor
         /// For subclasses. It leaves every reader and writer null.
         /// </summary>
         protected LispStream()
-            : base((z_gv_z)null)
+            : base((VClass)null)
         {
         }
 
@@ -88,13 +88,13 @@ namespace Welvenor
         /// <param name="inputStream">The character input stream</param>
         /// <param name="elementType">The type of stream element ('Character')</param>
 
-        public LispStream(TextReader inputStream, z_kq_z elementType)
+        public LispStream(TextReader inputStream, VObject elementType)
             : base(z_hs_z.z_acq_z)
         {
             this.elementType = elementType;
             this.isChar = true;
 
-            charReader = new z_ajd_z(inputStream);
+            charReader = new VeCharacterBuffer(inputStream);
             this.isOpen = true;
             isOutput = false;
         }
@@ -107,13 +107,13 @@ namespace Welvenor
         /// <param name="outputStream">The character output stream</param>
         /// <param name="elementType">The type of stream element ('Character')</param>
 
-        public LispStream(TextReader inputStream, TextWriter outputStream, z_kq_z elementType)
+        public LispStream(TextReader inputStream, TextWriter outputStream, VObject elementType)
             : base(z_hs_z.z_acq_z)
         {
             this.elementType = elementType;
             this.isChar = true;
 
-            charReader = new z_ajd_z(inputStream);
+            charReader = new VeCharacterBuffer(inputStream);
             this.outputWriter = outputStream;
             this.isOpen = true;
             isOutput = true;
@@ -126,7 +126,7 @@ namespace Welvenor
         /// <param name="inputStream">The binary input stream</param>
         /// <param name="elementType">The type of stream element ('Binary')</param>
 
-        public LispStream(BinaryReader inputStream, z_kq_z elementType)
+        public LispStream(BinaryReader inputStream, VObject elementType)
             : base(z_hs_z.z_acq_z)
         {
             this.elementType = elementType;
@@ -213,7 +213,7 @@ namespace Welvenor
         /// </summary>
         /// <returns>an element of the fundamental type</returns>
 
-        public virtual z_kq_z GetElementType()
+        public virtual VObject GetElementType()
         {
             return elementType;
         }
@@ -438,7 +438,7 @@ namespace Welvenor
             }
         }
 
-        protected bool IsStreamElementType(z_kq_z arg)
+        protected bool IsStreamElementType(VObject arg)
         {
             return false;
         }

@@ -5,16 +5,16 @@ using System;
 
 namespace Welvenor
 {
-    public class LiteralNode : z_of_z
+    public class LiteralNode : MessageNode
     {
-        public z_kq_z value;
+        public VObject value;
 
-        public LiteralNode(z_kq_z aValue, int aCode) : base(aValue, aCode)
+        public LiteralNode(VObject aValue, int aCode) : base(aValue, aCode)
         {
             value = aValue;
         }
 
-        public override z_kq_z z_oj_z()
+        public override VObject z_oj_z()
         {
             return value;
         }
@@ -71,7 +71,7 @@ namespace Welvenor
             return value.IsInteger();
         }
 
-        public override z_kq_z z_ty_z() { return value; }
+        public override VObject z_ty_z() { return value; }
 
         public override void z_pd_z(z_oq_z aCompilerUtil)
         {

@@ -8,19 +8,19 @@ namespace Welvenor
     public abstract class MessageNode : ParseNode 
     {
         protected int code;
-        protected z_kq_z key;
+        protected VObject key;
 
         /// <summary>
         /// The key is what GetKey, GetValue and PrintOn return. The code decides how
         /// EmitCodeWithIndex and CodeSize encode the node.
         /// </summary>
-        public MessageNode(z_kq_z key, int code)
+        public MessageNode(VObject key, int code)
         {
             this.key = key;
             this.code = code;
         }
 
-        public override z_kq_z z_oj_z()
+        public override VObject z_oj_z()
         {
             return key;
         }
@@ -28,7 +28,7 @@ namespace Welvenor
         /// <summary>
         /// Emits nothing, consistent with StatementSize returning 0.
         /// </summary>
-        public override void z_ok_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public override void z_ok_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // do nothing
         }
@@ -90,7 +90,7 @@ namespace Welvenor
             sw.Write(key.ToString());
         }
         
-        public override z_kq_z z_oo_z()
+        public override VObject z_oo_z()
         {
             return key;
         }

@@ -1,7 +1,7 @@
 namespace Welvenor {
     using System.Collections.Generic;
 
-public class MethodCallExpression :z_of_z {
+public class MethodCallExpression :MessageNode {
 
   public MethodCallExpression(z_gs_z aSymbol, int aCode) : base(aSymbol, aCode) {
   }
@@ -9,11 +9,11 @@ public class MethodCallExpression :z_of_z {
   /// <summary>
   /// Non-super send.
   /// </summary>
-  public void EmitSend(z_ol_z stack, int nArgs, List<byte> bytecodes) {
+  public void EmitSend(StackDepthCalculator stack, int nArgs, List<byte> bytecodes) {
     EmitSend(stack, nArgs, bytecodes, false);
   }
 
-  public void EmitSend(z_ol_z stack, int nArgs, List<byte> bytecodes, bool supered) {
+  public void EmitSend(StackDepthCalculator stack, int nArgs, List<byte> bytecodes, bool supered) {
     stack.z_pv_z(nArgs);
     
     // One-byte forms. BytecodeSize repeats this test and must stay in step with it.

@@ -9,10 +9,10 @@ namespace Welvenor
     /// Method or loader body node. Compile turns its block into bytecode, literals, temp names and
     /// a maximum stack depth.
     /// </summary>
-    public class MethodNode : z_og_z
+    public class MethodNode : ParseNode
     {
-        private z_og_z[] methodArgs;
-        private z_pg_z block;
+        private ParseNode[] methodArgs;
+        private BlockNode block;
         private z_oq_z compilerUtil;
         private bool propertySetter;
 
@@ -23,7 +23,7 @@ namespace Welvenor
         private z_gs_z selectorSymbol;
         private string selectorText;
 
-        private z_og_z[] methodTemps;
+        private ParseNode[] methodTemps;
 
         private string sourceText = "";
 
@@ -31,17 +31,17 @@ namespace Welvenor
         /// <summary>
         /// Loader form: not static, selector "dummy", and no arguments, temps, primitive or text.
         /// </summary>
-        public MethodNode(z_pg_z aBlock, z_oq_z aCompilerUtil)
-          : this(false, z_hs_z.z_rk_z("dummy"), new z_og_z[0], new z_og_z[0], aBlock, aCompilerUtil, null, false, "", "")
+        public MethodNode(BlockNode aBlock, z_oq_z aCompilerUtil)
+          : this(false, z_hs_z.z_rk_z("dummy"), new ParseNode[0], new ParseNode[0], aBlock, aCompilerUtil, null, false, "", "")
         {
         }
 
-        public MethodNode(bool isstatic, z_gs_z selector, z_og_z[] arguments, z_og_z[] temps, z_pg_z aBlock,
+        public MethodNode(bool isstatic, z_gs_z selector, ParseNode[] arguments, ParseNode[] temps, BlockNode aBlock,
             z_oq_z aCompilerUtil, MethodBase methodBase, bool isPropertySetter, string primitive, string text)
         {
 
             // Arguments are copied, but temps are kept as the caller's array.
-            methodArgs = new z_og_z[arguments.Length];
+            methodArgs = new ParseNode[arguments.Length];
 
             for (int i = 0; i < methodArgs.Length; i++)
             {
@@ -64,7 +64,7 @@ namespace Welvenor
         }
 
 
-        public z_pg_z GetBlock()
+        public BlockNode GetBlock()
         {
             return block;
         }
@@ -82,7 +82,7 @@ namespace Welvenor
 
             int numliterals = compilerUtil.z_se_z();
 
-            z_kq_z[] literals = compilerUtil.z_rs_z();
+            VObject[] literals = compilerUtil.z_rs_z();
 
             StackDepthCalculator stack = new StackDepthCalculator();
 

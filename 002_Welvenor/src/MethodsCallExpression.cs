@@ -4,17 +4,17 @@ namespace Welvenor {
     /// <summary>
     /// Sends several messages to one receiver that is evaluated once.
     /// </summary>
-    public class MethodsCallExpression : z_og_z {
+    public class MethodsCallExpression : ParseNode {
 
-        private z_og_z[] messageExpressions;
-        private z_og_z receiverExpression;
+        private ParseNode[] messageExpressions;
+        private ParseNode receiverExpression;
 
-        public MethodsCallExpression(z_og_z receiver, z_og_z[] messages) {
+        public MethodsCallExpression(ParseNode receiver, ParseNode[] messages) {
             receiverExpression = receiver;
             messageExpressions = messages;
         }
 
-        public override void z_oy_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
+        public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
             receiverExpression.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             // Only messages before the last are preceded by dupRcvr; the last one uses the
             // receiver itself.
@@ -31,18 +31,18 @@ namespace Welvenor {
 
         public override void z_pb_z(z_oq_z aCompilerUtil) {
             receiverExpression.z_pb_z(aCompilerUtil);
-            foreach (z_og_z emsg in messageExpressions) {
+            foreach (ParseNode emsg in messageExpressions) {
                 emsg.z_pb_z(aCompilerUtil);
             }
         }
 
-        public z_og_z GetReceiver() {
+        public ParseNode GetReceiver() {
             return receiverExpression;
         }
 
         public override void z_pd_z(z_oq_z aCompilerUtil) {
             receiverExpression.z_pd_z(aCompilerUtil);
-            foreach (z_og_z emsg in messageExpressions) {
+            foreach (ParseNode emsg in messageExpressions) {
                 emsg.z_pd_z(aCompilerUtil);
             }
         }
@@ -51,7 +51,7 @@ namespace Welvenor {
             // Adds 2 bytes per message except the last, for what z_oy_z adds around each of those
             // messages. Keep both in step.
             int rv = receiverExpression.z_or_z(aCompilerUtil) + ((messageExpressions.Length - 1) * 2);
-            foreach (z_og_z emsg in messageExpressions) {
+            foreach (ParseNode emsg in messageExpressions) {
                 rv += emsg.z_or_z(aCompilerUtil);
             }
             return rv;

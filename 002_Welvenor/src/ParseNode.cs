@@ -48,7 +48,7 @@ namespace Welvenor
         {
         }
 
-        public virtual z_kq_z z_oj_z()
+        public virtual VObject z_oj_z()
         {
             return Vm.NilObject();
         }
@@ -142,7 +142,7 @@ namespace Welvenor
         /// true always emits a two-byte jump from the 168 family. Otherwise distances 1..8 fit in
         /// one conditional opcode and longer ones take two bytes.
         /// </summary>
-        public void z_vz_z(bool condition, int dist, z_ol_z stack, List<byte> bytecodes)
+        public void z_vz_z(bool condition, int dist, StackDepthCalculator stack, List<byte> bytecodes)
         {
             stack.z_pv_z(1);
             if (dist == 0) // last statement
@@ -194,31 +194,31 @@ namespace Welvenor
         /// <summary>
         /// Emits the code and then one pop, so StatementSize adds 1 to CodeSize.
         /// </summary>
-        public virtual void z_ok_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void z_ok_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset); // gen code
             stack.z_pv_z(); // remove it from the stack
             EmitPop(stack, bytecodes);
         }
 
-        public virtual void z_ps_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void z_ps_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-      	public virtual void z_pu_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+      	public virtual void z_pu_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
  	        z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-        public virtual void z_wo_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void z_wo_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             // This one extra byte is why DiscardedSize is CodeSize + 1.
             bytecodes.Add(124);
         }
 
-        public virtual void z_oy_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // do nothing, should be overridden
         }
@@ -263,7 +263,7 @@ namespace Welvenor
             }
         }
 
-        public virtual void EmitStorePrologue(z_ol_z stack, List<byte> bytecodes)
+        public virtual void EmitStorePrologue(StackDepthCalculator stack, List<byte> bytecodes)
         {
             // do nothing, should be overridden
         }
@@ -309,12 +309,12 @@ namespace Welvenor
             bytecodes.Add((byte) op);
         }
 
-        public virtual void GenerateAddress(z_ol_z stack, List<byte> bytecodes)
+        public virtual void GenerateAddress(StackDepthCalculator stack, List<byte> bytecodes)
         {
             // do nothing, should be overridden
         }
         
-        public virtual void GenerateStore(z_ol_z stack, List<byte> bytecodes)
+        public virtual void GenerateStore(StackDepthCalculator stack, List<byte> bytecodes)
         {
             // do nothing, should be overridden
         }
@@ -436,12 +436,12 @@ namespace Welvenor
             return false;
         }
 
-        public virtual z_kq_z z_oo_z()
+        public virtual VObject z_oo_z()
         {
             return Vm.NilObject();
         }
 
-        public virtual z_kq_z z_ty_z()
+        public virtual VObject z_ty_z()
         {
             return Vm.NilObject();
         }
@@ -505,7 +505,7 @@ namespace Welvenor
             return nodeIndex;
         }
 
-        public void EmitPop(z_ol_z stack, List<byte> bytecodes) 
+        public void EmitPop(StackDepthCalculator stack, List<byte> bytecodes) 
         {
             // Always a single byte of opcode 135; the stack argument is not touched.
             bytecodes.Add(135);
@@ -754,7 +754,7 @@ namespace Welvenor
             }
         }
 
-        public virtual void Bind(z_kq_z ignored)
+        public virtual void Bind(VObject ignored)
         {
         }
     }

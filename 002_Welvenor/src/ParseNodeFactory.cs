@@ -42,43 +42,43 @@ namespace Welvenor
         public const int MsgIfNotNil = 16;
         public const int MsgIfNilIfNotNil = 17;
 
-        private z_og_z[] arrayNodes = new z_og_z[0];
+        private ParseNode[] arrayNodes = new ParseNode[0];
         protected Type[] parameterTypes;
-        private z_rb_z behavior;
+        private VBehavior behavior;
         private bool isWriteable;
         private MethodBase methodBase;
         private string primitiveName;
         protected object primitiveTarget;
         private Type primitiveType;                  // the primitive type
 
-        private z_og_z[] activationNodes;
+        private ParseNode[] activationNodes;
         private string text;
         private z_oq_z compilerUtil;
 
-        public ParseNodeFactory(z_rb_z aBehavior, string text)
+        public ParseNodeFactory(VBehavior aBehavior, string text)
         {
             behavior = aBehavior;
             compilerUtil = new z_oq_z(behavior);
-            activationNodes = new z_og_z[0];
+            activationNodes = new ParseNode[0];
             this.text = text;
         }
 
-        public z_og_z CreateAssignmentNode(z_og_z aVariable, z_og_z parseNode)
+        public ParseNode CreateAssignmentNode(ParseNode aVariable, ParseNode parseNode)
         {
-            return new z_os_z((z_ov_z)aVariable, parseNode, compilerUtil);
+            return new AssignmentNode((VariableNode)aVariable, parseNode, compilerUtil);
         }
 
-        public z_og_z CreateBlockNode(z_og_z[] args, z_og_z[] stmts, bool returns)
+        public ParseNode CreateBlockNode(ParseNode[] args, ParseNode[] stmts, bool returns)
         {
-            return new z_pg_z(args, stmts);
+            return new BlockNode(args, stmts);
         }
 
-        public z_og_z CreateCascadeNode(z_og_z receiver, z_og_z[] messages)
+        public ParseNode CreateCascadeNode(ParseNode receiver, ParseNode[] messages)
         {
-            return new z_qv_z(receiver, messages);
+            return new MethodsCallExpression(receiver, messages);
         }
 
-        public z_og_z CreateReturn(z_og_z expression)
+        public ParseNode CreateReturn(ParseNode expression)
         {
             return new z_tl_z(expression);
         }
@@ -93,7 +93,7 @@ namespace Welvenor
         /// 99999999999, becomes Int32.MinValue. A FormatException is left to CreateLiteralNode,
         /// which turns the text into a string literal.
         /// </summary>
-        private z_kq_z ParseInteger(string buffer)
+        private VObject ParseInteger(string buffer)
         {
             int i;
             try
@@ -114,7 +114,7 @@ namespace Welvenor
             }
         }
 
-        public z_og_z CreateLiteralArray(z_og_z[] nodeArray)
+        public ParseNode CreateLiteralArray(ParseNode[] nodeArray)
         {
             object[] rawArray = new object[nodeArray.Length];
             for (int i = 0; i < nodeArray.Length; i++)
@@ -122,10 +122,10 @@ namespace Welvenor
                 rawArray[i] = nodeArray[i].z_oj_z();
             }
 
-            return compilerUtil.z_qq_z(new z_tm_z(Vm.ArrayClass(), rawArray));
+            return compilerUtil.z_qq_z(new Literal(Vm.ArrayClass(), rawArray));
         }
 
-        public z_og_z CreateLiteralNode(string txt, int type)
+        public ParseNode CreateLiteralNode(string txt, int type)
         {
             try
             {
@@ -135,7 +135,7 @@ namespace Welvenor
                     // txt[1] skips the one-character prefix of the token.
                     case 104: // character
                         return compilerUtil.z_qq_z(
-                            new z_tm_z(Vm.CharClass(), txt[1]));
+                            new Literal(Vm.CharClass(), txt[1]));
 
                     // Invariant culture makes '.' the decimal separator whatever the machine's
                     // locale.
@@ -151,7 +151,7 @@ namespace Welvenor
                     // it's.
                     case 105: // string
                         return compilerUtil.z_qq_z(
-                            new z_tm_z(Vm.StringClass(),
+                            new Literal(Vm.StringClass(),
                                 txt.Substring(1, txt.Length-2).Replace("''","'")));
 
                     default:
@@ -162,16 +162,16 @@ namespace Welvenor
             catch (Exception)
             {
                 return compilerUtil.z_qq_z(
-                    new z_tm_z(Vm.StringClass(), txt));
+                    new Literal(Vm.StringClass(), txt));
             }
         }
 
-        public z_og_z CreateMessageNode(z_og_z aReceiver,string aSelector,z_og_z[] arguments,int msgType)
+        public ParseNode CreateMessageNode(ParseNode aReceiver,string aSelector,ParseNode[] arguments,int msgType)
         {
             return new z_to_z(aReceiver, z_hs_z.z_rk_z(aSelector), arguments, msgType, compilerUtil);
         }
 
-        public z_og_z CreateMessageNode(z_og_z aReceiver,z_gs_z aSelector,z_og_z[] arguments,int msgType)
+        public ParseNode CreateMessageNode(ParseNode aReceiver,z_gs_z aSelector,ParseNode[] arguments,int msgType)
         {
             return new z_to_z(aReceiver, aSelector , arguments, msgType, compilerUtil);
         }
@@ -181,10 +181,10 @@ namespace Welvenor
         /// "String Concat string string". Fewer than two tokens makes this return null instead of a
         /// method node.
         /// </summary>
-        public z_og_z CreateMethodNode(bool isstatic, string selector, z_og_z[] args, z_og_z[] temps, 
-            string primitive, z_og_z[] stmts, bool ret)
+        public ParseNode CreateMethodNode(bool isstatic, string selector, ParseNode[] args, ParseNode[] temps, 
+            string primitive, ParseNode[] stmts, bool ret)
         {
-            z_pg_z body = new z_pg_z(args, stmts);
+            BlockNode body = new BlockNode(args, stmts);
 
             if (primitive.Length > 0)
             {
@@ -232,26 +232,26 @@ namespace Welvenor
                 FindPrimitiveMethod();
             }
 
-            return new z_ts_z(isstatic, z_hs_z.z_rk_z(selector), args, temps, body, compilerUtil, 
+            return new MethodNode(isstatic, z_hs_z.z_rk_z(selector), args, temps, body, compilerUtil, 
                 methodBase, isWriteable, primitive, text);
         }
 
-        public z_og_z CreateReturnNode(z_og_z expression)
+        public ParseNode CreateReturnNode(ParseNode expression)
         {
             return CreateReturn(expression);
         }
 
-        public z_og_z CreateTempNode(string txt,int level)
+        public ParseNode CreateTempNode(string txt,int level)
         {
             return CreateTempNode(txt, level, null);
         }
 
-        public z_og_z CreateTempNode(string txt,int level,z_og_z initvalue)
+        public ParseNode CreateTempNode(string txt,int level,ParseNode initvalue)
         {
             return compilerUtil.z_rw_z(txt, level, initvalue);
         }
 
-        public z_og_z CreateVariableNode(string txt, int level)
+        public ParseNode CreateVariableNode(string txt, int level)
         {
             return compilerUtil.z_ry_z(txt, level);
         }

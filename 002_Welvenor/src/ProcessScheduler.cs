@@ -15,7 +15,7 @@ namespace Welvenor
 		internal delegate void MessagePumpEventHandler(object sender, EventArgs dummy);
 		internal static event MessagePumpEventHandler MessagePumpEvent;
 
-		private static z_iu_z currentProcess = null;
+		private static Process currentProcess = null;
 
 		private static int currentIndex = 0;
 
@@ -25,7 +25,7 @@ namespace Welvenor
 		/// Fixed ring of 50 slots; entries at indices below processCount are live and kept
 		/// contiguous.
 		/// </summary>
-		private static z_iu_z[] processQueue= new z_iu_z[50];
+		private static Process[] processQueue= new Process[50];
 
 		public static volatile z_ahl_z WorkerPool;
 
@@ -38,7 +38,7 @@ namespace Welvenor
 		/*
 		 * queue a process to the processQueue
 		 */
-		public static bool QueueProcess(z_iu_z aProcess)
+		public static bool QueueProcess(Process aProcess)
 		{
 			// process queue full
 			if (processCount >= 50)
@@ -72,12 +72,12 @@ namespace Welvenor
 		 */
 		internal static VObject ExecuteMethod(z_hn_z method)
 		{
-			z_iu_z p;
+			Process p;
 			VObject retVal = null;
 
 			if (method != null)
 			{
-				p = new z_iu_z(method);
+				p = new Process(method);
 				// Spins until the process reports completion, pumping Vm.ProcessIdle meanwhile; it
 				// never returns if the process never finishes.
 				do
@@ -99,13 +99,13 @@ namespace Welvenor
 			// Clears any previous exception message before compiling.
 			Vm.ExceptionMessage(null);
 
-			z_iu_z p;
+			Process p;
 			VObject retVal = null;
 
 			z_hn_z method = Vm.z_jz_z(text);
 			if (method != null)
 			{
-				p = new z_iu_z(method);
+				p = new Process(method);
 				p.SetRequestor(requestor);
 
 				do
@@ -137,7 +137,7 @@ namespace Welvenor
 		/// <summary>
 		/// The process the scheduler is running, or null between processes.
 		/// </summary>
-		internal static z_iu_z CurrentProcess()
+		internal static Process CurrentProcess()
 		{
 			return currentProcess;
 		}
@@ -155,7 +155,7 @@ namespace Welvenor
 		 */
 		internal static void QueueBlock(VBlock block, object sender, object eventArgs)
 		{
-			QueueProcess(new z_iu_z(block, sender, eventArgs));
+			QueueProcess(new Process(block, sender, eventArgs));
 		}
 
 		/*
@@ -163,7 +163,7 @@ namespace Welvenor
 		 */
 		internal static void QueueMethod(z_hn_z method, VObject[] arguments)
 		{
-			z_iu_z p = new z_iu_z(method);
+			Process p = new Process(method);
 			foreach (VObject argument in arguments){
 				p.push(argument);
 			}
@@ -173,8 +173,8 @@ namespace Welvenor
 
 		internal static void RunBlock(VBlock block, object sender, object eventArgs)
 		{
-			z_iu_z p;
-			p = new z_iu_z(block, sender, eventArgs);
+			Process p;
+			p = new Process(block, sender, eventArgs);
 			// Busy-waits without yielding, and the process is not queued here, so completion has
 			// to come from elsewhere.
 			do
@@ -194,7 +194,7 @@ namespace Welvenor
 		/*
 		 * wait until a process has completed
 		 */
-		internal static void WaitForProcess(z_iu_z process)
+		internal static void WaitForProcess(Process process)
 		{
 			do
 			{
@@ -292,7 +292,7 @@ namespace Welvenor
 		{
 			WorkerPool = new z_ahl_z();
 
-			z_tp_z.Initialize();
+			TypeResolver.Initialize();
 			z_hs_z.LoadStartupAssemblies();
 			Vm.LoadStartupFile();
 

@@ -15,7 +15,7 @@ namespace Welvenor
             this.source = source;
         }
 
-        public void AddClsVar(z_og_z var)
+        public void AddClsVar(ParseNode var)
         {
             System.String name = var.ToString();
             // When IsStatic holds, the name is added on the class's own class rather than on
@@ -28,7 +28,7 @@ namespace Welvenor
             currentClass.AddInstanceVariable(name);
         }
 
-        public z_og_z ArrayConstant(z_og_z[] nodes)
+        public ParseNode ArrayConstant(ParseNode[] nodes)
         {
             object[] values = new object[nodes.Length];
             for (int i = 0; i < nodes.Length; i++)
@@ -61,7 +61,7 @@ namespace Welvenor
             }
             else if (parentname != null)
             {
-                z_gv_z parent = z_hs_z.FindClass(parentname);
+                VClass parent = z_hs_z.FindClass(parentname);
                 if (currentClass == null)
                 {
                     // The new subclass starts with no extra variable names; AddClsVar adds them
@@ -88,13 +88,13 @@ namespace Welvenor
             nodeFactory = CreateNodeFactory();
         }
 
-        public z_og_z ClassExpr(z_og_z rec)
+        public ParseNode ClassExpr(ParseNode rec)
         {
             int msgType = nodeFactory.GetMsgNormal();
-            return nodeFactory.CreateMessageNode(rec, z_hs_z.z_yb_z, new z_og_z[0], msgType);
+            return nodeFactory.CreateMessageNode(rec, z_hs_z.z_yb_z, new ParseNode[0], msgType);
         }
 
-        public z_og_z Constant(int code, System.String txt)
+        public ParseNode Constant(int code, System.String txt)
         {
             // Codes 34, 104, 105, 107 and 149 keep their own code on the literal. Any unlisted
             // code becomes a literal tagged 106 rather than an error.
@@ -119,26 +119,26 @@ namespace Welvenor
             }
         }
 
-        public z_og_z CreateBlock(System.Collections.Generic.List<z_og_z> args, System.Collections.Generic.List<z_og_z> temps, System.Collections.Generic.List<z_og_z> stmts)
+        public ParseNode CreateBlock(System.Collections.Generic.List<ParseNode> args, System.Collections.Generic.List<ParseNode> temps, System.Collections.Generic.List<ParseNode> stmts)
         {
             // The walker has already put an assignment where each initialised temp was declared.
             return nodeFactory.CreateBlockNode(args.ToArray(), stmts.ToArray(), false);
         }
 
 
-        public z_og_z CreateIf(z_og_z cond, z_og_z tstmt, z_og_z fstmt)
+        public ParseNode CreateIf(ParseNode cond, ParseNode tstmt, ParseNode fstmt)
         {
             // Without an else branch the shorter ifTrue: send is used.
             if (fstmt == null)
             {
-                return nodeFactory.CreateMessageNode(cond, "ifTrue:", new z_og_z[] { tstmt }, nodeFactory.GetMsgIfTrue_());
+                return nodeFactory.CreateMessageNode(cond, "ifTrue:", new ParseNode[] { tstmt }, nodeFactory.GetMsgIfTrue_());
             }
-            return nodeFactory.CreateMessageNode(cond, "ifTrue:ifFalse:", new z_og_z[] { tstmt, fstmt }, nodeFactory.GetMsgIfTrue_IfFalse_());
+            return nodeFactory.CreateMessageNode(cond, "ifTrue:ifFalse:", new ParseNode[] { tstmt, fstmt }, nodeFactory.GetMsgIfTrue_IfFalse_());
         }
 
 
-        /* receiver z_og_z, selector str, args z_og_z[] */
-        public z_og_z CreateFnCall(z_og_z receiver, string selector, z_og_z[] args)
+        /* receiver ParseNode, selector str, args ParseNode[] */
+        public ParseNode CreateFnCall(ParseNode receiver, string selector, ParseNode[] args)
         {
             int msgType = nodeFactory.GetMsgNormal();
             // f.value(x) calls a one-argument closure (special selector value: with one argument).
@@ -153,14 +153,14 @@ namespace Welvenor
         /// body on every pass. The body is sent value rather than inlined, so stmts must answer
         /// value.
         /// </summary>
-        public z_og_z CreateFor(z_og_z vinit, System.Collections.Generic.List<z_og_z> initlist, z_og_z cond, System.Collections.Generic.List<z_og_z> iterlist, z_og_z stmts)
+        public ParseNode CreateFor(ParseNode vinit, System.Collections.Generic.List<ParseNode> initlist, ParseNode cond, System.Collections.Generic.List<ParseNode> iterlist, ParseNode stmts)
         {
-            System.Collections.Generic.List<z_og_z> outerArgs = new System.Collections.Generic.List<z_og_z>();
-            System.Collections.Generic.List<z_og_z> outerTemps = new System.Collections.Generic.List<z_og_z>();
-            System.Collections.Generic.List<z_og_z> outerStmts = new System.Collections.Generic.List<z_og_z>();
-            System.Collections.Generic.List<z_og_z> loopArgs = new System.Collections.Generic.List<z_og_z>();
-            System.Collections.Generic.List<z_og_z> loopTemps = new System.Collections.Generic.List<z_og_z>();
-            System.Collections.Generic.List<z_og_z> loopStmts = new System.Collections.Generic.List<z_og_z>();
+            System.Collections.Generic.List<ParseNode> outerArgs = new System.Collections.Generic.List<ParseNode>();
+            System.Collections.Generic.List<ParseNode> outerTemps = new System.Collections.Generic.List<ParseNode>();
+            System.Collections.Generic.List<ParseNode> outerStmts = new System.Collections.Generic.List<ParseNode>();
+            System.Collections.Generic.List<ParseNode> loopArgs = new System.Collections.Generic.List<ParseNode>();
+            System.Collections.Generic.List<ParseNode> loopTemps = new System.Collections.Generic.List<ParseNode>();
+            System.Collections.Generic.List<ParseNode> loopStmts = new System.Collections.Generic.List<ParseNode>();
 
             if (vinit != null)
             {
@@ -169,23 +169,23 @@ namespace Welvenor
             }
             outerStmts.AddRange(initlist);
 
-            z_og_z condBlock = nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { cond ?? Constant(46, "true") }, false);
+            ParseNode condBlock = nodeFactory.CreateBlockNode(new ParseNode[0], new ParseNode[] { cond ?? Constant(46, "true") }, false);
 
-            loopStmts.Add(nodeFactory.CreateMessageNode(stmts, Vm.StdSelectorValue(), new z_og_z[0], nodeFactory.GetMsgNormal()));
-            foreach (z_og_z iter in iterlist)
+            loopStmts.Add(nodeFactory.CreateMessageNode(stmts, Vm.StdSelectorValue(), new ParseNode[0], nodeFactory.GetMsgNormal()));
+            foreach (ParseNode iter in iterlist)
             {
                 loopStmts.Add(iter);
             }
 
-            z_og_z loopBlock = CreateBlock(loopArgs, loopTemps, loopStmts);
-            outerStmts.Add(nodeFactory.CreateMessageNode(condBlock, "whileTrue:", new z_og_z[] { loopBlock }, nodeFactory.GetMsgWhileTrue_()));
+            ParseNode loopBlock = CreateBlock(loopArgs, loopTemps, loopStmts);
+            outerStmts.Add(nodeFactory.CreateMessageNode(condBlock, "whileTrue:", new ParseNode[] { loopBlock }, nodeFactory.GetMsgWhileTrue_()));
 
-            z_og_z outerBlock = CreateBlock(outerArgs, outerTemps, outerStmts);
-            return nodeFactory.CreateMessageNode(outerBlock, Vm.StdSelectorValue(), new z_og_z[0], nodeFactory.GetMsgNormal());
+            ParseNode outerBlock = CreateBlock(outerArgs, outerTemps, outerStmts);
+            return nodeFactory.CreateMessageNode(outerBlock, Vm.StdSelectorValue(), new ParseNode[0], nodeFactory.GetMsgNormal());
         }
 
         
-        public MethodNode CreateMethod(System.Object mod, System.Object fn, bool isstatic, System.String selectorStr, System.Collections.Generic.List<z_og_z> args, System.Collections.Generic.List<z_og_z> temps, System.Collections.Generic.List<z_og_z> stmts, System.Object end)
+        public MethodNode CreateMethod(System.Object mod, System.Object fn, bool isstatic, System.String selectorStr, System.Collections.Generic.List<ParseNode> args, System.Collections.Generic.List<ParseNode> temps, System.Collections.Generic.List<ParseNode> stmts, System.Object end)
         {
             MethodNode method = (MethodNode)nodeFactory.CreateMethodNode(isstatic, selectorStr, args.ToArray(), temps.ToArray(), "", stmts.ToArray(), false);
             // Only LineNumberAST arguments set the position; other values, including null, are
@@ -206,41 +206,41 @@ namespace Welvenor
             return method;
         }
 
-        public z_og_z CreateNewInstance(System.String classname, z_og_z[] args)
+        public ParseNode CreateNewInstance(System.String classname, ParseNode[] args)
         {
             // The name is wrapped in double quotes so it takes the same literal path as a quoted
             // token with code 105. The class is looked up by name through Vm newinstance at run
             // time.
-            z_og_z classLiteral = nodeFactory.CreateLiteralNode("\"" + classname + "\"", 105);
-            z_og_z vm = nodeFactory.CreateVariableNode("Vm", 0);
-            return nodeFactory.CreateMessageNode(vm, "newinstance", new z_og_z[] { classLiteral }, nodeFactory.GetMsgNormal());
+            ParseNode classLiteral = nodeFactory.CreateLiteralNode("\"" + classname + "\"", 105);
+            ParseNode vm = nodeFactory.CreateVariableNode("Vm", 0);
+            return nodeFactory.CreateMessageNode(vm, "newinstance", new ParseNode[] { classLiteral }, nodeFactory.GetMsgNormal());
         }
 
-        public z_og_z CreateReturn(z_og_z value)
+        public ParseNode CreateReturn(ParseNode value)
         {
             return nodeFactory.CreateReturnNode(value ?? compilerUtil.z_sh_z("nil"));
         }
 
-        public z_pg_z CreateBlock(System.Collections.Generic.List<z_og_z> stmts)
+        public BlockNode CreateBlock(System.Collections.Generic.List<ParseNode> stmts)
         {
-            return new z_pg_z(stmts.ToArray());
+            return new BlockNode(stmts.ToArray());
         }
 
-        public z_og_z CreateWhile(z_og_z cond, z_og_z stmts)
+        public ParseNode CreateWhile(ParseNode cond, ParseNode stmts)
         {
             // The condition goes into a zero-argument block so whileTrue: re-evaluates it on each
             // pass. stmts is passed as it is and must already be a block.
-            z_og_z condBlock = nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { cond }, false);
-            return nodeFactory.CreateMessageNode(condBlock, "whileTrue:", new z_og_z[] { stmts }, nodeFactory.GetMsgWhileTrue_());
+            ParseNode condBlock = nodeFactory.CreateBlockNode(new ParseNode[0], new ParseNode[] { cond }, false);
+            return nodeFactory.CreateMessageNode(condBlock, "whileTrue:", new ParseNode[] { stmts }, nodeFactory.GetMsgWhileTrue_());
         }
 
-        private z_si_z CreateNodeFactory()
+        private ParseNodeFactory CreateNodeFactory()
         {
             if (currentClass == null)
             {
-                currentClass = (z_gv_z)z_hs_z.z_ye_z.GetClass();
+                currentClass = (VClass)z_hs_z.z_ye_z.GetClass();
             }
-            z_si_z factory = new z_si_z(currentClass, "");
+            ParseNodeFactory factory = new ParseNodeFactory(currentClass, "");
             // Later Constant, ArrayConstant, Variable and LoaderStatement calls go through this
             // factory's utility, not the one they had before.
             compilerUtil = factory.GetCompilerUtil();
@@ -261,28 +261,28 @@ namespace Welvenor
         {
             // Drops the first and last character, so "\"lib.vs\"" gives lib.vs. A name shorter
             // than two characters throws ArgumentOutOfRangeException.
-            z_jy_z.LoadFile(filename.Substring(1, filename.Length - 2));
+            VeFileIO.LoadFile(filename.Substring(1, filename.Length - 2));
         }
 
-        public void LoaderStatement(z_og_z stmt)
+        public void LoaderStatement(ParseNode stmt)
         {
             // var x = e; makes the global x, which the file's later statements and methods see.
             if (stmt.IsTemp())
             {
                 z_gs_z sym = z_hs_z.z_rk_z(stmt.NameWithoutSuffix());
-                z_og_z global = compilerUtil.z_sa_z(new z_sz_z(sym), sym);
+                ParseNode global = compilerUtil.z_sa_z(new DictionaryObject(sym), sym);
                 stmt = Operator2(65, global, stmt.z_ub_z() ?? Constant(32, "nil"));
             }
-            z_pg_z block = new z_pg_z(new z_og_z[] { stmt });
+            BlockNode block = new BlockNode(new ParseNode[] { stmt });
             MethodNode method = new MethodNode(block, compilerUtil);
             // Loader code uses z_qm_z where methods use z_qk_z. It is compiled without source text
             // under the selector "dummy".
             method.z_qm_z();
             z_hn_z compiled = method.Compile(false, source);
-            z_ko_z.ExecuteMethod(compiled);
+            ProcessScheduler.ExecuteMethod(compiled);
         }
 
-        public z_og_z Operator1(int code, z_og_z oldval)
+        public ParseNode Operator1(int code, ParseNode oldval)
         {
             // -x is sent as 0 - x, !x as x == false, and ++x / --x assign x + 1 / x - 1 and
             // answer the new value. Unary plus (153) and ~ (68) answer the operand unchanged.
@@ -296,23 +296,23 @@ namespace Welvenor
             }
             if (code == 74 || code == 77)
             {
-                z_og_z updated = Operator2(code == 74 ? 72 : 75, oldval, Constant(107, "1"));
+                ParseNode updated = Operator2(code == 74 ? 72 : 75, oldval, Constant(107, "1"));
                 return Operator2(65, oldval, updated);
             }
-            System.Collections.Generic.List<z_og_z> args = new System.Collections.Generic.List<z_og_z>();
-            System.Collections.Generic.List<z_og_z> temps = new System.Collections.Generic.List<z_og_z>();
-            System.Collections.Generic.List<z_og_z> stmts = new System.Collections.Generic.List<z_og_z>();
+            System.Collections.Generic.List<ParseNode> args = new System.Collections.Generic.List<ParseNode>();
+            System.Collections.Generic.List<ParseNode> temps = new System.Collections.Generic.List<ParseNode>();
+            System.Collections.Generic.List<ParseNode> stmts = new System.Collections.Generic.List<ParseNode>();
 
             // Postfix form: the old value is saved in "<name>_temp" before the update, and the
             // block answers that temp. With x = 5 and code 144, x becomes 6 and the expression
             // yields 5.
             System.String tempName = oldval.ToString() + "_temp";
-            z_og_z one = Constant(107, "1");
-            z_og_z temp = VariableDef(false, tempName, null);
+            ParseNode one = Constant(107, "1");
+            ParseNode temp = VariableDef(false, tempName, null);
             temps.Add(temp);
             stmts.Add(Operator2(65, temp, oldval));
 
-            z_og_z newval;
+            ParseNode newval;
             switch (code)
             {
                 case 143:
@@ -329,11 +329,11 @@ namespace Welvenor
 
             stmts.Add(Operator2(65, oldval, newval));
             stmts.Add(Variable(tempName));
-            z_og_z block = CreateBlock(args, temps, stmts);
-            return nodeFactory.CreateMessageNode(block, Vm.StdSelectorValue(), new z_og_z[0], nodeFactory.GetMsgNormal());
+            ParseNode block = CreateBlock(args, temps, stmts);
+            return nodeFactory.CreateMessageNode(block, Vm.StdSelectorValue(), new ParseNode[0], nodeFactory.GetMsgNormal());
         }
 
-        public z_og_z Operator2(int code, z_og_z arg1, z_og_z arg2)
+        public ParseNode Operator2(int code, ParseNode arg1, ParseNode arg2)
         {
             // Code 65 is assignment and never becomes a message send.
             if (code == 65)
@@ -352,29 +352,29 @@ namespace Welvenor
             }
             if (code == 99 || code == 96)
             {
-                z_og_z right = nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { arg2 }, false);
+                ParseNode right = nodeFactory.CreateBlockNode(new ParseNode[0], new ParseNode[] { arg2 }, false);
                 if (code == 99)
                 {
-                    return nodeFactory.CreateMessageNode(arg1, "and:", new z_og_z[] { right }, nodeFactory.GetMsgAnd_());
+                    return nodeFactory.CreateMessageNode(arg1, "and:", new ParseNode[] { right }, nodeFactory.GetMsgAnd_());
                 }
-                return nodeFactory.CreateMessageNode(arg1, "or:", new z_og_z[] { right }, nodeFactory.GetMsgOr_());
+                return nodeFactory.CreateMessageNode(arg1, "or:", new ParseNode[] { right }, nodeFactory.GetMsgOr_());
             }
             int msgType = nodeFactory.GetMsgNormal();
-            return nodeFactory.CreateMessageNode(arg1, OperatorSelector(code), new z_og_z[] { arg2 }, msgType);
+            return nodeFactory.CreateMessageNode(arg1, OperatorSelector(code), new ParseNode[] { arg2 }, msgType);
         }
 
-        public z_og_z Operator3(int code, z_og_z arg1, z_og_z arg2, z_og_z arg3)
+        public ParseNode Operator3(int code, ParseNode arg1, ParseNode arg2, ParseNode arg3)
         {
             // a ? b : c is an inlined ifTrue:ifFalse: with b and c in blocks.
-            return CreateIf(arg1, nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { arg2 }, false), nodeFactory.CreateBlockNode(new z_og_z[0], new z_og_z[] { arg3 }, false));
+            return CreateIf(arg1, nodeFactory.CreateBlockNode(new ParseNode[0], new ParseNode[] { arg2 }, false), nodeFactory.CreateBlockNode(new ParseNode[0], new ParseNode[] { arg3 }, false));
         }
 
-        public z_og_z PrimitiveDef(System.Object mod, System.Object prim, bool isstatic, System.String selectorStr, System.Collections.Generic.List<z_og_z> args, System.String str, System.Object end)
+        public ParseNode PrimitiveDef(System.Object mod, System.Object prim, bool isstatic, System.String selectorStr, System.Collections.Generic.List<ParseNode> args, System.String str, System.Object end)
         {
             // Trim removes every leading and trailing double quote, not just one pair.
             System.String primitive = str.Trim('"');
-            z_og_z[] temps = new z_og_z[0];
-            z_og_z[] stmts = new z_og_z[0];
+            ParseNode[] temps = new ParseNode[0];
+            ParseNode[] stmts = new ParseNode[0];
 
             MethodNode method = (MethodNode)nodeFactory.CreateMethodNode(isstatic, selectorStr, args.ToArray(), temps, primitive, stmts, true);
             method.SetSource(mod);
@@ -400,7 +400,7 @@ namespace Welvenor
         /// </summary>
         public void Reset(bool isstatic)
         {
-            nodeFactory = isstatic ? new z_si_z(currentClass.GetClass(), "") : CreateNodeFactory();
+            nodeFactory = isstatic ? new ParseNodeFactory(currentClass.GetClass(), "") : CreateNodeFactory();
             compilerUtil = nodeFactory.GetCompilerUtil();
         }
 
@@ -435,20 +435,20 @@ namespace Welvenor
             }
         }
 
-        public z_og_z SuperVar()
+        public ParseNode SuperVar()
         {
             return compilerUtil.z_sh_z("super");
         }
 
-        public z_og_z ThisVar()
+        public ParseNode ThisVar()
         {
             // Source this compiles as self.
             return compilerUtil.z_sh_z("self");
         }
 
-        public z_og_z Variable(System.String name)
+        public ParseNode Variable(System.String name)
         {
-            z_og_z node = compilerUtil.z_sh_z(name);
+            ParseNode node = compilerUtil.z_sh_z(name);
             if (node == null)
             {
                 node = compilerUtil.z_ry_z(name, 0);
@@ -456,19 +456,19 @@ namespace Welvenor
             return node;
         }
 
-        public z_og_z VariableDef(bool bstatic, System.String name, z_og_z initvalue)
+        public ParseNode VariableDef(bool bstatic, System.String name, ParseNode initvalue)
         {
-            z_og_z node = nodeFactory.CreateTempNode(name, 0, initvalue);
+            ParseNode node = nodeFactory.CreateTempNode(name, 0, initvalue);
             node.MarkDeclared(bstatic);
             return node;
         }
 
-        z_gv_z currentClass;
+        VClass currentClass;
         z_oq_z compilerUtil;
 
         bool install;
 
-        z_si_z nodeFactory;
+        ParseNodeFactory nodeFactory;
 
         private System.String source;
 

@@ -118,7 +118,7 @@ public class SmalltalkWalker : antlr.TreeParser
   /// can be told apart from ordinary sends. Matching is exact and case-sensitive, and any other
   /// selector, including ones that only resemble these, gets the normal kind.
   /// </summary>
-  int MsgType(string selector, z_si_z f) {
+  int MsgType(string selector, ParseNodeFactory f) {
     switch (selector) {
     case "ifTrue:"          : return f.GetMsgIfTrue_();          
     case "ifFalse:"         : return f.GetMsgIfFalse_();         
@@ -152,14 +152,14 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// optional primitive text and statements in that order, then passes them all to the factory.
 	/// It returns null if a RecognitionException is reported before the method node is created.
 	/// </summary>
-	public  z_og_z  start(AST _t,
-		z_si_z f
+	public  ParseNode  start(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
-			List<z_og_z> stmts = new List<z_og_z>(); List<z_og_z> temps = new List<z_og_z>(); List<z_og_z> args = new List<z_og_z>();
+			List<ParseNode> stmts = new List<ParseNode>(); List<ParseNode> temps = new List<ParseNode>(); List<ParseNode> args = new List<ParseNode>();
 			string nm = ""; string primStr = "";
 			bool hasReturnStmt = false;
 			
@@ -195,7 +195,7 @@ public class SmalltalkWalker : antlr.TreeParser
 	}
 	
 	public  string  nameAndArgs(AST _t,
-		z_si_z f, List<z_og_z> args
+		ParseNodeFactory f, List<ParseNode> args
 	) //throws RuntimeException
 {
 		string nm = ""; AST kwTok = null;		
@@ -216,7 +216,7 @@ public class SmalltalkWalker : antlr.TreeParser
 			}
 			case BINARY_PATTERN:
 			{
-				z_og_z arg=null;
+				ParseNode arg=null;
 				AST __t461 = _t;
 				match(_t,BINARY_PATTERN);
 				_t = _t.getFirstChild();
@@ -231,7 +231,7 @@ public class SmalltalkWalker : antlr.TreeParser
 			}
 			case KEYWORD_PATTERN:
 			{
-				z_og_z arg=null;
+				ParseNode arg=null;
 				AST __t462 = _t;
 				match(_t,KEYWORD_PATTERN);
 				_t = _t.getFirstChild();
@@ -275,7 +275,7 @@ public class SmalltalkWalker : antlr.TreeParser
 	}
 	
 	public  void temporaries(AST _t,
-		z_si_z f, List<z_og_z> temps
+		ParseNodeFactory f, List<ParseNode> temps
 	) //throws RuntimeException
 {
 		
@@ -284,7 +284,7 @@ public class SmalltalkWalker : antlr.TreeParser
 			switch ( _t.Type ) {
 			case TEMPORARIES:
 			{
-				z_og_z v=null;
+				ParseNode v=null;
 				AST __t466 = _t;
 				match(_t,TEMPORARIES);
 				_t = _t.getFirstChild();
@@ -386,7 +386,7 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// expression or return. Zero statements is valid and gives an empty list with false.
 	/// </summary>
 	public  bool  statements(AST _t,
-		z_si_z f, List<z_og_z> stmts
+		ParseNodeFactory f, List<ParseNode> stmts
 	) //throws RuntimeException
 {
 		bool hasReturnStmt = false;
@@ -396,7 +396,7 @@ public class SmalltalkWalker : antlr.TreeParser
 				for (;;) {
 					if (_t == null) _t = ASTNULL;
 					if (((_t.Type==ASSIGNMENT || _t.Type==EXPRESSION || _t.Type==RETURN))) {
-						z_og_z stmt=statement(_t,f);
+						ParseNode stmt=statement(_t,f);
 						_t = retTree_;
 						// hasReturnStmt is ORed across all statements, so a single statement
 						// reporting true is enough, wherever it sits. The call does not guard
@@ -472,11 +472,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return nm;
 	}
 	
-	public  z_og_z  variableNode(AST _t,
-		z_si_z f
+	public  ParseNode  variableNode(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;  AST nm = null;
+		ParseNode self = null;  AST nm = null;
 		
 		try {      // for error handling
 			AST __t464 = _t;
@@ -503,14 +503,14 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// The grammar allows one or more target names, as in a := b := expr. Each name gets its own
 	/// assignment node, nested so the rightmost name is assigned first.
 	/// </summary>
-	public  z_og_z  assignment(AST _t,
-		z_si_z f
+	public  ParseNode  assignment(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
-			z_og_z vn = null; z_og_z exp = null; List<z_og_z> vns = new List<z_og_z>();
+			ParseNode vn = null; ParseNode exp = null; List<ParseNode> vns = new List<ParseNode>();
 			AST __t488 = _t;
 			match(_t,ASSIGNMENT);
 			_t = _t.getFirstChild();
@@ -555,14 +555,14 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// An expression is a primary optionally followed by a message chain and then cascades. With no
 	/// messages the primary itself is returned, through the null check after the switch.
 	/// </summary>
-	public  z_og_z  expression(AST _t,
-		z_si_z f
+	public  ParseNode  expression(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
-			z_og_z x = null;
+			ParseNode x = null;
 			AST __t501 = _t;
 			match(_t,EXPRESSION);
 			_t = _t.getFirstChild();
@@ -624,11 +624,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  assignmentOrExpression(AST _t,
-		z_si_z f
+	public  ParseNode  assignmentOrExpression(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z x = null;
+		ParseNode x = null;
 		
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;
@@ -665,15 +665,15 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// rcvr becomes the receiver of the new message node, so chains such as a + b + c nest to the
 	/// left, giving ((a + b) + c).
 	/// </summary>
-	public  z_og_z  binaryMessage(AST _t,
-		z_si_z f, z_og_z rcvr
+	public  ParseNode  binaryMessage(AST _t,
+		ParseNodeFactory f, ParseNode rcvr
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
-			z_og_z x;
-			List<z_og_z> args = new List<z_og_z>();
+			ParseNode x;
+			List<ParseNode> args = new List<ParseNode>();
 			string nm = "";
 			
 			AST __t490 = _t;
@@ -701,11 +701,11 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// A binary operand is a primary followed by any number of unary sends, which makes unary bind
 	/// tighter than binary. For example 3 + x abs sends abs to x before the +.
 	/// </summary>
-	public  z_og_z  binaryOperand(AST _t,
-		z_si_z f
+	public  ParseNode  binaryOperand(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
 			AST __t492 = _t;
@@ -739,11 +739,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  primary(AST _t,
-		z_si_z f
+	public  ParseNode  primary(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z x = null;
+		ParseNode x = null;
 		
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;
@@ -799,16 +799,16 @@ public class SmalltalkWalker : antlr.TreeParser
 		return x;
 	}
 	
-	public  z_og_z  unaryMessage(AST _t,
-		z_si_z f, z_og_z rcvr
+	public  ParseNode  unaryMessage(AST _t,
+		ParseNodeFactory f, ParseNode rcvr
 	) //throws RuntimeException
 {
 		// self starts out as rcvr, so if the match fails the receiver is passed on unchanged
 		// rather than lost.
-		z_og_z self = rcvr;
+		ParseNode self = rcvr;
 		
 		try {      // for error handling
-			string nm = ""; List<z_og_z> args = new List<z_og_z>();
+			string nm = ""; List<ParseNode> args = new List<ParseNode>();
 			
 			AST __t498 = _t;
 			match(_t,UNARY_MESSAGE);
@@ -855,14 +855,14 @@ public class SmalltalkWalker : antlr.TreeParser
 		return nm;
 	}
 	
-	public  z_og_z  block(AST _t,
-		z_si_z f
+	public  ParseNode  block(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
-			List<z_og_z> temps = new List<z_og_z>(); List<z_og_z> stmts = new List<z_og_z>();
+			List<ParseNode> temps = new List<ParseNode>(); List<ParseNode> stmts = new List<ParseNode>();
 			bool hasReturnStmt = false;
 			
 			AST __t515 = _t;
@@ -893,7 +893,7 @@ public class SmalltalkWalker : antlr.TreeParser
 	}
 	
 	public  void blockArgs(AST _t,
-		z_si_z f, List<z_og_z> args
+		ParseNodeFactory f, List<ParseNode> args
 	) //throws RuntimeException
 {
 		
@@ -934,12 +934,12 @@ public class SmalltalkWalker : antlr.TreeParser
 	}
 	
 	public  void blockArgs2(AST _t,
-		z_si_z f, List<z_og_z> args
+		ParseNodeFactory f, List<ParseNode> args
 	) //throws RuntimeException
 {
 		
 		try {      // for error handling
-			z_og_z v=null;
+			ParseNode v=null;
 			{ // ( ... )*
 				for (;;) {
 					if (_t == null) _t = ASTNULL;
@@ -964,11 +964,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		retTree_ = _t;
 	}
 	
-	public  z_og_z  tempNode(AST _t,
-		z_si_z f
+	public  ParseNode  tempNode(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;  AST nm = null;
+		ParseNode self = null;  AST nm = null;
 		
 		try {      // for error handling
 			AST __t527 = _t;
@@ -995,14 +995,14 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// Builds one cascade node from the first message and every later cascaded message. The
 	/// receiver node is passed separately so the factory can evaluate it once for all of them.
 	/// </summary>
-	public  z_og_z  cascades(AST _t,
-		z_si_z f, z_og_z rcvr, z_og_z msg
+	public  ParseNode  cascades(AST _t,
+		ParseNodeFactory f, ParseNode rcvr, ParseNode msg
 	) //throws RuntimeException
 {
-		z_og_z self = msg;
+		ParseNode self = msg;
 		
 		try {      // for error handling
-			List<z_og_z> msgs = new List<z_og_z>(); msgs.Add(msg);
+			List<ParseNode> msgs = new List<ParseNode>(); msgs.Add(msg);
 			
 			AST __t514 = _t;
 			match(_t,CASCADED_MESSAGES);
@@ -1028,12 +1028,12 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// previous message's result.
 	/// </summary>
 	public  void cascadedMessages(AST _t,
-		z_si_z f, z_og_z rcvr, List<z_og_z> msgs
+		ParseNodeFactory f, ParseNode rcvr, List<ParseNode> msgs
 	) //throws RuntimeException
 {
 		
 		try {      // for error handling
-			z_og_z node = null;
+			ParseNode node = null;
 			{ // ( ... )+
 				int _cnt520 = 0;
 				for (;;) {
@@ -1060,11 +1060,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		retTree_ = _t;
 	}
 	
-	public  z_og_z  message(AST _t,
-		z_si_z f, z_og_z rcvr
+	public  ParseNode  message(AST _t,
+		ParseNodeFactory f, ParseNode rcvr
 	) //throws RuntimeException
 {
-		z_og_z self = rcvr;
+		ParseNode self = rcvr;
 		
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;
@@ -1108,11 +1108,11 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// binary sends, then at most one keyword send. Each result becomes the receiver of the next,
 	/// so a foo + b at: 1 sends at: to (a foo + b).
 	/// </summary>
-	public  z_og_z  messages(AST _t,
-		z_si_z f, z_og_z rcvr
+	public  ParseNode  messages(AST _t,
+		ParseNodeFactory f, ParseNode rcvr
 	) //throws RuntimeException
 {
-		z_og_z self = rcvr;
+		ParseNode self = rcvr;
 		
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;
@@ -1257,14 +1257,14 @@ public class SmalltalkWalker : antlr.TreeParser
 		return kw;
 	}
 	
-	public  z_og_z  keywordMessage(AST _t,
-		z_si_z f, z_og_z rcvr
+	public  ParseNode  keywordMessage(AST _t,
+		ParseNodeFactory f, ParseNode rcvr
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
-			List<z_og_z> args = new List<z_og_z>(); string nm = "";
+			List<ParseNode> args = new List<ParseNode>(); string nm = "";
 			
 			AST __t536 = _t;
 			match(_t,KEYWORD_MESSAGE);
@@ -1291,13 +1291,13 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// keywords.
 	/// </summary>
 	public  string  keywordMessage2(AST _t,
-		z_si_z f, List<z_og_z> args
+		ParseNodeFactory f, List<ParseNode> args
 	) //throws RuntimeException
 {
 		string nm = "";
 		
 		try {      // for error handling
-			string kw=""; z_og_z x = null;
+			string kw=""; ParseNode x = null;
 			{ // ( ... )+
 				int _cnt539 = 0;
 				for (;;) {
@@ -1331,11 +1331,11 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// A keyword operand may contain unary and binary sends but no keyword sends. For example a at:
 	/// b + 1 passes (b + 1) as the argument.
 	/// </summary>
-	public  z_og_z  keywordOperand(AST _t,
-		z_si_z f
+	public  ParseNode  keywordOperand(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
 			self=binaryOperand(_t,f);
@@ -1364,11 +1364,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  literal(AST _t,
-		z_si_z f
+	public  ParseNode  literal(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;
@@ -1419,11 +1419,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  litChar(AST _t,
-		z_si_z f
+	public  ParseNode  litChar(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;  AST tok = null;
+		ParseNode self = null;  AST tok = null;
 		
 		try {      // for error handling
 			AST __t548 = _t;
@@ -1448,11 +1448,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  litNum(AST _t,
-		z_si_z f
+	public  ParseNode  litNum(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
 			AST __t556 = _t;
@@ -1473,11 +1473,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  reservedSymbol(AST _t,
-		z_si_z f
+	public  ParseNode  reservedSymbol(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;  AST tok = null;
+		ParseNode self = null;  AST tok = null;
 		
 		try {      // for error handling
 			AST __t550 = _t;
@@ -1500,11 +1500,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  litStr(AST _t,
-		z_si_z f
+	public  ParseNode  litStr(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;  AST tok = null;
+		ParseNode self = null;  AST tok = null;
 		
 		try {      // for error handling
 			AST __t546 = _t;
@@ -1527,11 +1527,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  sharpConstant(AST _t,
-		z_si_z f
+	public  ParseNode  sharpConstant(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
 			AST __t558 = _t;
@@ -1552,11 +1552,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  litIntOrDec(AST _t,
-		z_si_z f
+	public  ParseNode  litIntOrDec(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;
@@ -1589,11 +1589,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  litInt(AST _t,
-		z_si_z f
+	public  ParseNode  litInt(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;  AST tok = null;
+		ParseNode self = null;  AST tok = null;
 		
 		try {      // for error handling
 			AST __t574 = _t;
@@ -1616,11 +1616,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  litDec(AST _t,
-		z_si_z f
+	public  ParseNode  litDec(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;  AST tok = null;
+		ParseNode self = null;  AST tok = null;
 		
 		try {      // for error handling
 			AST __t576 = _t;
@@ -1643,11 +1643,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  sharpLiteral(AST _t,
-		z_si_z f
+	public  ParseNode  sharpLiteral(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;
@@ -1687,11 +1687,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  litSymbol(AST _t,
-		z_si_z f
+	public  ParseNode  litSymbol(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
 			string nm = "";
@@ -1740,14 +1740,14 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// Walks the children of a LIT_ARRAY node. An empty literal array is valid and gives a
 	/// zero-length array.
 	/// </summary>
-	public  z_og_z  litArray(AST _t,
-		z_si_z f
+	public  ParseNode  litArray(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
-			List<z_og_z> array = new List<z_og_z>(); z_og_z x = null;
+			List<ParseNode> array = new List<ParseNode>(); ParseNode x = null;
 			{ // ( ... )*
 				for (;;) {
 					if (_t == null) _t = ASTNULL;
@@ -1777,11 +1777,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  litArrayElement(AST _t,
-		z_si_z f
+	public  ParseNode  litArrayElement(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;
@@ -1837,11 +1837,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  pseudoReceiver(AST _t,
-		z_si_z f
+	public  ParseNode  pseudoReceiver(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;  AST tok = null;
+		ParseNode self = null;  AST tok = null;
 		
 		try {      // for error handling
 			AST __t569 = _t;
@@ -1870,14 +1870,14 @@ public class SmalltalkWalker : antlr.TreeParser
 	/// A return wraps exactly one expression. The factory's node for it is what later reports true
 	/// when statements() ORs the flags together.
 	/// </summary>
-	public  z_og_z  returnExpression(AST _t,
-		z_si_z f
+	public  ParseNode  returnExpression(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z self = null;
+		ParseNode self = null;
 		
 		try {      // for error handling
-			z_og_z x = null;
+			ParseNode x = null;
 			AST __t570 = _t;
 			match(_t,RETURN);
 			_t = _t.getFirstChild();
@@ -1897,11 +1897,11 @@ public class SmalltalkWalker : antlr.TreeParser
 		return self;
 	}
 	
-	public  z_og_z  statement(AST _t,
-		z_si_z f
+	public  ParseNode  statement(AST _t,
+		ParseNodeFactory f
 	) //throws RuntimeException
 {
-		z_og_z n = null;
+		ParseNode n = null;
 		
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;

@@ -11,10 +11,10 @@ namespace Welvenor
 		public StackDepthCalculator()
 		{
 			maxDepth = 0;
-			nodes = new Stack<z_og_z>();
+			nodes = new Stack<ParseNode>();
 		}
 		
-		public void z_px_z(z_og_z node)
+		public void z_px_z(ParseNode node)
 		{
 			nodes.Push(node);
 			maxDepth = System.Math.Max(nodes.Count,maxDepth);
@@ -41,6 +41,6 @@ namespace Welvenor
 		
 		int maxDepth;
 		
-		Stack<z_og_z> nodes;
+		Stack<ParseNode> nodes;
     }
 }

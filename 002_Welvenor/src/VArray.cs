@@ -9,7 +9,7 @@ namespace Welvenor
 	/// Provides the script representation of an array.
 	/// </summary>
 	[Serializable]
-    public class VArray : z_kq_z
+    public class VArray : VObject
 	{
         private object[] items;
 		/// <summary>
@@ -176,7 +176,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            res.Write(z_kq_z.SourceString(it));
+                            res.Write(VObject.SourceString(it));
                         }
                     }
                 }

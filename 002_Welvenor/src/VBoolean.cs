@@ -18,7 +18,7 @@ namespace Welvenor
 		/**
 		 * constructor
 		 */
-		public VBoolean(bool val, z_gv_z aClass) : base(aClass)
+		public VBoolean(bool val, VClass aClass) : base(aClass)
 		{
 			value = val;
 		}

@@ -5,14 +5,14 @@ using Welvenor;
 namespace Welvenor
 {
     [Serializable]
-    public class VCharacter : z_kq_z
+    public class VCharacter : VObject
     {
 
         public char value;
         /// <summary>
         /// Private, so only code inside VCharacter can create one; no class is passed to the base.
         /// </summary>
-        private VCharacter(char c) : base((z_gv_z)null)
+        private VCharacter(char c) : base((VClass)null)
         {
             value = c;
         }

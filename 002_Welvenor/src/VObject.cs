@@ -9,11 +9,11 @@ namespace Welvenor
 	/// </summary>
 	[Serializable()]
 	public class VObject : z_hs_z {
-		public z_rb_z ValueClass;
+		public VBehavior ValueClass;
 		// The instance-variable slots of an object made by VClass.NewInstance; null for others.
 		internal VObject[] instVars;
 
-		public VObject(z_gv_z aClass)
+		public VObject(VClass aClass)
 			: base()
 		{
 			// When aClass is null the class of z_ye_z is used, if z_ye_z exists.
@@ -21,7 +21,7 @@ namespace Welvenor
 				ValueClass = aClass;
 			}
 			else if(z_ye_z != null){
-				ValueClass = (z_gv_z) z_ye_z.GetClass();
+				ValueClass = (VClass) z_ye_z.GetClass();
 			}
 
 			AddObject(this);
@@ -34,16 +34,16 @@ namespace Welvenor
 			// as; a "null" tag leaves ValueClass null.
 			string classType = (string)info.GetString("classtyp");
 			if (classType == "VClass") {
-				ValueClass = (z_gv_z)info.GetValue("class", typeof(z_gv_z));
+				ValueClass = (VClass)info.GetValue("class", typeof(VClass));
 
 			} else if (classType == "VMetaClass") {
-				ValueClass = (z_rb_z)info.GetValue("class", typeof(z_avs_z));
+				ValueClass = (VBehavior)info.GetValue("class", typeof(z_avs_z));
 			}
 			instVars = (VObject[])info.GetValue("instVars", typeof(VObject[]));
 
-			// Deserialized objects pass through z_jy_z.z_avg_z before registration, the same call
+			// Deserialized objects pass through VeFileIO.z_avg_z before registration, the same call
 			// GetObjectData makes before writing.
-			z_jy_z.z_avg_z(this);
+			VeFileIO.z_avg_z(this);
 
 			AddObject(this);
 		}
@@ -59,7 +59,7 @@ namespace Welvenor
 		}
 
 
-		public virtual z_gv_z AsClass() {
+		public virtual VClass AsClass() {
 			throw new VmException(ToString() + " is not a class");
 		}
 
@@ -130,7 +130,7 @@ namespace Welvenor
 		/*
 		 * get the class of a value
 		 */
-		public z_rb_z GetClass()
+		public VBehavior GetClass()
 		{
 			return ValueClass;
 		}
@@ -141,12 +141,12 @@ namespace Welvenor
 		/// deserializing constructor can pick the matching type.
 		/// </summary>
 		public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) {
-			z_jy_z.z_avg_z(this);
+			VeFileIO.z_avg_z(this);
 
 			string classType;
 			if (ValueClass == null) {
 				classType = "null";
-			} else if (ValueClass is z_gv_z) {
+			} else if (ValueClass is VClass) {
 				classType = "VClass";
 			} else {
 				classType = "VMetaClass";
@@ -155,7 +155,7 @@ namespace Welvenor
 			// A null ValueClass also reaches this branch, so "class" is written as a null typed
 			// z_avs_z.
 			if(classType == "VClass"){
-				info.AddValue("class", ValueClass, typeof(z_gv_z));
+				info.AddValue("class", ValueClass, typeof(VClass));
 			}
 			else{
 				info.AddValue("class", ValueClass, typeof(z_avs_z));
@@ -388,7 +388,7 @@ namespace Welvenor
 		    // Order matters: the primitive checks come before the collection checks and the
 		    // class-map lookup, so an int or string never reaches GetMappedClass.
 		    if(obj is int) return new z_qr_z((int)obj);
-		    if(obj is string) return new z_tm_z(z_tv_z, obj);
+		    if(obj is string) return new Literal(z_tv_z, obj);
 		    if(obj is decimal) return new z_tn_z((decimal)obj);
 		    if(obj is bool) return ((bool)obj) ? z_yd_z : z_yc_z;
 		    // Double goes through Convert.ToDecimal, which throws for NaN, infinities or values
@@ -401,11 +401,11 @@ namespace Welvenor
 		    if(obj is System.Collections.Hashtable)
 		        return new VDictionary((System.Collections.Hashtable)obj);
 
-		    z_gv_z objClass;
+		    VClass objClass;
 		    // Objects of a mapped CLR type wrap with that class; anything else becomes a
 		    // VUnMappedObject.
 		    if((objClass = z_hs_z.GetMappedClass(obj)) != null)
-		        return new z_tm_z(objClass, obj);
+		        return new Literal(objClass, obj);
 
 		    return new VUnMappedObject(obj);
 		}
@@ -436,7 +436,7 @@ namespace Welvenor
 		/*
 		 * change the class of an object
 		*/
-		public void SetClass(z_rb_z aClass)
+		public void SetClass(VBehavior aClass)
 		{
 			ValueClass = aClass;
 		}

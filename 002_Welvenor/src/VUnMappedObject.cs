@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace Welvenor{
 	/// VistaUnMappedObject : a container for any type of object, excepting those the would have a mirror equiv in welvenor.
 	[Serializable()]
-	public class VUnMappedObject : z_kq_z {
+	public class VUnMappedObject : VObject {
 		// the object which is being contained
 		protected object z_bzc_z;
 		

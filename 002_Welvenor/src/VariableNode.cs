@@ -17,7 +17,7 @@ namespace Welvenor
             this.name = name;
         }
         
-        public VariableNode(z_gs_z name, z_kq_z aKey, int aCode,  ParseNode initvalue) : base(aKey, aCode)
+        public VariableNode(z_gs_z name, VObject aKey, int aCode,  ParseNode initvalue) : base(aKey, aCode)
         {
             initialValue = initvalue;
             this.name = name;
@@ -29,7 +29,7 @@ namespace Welvenor
             return code < 115;
         }
 
-        public override void z_oy_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // Codes below 256 are emitted directly as one opcode, matching CodeSize 1, except that
             // 133 is written as 112.
@@ -54,12 +54,12 @@ namespace Welvenor
         /// <summary>
         /// Uses mode byte 129; AddressSize reports 2 or 3 bytes for it.
         /// </summary>
-        public override void GenerateAddress(z_ol_z stack, List<byte> bytecodes)
+        public override void GenerateAddress(StackDepthCalculator stack, List<byte> bytecodes)
         {
             EmitCodeWithIndex(129, bytecodes);
         }
         
-        public override void GenerateStore(z_ol_z stack, List<byte> bytecodes)
+        public override void GenerateStore(StackDepthCalculator stack, List<byte> bytecodes)
         {
             // Codes 0..7 map to single store opcodes 96..103 (96 + code), and 16..23 map to
             // 104..111 (88 + code).

@@ -5,9 +5,9 @@ using System.Runtime.Serialization;
 namespace Welvenor {
     #region Accessor Class >> CS Class and Class Vars
     [Serializable]
-    public class z_avs_z : z_rb_z {
+    public class z_avs_z : VBehavior {
         #region fields
-        z_gv_z instanceClass;
+        VClass instanceClass;
 
         #endregion
         #region constructors
@@ -15,7 +15,7 @@ namespace Welvenor {
         /// The same value is passed to the base constructor and written to z_rc_z again after it
         /// runs.
         /// </summary>
-        public z_avs_z(z_gv_z thisClass, string[] clsvars) : base(clsvars, z_hs_z.z_acu_z) {
+        public z_avs_z(VClass thisClass, string[] clsvars) : base(clsvars, z_hs_z.z_acu_z) {
             instanceClass = thisClass;
             ValueClass = z_hs_z.z_acu_z;
         }
@@ -25,7 +25,7 @@ namespace Welvenor {
         /// GetObjectData.
         /// </summary>
         protected z_avs_z(SerializationInfo info, StreamingContext context) : base(info, context) {
-            instanceClass = (z_gv_z) info.GetValue("this", typeof (z_gv_z));
+            instanceClass = (VClass) info.GetValue("this", typeof (VClass));
         }
         #endregion
         #region methods
@@ -60,10 +60,10 @@ namespace Welvenor {
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) {
             base.GetObjectData(info, context);
-            info.AddValue("this", instanceClass, typeof (z_gv_z));
+            info.AddValue("this", instanceClass, typeof (VClass));
         }
 
-        public z_gv_z GetThisClass() {
+        public VClass GetThisClass() {
             return instanceClass;
         }
 
@@ -71,7 +71,7 @@ namespace Welvenor {
             base.FlushCache(selector);
             // The metaclasses of the subclasses inherit class-side methods from this one and may
             // have cached them, so the flush spreads to them as VClass's does to its subclasses.
-            foreach (z_gv_z cls in instanceClass.Subclasses()) {
+            foreach (VClass cls in instanceClass.Subclasses()) {
                 cls.GetMetaClass().FlushCache(selector);
             }
         }
@@ -85,7 +85,7 @@ namespace Welvenor {
     #region Vi Numeric Classes
     #region Int Class
     [Serializable]
-    public class z_qr_z : z_kq_z {
+    public class z_qr_z : VObject {
         int value = 0;
         public z_qr_z(int val) : base(z_hs_z.z_aco_z) {
             value = val;
@@ -95,7 +95,7 @@ namespace Welvenor {
             value = info.GetInt32("value");
         }
 
-        public override z_kq_z Add(z_kq_z aNumber) {
+        public override VObject Add(VObject aNumber) {
             try {
                 // Int plus int is checked, and int plus decimal yields a decimal result. Any other
                 // operand yields 0 rather than an error.
@@ -115,11 +115,11 @@ namespace Welvenor {
             return value;
         }
 
-        public override z_kq_z BitAnd(z_kq_z anInteger) {
+        public override VObject BitAnd(VObject anInteger) {
             return new z_qr_z(value & anInteger.IntGet());
         }
 
-        public override z_kq_z BitOr(z_kq_z anInteger) {
+        public override VObject BitOr(VObject anInteger) {
             return new z_qr_z(value | anInteger.IntGet());
         }
 
@@ -128,7 +128,7 @@ namespace Welvenor {
         }
 
 
-        public override z_kq_z Div(z_kq_z aNumber) {
+        public override VObject Div(VObject aNumber) {
             // Zero is checked before any decimal or int division, so the VM reports its own error
             // instead of a runtime DivideByZeroException.
             if (aNumber.IsZero()) {
@@ -145,7 +145,7 @@ namespace Welvenor {
             return new z_tn_z(value / aNumber.DecGet());
         }
 
-        public override z_kq_z DivInt(z_kq_z aNumber) {
+        public override VObject DivInt(VObject aNumber) {
             if (aNumber.IsZero()) {
                 throw new VmException("Divide by zero");
             }
@@ -153,7 +153,7 @@ namespace Welvenor {
             return new z_qr_z(decimal.ToInt32(decimal.Truncate(DecGet() / aNumber.DecGet())));
         }
 
-        public override z_kq_z Eq(z_kq_z aNumber) {
+        public override VObject Eq(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value == aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
@@ -178,7 +178,7 @@ namespace Welvenor {
             return base.Equals(obj);
         }
 
-        public override z_kq_z Ge(z_kq_z aNumber) {
+        public override VObject Ge(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value >= aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
@@ -199,7 +199,7 @@ namespace Welvenor {
             info.AddValue("value", value);
         }
 
-        public override z_kq_z Gt(z_kq_z aNumber) {
+        public override VObject Gt(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value > aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
@@ -247,7 +247,7 @@ namespace Welvenor {
             return value == 0;
         }
 
-        public override z_kq_z Le(z_kq_z aNumber) {
+        public override VObject Le(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value <= aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
@@ -263,7 +263,7 @@ namespace Welvenor {
             return z_hs_z.z_yc_z;
         }
 
-        public override z_kq_z Lt(z_kq_z aNumber) {
+        public override VObject Lt(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value < aNumber.IntGet()) {
                     return z_hs_z.z_yd_z;
@@ -279,13 +279,13 @@ namespace Welvenor {
             return z_hs_z.z_yc_z;
         }
 
-        public override z_kq_z Mod(z_kq_z aNumber) {
+        public override VObject Mod(VObject aNumber) {
             // There is no zero check here, unlike Div and DivInt. The sign of the result follows
             // the dividend, so -7 % 3 gives -1.
             return new z_qr_z(value % aNumber.IntGet());
         }
 
-        public override z_kq_z Mul(z_kq_z aNumber) {
+        public override VObject Mul(VObject aNumber) {
             try {
                 if (aNumber.IsInteger()) {
                     // Int times int is checked. Int times decimal is computed in decimal, and any
@@ -301,7 +301,7 @@ namespace Welvenor {
             }
         }
 
-        public override z_kq_z Ne(z_kq_z aNumber) {
+        public override VObject Ne(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value == aNumber.IntGet()) {
                     return z_hs_z.z_yc_z;
@@ -316,7 +316,7 @@ namespace Welvenor {
             return z_hs_z.z_yd_z;
         }
 
-        public override z_kq_z Negate() {
+        public override VObject Negate() {
             // This mutates the receiver and returns it rather than allocating a new number, so
             // every holder of this object sees the sign flip. int.MinValue stays unchanged in
             // unchecked arithmetic.
@@ -324,7 +324,7 @@ namespace Welvenor {
             return this;
         }
 
-        public override z_kq_z Sub(z_kq_z aNumber) {
+        public override VObject Sub(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 // Subtraction is unchecked, so it wraps on overflow where addition saturates.
                 return new z_qr_z(value - aNumber.IntGet());
@@ -349,7 +349,7 @@ namespace Welvenor {
 
         #endregion
         #region constructors
-        public VBlock(z_iu_z process, z_jh_z context, int pc, int args) : base(z_hs_z.z_ace_z) {
+        public VBlock(Process process, z_jh_z context, int pc, int args) : base(z_hs_z.z_ace_z) {
             // This runs before z_awa_z is assigned, so the z_afo_z that z_awb_z computes here uses
             // the default 0 and ends as -1.
             z_awb_z();
@@ -408,7 +408,7 @@ namespace Welvenor {
             z_afo_z = -1;
         }
 
-        public override z_kq_z Value() {
+        public override VObject Value() {
             return z_hs_z.z_ye_z;
         }
         #endregion
@@ -416,8 +416,8 @@ namespace Welvenor {
     #endregion
     #region Vi Window Class
     [Serializable]
-    public class VXamlWindow : z_kq_z {
-        public VXamlWindow(z_gv_z aClass) : base(aClass) {
+    public class VXamlWindow : VObject {
+        public VXamlWindow(VClass aClass) : base(aClass) {
             
         }
 
@@ -432,7 +432,7 @@ namespace Welvenor {
     #endregion
     #region Vi List Class
     [Serializable]
-    public class VList : z_kq_z {
+    public class VList : VObject {
         #region fields
         System.Collections.Generic.List<Object> items;
 
@@ -526,7 +526,7 @@ namespace Welvenor {
         }
 
         public Object ToArrayOfType(string typestr) {
-            System.Type t = z_tp_z.FindType(typestr);
+            System.Type t = TypeResolver.FindType(typestr);
             Array a = Array.CreateInstance(t, items.Count);
             for (int i = 0; i < items.Count; i++) {
                 // Convert.ChangeType throws if an item cannot convert to the target type, and a
@@ -551,7 +551,7 @@ namespace Welvenor {
                 } else if (element is z_gs_z) {
                     sw.Write(element.ToString());
                 } else {
-                    sw.Write(z_kq_z.SourceString(element));
+                    sw.Write(VObject.SourceString(element));
                 }
                 sw.Write(" ");
             }
@@ -562,11 +562,11 @@ namespace Welvenor {
     }
     #endregion
     #region Vi Cons Cell Class
-    public class z_alx_z : z_kq_z {
+    public class z_alx_z : VObject {
         /// <summary>
         /// The car and cdr arguments are not stored, and the base class is given a null class.
         /// </summary>
-        public z_alx_z(z_kq_z car, z_kq_z cdr) : base((z_gv_z) null) {}
+        public z_alx_z(VObject car, VObject cdr) : base((VClass) null) {}
     }
     #endregion
     #endregion

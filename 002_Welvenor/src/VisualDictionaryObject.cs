@@ -8,13 +8,13 @@ namespace Welvenor
 /// Provides an object bound to an entry of the system dictionary.
 /// </summary>
     [Serializable]
-    public class DictionaryObject : z_kq_z
+    public class DictionaryObject : VObject
     {
         /// <summary>
         /// Points at the dictionary returned by Vm.SystemDictionary(), so reads and writes go to
         /// that shared dictionary.
         /// </summary>
-        private Dictionary<z_gs_z,z_kq_z> dictionary;
+        private Dictionary<z_gs_z,VObject> dictionary;
         private z_gs_z key;
         public DictionaryObject(z_gs_z aKey) : base(z_hs_z.z_acp_z)
         {
@@ -30,7 +30,7 @@ namespace Welvenor
         protected DictionaryObject(SerializationInfo info, StreamingContext context) : base(info,context) 
         {
             key = ((z_gs_z)(info.GetValue("key", typeof(z_gs_z))));
-            dictionary = ((Dictionary<z_gs_z,z_kq_z>)(info.GetValue("dict", typeof(Dictionary<z_gs_z,z_kq_z>))));
+            dictionary = ((Dictionary<z_gs_z,VObject>)(info.GetValue("dict", typeof(Dictionary<z_gs_z,VObject>))));
             return;
         }
         
@@ -38,7 +38,7 @@ namespace Welvenor
         {
             base.GetObjectData(info, context);
             info.AddValue("key", key, typeof(z_gs_z));
-            info.AddValue("dict", dictionary, typeof(Dictionary<z_gs_z,z_kq_z>));
+            info.AddValue("dict", dictionary, typeof(Dictionary<z_gs_z,VObject>));
             return;
         }
         
@@ -50,9 +50,9 @@ namespace Welvenor
         /// <summary>
         /// When the key is absent, this returns z_hs_z.z_ye_z instead of throwing.
         /// </summary>
-        public override z_kq_z Value()
+        public override VObject Value()
         {
-            z_kq_z result;
+            VObject result;
             if (z_acz_z.TryGetValue(key, out result)) return result;
             return z_hs_z.z_ye_z;
         }
@@ -60,7 +60,7 @@ namespace Welvenor
         /// <summary>
         /// Adds the key if it is missing and replaces the value otherwise.
         /// </summary>
-        public override void Value(z_kq_z val)
+        public override void Value(VObject val)
         {
             z_acz_z[key] = val;
             return;

@@ -6,11 +6,11 @@ namespace Welvenor{
 	[Serializable()]
 	public class Vs2Php : Component {
 		// helper components
-		private z_yl_z serializer;
+		private Marshal serializer;
 		private z_yr_z connector;
 		
 		public Vs2Php() {
-			serializer = new z_yl_z();
+			serializer = new Marshal();
 			connector = new z_yr_z();
 		}
 		
@@ -30,7 +30,7 @@ namespace Welvenor{
 			// deserialize
 			object responseObj = serializer.Deserialize(response);
 			// turn that object into a welvenor object
-			return z_kq_z.FromClrObject(responseObj);
+			return VObject.FromClrObject(responseObj);
 		}
 		
 		// sends a message to the server

@@ -18,14 +18,14 @@ namespace Welvenor
         private ModuleBuilder moduleBuilder;
         private String moduleName;
         private MethodBuilder runMethod;
-        private Dictionary<z_kq_z, MethodBuilder> initMethods;
+        private Dictionary<VObject, MethodBuilder> initMethods;
         private TypeBuilder typeBuilder;
         private String[] usingList;
         public z_aac_z(String license, String[] usingList) {
             this.pendingMethods = new Queue<KeyValuePair<MethodBuilder, Vm>>();
             this.license = license;
             this.initCounter = 0;
-            this.initMethods = new Dictionary<z_kq_z, MethodBuilder>();
+            this.initMethods = new Dictionary<VObject, MethodBuilder>();
             this.usingList = usingList;
         }
 
@@ -113,9 +113,9 @@ namespace Welvenor
         /// </summary>
         public MethodBuilder z_aau_z(Vm aVm) {
             MethodBuilder method;
-            z_kq_z key = aVm;
+            VObject key = aVm;
             String name = this.NextInitName();
-            method = this.typeBuilder.DefineMethod(name, MethodAttributes.Private, typeof(z_kq_z), new Type[0]);
+            method = this.typeBuilder.DefineMethod(name, MethodAttributes.Private, typeof(VObject), new Type[0]);
             KeyValuePair<MethodBuilder, Vm> mb_vm = new KeyValuePair<MethodBuilder, Vm>(method, aVm);
             this.pendingMethods.Enqueue(mb_vm);
             this.initMethods[key] = method;

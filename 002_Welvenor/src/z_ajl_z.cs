@@ -3,7 +3,7 @@ namespace Welvenor
 	/// <summary>
 	/// Both constructors ignore their arguments and pass null to the base.
 	/// </summary>
-	public class z_ajl_z: z_kq_z
+	public class z_ajl_z: VObject
 	{
 		public
 		z_ajl_z(string name):base(null)
@@ -16,7 +16,7 @@ namespace Welvenor
 		}
 		
 		
-		public delegate z_kq_z z_ajm_z(z_ajn_z stream,char c, int n);
+		public delegate VObject z_ajm_z(LispStream stream,char c, int n);
 
 		private 	z_ajm_z                  handler;
 

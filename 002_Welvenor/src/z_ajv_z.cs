@@ -14,28 +14,28 @@ namespace Welvenor
 	{
 		private static string className = "VReader";
 		
-		public static z_ajx_z
+		public static VObject
 		z_ajy_z;
 				
-		public static z_ajx_z
+		public static VObject
 		z_akz_z;
 		
-		public static z_ajx_z
+		public static VObject
 		z_aka_z;
 		
-		public static z_ajx_z
+		public static VObject
 		z_akb_z;
 		
-		public static z_ajx_z
+		public static VObject
 		z_akc_z;
 		
-		public static z_ajx_z
+		public static VObject
 		z_akd_z;
 		
-		public static z_ajx_z
+		public static VObject
 		z_ake_z;
 
-		public static z_ajx_z
+		public static VObject
 		z_akf_z;
 
 		public static z_ajl_z 

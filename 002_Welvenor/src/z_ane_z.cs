@@ -2,18 +2,18 @@ using System;
 
 namespace Welvenor
 {
-	public class z_ane_z : z_kq_z
+	public class z_ane_z : VObject
 	{
 
 		private static string className = "VReadtable";
 		private class DispatchTable
 		{
-			public z_kq_z[] entries;
+			public VObject[] entries;
 			
 			public
 			DispatchTable()
 			{
-				entries = new z_kq_z[256];				
+				entries = new VObject[256];				
 			}
 			
 			/// <summary>
@@ -23,7 +23,7 @@ namespace Welvenor
 			public
 			DispatchTable(z_ane_z.DispatchTable dt)
 			{
-				entries = new z_kq_z[256];
+				entries = new VObject[256];
 				for(int i=0;i<entries.Length;i++)
 				{
 					entries[i]=dt.entries[i];
@@ -35,7 +35,7 @@ namespace Welvenor
 		AllocateTables()
 		{   
 			z_anm_z=new byte[z_abd_z];
-			z_ann_z=new z_kq_z[z_abd_z];																		
+			z_ann_z=new VObject[z_abd_z];																		
 		}
 		
 			
@@ -49,8 +49,8 @@ namespace Welvenor
 		public static byte z_anl_z		= 6;
 
 		public byte[] z_anm_z;	// Map From Character To Char Type
-		public z_kq_z[] z_ann_z;
-		public z_kq_z z_ano_z;
+		public VObject[] z_ann_z;
+		public VObject z_ano_z;
 
 		/// <summary>
 		/// Codes not set here stay 0, which is z_anf_z. z_abd_z must be above 124, the code of '|',

@@ -2,7 +2,7 @@ using System;
 
 namespace Welvenor {
 	[Serializable]
-	public class z_gs_z : z_kq_z, IComparable {
+	public class z_gs_z : VObject, IComparable {
 		protected String z_bzi_z;
 
 		public z_gs_z(String str) : base(z_hs_z.z_acx_z) {

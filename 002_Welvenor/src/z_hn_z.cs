@@ -15,10 +15,10 @@ namespace Welvenor
     public class z_hn_z : VObject
     {
         private byte[] z_aep_z;
-        private z_rb_z z_axi_z;
+        private VBehavior z_axi_z;
         public bool z_sm_z;
         public bool z_io_z;
-        private z_kq_z[] z_rd_z;
+        private VObject[] z_rd_z;
         public MethodBase z_sn_z;
         private int z_axj_z;
         private int z_axk_z;
@@ -31,7 +31,7 @@ namespace Welvenor
         private string[] z_axp_z;
         private string z_ao_z;
 
-        public z_hn_z(byte[] bytecodes, z_kq_z[] literals, int nArgs, int nTemps,
+        public z_hn_z(byte[] bytecodes, VObject[] literals, int nArgs, int nTemps,
              string[] localNames, int nSelectors, int nStack,
              MethodBase methodBase, bool isPropertySetter, bool isStatic,
              string selectorString, string text, int[] stepBreakpoints, int[][] stepLocations)
@@ -65,7 +65,7 @@ namespace Welvenor
             : base(info, context)
         {
             this.z_aep_z = (byte[])info.GetValue("bytecodes", typeof(byte[]));
-            this.z_axi_z = (z_rb_z)info.GetValue("compilingClass", typeof(z_rb_z));
+            this.z_axi_z = (VBehavior)info.GetValue("compilingClass", typeof(VBehavior));
 
             this.z_sm_z = info.GetBoolean("isPropertySetter");
             this.z_io_z = info.GetBoolean("isStatic");
@@ -73,9 +73,9 @@ namespace Welvenor
             // Literals are stored as a count followed by one entry per index, "literal0",
             // "literal1" and so on.
             int nl = info.GetInt32("literalsCount");
-            this.z_rd_z = new z_kq_z[nl];
+            this.z_rd_z = new VObject[nl];
             for (int n = 0; n < nl; n++)
-                this.z_rd_z[n] = (z_kq_z)info.GetValue("literal" + n, typeof(z_kq_z));
+                this.z_rd_z[n] = (VObject)info.GetValue("literal" + n, typeof(VObject));
 
             this.z_axj_z = info.GetInt32("nArgs");
             this.z_axk_z = info.GetInt32("nSelectors");
@@ -189,19 +189,19 @@ namespace Welvenor
         /// </summary>
         public int[] z_axs_z(int n) { if (n >= this.z_axo_z.Length) return null; return this.z_axo_z[n]; }
 
-        public z_rb_z z_agp_z() { return this.z_axi_z; }
+        public VBehavior z_agp_z() { return this.z_axi_z; }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             base.GetObjectData(info, context);
             info.AddValue("bytecodes", this.z_aep_z, typeof(byte[]));
-            info.AddValue("compilingClass", this.z_axi_z, typeof(z_rb_z));
+            info.AddValue("compilingClass", this.z_axi_z, typeof(VBehavior));
             info.AddValue("isPropertySetter", this.z_sm_z);
             info.AddValue("isStatic", this.z_io_z);
 
             info.AddValue("literalsCount", this.z_rd_z.Length);
             for (int n = 0; n < this.z_rd_z.Length; n++)
-                info.AddValue("literal" + n, this.z_rd_z[n], typeof(z_kq_z));
+                info.AddValue("literal" + n, this.z_rd_z[n], typeof(VObject));
 
             info.AddValue("nArgs", this.z_axj_z);
             info.AddValue("nSelectors", this.z_axk_z);
@@ -227,9 +227,9 @@ namespace Welvenor
                 info.AddValue("primitiveMethod", this.z_sn_z, typeof(MethodInfo));
             }
 
-            // When z_jy_z.z_avc_z is set, selector and text are written as empty strings.
-            info.AddValue("selectorString", !z_jy_z.isCompiled ? this.z_wz_z : "");
-            info.AddValue("text", !z_jy_z.isCompiled ? this.z_ao_z : "");
+            // When VeFileIO.z_avc_z is set, selector and text are written as empty strings.
+            info.AddValue("selectorString", !VeFileIO.isCompiled ? this.z_wz_z : "");
+            info.AddValue("text", !VeFileIO.isCompiled ? this.z_ao_z : "");
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace Welvenor
             return false;
         }
 
-        public z_kq_z[] z_afn_z() { return this.z_rd_z; }
+        public VObject[] z_afn_z() { return this.z_rd_z; }
 
         public string[] z_jo_z() { return this.z_axp_z; }
 
@@ -273,7 +273,7 @@ namespace Welvenor
 
         public int z_axu_z() { return this.z_rf_z; }
 
-        public void z_avv_z(z_rb_z aClass) { this.z_axi_z = aClass; }
+        public void z_avv_z(VBehavior aClass) { this.z_axi_z = aClass; }
 
         /// <summary>
         /// Renames the method inside its stored text. Only the first "function " is used, or

@@ -19,60 +19,60 @@ namespace Welvenor
 	{
 		#region properties
 
-        internal static Dictionary<Type, z_gv_z> z_abt_z = new Dictionary<Type, z_gv_z>();
+        internal static Dictionary<Type, VClass> z_abt_z = new Dictionary<Type, VClass>();
 		internal static DateTime z_abu_z;
         internal static List<string> z_abv_z = new List<string>();
 		public static string z_abw_z;
 		internal static string z_abx_z = "";
 		internal static Dictionary<string, z_gs_z> z_aby_z = new Dictionary<string, z_gs_z>();
 
-        internal static Dictionary<z_gs_z, z_kq_z> z_acz_z = new Dictionary<z_gs_z, z_kq_z>();
+        internal static Dictionary<z_gs_z, VObject> z_acz_z = new Dictionary<z_gs_z, VObject>();
 
         internal static z_gs_z z_aca_z;
         internal static z_gs_z z_acb_z = null;
 
-        internal static z_gv_z z_acc_z;
-        internal static z_gv_z z_acd_z;
-        internal static z_gv_z z_ace_z;
-        internal static z_gv_z z_acf_z;
-        internal static z_gv_z z_acg_z;
+        internal static VClass z_acc_z;
+        internal static VClass z_acd_z;
+        internal static VClass z_ace_z;
+        internal static VClass z_acf_z;
+        internal static VClass z_acg_z;
 
-        internal static z_gv_z z_ach_z;
-        internal static z_gv_z z_aci_z;
-        internal static z_gv_z z_zy_z;
-        internal static z_gv_z z_acj_z;
+        internal static VClass z_ach_z;
+        internal static VClass z_aci_z;
+        internal static VClass z_zy_z;
+        internal static VClass z_acj_z;
 
-        internal static z_gv_z z_ack_z;
+        internal static VClass z_ack_z;
 
-        internal static z_gv_z z_acl_z;
-        public static z_gv_z z_acm_z;
-        public static z_gv_z z_acn_z;
+        internal static VClass z_acl_z;
+        public static VClass z_acm_z;
+        public static VClass z_acn_z;
 
-        internal static z_gv_z z_aco_z;
-        internal static z_gv_z z_acp_z;
-        internal static z_gv_z z_acq_z;
+        internal static VClass z_aco_z;
+        internal static VClass z_acp_z;
+        internal static VClass z_acq_z;
 
-        internal static z_gv_z z_acr_z;
-        internal static z_gv_z z_acs_z;
-        internal static z_gv_z z_act_z;
-        internal static z_gv_z z_acu_z;
-        internal static z_gv_z z_acv_z;
-        internal static z_gv_z z_acw_z;
-        public static z_gv_z z_tv_z;
-        internal static z_gv_z z_acx_z;
-        public static z_gv_z z_xw_z;
-        internal static z_gv_z z_acy_z;
-        internal static z_gv_z z_adz_z;
+        internal static VClass z_acr_z;
+        internal static VClass z_acs_z;
+        internal static VClass z_act_z;
+        internal static VClass z_acu_z;
+        internal static VClass z_acv_z;
+        internal static VClass z_acw_z;
+        public static VClass z_tv_z;
+        internal static VClass z_acx_z;
+        public static VClass z_xw_z;
+        internal static VClass z_acy_z;
+        internal static VClass z_adz_z;
 
         //Vsportion of initial objects
-        public static z_kq_z z_yc_z;
-        internal static z_kq_z z_ada_z;
-        public static z_kq_z z_ye_z;
-        internal static z_kq_z z_adb_z;
-        public static z_kq_z z_rl_z; 
-        public static z_kq_z z_yd_z; 
-        internal static z_kq_z z_adc_z;
-        internal static z_kq_z z_add_z;
+        public static VObject z_yc_z;
+        internal static VObject z_ada_z;
+        public static VObject z_ye_z;
+        internal static VObject z_adb_z;
+        public static VObject z_rl_z; 
+        public static VObject z_yd_z; 
+        internal static VObject z_adc_z;
+        internal static VObject z_add_z;
 
 
 
@@ -147,43 +147,43 @@ namespace Welvenor
 			}
 
             //global classess
-            info.GetValue("object", typeof(z_gv_z));
-            z_acc_z = (z_gv_z) info.GetValue("arrayClass", typeof(z_gv_z));
-            z_acd_z = (z_gv_z) info.GetValue("behaviorClass", typeof(z_gv_z));
-            z_ace_z = (z_gv_z) info.GetValue("blockContextClass", typeof(z_gv_z));
-            z_acg_z = (z_gv_z) info.GetValue("charClass", typeof(z_gv_z));
-            z_acf_z = (z_gv_z) info.GetValue("classClass", typeof(z_gv_z));
-            z_ach_z = (z_gv_z) info.GetValue("collectionsClass", typeof(z_gv_z));
-			z_aci_z = (z_gv_z) info.GetValue("compiledMethodClass", typeof(z_gv_z));
+            info.GetValue("object", typeof(VClass));
+            z_acc_z = (VClass) info.GetValue("arrayClass", typeof(VClass));
+            z_acd_z = (VClass) info.GetValue("behaviorClass", typeof(VClass));
+            z_ace_z = (VClass) info.GetValue("blockContextClass", typeof(VClass));
+            z_acg_z = (VClass) info.GetValue("charClass", typeof(VClass));
+            z_acf_z = (VClass) info.GetValue("classClass", typeof(VClass));
+            z_ach_z = (VClass) info.GetValue("collectionsClass", typeof(VClass));
+			z_aci_z = (VClass) info.GetValue("compiledMethodClass", typeof(VClass));
 
-			z_zy_z = (z_gv_z) info.GetValue("compilerClass", typeof(z_gv_z));
-            z_acj_z = (z_gv_z) info.GetValue("contextClass", typeof(z_gv_z));
-            z_ack_z = (z_gv_z) info.GetValue("decimalClass", typeof(z_gv_z)); 
-            z_acl_z = (z_gv_z) info.GetValue("dictionaryClass", typeof(z_gv_z));
-            z_acm_z = (z_gv_z) info.GetValue("handlerClass", typeof(z_gv_z));
-            z_acn_z = (z_gv_z) info.GetValue("handlerVmClass", typeof(z_gv_z));
-            z_aco_z = (z_gv_z) info.GetValue("integerClass", typeof(z_gv_z));
+			z_zy_z = (VClass) info.GetValue("compilerClass", typeof(VClass));
+            z_acj_z = (VClass) info.GetValue("contextClass", typeof(VClass));
+            z_ack_z = (VClass) info.GetValue("decimalClass", typeof(VClass)); 
+            z_acl_z = (VClass) info.GetValue("dictionaryClass", typeof(VClass));
+            z_acm_z = (VClass) info.GetValue("handlerClass", typeof(VClass));
+            z_acn_z = (VClass) info.GetValue("handlerVmClass", typeof(VClass));
+            z_aco_z = (VClass) info.GetValue("integerClass", typeof(VClass));
 
-			z_adz_z = (z_gv_z) info.GetValue("vmClass", typeof(z_gv_z));
-			z_acp_z = (z_gv_z) info.GetValue("keyedVariableClass", typeof(z_gv_z));
-            z_acq_z = (z_gv_z) info.GetValue("lispStreamClass", typeof(z_gv_z));
-			z_acr_z = (z_gv_z) info.GetValue("listClass", typeof(z_gv_z));
+			z_adz_z = (VClass) info.GetValue("vmClass", typeof(VClass));
+			z_acp_z = (VClass) info.GetValue("keyedVariableClass", typeof(VClass));
+            z_acq_z = (VClass) info.GetValue("lispStreamClass", typeof(VClass));
+			z_acr_z = (VClass) info.GetValue("listClass", typeof(VClass));
 
-            z_act_z = (z_gv_z) info.GetValue("messageClass", typeof(z_gv_z));
-            z_acu_z = (z_gv_z) info.GetValue("metaClassClass", typeof(z_gv_z));
-            z_acv_z = (z_gv_z) info.GetValue("methodContextClass", typeof(z_gv_z));
-            z_tv_z = (z_gv_z) info.GetValue("stringClass", typeof(z_gv_z));
-            z_acx_z = (z_gv_z) info.GetValue("symbolClass", typeof(z_gv_z));
-            z_xw_z = (z_gv_z) info.GetValue("undefinedClass", typeof(z_gv_z));
-            z_acy_z = (z_gv_z) info.GetValue("unMappedObjectClass", typeof(z_gv_z));
+            z_act_z = (VClass) info.GetValue("messageClass", typeof(VClass));
+            z_acu_z = (VClass) info.GetValue("metaClassClass", typeof(VClass));
+            z_acv_z = (VClass) info.GetValue("methodContextClass", typeof(VClass));
+            z_tv_z = (VClass) info.GetValue("stringClass", typeof(VClass));
+            z_acx_z = (VClass) info.GetValue("symbolClass", typeof(VClass));
+            z_xw_z = (VClass) info.GetValue("undefinedClass", typeof(VClass));
+            z_acy_z = (VClass) info.GetValue("unMappedObjectClass", typeof(VClass));
 
-            z_yc_z = (z_kq_z) info.GetValue("falseObject", typeof(z_kq_z));
-            z_ada_z = (z_kq_z) info.GetValue("minusOneObject", typeof(z_kq_z));
-            z_ye_z = (z_kq_z) info.GetValue("nilObject", typeof(z_kq_z));
-            z_adb_z = (z_kq_z) info.GetValue("oneObject", typeof(z_kq_z));
-            z_yd_z = (z_kq_z) info.GetValue("trueObject", typeof(z_kq_z));
-            z_adc_z = (z_kq_z) info.GetValue("twoObject", typeof(z_kq_z));
-            z_add_z = (z_kq_z) info.GetValue("zeroObject", typeof(z_kq_z));
+            z_yc_z = (VObject) info.GetValue("falseObject", typeof(VObject));
+            z_ada_z = (VObject) info.GetValue("minusOneObject", typeof(VObject));
+            z_ye_z = (VObject) info.GetValue("nilObject", typeof(VObject));
+            z_adb_z = (VObject) info.GetValue("oneObject", typeof(VObject));
+            z_yd_z = (VObject) info.GetValue("trueObject", typeof(VObject));
+            z_adc_z = (VObject) info.GetValue("twoObject", typeof(VObject));
+            z_add_z = (VObject) info.GetValue("zeroObject", typeof(VObject));
 
 
             //symbols
@@ -220,11 +220,11 @@ namespace Welvenor
             count = info.GetInt32("classMapCount");
             // Each map is replaced, not merged, so entries from a running image never survive a
             // load.
-            z_abt_z = new Dictionary<Type, z_gv_z>();
+            z_abt_z = new Dictionary<Type, VClass>();
 			for (int i = 0; i < count; i++)
 			{
                 Object key  = info.GetValue("cmtype" + i, typeof(Type));
-                z_abt_z[(Type)key] = (z_gv_z)info.GetValue("cmclass" + i, typeof(z_gv_z));
+                z_abt_z[(Type)key] = (VClass)info.GetValue("cmclass" + i, typeof(VClass));
 			}
 
 			//symbol table
@@ -241,11 +241,11 @@ namespace Welvenor
             
             //system dict
             count = info.GetInt32("systemDictCount");
-            z_acz_z = new Dictionary<z_gs_z, z_kq_z>();
+            z_acz_z = new Dictionary<z_gs_z, VObject>();
             for (int i = 0; i < count; i++)
 			{
                 z_gs_z key = (z_gs_z)info.GetValue("sdsymbol" + i, typeof(z_gs_z));
-                z_acz_z[key] = (z_kq_z)info.GetValue("sdoop" + i, typeof(z_kq_z));
+                z_acz_z[key] = (VObject)info.GetValue("sdoop" + i, typeof(VObject));
 			}
             // Not saved in the image, so it is interned again from the restored symbol table.
             z_aed_z = z_rk_z("doesNotUnderstand:");
@@ -256,7 +256,7 @@ namespace Welvenor
 
         #region Deprecated
 
-        protected static void AddObject(z_kq_z obj)
+        protected static void AddObject(VObject obj)
         {
             return;
         }
@@ -278,13 +278,13 @@ namespace Welvenor
         /// the front. Class membership is tested by reference to aClass, so instances of subclasses
         /// are not included.
         /// </summary>
-        internal static List<z_kq_z> AllInstances(z_gv_z aClass)
+        internal static List<VObject> AllInstances(VClass aClass)
         {
-            List<z_kq_z> list = new List<z_kq_z>();
+            List<VObject> list = new List<VObject>();
 
             CompressObjectArray();
 
-			z_kq_z obj;
+			VObject obj;
 
 			for( int i=0; i<z_aee_z.Length; i++)
 			{
@@ -292,7 +292,7 @@ namespace Welvenor
 				{
 					// Target is read once into a local and checked again for null, because the
 					// object can be collected between the IsAlive test and the read.
-					obj = (z_kq_z) z_aee_z[i].Target;
+					obj = (VObject) z_aee_z[i].Target;
 					if(obj != null && obj.ValueClass == aClass)
 					{
 						list.Add(obj);
@@ -347,19 +347,19 @@ namespace Welvenor
 
 
         #region Global Variable Management
-        public static void z_hx_z(String name, z_kq_z anOop)
+        public static void z_hx_z(String name, VObject anOop)
         {
             z_hx_z(z_rk_z(name), anOop); 
         }
 
-        public static z_kq_z z_hv_z(String name)
+        public static VObject z_hv_z(String name)
         {
             return z_hv_z(z_rk_z(name));
         }
 
-        internal static z_kq_z z_hv_z(z_gs_z name)
+        internal static VObject z_hv_z(z_gs_z name)
         {
-           z_kq_z shit = null;
+           VObject shit = null;
            if(z_acz_z.TryGetValue(name, out shit))
                return shit;
            else
@@ -393,12 +393,12 @@ namespace Welvenor
 		
 		
 		#region Class Management
-		internal static z_gv_z FindClass(string name)
+		internal static VClass FindClass(string name)
 		{
 			object aClass = FindObject(z_rk_z(name));
-			if (aClass != null && aClass is z_gv_z)
+			if (aClass != null && aClass is VClass)
 			{
-				return (z_gv_z) aClass;
+				return (VClass) aClass;
 			}
 			else
 			{
@@ -406,9 +406,9 @@ namespace Welvenor
 			}
 		}
 
-		protected static z_gv_z GetMappedClass(Object obj)
+		protected static VClass GetMappedClass(Object obj)
 		{
-            z_gv_z shit = null;
+            VClass shit = null;
                 if( z_abt_z.TryGetValue(obj.GetType(), out shit))
         			return shit;
                 else
@@ -466,9 +466,9 @@ namespace Welvenor
 		#endregion
 
 		#region Symbol Management
-		internal static z_kq_z FindObject(z_gs_z key)
+		internal static VObject FindObject(z_gs_z key)
 		{
-            z_kq_z shit;
+            VObject shit;
             if(z_acz_z.TryGetValue(key, out shit))
                 return shit; 
             else
@@ -533,42 +533,42 @@ namespace Welvenor
             
             //global classess
             info.AddValue("object", Root());
-            info.AddValue("arrayClass", z_acc_z, typeof(z_gv_z));
-            info.AddValue("behaviorClass", z_acd_z, typeof(z_gv_z));
-            info.AddValue("blockContextClass", z_ace_z, typeof(z_gv_z));
-            info.AddValue("charClass", z_acg_z, typeof(z_gv_z));
-            info.AddValue("classClass", z_acf_z, typeof(z_gv_z));
-            info.AddValue("collectionsClass", z_ach_z, typeof(z_gv_z));
-			info.AddValue("compiledMethodClass", z_aci_z, typeof(z_gv_z));
+            info.AddValue("arrayClass", z_acc_z, typeof(VClass));
+            info.AddValue("behaviorClass", z_acd_z, typeof(VClass));
+            info.AddValue("blockContextClass", z_ace_z, typeof(VClass));
+            info.AddValue("charClass", z_acg_z, typeof(VClass));
+            info.AddValue("classClass", z_acf_z, typeof(VClass));
+            info.AddValue("collectionsClass", z_ach_z, typeof(VClass));
+			info.AddValue("compiledMethodClass", z_aci_z, typeof(VClass));
 
-			info.AddValue("compilerClass", z_zy_z, typeof(z_gv_z));
-            info.AddValue("contextClass", z_acj_z, typeof(z_gv_z));
-            info.AddValue("decimalClass", z_ack_z, typeof(z_gv_z)); 
-            info.AddValue("dictionaryClass", z_acl_z, typeof(z_gv_z));
-            info.AddValue("handlerClass", z_acm_z, typeof(z_gv_z));
-            info.AddValue("handlerVmClass", z_acn_z, typeof(z_gv_z));
-            info.AddValue("integerClass", z_aco_z, typeof(z_gv_z));
+			info.AddValue("compilerClass", z_zy_z, typeof(VClass));
+            info.AddValue("contextClass", z_acj_z, typeof(VClass));
+            info.AddValue("decimalClass", z_ack_z, typeof(VClass)); 
+            info.AddValue("dictionaryClass", z_acl_z, typeof(VClass));
+            info.AddValue("handlerClass", z_acm_z, typeof(VClass));
+            info.AddValue("handlerVmClass", z_acn_z, typeof(VClass));
+            info.AddValue("integerClass", z_aco_z, typeof(VClass));
 
-			info.AddValue("vmClass", z_adz_z, typeof(z_gv_z));
-			info.AddValue("keyedVariableClass", z_acp_z, typeof(z_gv_z));
-            info.AddValue("lispStreamClass", z_acq_z, typeof(z_gv_z));
-			info.AddValue("listClass", z_acr_z, typeof(z_gv_z));
+			info.AddValue("vmClass", z_adz_z, typeof(VClass));
+			info.AddValue("keyedVariableClass", z_acp_z, typeof(VClass));
+            info.AddValue("lispStreamClass", z_acq_z, typeof(VClass));
+			info.AddValue("listClass", z_acr_z, typeof(VClass));
 
-            info.AddValue("messageClass", z_act_z, typeof(z_gv_z));
-            info.AddValue("metaClassClass", z_acu_z, typeof(z_gv_z));
-            info.AddValue("methodContextClass", z_acv_z, typeof(z_gv_z));
-            info.AddValue("stringClass", z_tv_z, typeof(z_gv_z));
-            info.AddValue("symbolClass", z_acx_z, typeof(z_gv_z));
-            info.AddValue("undefinedClass", z_xw_z, typeof(z_gv_z));
-            info.AddValue("unMappedObjectClass", z_acy_z, typeof(z_gv_z));
+            info.AddValue("messageClass", z_act_z, typeof(VClass));
+            info.AddValue("metaClassClass", z_acu_z, typeof(VClass));
+            info.AddValue("methodContextClass", z_acv_z, typeof(VClass));
+            info.AddValue("stringClass", z_tv_z, typeof(VClass));
+            info.AddValue("symbolClass", z_acx_z, typeof(VClass));
+            info.AddValue("undefinedClass", z_xw_z, typeof(VClass));
+            info.AddValue("unMappedObjectClass", z_acy_z, typeof(VClass));
 
-            info.AddValue("falseObject", z_yc_z, typeof(z_kq_z));
-            info.AddValue("minusOneObject", z_ada_z, typeof(z_kq_z));
-            info.AddValue("nilObject", z_ye_z, typeof(z_kq_z));
-            info.AddValue("oneObject", z_adb_z, typeof(z_kq_z));
-            info.AddValue("trueObject", z_yd_z, typeof(z_kq_z));
-            info.AddValue("twoObject", z_adc_z, typeof(z_kq_z));
-            info.AddValue("zeroObject", z_add_z, typeof(z_kq_z));
+            info.AddValue("falseObject", z_yc_z, typeof(VObject));
+            info.AddValue("minusOneObject", z_ada_z, typeof(VObject));
+            info.AddValue("nilObject", z_ye_z, typeof(VObject));
+            info.AddValue("oneObject", z_adb_z, typeof(VObject));
+            info.AddValue("trueObject", z_yd_z, typeof(VObject));
+            info.AddValue("twoObject", z_adc_z, typeof(VObject));
+            info.AddValue("zeroObject", z_add_z, typeof(VObject));
 
             //symbols
             info.AddValue("stdSelectorAdd", z_adf_z, typeof(z_gs_z));
@@ -605,10 +605,10 @@ namespace Welvenor
             count = z_abt_z.Count;
             i = 0;
             info.AddValue("classMapCount", count);
-            foreach (KeyValuePair<Type, z_gv_z> kvp in z_abt_z)
+            foreach (KeyValuePair<Type, VClass> kvp in z_abt_z)
             {
                 info.AddValue("cmtype" + i, kvp.Key, typeof(Type));
-                info.AddValue("cmclass" + i, kvp.Value, typeof(z_gv_z));
+                info.AddValue("cmclass" + i, kvp.Value, typeof(VClass));
                 i++;
             }
 
@@ -627,10 +627,10 @@ namespace Welvenor
             count = z_acz_z.Count;
             i = 0;
             info.AddValue("systemDictCount", count);
-            foreach (KeyValuePair<z_gs_z, z_kq_z> kvp in z_acz_z)
+            foreach (KeyValuePair<z_gs_z, VObject> kvp in z_acz_z)
             {
                 info.AddValue("sdsymbol" + i, kvp.Key, typeof(z_gs_z));
-                info.AddValue("sdoop" + i, kvp.Value, typeof(z_kq_z));
+                info.AddValue("sdoop" + i, kvp.Value, typeof(VObject));
                 i++;
             }
 		}
@@ -727,7 +727,7 @@ namespace Welvenor
         /// side. Results are keyed by class name, so if two classes share a name, the one visited
         /// last wins.
         /// </summary>
-        static private void MethodImplementors(z_gv_z aClass, z_gs_z methodName, Dictionary<String, String> dict)
+        static private void MethodImplementors(VClass aClass, z_gs_z methodName, Dictionary<String, String> dict)
         {
             z_hn_z method = aClass.FindMethod(methodName);
             if (method != null)
@@ -737,7 +737,7 @@ namespace Welvenor
             if (method != null)
                 dict[aClass.GetClass().ToString()] = method.z_hp_z();
 
-            foreach (z_gv_z subclass in aClass.Subclasses())
+            foreach (VClass subclass in aClass.Subclasses())
             {
                 MethodImplementors(subclass, methodName, dict);
             }
@@ -753,7 +753,7 @@ namespace Welvenor
         /// <summary>
         /// Each entry key is "Class&gt;&gt;selector", and its value is the sender's source.
         /// </summary>
-        static private void MethodSenders(z_gv_z aClass, z_gs_z methodName, Dictionary<String, String> dict)
+        static private void MethodSenders(VClass aClass, z_gs_z methodName, Dictionary<String, String> dict)
         {
             z_hn_z method;
             //in this order for predictability
@@ -772,7 +772,7 @@ namespace Welvenor
                     dict[aClass.GetClass().ToString() + ">>" + aSelector.ToString()] = method.z_hp_z();
             }
 
-            foreach (z_gv_z subclass in aClass.Subclasses())
+            foreach (VClass subclass in aClass.Subclasses())
             {
                 MethodSenders(subclass, methodName, dict);
             }
@@ -798,17 +798,17 @@ namespace Welvenor
         /// The root class is looked up by name in the global dictionary on every call. The result
         /// is null if that global is not set, and the cast throws if the global is not a class.
         /// </summary>
-        public static z_gv_z Root()
+        public static VClass Root()
         {
-            return ((z_gv_z)z_hs_z.FindObject(z_hs_z.z_rk_z(z_hs_z.z_abp_z)));
+            return ((VClass)z_hs_z.FindObject(z_hs_z.z_rk_z(z_hs_z.z_abp_z)));
         }
 
-        internal static void SetClassMap(Type aType, z_gv_z aClass)
+        internal static void SetClassMap(Type aType, VClass aClass)
         {
             z_abt_z[aType]= aClass;
         }
 
-        protected static void z_hx_z(z_gs_z key, z_kq_z anObject)
+        protected static void z_hx_z(z_gs_z key, VObject anObject)
         {
             z_acz_z[key] = anObject;
         }
@@ -819,7 +819,7 @@ namespace Welvenor
 		/// For those names, anObject must be a class, or the cast throws InvalidCastException after
 		/// the global has already been stored.
 		/// </summary>
-		internal static void SetGlobalInit(string keyname, z_kq_z anObject)
+		internal static void SetGlobalInit(string keyname, VObject anObject)
 		{
             z_gs_z key = z_hs_z.z_rk_z(keyname);
 			z_hx_z(key, anObject);
@@ -827,76 +827,76 @@ namespace Welvenor
 			switch (keyname)
 			{
 				case "Array":
-					z_hs_z.z_acc_z = (z_gv_z)anObject;
+					z_hs_z.z_acc_z = (VClass)anObject;
 					return;
 				case "Behavior":
-					z_hs_z.z_acd_z = (z_gv_z)anObject;
+					z_hs_z.z_acd_z = (VClass)anObject;
 					return;
 				case "BlockContext":
-					z_hs_z.z_ace_z = (z_gv_z)anObject;
+					z_hs_z.z_ace_z = (VClass)anObject;
 					return;
 				case "Char":
-					z_hs_z.z_acg_z = (z_gv_z)anObject;
+					z_hs_z.z_acg_z = (VClass)anObject;
 					return;
 				case "Class":
-					z_hs_z.z_acf_z = (z_gv_z)anObject;
+					z_hs_z.z_acf_z = (VClass)anObject;
 					return;
 				case "CompiledMethod":
-					z_hs_z.z_aci_z = (z_gv_z)anObject;
+					z_hs_z.z_aci_z = (VClass)anObject;
 					return;
 				case "Compiler":
-					z_hs_z.z_zy_z = (z_gv_z)anObject;
+					z_hs_z.z_zy_z = (VClass)anObject;
 					return;
 				case "Collections":
-					z_hs_z.z_ach_z = (z_gv_z)anObject;
+					z_hs_z.z_ach_z = (VClass)anObject;
 					return;
 				case "Decimal":
-					z_hs_z.z_ack_z = (z_gv_z)anObject;
+					z_hs_z.z_ack_z = (VClass)anObject;
 					return;
 				case "Dictionary":
-					z_hs_z.z_acl_z = (z_gv_z)anObject;
+					z_hs_z.z_acl_z = (VClass)anObject;
 					return;
 				case "Handler":
-					z_hs_z.z_acm_z = (z_gv_z)anObject;
+					z_hs_z.z_acm_z = (VClass)anObject;
 					return;
 				case "HandleVm":
-					z_hs_z.z_acn_z = (z_gv_z)anObject;
+					z_hs_z.z_acn_z = (VClass)anObject;
 					return;
 				case "Integer":
-					z_hs_z.z_aco_z = (z_gv_z)anObject;
+					z_hs_z.z_aco_z = (VClass)anObject;
 					return;
 				case "KeyedVariable":
-					z_hs_z.z_acp_z = (z_gv_z)anObject;
+					z_hs_z.z_acp_z = (VClass)anObject;
 					return;
 				case "LispStream":
-					z_hs_z.z_acq_z = (z_gv_z)anObject;
+					z_hs_z.z_acq_z = (VClass)anObject;
 					return;
 				case "List":
-					z_hs_z.z_acr_z = (z_gv_z)anObject;
+					z_hs_z.z_acr_z = (VClass)anObject;
 					return;
 				case "Message":
-					z_hs_z.z_act_z = (z_gv_z)anObject;
+					z_hs_z.z_act_z = (VClass)anObject;
 					return;
 				case "MetaClass":
-					z_hs_z.z_acu_z = (z_gv_z)anObject;
+					z_hs_z.z_acu_z = (VClass)anObject;
 					return;
 				case "MethodContext":
-					z_hs_z.z_acv_z = (z_gv_z)anObject;
+					z_hs_z.z_acv_z = (VClass)anObject;
 					return;
 				case "String":
-					z_hs_z.z_tv_z = (z_gv_z)anObject;
+					z_hs_z.z_tv_z = (VClass)anObject;
 					return;
 				case "Symbol":
-					z_hs_z.z_acx_z = (z_gv_z)anObject;
+					z_hs_z.z_acx_z = (VClass)anObject;
 					return;
 				case "UndefinedObject":
-					z_hs_z.z_xw_z = (z_gv_z)anObject;
+					z_hs_z.z_xw_z = (VClass)anObject;
 					return;
 				case "UnmappedObject":
-					z_hs_z.z_acy_z = (z_gv_z)anObject;
+					z_hs_z.z_acy_z = (VClass)anObject;
 					return;
 				case "Vm":
-					z_hs_z.z_adz_z = (z_gv_z)anObject;
+					z_hs_z.z_adz_z = (VClass)anObject;
 					return;
 			}
 		}

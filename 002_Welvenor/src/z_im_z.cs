@@ -53,7 +53,7 @@ namespace Welvenor
 		
 		/// <summary>
 		/// Returns null on any parser or walker failure. A newline is appended before lexing, and
-		/// the same text is handed to z_xp_z.
+		/// the same text is handed to ScriptCompiler.
 		/// </summary>
 		public z_hn_z
 		z_in_z(string s,bool install)
@@ -101,7 +101,7 @@ namespace Welvenor
 
 			try{	
 				
-				z_xp_z sinfo = new z_xp_z(install,s2);
+				ScriptCompiler sinfo = new ScriptCompiler(install,s2);
 				sinfo.Reset();
 				walker.start(t,sinfo);		
 				

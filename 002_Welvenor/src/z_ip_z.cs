@@ -85,7 +85,7 @@ namespace Welvenor
 			Directory.SetCurrentDirectory(Path.GetDirectoryName(Application.ExecutablePath));
 
 			MemoryStream buffer = new MemoryStream();
-			z_jy_z.SaveFile(buffer,true);
+			VeFileIO.SaveFile(buffer,true);
 			
 			// Rewinds the buffer so the builder reads it from the start.
 			buffer.Position=0;

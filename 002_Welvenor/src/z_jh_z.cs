@@ -8,18 +8,18 @@ namespace Welvenor{
 	/// the stack top z_afo_z, the pc z_ux_z and the sender link back to the calling context.
 	/// </summary>
 	[Serializable()]
-	public class z_jh_z : z_kq_z {
+	public class z_jh_z : VObject {
 		/// <summary>
 		/// Slots above the temporaries; the interpreter pushes without bounds checks.
 		/// </summary>
 		public const int StackSlots = 32;
 
-		public z_kq_z[] context;
+		public VObject[] context;
 		public int z_afo_z;
 		public int z_ux_z;
 		protected z_jh_z sender;
 
-		public z_jh_z(z_gv_z aClass) : base(aClass) {
+		public z_jh_z(VClass aClass) : base(aClass) {
 			z_ux_z = -1;
 			z_afo_z = -1;
 		}
@@ -29,7 +29,7 @@ namespace Welvenor{
 			// The keys must match the ones in GetObjectData.
 			z_ux_z = info.GetInt32("pc");
 			z_afo_z = info.GetInt32("sp");
-			this.context = (z_kq_z[])info.GetValue("stack", typeof(z_kq_z[]));
+			this.context = (VObject[])info.GetValue("stack", typeof(VObject[]));
 			sender = (z_jh_z)info.GetValue("sender", typeof(z_jh_z));
 		}
 
@@ -37,7 +37,7 @@ namespace Welvenor{
 			base.GetObjectData(info, context);
 			info.AddValue("pc", z_ux_z);
 			info.AddValue("sp", z_afo_z);
-			info.AddValue("stack", this.context, typeof(z_kq_z[]));
+			info.AddValue("stack", this.context, typeof(VObject[]));
 			info.AddValue("sender", sender, typeof(z_jh_z));
 		}
 
@@ -48,7 +48,7 @@ namespace Welvenor{
 		/// </summary>
 		public virtual void z_awb_z() {
 			if (context == null) {
-				context = new z_kq_z[StackSlots];
+				context = new VObject[StackSlots];
 				for (int i = 0; i < context.Length; i++)
 					context[i] = z_ye_z;
 			}

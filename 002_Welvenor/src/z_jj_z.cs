@@ -9,9 +9,9 @@ namespace Welvenor{
 	[Serializable()]
 	public class z_jj_z : z_jh_z {
 		public z_hn_z z_it_z;
-		public z_kq_z z_qx_z;
+		public VObject z_qx_z;
 		
-		public z_jj_z(z_kq_z aReceiver, z_hn_z aMethod) : base(z_hs_z.z_acv_z) {
+		public z_jj_z(VObject aReceiver, z_hn_z aMethod) : base(z_hs_z.z_acv_z) {
 			// z_awb_z runs before the fields are set, in both constructors.
 			z_awb_z();
 			z_it_z = aMethod;
@@ -27,7 +27,7 @@ namespace Welvenor{
 			z_awb_z();
 			// The keys "method" and "receiver" must match the ones in GetObjectData.
 			z_it_z = (z_hn_z)info.GetValue("method", typeof(z_hn_z));
-			z_qx_z = (z_kq_z)info.GetValue("receiver", typeof(z_kq_z));
+			z_qx_z = (VObject)info.GetValue("receiver", typeof(VObject));
 			EnsureTemps(z_it_z.z_axu_z());
 			z_afo_z += z_it_z.z_axu_z();
 		}
@@ -35,7 +35,7 @@ namespace Welvenor{
 		public override void GetObjectData(SerializationInfo info, StreamingContext context) {
 			base.GetObjectData (info, context);
 			info.AddValue("method", z_it_z, typeof(z_hn_z));
-			info.AddValue("receiver", z_qx_z, typeof(z_kq_z));
+			info.AddValue("receiver", z_qx_z, typeof(VObject));
 		}
 		
 		/// <summary>
@@ -49,18 +49,18 @@ namespace Welvenor{
 			return z_it_z;
 		}
 		
-		public z_kq_z Receiver() {
+		public VObject Receiver() {
 			return z_qx_z;
 		}
 		
 		/// <summary>
 		/// Temporaries (arguments first) live at the bottom of the method context's stack.
 		/// </summary>
-		public z_kq_z TempAt(uint index) {
+		public VObject TempAt(uint index) {
 			return context[index];
 		}
 		
-		public void TempAtPut(uint index, z_kq_z value) {
+		public void TempAtPut(uint index, VObject value) {
 			context[index] = value;
 		}
 		

@@ -7,16 +7,16 @@ namespace Welvenor {
 	/// and selectors get fixed codes. Everything else gets a code derived from its position in the
 	/// literals list or from the temp counter.
 	/// </summary>
-	public class z_oq_z : z_og_z { // Codegen
+	public class z_oq_z : ParseNode { // Codegen
 		
 		/* Instance variables... */
-		private z_rb_z classBuilder; // the originating ClassBuilder
-		private List<z_kq_z> literals; // index=position in literals
-		private Dictionary<z_kq_z, z_pk_z> literalOperands; // Literal objects => LiteralOperands
+		private VBehavior classBuilder; // the originating ClassBuilder
+		private List<VObject> literals; // index=position in literals
+		private Dictionary<VObject, LiteralNode> literalOperands; // Literal objects => LiteralOperands
 		private int tempCount; // next offset in the TempVector
-		private Dictionary<z_gs_z, z_og_z> temporaries; // Symbol => TempNode
-		private Dictionary<z_gs_z, z_og_z> selectorNodes; // Symbol => selector MessageNode or literal variable node
-		private static Dictionary<z_gs_z, z_og_z> specialTemps; // Symbol => pre-allocated TempNodes
+		private Dictionary<z_gs_z, ParseNode> temporaries; // Symbol => TempNode
+		private Dictionary<z_gs_z, ParseNode> selectorNodes; // Symbol => selector MessageNode or literal variable node
+		private static Dictionary<z_gs_z, ParseNode> specialTemps; // Symbol => pre-allocated TempNodes
 		private bool deferAllLiterals; // whether all literals are deferred
 		
 		/* static constructors... */
@@ -55,21 +55,21 @@ namespace Welvenor {
 			Vm.SubclassSelectorMapped(z_hs_z.z_rk_z("subclass:instanceVariableNames:classVariableNames:mapToType::4"));
 			// These codes must agree with the fixed literal operands in z_sc_z: 115, 114 and 113
 			// are used for nil, false and true in both places.
-			specialTemps = new Dictionary<z_gs_z, z_og_z>(); // Symbol => TempNode
+			specialTemps = new Dictionary<z_gs_z, ParseNode>(); // Symbol => TempNode
 			z_gs_z symbol;
 			symbol = z_hs_z.z_rk_z("self");
 			z_hs_z.z_rl_z = symbol;
-			specialTemps[symbol] = z_og_z.z_qb_z = new z_ov_z(symbol, 112, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("thisContext")] = z_og_z.z_rm_z = new z_ov_z(symbol, 137, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("super")] = z_og_z.z_rn_z = new z_ov_z(symbol, 133, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("nil")] = z_og_z.z_ro_z = new z_ov_z(symbol, 115, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("false")] = z_og_z.z_rp_z = new z_ov_z(symbol, 114, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("true")] = z_og_z.z_rq_z = new z_ov_z(symbol, 113, null);
+			specialTemps[symbol] = ParseNode.z_qb_z = new VariableNode(symbol, 112, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("thisContext")] = ParseNode.z_rm_z = new VariableNode(symbol, 137, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("super")] = ParseNode.z_rn_z = new VariableNode(symbol, 133, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("nil")] = ParseNode.z_ro_z = new VariableNode(symbol, 115, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("false")] = ParseNode.z_rp_z = new VariableNode(symbol, 114, null);
+			specialTemps[symbol = z_hs_z.z_rk_z("true")] = ParseNode.z_rq_z = new VariableNode(symbol, 113, null);
 		} // z_oq_z()
 		
 		/* instance constructors... */
 		/** Initialize a new codegen for the given class. */
-		public z_oq_z(z_rb_z cclass) {
+		public z_oq_z(VBehavior cclass) {
 			// All per-class setup happens in z_rr_z, so calling it again re-initializes this
 			// instance for another class.
 			z_rr_z(cclass);
@@ -77,7 +77,7 @@ namespace Welvenor {
 		
 		/* instance methods... */
 		/** Return the literals collected so far as an array. */
-		public z_kq_z[] z_rs_z() {
+		public VObject[] z_rs_z() {
 			// When all literals are deferred, the class builder itself becomes a literal:
 			if (deferAllLiterals) {
 				// z_rt_z skips objects already in the list, so calling this method more than once
@@ -85,7 +85,7 @@ namespace Welvenor {
 				z_rt_z(classBuilder);
 			} // if
 			// Copy the literals array:
-			z_kq_z[] aLiterals = new z_kq_z[literals.Count];
+			VObject[] aLiterals = new VObject[literals.Count];
 			// The copy means later additions to the list do not show up in an array already handed
 			// out.
 			for (int i = 0; i < literals.Count; ++i) {
@@ -98,16 +98,16 @@ namespace Welvenor {
 		//--- Literal handling...
 		
 		/** Compose and return a Literal operand that denotes the given object as a literal in our final byte code. */
-		public z_pk_z z_qq_z(z_kq_z aLiteral) {
+		public LiteralNode z_qq_z(VObject aLiteral) {
 			// Without an explicit flag, literals are deferred and not yet placed in the literals
 			// list.
 			return z_qq_z(aLiteral, true);
 		} // z_qq_z()
 		
 		/** Compose (or re-use) and return a Literal operand that denotes the given object as a literal in our final byte code. */
-		public z_pk_z z_qq_z(z_kq_z aLiteral, bool deferred) {
+		public LiteralNode z_qq_z(VObject aLiteral, bool deferred) {
 			// Is there an existing Literal operand (so that we reuse that instance)?
-			z_pk_z literalOperand;
+			LiteralNode literalOperand;
 			// An existing operand is returned whatever the deferred flag says. An operand first
 			// made deferred keeps its -1 offset when it is asked for again without deferral.
 			if (literalOperands.TryGetValue(aLiteral, out literalOperand)) {
@@ -116,7 +116,7 @@ namespace Welvenor {
 			// Create a new Literal operand:
 			if (deferred) {
 				// Defer assigning an offset...
-				literalOperand = new z_pk_z(aLiteral, -1); // deferred
+				literalOperand = new LiteralNode(aLiteral, -1); // deferred
 			}
 			else {
 				// The literal is placed in the list now, and its code comes from its position:
@@ -128,9 +128,9 @@ namespace Welvenor {
 		} // z_qq_z()
 		
 		/** Compose (or re-use) and return a send operand for the given selector, qualified by its number of arguments. */
-		public z_pi_z z_qs_z(z_gs_z aSelector, int numargs) {
+		public MethodCallExpression z_qs_z(z_gs_z aSelector, int numargs) {
 			// Is there an existing selector node (so that we reuse that instance)?
-			z_og_z aNode;
+			ParseNode aNode;
 			string aSelectorStr = aSelector.ToString();
 			z_gs_z selectorSymb;
 			// A selector without a colon gets ":" and the argument count appended, so "+" with 1
@@ -145,19 +145,19 @@ namespace Welvenor {
 			// This map also holds variable lookup nodes from z_sa_z. The cast assumes the entry
 			// under this symbol is a message node.
 			if (selectorNodes.TryGetValue(selectorSymb, out aNode)) {
-				return (z_pi_z)aNode; // reuse
+				return (MethodCallExpression)aNode; // reuse
 			} // if
 			// z_rv_z also appends the selector to the literals list, so each new selector uses up
 			// a literal position.
 			aNode = z_rv_z(selectorSymb);
 			selectorNodes[selectorSymb] = aNode; // remember for reuse
-			return (z_pi_z)aNode;
+			return (MethodCallExpression)aNode;
 		} // z_qs_z()
 		
 		/** Allocate a new temporary for the given name at the given scope level and register it. */
-		public z_og_z z_rw_z(string name, int level, z_og_z initvalue) {
+		public ParseNode z_rw_z(string name, int level, ParseNode initvalue) {
 			z_gs_z aName;
-			z_og_z node; 
+			ParseNode node; 
 			// The key carries the scope level, so "x" at level 2 is stored as "x_2". The same name
 			// at different levels gives separate temporaries.
 			aName = z_hs_z.z_rk_z(name + "_" + level);
@@ -171,10 +171,10 @@ namespace Welvenor {
 			denotes a literal variable reference. Otherwise the temporaries are
 			searched from the given level down to 0; if nothing is found, a new
 			temporary without initial value is created at the given level. */
-		public z_og_z z_ry_z(string name, int level) {
+		public ParseNode z_ry_z(string name, int level) {
 			// Is there an existing one (so that we reuse that instance)?
-			z_og_z node;
-			z_kq_z literalObject = null;
+			ParseNode node;
+			VObject literalObject = null;
 			z_gs_z nameSymb = z_hs_z.z_rk_z(name);
 			// Instance variables stored under their plain name (those of the built-in classes, such
 			// as Class's name) are found before capitalized-name handling, unless an argument or
@@ -187,7 +187,7 @@ namespace Welvenor {
 				// A fresh object is made on every call, but z_sa_z reuses the node already stored
 				// under this name. Only the object from the first reference reaches the literals
 				// list.
-				literalObject = new z_sz_z(nameSymb);
+				literalObject = new DictionaryObject(nameSymb);
 				return z_sa_z(literalObject, nameSymb);
 			} // if
 			// The search runs from the innermost level outward, so a temporary at a deeper level
@@ -200,15 +200,15 @@ namespace Welvenor {
 			} // for
 			// A global of that name (a file's top-level var, see ScriptCompiler.LoaderStatement):
 			nameSymb = z_hs_z.z_rk_z(name);
-			if (Vm.SystemDictionary().ContainsKey(nameSymb)) return z_sa_z(new z_sz_z(nameSymb), nameSymb);
+			if (Vm.SystemDictionary().ContainsKey(nameSymb)) return z_sa_z(new DictionaryObject(nameSymb), nameSymb);
 			// Not found, so create a new temporary, initialized to nil:
 			return z_rw_z(name, level, null); // No initvalue, we assume it gets initialized at runtime!!
 		} // z_ry_z()
 		
 		/** Compose (or re-use) and return a node representing a variable lookup ("push variable value") through the given literal reference. */
-		public z_og_z z_sa_z(z_kq_z aRef, z_gs_z aName) {
+		public ParseNode z_sa_z(VObject aRef, z_gs_z aName) {
 			// Is there an existing one (so that we reuse that instance)?
-			z_og_z aNode;
+			ParseNode aNode;
 			// Variable nodes share this map with selector nodes, keyed by the plain name symbol.
 			if (selectorNodes.TryGetValue(aName, out aNode)) {
 				return aNode;
@@ -224,11 +224,11 @@ namespace Welvenor {
 			values that can be denoted in the byte code as direct numerical
 			references (loadliteral instructions like 112) and register the
 			instance variables. */
-		public void z_rr_z(z_rb_z cclass) {
+		public void z_rr_z(VBehavior cclass) {
 			// Set cclass to be the ClassBuilder:
 			classBuilder = cclass;
 			// Initialize our Collections:
-			literals = new List<z_kq_z>();
+			literals = new List<VObject>();
 			// Literals and the temp counter start fresh. z_sc_z then rebuilds the maps, and it
 			// must run before the loop below writes into temporaries.
 			tempCount = 0;
@@ -248,77 +248,77 @@ namespace Welvenor {
 		/** Initialize our instance entities. */
 		public void z_sc_z() {
 			// Initialize our Collections:
-			literalOperands = new Dictionary<z_kq_z, z_pk_z>(); // map from literal objects to push-instruction operands
+			literalOperands = new Dictionary<VObject, LiteralNode>(); // map from literal objects to push-instruction operands
 			// These constants get fixed codes 113 to 119 and never enter the literals list, so
 			// they use up no literal position.
-			literalOperands[Vm.FalseObject()] = new z_pk_z(Vm.FalseObject(), 114);
-			literalOperands[Vm.MinusOneObject()] = new z_pk_z(Vm.MinusOneObject(), 116);
-			literalOperands[Vm.NilObject()] = new z_pk_z(Vm.NilObject(), 115);
-			literalOperands[Vm.OneObject()] = new z_pk_z(Vm.OneObject(), 118);
-			literalOperands[Vm.TrueObject()] = new z_pk_z(Vm.TrueObject(), 113);
-			literalOperands[Vm.TwoObject()] = new z_pk_z(Vm.TwoObject(), 119);
-			literalOperands[Vm.ZeroObject()] = new z_pk_z(Vm.ZeroObject(), 117);
-			selectorNodes = new Dictionary<z_gs_z, z_og_z>(); // map from string to known selectors
+			literalOperands[Vm.FalseObject()] = new LiteralNode(Vm.FalseObject(), 114);
+			literalOperands[Vm.MinusOneObject()] = new LiteralNode(Vm.MinusOneObject(), 116);
+			literalOperands[Vm.NilObject()] = new LiteralNode(Vm.NilObject(), 115);
+			literalOperands[Vm.OneObject()] = new LiteralNode(Vm.OneObject(), 118);
+			literalOperands[Vm.TrueObject()] = new LiteralNode(Vm.TrueObject(), 113);
+			literalOperands[Vm.TwoObject()] = new LiteralNode(Vm.TwoObject(), 119);
+			literalOperands[Vm.ZeroObject()] = new LiteralNode(Vm.ZeroObject(), 117);
+			selectorNodes = new Dictionary<z_gs_z, ParseNode>(); // map from string to known selectors
 			// These keys only match if the static constructor has already created the symbols that
 			// the Vm.StdSelector getters return.
-			selectorNodes[Vm.StdSelectorAdd()] = new z_pi_z(Vm.StdSelectorAdd(), 176);
-			selectorNodes[Vm.StdSelectorSubtract()] = new z_pi_z(Vm.StdSelectorSubtract(), 177);
-			selectorNodes[Vm.StdSelectorLt()] = new z_pi_z(Vm.StdSelectorLt(), 178);
-			selectorNodes[Vm.StdSelectorGt()] = new z_pi_z(Vm.StdSelectorGt(), 179);
-			selectorNodes[Vm.StdSelectorLe()] = new z_pi_z(Vm.StdSelectorLe(), 180);
-			selectorNodes[Vm.StdSelectorGe()] = new z_pi_z(Vm.StdSelectorGe(), 181);
-			selectorNodes[Vm.StdSelectorEq()] = new z_pi_z(Vm.StdSelectorEq(), 182);
-			selectorNodes[Vm.StdSelectorNe()] = new z_pi_z(Vm.StdSelectorNe(), 183);
-			selectorNodes[Vm.StdSelectorMultiply()] = new z_pi_z(Vm.StdSelectorMultiply(), 184);
-			selectorNodes[Vm.StdSelectorDivide()] = new z_pi_z(Vm.StdSelectorDivide(), 185);
-			selectorNodes[Vm.StdSelectorMod()] = new z_pi_z(Vm.StdSelectorMod(), 186);
-			selectorNodes[Vm.StdSelectorDivideInt()] = new z_pi_z(Vm.StdSelectorDivideInt(), 189);
-			selectorNodes[Vm.StdSelectorBitAnd()] = new z_pi_z(Vm.StdSelectorBitAnd(), 190);
-			selectorNodes[Vm.StdSelectorBitOr()] = new z_pi_z(Vm.StdSelectorBitOr(), 191);
-			selectorNodes[Vm.StdSelectorAt()] = new z_pi_z(Vm.StdSelectorAt(), 192);
-			selectorNodes[Vm.StdSelectorAtPut()] = new z_pi_z(Vm.StdSelectorAtPut(), 193);
-			selectorNodes[Vm.StdSelectorEquals()] = new z_pi_z(Vm.StdSelectorEquals(), 198);
-			selectorNodes[Vm.StdSelectorClass()] = new z_pi_z(Vm.StdSelectorClass(), 199);
-			selectorNodes[Vm.StdSelectorBlockCopy()] = new z_pi_z(Vm.StdSelectorBlockCopy(), 200);
-			selectorNodes[Vm.StdSelectorValue()] = new z_pi_z(Vm.StdSelectorValue(), 201);
-			selectorNodes[Vm.StdSelectorValueArg()] = new z_pi_z(Vm.StdSelectorValueArg(), 202);
-			selectorNodes[Vm.StdSelectorValueWithArguments()] = new z_pi_z(Vm.StdSelectorValueWithArguments(), 203);
-			selectorNodes[Vm.StdSelectorPerform()] = new z_pi_z(Vm.StdSelectorPerform(), 204);
-			selectorNodes[Vm.StdSelectorPerformArg()] = new z_pi_z(Vm.StdSelectorPerformArg(), 205);
-			selectorNodes[Vm.StdSelectorPerformWithArguments()] = new z_pi_z(Vm.StdSelectorPerformWithArguments(), 206);
+			selectorNodes[Vm.StdSelectorAdd()] = new MethodCallExpression(Vm.StdSelectorAdd(), 176);
+			selectorNodes[Vm.StdSelectorSubtract()] = new MethodCallExpression(Vm.StdSelectorSubtract(), 177);
+			selectorNodes[Vm.StdSelectorLt()] = new MethodCallExpression(Vm.StdSelectorLt(), 178);
+			selectorNodes[Vm.StdSelectorGt()] = new MethodCallExpression(Vm.StdSelectorGt(), 179);
+			selectorNodes[Vm.StdSelectorLe()] = new MethodCallExpression(Vm.StdSelectorLe(), 180);
+			selectorNodes[Vm.StdSelectorGe()] = new MethodCallExpression(Vm.StdSelectorGe(), 181);
+			selectorNodes[Vm.StdSelectorEq()] = new MethodCallExpression(Vm.StdSelectorEq(), 182);
+			selectorNodes[Vm.StdSelectorNe()] = new MethodCallExpression(Vm.StdSelectorNe(), 183);
+			selectorNodes[Vm.StdSelectorMultiply()] = new MethodCallExpression(Vm.StdSelectorMultiply(), 184);
+			selectorNodes[Vm.StdSelectorDivide()] = new MethodCallExpression(Vm.StdSelectorDivide(), 185);
+			selectorNodes[Vm.StdSelectorMod()] = new MethodCallExpression(Vm.StdSelectorMod(), 186);
+			selectorNodes[Vm.StdSelectorDivideInt()] = new MethodCallExpression(Vm.StdSelectorDivideInt(), 189);
+			selectorNodes[Vm.StdSelectorBitAnd()] = new MethodCallExpression(Vm.StdSelectorBitAnd(), 190);
+			selectorNodes[Vm.StdSelectorBitOr()] = new MethodCallExpression(Vm.StdSelectorBitOr(), 191);
+			selectorNodes[Vm.StdSelectorAt()] = new MethodCallExpression(Vm.StdSelectorAt(), 192);
+			selectorNodes[Vm.StdSelectorAtPut()] = new MethodCallExpression(Vm.StdSelectorAtPut(), 193);
+			selectorNodes[Vm.StdSelectorEquals()] = new MethodCallExpression(Vm.StdSelectorEquals(), 198);
+			selectorNodes[Vm.StdSelectorClass()] = new MethodCallExpression(Vm.StdSelectorClass(), 199);
+			selectorNodes[Vm.StdSelectorBlockCopy()] = new MethodCallExpression(Vm.StdSelectorBlockCopy(), 200);
+			selectorNodes[Vm.StdSelectorValue()] = new MethodCallExpression(Vm.StdSelectorValue(), 201);
+			selectorNodes[Vm.StdSelectorValueArg()] = new MethodCallExpression(Vm.StdSelectorValueArg(), 202);
+			selectorNodes[Vm.StdSelectorValueWithArguments()] = new MethodCallExpression(Vm.StdSelectorValueWithArguments(), 203);
+			selectorNodes[Vm.StdSelectorPerform()] = new MethodCallExpression(Vm.StdSelectorPerform(), 204);
+			selectorNodes[Vm.StdSelectorPerformArg()] = new MethodCallExpression(Vm.StdSelectorPerformArg(), 205);
+			selectorNodes[Vm.StdSelectorPerformWithArguments()] = new MethodCallExpression(Vm.StdSelectorPerformWithArguments(), 206);
 			// Replacing temporaries here drops any instance variables registered earlier.
 			// tempCount is not reset here, only in z_rr_z.
-			temporaries = new Dictionary<z_gs_z, z_og_z>(); // Symbol => TempNode
+			temporaries = new Dictionary<z_gs_z, ParseNode>(); // Symbol => TempNode
 		} // z_sc_z()
 		
 		/** Allocate and return a new TempVarNode for the instance variable denoted by a Symbol and an offset; this is an optimized method which deals with the first 16 instance variables. */
-		private z_ov_z NewInstanceVariableNode(z_gs_z name, int offset) {
+		private VariableNode NewInstanceVariableNode(z_gs_z name, int offset) {
 			// Offsets 0 to 15 are used as the code directly. Offset 16 and above get 256 plus the
 			// offset, so offset 16 gives 272.
 			int aValue = offset;
 			switch (aValue) {
-				case 0: return new z_ov_z(name, 0, null);
-				case 1: return new z_ov_z(name, 1, null);
-				case 2: return new z_ov_z(name, 2, null);
-				case 3: return new z_ov_z(name, 3, null);
-				case 4: return new z_ov_z(name, 4, null);
-				case 5: return new z_ov_z(name, 5, null);
-				case 6: return new z_ov_z(name, 6, null);
-				case 7: return new z_ov_z(name, 7, null);
-				case 8: return new z_ov_z(name, 8, null);
-				case 9: return new z_ov_z(name, 9, null);
-				case 10: return new z_ov_z(name, 10, null);
-				case 11: return new z_ov_z(name, 11, null);
-				case 12: return new z_ov_z(name, 12, null);
-				case 13: return new z_ov_z(name, 13, null);
-				case 14: return new z_ov_z(name, 14, null);
-				case 15: return new z_ov_z(name, 15, null);
-				default: return new z_ov_z(name, 256 + offset, null);
+				case 0: return new VariableNode(name, 0, null);
+				case 1: return new VariableNode(name, 1, null);
+				case 2: return new VariableNode(name, 2, null);
+				case 3: return new VariableNode(name, 3, null);
+				case 4: return new VariableNode(name, 4, null);
+				case 5: return new VariableNode(name, 5, null);
+				case 6: return new VariableNode(name, 6, null);
+				case 7: return new VariableNode(name, 7, null);
+				case 8: return new VariableNode(name, 8, null);
+				case 9: return new VariableNode(name, 9, null);
+				case 10: return new VariableNode(name, 10, null);
+				case 11: return new VariableNode(name, 11, null);
+				case 12: return new VariableNode(name, 12, null);
+				case 13: return new VariableNode(name, 13, null);
+				case 14: return new VariableNode(name, 14, null);
+				case 15: return new VariableNode(name, 15, null);
+				default: return new VariableNode(name, 256 + offset, null);
 			} // switch
 		} // NewInstanceVariableNode()
 		
 		/** Add the given object as a new literal (to the end of our literals array), unless it is already contained. */
-		public int z_rt_z(z_kq_z anObject) {
+		public int z_rt_z(VObject anObject) {
 			// IndexOf compares with Equals in a linear scan, so an object equal to one already
 			// present returns the earlier position instead of being added.
 			int aPosition = literals.IndexOf(anObject);
@@ -335,49 +335,49 @@ namespace Welvenor {
 		} // z_se_z()
 		
 		/** Compose and return a Literal operand based upon the given object as a literal in our final byte code, accordingly utilizing the offset. */
-		public z_pk_z z_ru_z(z_kq_z aLiteral, int offset) {
+		public LiteralNode z_ru_z(VObject aLiteral, int offset) {
 			// Offsets 0 to 31 map to codes 32 to 63. Larger offsets get 768 plus the offset, so
 			// offset 32 gives 800.
 			int aValue = offset;
 			switch (aValue) {
-				case 0: return new z_pk_z(aLiteral, 32);
-				case 1: return new z_pk_z(aLiteral, 33);
-				case 2: return new z_pk_z(aLiteral, 34);
-				case 3: return new z_pk_z(aLiteral, 35);
-				case 4: return new z_pk_z(aLiteral, 36);
-				case 5: return new z_pk_z(aLiteral, 37);
-				case 6: return new z_pk_z(aLiteral, 38);
-				case 7: return new z_pk_z(aLiteral, 39);
-				case 8: return new z_pk_z(aLiteral, 40);
-				case 9: return new z_pk_z(aLiteral, 41);
-				case 10: return new z_pk_z(aLiteral, 42);
-				case 11: return new z_pk_z(aLiteral, 43);
-				case 12: return new z_pk_z(aLiteral, 44);
-				case 13: return new z_pk_z(aLiteral, 45);
-				case 14: return new z_pk_z(aLiteral, 46);
-				case 15: return new z_pk_z(aLiteral, 47);
-				case 16: return new z_pk_z(aLiteral, 48);
-				case 17: return new z_pk_z(aLiteral, 49);
-				case 18: return new z_pk_z(aLiteral, 50);
-				case 19: return new z_pk_z(aLiteral, 51);
-				case 20: return new z_pk_z(aLiteral, 52);
-				case 21: return new z_pk_z(aLiteral, 53);
-				case 22: return new z_pk_z(aLiteral, 54);
-				case 23: return new z_pk_z(aLiteral, 55);
-				case 24: return new z_pk_z(aLiteral, 56);
-				case 25: return new z_pk_z(aLiteral, 57);
-				case 26: return new z_pk_z(aLiteral, 58);
-				case 27: return new z_pk_z(aLiteral, 59);
-				case 28: return new z_pk_z(aLiteral, 60);
-				case 29: return new z_pk_z(aLiteral, 61);
-				case 30: return new z_pk_z(aLiteral, 62);
-				case 31: return new z_pk_z(aLiteral, 63);
-				default: return new z_pk_z(aLiteral, 768 + offset);
+				case 0: return new LiteralNode(aLiteral, 32);
+				case 1: return new LiteralNode(aLiteral, 33);
+				case 2: return new LiteralNode(aLiteral, 34);
+				case 3: return new LiteralNode(aLiteral, 35);
+				case 4: return new LiteralNode(aLiteral, 36);
+				case 5: return new LiteralNode(aLiteral, 37);
+				case 6: return new LiteralNode(aLiteral, 38);
+				case 7: return new LiteralNode(aLiteral, 39);
+				case 8: return new LiteralNode(aLiteral, 40);
+				case 9: return new LiteralNode(aLiteral, 41);
+				case 10: return new LiteralNode(aLiteral, 42);
+				case 11: return new LiteralNode(aLiteral, 43);
+				case 12: return new LiteralNode(aLiteral, 44);
+				case 13: return new LiteralNode(aLiteral, 45);
+				case 14: return new LiteralNode(aLiteral, 46);
+				case 15: return new LiteralNode(aLiteral, 47);
+				case 16: return new LiteralNode(aLiteral, 48);
+				case 17: return new LiteralNode(aLiteral, 49);
+				case 18: return new LiteralNode(aLiteral, 50);
+				case 19: return new LiteralNode(aLiteral, 51);
+				case 20: return new LiteralNode(aLiteral, 52);
+				case 21: return new LiteralNode(aLiteral, 53);
+				case 22: return new LiteralNode(aLiteral, 54);
+				case 23: return new LiteralNode(aLiteral, 55);
+				case 24: return new LiteralNode(aLiteral, 56);
+				case 25: return new LiteralNode(aLiteral, 57);
+				case 26: return new LiteralNode(aLiteral, 58);
+				case 27: return new LiteralNode(aLiteral, 59);
+				case 28: return new LiteralNode(aLiteral, 60);
+				case 29: return new LiteralNode(aLiteral, 61);
+				case 30: return new LiteralNode(aLiteral, 62);
+				case 31: return new LiteralNode(aLiteral, 63);
+				default: return new LiteralNode(aLiteral, 768 + offset);
 			} // switch
 		} // z_ru_z()
 		
 		/** Compose and return a node representing a variable lookup ("push variable value") through the given literal, which is added to our literals. This is an optimized method which deals with the first 32 literals. */
-		public z_sf_z z_sb_z(z_gs_z aName, z_kq_z aValue) {
+		public z_sf_z z_sb_z(z_gs_z aName, VObject aValue) {
 			// Literal positions 0 to 31 map to codes 64 to 95. Larger positions get 1024 plus the
 			// position, so position 40 gives 1064.
 			int anInt = z_rt_z(aValue);
@@ -423,58 +423,58 @@ namespace Welvenor {
 			given selector, which is added to our literals. The selector is a Symbol
 			containing both the name and the number of arguments; this is an optimized
 			method which deals with the first 16 literal positions. */
-		public z_pi_z z_rv_z(z_gs_z aName) {
+		public MethodCallExpression z_rv_z(z_gs_z aName) {
 			// Positions are shared with all other literals, so a selector may land past 15 even
 			// when there are few selectors. Position 20, for example, gives 1300.
 			int anInt = z_rt_z(aName);
 			switch (anInt) {
-				case 0:          return new z_pi_z(aName, 208);
-				case 1:          return new z_pi_z(aName, 209);
-				case 2:          return new z_pi_z(aName, 210);
-				case 3:          return new z_pi_z(aName, 211);
-				case 4:          return new z_pi_z(aName, 212);
-				case 5:          return new z_pi_z(aName, 213);
-				case 6:          return new z_pi_z(aName, 214);
-				case 7:          return new z_pi_z(aName, 215);
-				case 8:          return new z_pi_z(aName, 216);
-				case 9:          return new z_pi_z(aName, 217);
-				case 10:         return new z_pi_z(aName, 218);
-				case 11:         return new z_pi_z(aName, 219);
-				case 12:         return new z_pi_z(aName, 220);
-				case 13:         return new z_pi_z(aName, 221);
-				case 14:         return new z_pi_z(aName, 222);
-				case 15:         return new z_pi_z(aName, 223);
-				default:         return new z_pi_z(aName, 1280 + anInt);
+				case 0:          return new MethodCallExpression(aName, 208);
+				case 1:          return new MethodCallExpression(aName, 209);
+				case 2:          return new MethodCallExpression(aName, 210);
+				case 3:          return new MethodCallExpression(aName, 211);
+				case 4:          return new MethodCallExpression(aName, 212);
+				case 5:          return new MethodCallExpression(aName, 213);
+				case 6:          return new MethodCallExpression(aName, 214);
+				case 7:          return new MethodCallExpression(aName, 215);
+				case 8:          return new MethodCallExpression(aName, 216);
+				case 9:          return new MethodCallExpression(aName, 217);
+				case 10:         return new MethodCallExpression(aName, 218);
+				case 11:         return new MethodCallExpression(aName, 219);
+				case 12:         return new MethodCallExpression(aName, 220);
+				case 13:         return new MethodCallExpression(aName, 221);
+				case 14:         return new MethodCallExpression(aName, 222);
+				case 15:         return new MethodCallExpression(aName, 223);
+				default:         return new MethodCallExpression(aName, 1280 + anInt);
 			} // switch
 		} // z_rv_z()
 		
 		/** Allocate the next available TempVarNode with the given name and optional
 			initvalue (if this is for a block parameter); this is an optimized
 			method which deals with the first 16 temporaries. */
-		public z_ov_z z_rx_z(z_gs_z aName, z_og_z initvalue) {
+		public VariableNode z_rx_z(z_gs_z aName, ParseNode initvalue) {
 			// The counter moves on before the code is chosen, so z_se_z counts every temporary
 			// allocated, block parameters included.
 			int current; tempCount = (current = tempCount) + 1;
 			int index = current;
 			switch (index) {
-				case 0:          return new z_ov_z(aName, 16, initvalue);
-				case 1:          return new z_ov_z(aName, 17, initvalue);
-				case 2:          return new z_ov_z(aName, 18, initvalue);
-				case 3:          return new z_ov_z(aName, 19, initvalue);
-				case 4:          return new z_ov_z(aName, 20, initvalue);
-				case 5:          return new z_ov_z(aName, 21, initvalue);
-				case 6:          return new z_ov_z(aName, 22, initvalue);
-				case 7:          return new z_ov_z(aName, 23, initvalue);
-				case 8:          return new z_ov_z(aName, 24, initvalue);
-				case 9:          return new z_ov_z(aName, 25, initvalue);
-				case 10:         return new z_ov_z(aName, 26, initvalue);
-				case 11:         return new z_ov_z(aName, 27, initvalue);
-				case 12:         return new z_ov_z(aName, 28, initvalue);
-				case 13:         return new z_ov_z(aName, 29, initvalue);
-				case 14:         return new z_ov_z(aName, 30, initvalue);
-				case 15:         return new z_ov_z(aName, 31, initvalue);
+				case 0:          return new VariableNode(aName, 16, initvalue);
+				case 1:          return new VariableNode(aName, 17, initvalue);
+				case 2:          return new VariableNode(aName, 18, initvalue);
+				case 3:          return new VariableNode(aName, 19, initvalue);
+				case 4:          return new VariableNode(aName, 20, initvalue);
+				case 5:          return new VariableNode(aName, 21, initvalue);
+				case 6:          return new VariableNode(aName, 22, initvalue);
+				case 7:          return new VariableNode(aName, 23, initvalue);
+				case 8:          return new VariableNode(aName, 24, initvalue);
+				case 9:          return new VariableNode(aName, 25, initvalue);
+				case 10:         return new VariableNode(aName, 26, initvalue);
+				case 11:         return new VariableNode(aName, 27, initvalue);
+				case 12:         return new VariableNode(aName, 28, initvalue);
+				case 13:         return new VariableNode(aName, 29, initvalue);
+				case 14:         return new VariableNode(aName, 30, initvalue);
+				case 15:         return new VariableNode(aName, 31, initvalue);
 				// tempCount - 1 equals the current index, so index 16 gives code 528.
-				default:         return new z_ov_z(aName, 512 + tempCount - 1, initvalue);
+				default:         return new VariableNode(aName, 512 + tempCount - 1, initvalue);
 			} // switch
 		} // z_rx_z()
 		
@@ -485,14 +485,14 @@ namespace Welvenor {
 		} // z_sg_z()
 		
 		/** Return the pre-allocated special variable node (self, thisContext, super, nil, false, true) for the given name, or null if there is none. */
-		public z_og_z z_sh_z(string name) {
-			z_og_z node = null;
+		public ParseNode z_sh_z(string name) {
+			ParseNode node = null;
 			z_gs_z nameSymb = z_hs_z.z_rk_z(name);
 			if (specialTemps.TryGetValue(nameSymb, out node)) {
 				return node; // reuse
 			} // if
 			// After an image load z_rk_z answers the image's symbols, not those the keys were made from.
-			foreach (KeyValuePair<z_gs_z, z_og_z> special in specialTemps) {
+			foreach (KeyValuePair<z_gs_z, ParseNode> special in specialTemps) {
 				if (special.Key.ToString() == name) {
 					return special.Value;
 				} // if

@@ -7,15 +7,15 @@ namespace Welvenor
     /// Code generator whose overrides emit nothing. Bytecode and breakpoint lists passed in are
     /// left unchanged.
     /// </summary>
-    class z_ra_z : z_og_z
+    class z_ra_z : ParseNode
     {
         public z_ra_z()
         {
         }
-        public override void z_ok_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public override void z_ok_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
         }
-        public override void z_oy_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
         }
     }

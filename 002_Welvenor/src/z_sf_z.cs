@@ -2,15 +2,15 @@ namespace Welvenor{
 	/// <summary>
 	/// Magic Static : a static variable that is more than it seems.
 	/// </summary>
-	public class z_sf_z : z_ov_z {
+	public class z_sf_z : VariableNode {
 		// Binding associated with the variable
-		private z_og_z binding;
+		private ParseNode binding;
 	
-		public z_sf_z (z_gs_z name, z_kq_z aKey, int aCode) : base(name, aKey, aCode, null) {
+		public z_sf_z (z_gs_z name, VObject aKey, int aCode) : base(name, aKey, aCode, null) {
 			binding = null;
 		}
 
-		public override void EmitStorePrologue(z_ol_z stack, System.Collections.Generic.List<byte> bytecodes) {
+		public override void EmitStorePrologue(StackDepthCalculator stack, System.Collections.Generic.List<byte> bytecodes) {
 			// Without a binding, all emission is left to the base class, which also does its own
 			// stack work, so return early.
 			if (binding == null) {
@@ -30,14 +30,14 @@ namespace Welvenor{
 			stack.z_px_z(this);
 		}
 		
-		public override void GenerateAddress(z_ol_z stack, System.Collections.Generic.List<byte> bytecodes) {
+		public override void GenerateAddress(StackDepthCalculator stack, System.Collections.Generic.List<byte> bytecodes) {
 			// With a binding set, this emits nothing.
 			if (binding == null) {
 				base.GenerateAddress(stack, bytecodes);
 			}
 		}
 
-		public override void GenerateStore(z_ol_z stack, System.Collections.Generic.List<byte> bytecodes) {
+		public override void GenerateStore(StackDepthCalculator stack, System.Collections.Generic.List<byte> bytecodes) {
 			// With a binding set, this emits nothing.
 			if (binding == null) {
 				base.GenerateStore(stack, bytecodes);

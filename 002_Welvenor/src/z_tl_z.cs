@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 namespace Welvenor
 {
-    public class z_tl_z: z_og_z {
-        private z_og_z expression;
-        public z_tl_z(z_og_z expression) {
+    public class z_tl_z: ParseNode {
+        private ParseNode expression;
+        public z_tl_z(ParseNode expression) {
             this.expression = expression;
             // The four z_u* fields are copied from the wrapped expression, so this node reports
             // the same values.
@@ -14,7 +14,7 @@ namespace Welvenor
             this.z_uk_z = expression.z_uk_z;
             this.z_ul_z = expression.z_ul_z;
         }
-        public override z_kq_z z_oj_z() {
+        public override VObject z_oj_z() {
             return this.expression.z_oj_z();
         }
 
@@ -23,11 +23,11 @@ namespace Welvenor
             return this;
         }
 
-        public override void z_wo_z(z_ol_z stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
+        public override void z_wo_z(StackDepthCalculator stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
             this.expression.z_wo_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-        public override void z_oy_z(z_ol_z stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
+        public override void z_oy_z(StackDepthCalculator stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
             this.expression.z_wo_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 

@@ -6,7 +6,7 @@ namespace Welvenor{
 	/// z_tn_z is a decimal
 	/// </summary>
 	[Serializable()]
-	public class z_tn_z : z_kq_z {
+	public class z_tn_z : VObject {
 		/// <summary>
 		/// Arithmetic returns new instances, but Inc and Negate change this field in place.
 		/// </summary>
@@ -25,7 +25,7 @@ namespace Welvenor{
 
 		//  methods
 		
-		public override z_kq_z Add(z_kq_z aNumber) {
+		public override VObject Add(VObject aNumber) {
 			// The operand is read through DecGet, and the result is a new object. Decimal addition
 			// throws OverflowException beyond about 7.9e28.
 			return new z_tn_z(number + (aNumber.DecGet()));
@@ -39,7 +39,7 @@ namespace Welvenor{
 			return number;
 		}
 
-		public override z_kq_z Div(z_kq_z aNumber) {
+		public override VObject Div(VObject aNumber) {
 			// The zero test uses the operand's own z_ayv_z, before any division is done.
 			if (aNumber.IsZero()) {
 				throw new VmException("Divide by zero");
@@ -47,7 +47,7 @@ namespace Welvenor{
 			return new z_tn_z(number / aNumber.DecGet());
 		}
 
-		public override z_kq_z DivInt(z_kq_z aNumber) {
+		public override VObject DivInt(VObject aNumber) {
 			if (aNumber.IsZero()) {
 				throw new VmException("Divide by zero");
 			}
@@ -56,12 +56,12 @@ namespace Welvenor{
 			return new z_qr_z(IntGet() / aNumber.IntGet());
 		}
 		
-		public override z_kq_z Eq(z_kq_z aNumber) {
+		public override VObject Eq(VObject aNumber) {
 			// no implicit type conversions
 			return (number == aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
 		}
 		
-		public override z_kq_z Ge(z_kq_z aNumber) {
+		public override VObject Ge(VObject aNumber) {
 			// no implicit type conversions
 			return (number >= aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
 		}
@@ -71,7 +71,7 @@ namespace Welvenor{
 			info.AddValue("value", number);
 		}
 		
-		public override z_kq_z Gt(z_kq_z aNumber) {
+		public override VObject Gt(VObject aNumber) {
 			// no implicit type conversions
 			return (number > aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
 		}
@@ -98,38 +98,38 @@ namespace Welvenor{
 			return number == 0;
 		}
 
-		public override z_kq_z Le(z_kq_z aNumber) {
+		public override VObject Le(VObject aNumber) {
 			// no implicit type conversions
 			return (number <= aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
 		}
 		
-		public override z_kq_z Lt(z_kq_z aNumber) {
+		public override VObject Lt(VObject aNumber) {
 			// no implicit type conversions
 			return (number < aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
 		}
 		
-		public override z_kq_z Mod(z_kq_z aNumber) {
+		public override VObject Mod(VObject aNumber) {
 			// A zero operand makes decimal % throw DivideByZeroException, not VmException.
 			return new z_tn_z(number % aNumber.DecGet());
 		}
 
-		public override z_kq_z Mul(z_kq_z aNumber) {
+		public override VObject Mul(VObject aNumber) {
 			return new z_tn_z(number * aNumber.DecGet());
 		}
 		
-		public override z_kq_z Ne(z_kq_z aNumber) {
+		public override VObject Ne(VObject aNumber) {
 			// no implicit type conversions
 			return (number != aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
 		}
 
-		public override z_kq_z Negate() {
+		public override VObject Negate() {
 			// This flips the sign of this instance and returns it, so every holder of the
 			// reference sees the change.
 			number *= -1;
 			return this;
 		}
 
-		public override z_kq_z Sub(z_kq_z aNumber) {
+		public override VObject Sub(VObject aNumber) {
 			return new z_tn_z(number - aNumber.DecGet());
 		}
 		

@@ -3,52 +3,52 @@ using System.IO;
 using System.Collections.Generic;
 
 namespace Welvenor {
-public class z_to_z : z_og_z {
-  private z_og_z[] argNodes;  // Arguments of toNode.
+public class z_to_z : ParseNode {
+  private ParseNode[] argNodes;  // Arguments of toNode.
   private z_oq_z compilerUtil;
-  private z_pi_z compareSelector;  // Selector used for the nil test.
+  private MethodCallExpression compareSelector;  // Selector used for the nil test.
   private bool booleanBlocks;
-  private z_og_z receiverNode;  // Receiver node
-  private z_pi_z selector;
+  private ParseNode receiverNode;  // Receiver node
+  private MethodCallExpression selector;
   private int[] codeSizes;  // Bytecode sizes of the inlined parts.
   private int optType;  // Optimization type, 0 = plain message send
   private int z_ux_z;  // Offset just past the send bytecode of a plain send.
 
-  public z_to_z(z_og_z aReceiver, z_gs_z aSelector,
-    z_og_z[] arguments, int msgType, z_oq_z aCompilerUtil) {
+  public z_to_z(ParseNode aReceiver, z_gs_z aSelector,
+    ParseNode[] arguments, int msgType, z_oq_z aCompilerUtil) {
     z_uj_z(aReceiver, aSelector, arguments, msgType, aCompilerUtil);
     this.z_uk_z = aReceiver.z_uk_z;
     this.z_ul_z = aReceiver.z_ul_z;
     this.z_um_z = aReceiver.z_um_z;
     this.z_un_z = aReceiver.z_un_z;
     // With no arguments the span stays the receiver's own span.
-    foreach (z_og_z argument in arguments) {
+    foreach (ParseNode argument in arguments) {
       this.z_ul_z = argument.z_ul_z;
       this.z_un_z = argument.z_un_z;
     }
   }  // constructor
 
-  public override z_kq_z z_oj_z() {  // toNode2objectNode()
-    z_kq_z receiver = receiverNode.z_oj_z();
-    z_kq_z[] vsArguments = new z_kq_z[argNodes.Length];
+  public override VObject z_oj_z() {  // toNode2objectNode()
+    VObject receiver = receiverNode.z_oj_z();
+    VObject[] vsArguments = new VObject[argNodes.Length];
     for (int i = 0; i < argNodes.Length; i++) {
       vsArguments[i] = argNodes[i].z_oj_z();
     }
-    return new z_uo_z(receiver.Value(), (z_gs_z)selector.z_oo_z(), vsArguments);
+    return new Apply(receiver.Value(), (z_gs_z)selector.z_oo_z(), vsArguments);
   }  // z_oj_z()
 
 
-  public bool z_uq_z(z_og_z aNode) {  // ensureBlock()
-    if (!aNode.HasNoArguments() || !(aNode is z_pg_z)) {
+  public bool z_uq_z(ParseNode aNode) {  // ensureBlock()
+    if (!aNode.HasNoArguments() || !(aNode is BlockNode)) {
       Vm.Error("must be block node");
       return false;
     }
     return true;
   }
 
-  private void generateIfNilIfNotNil(z_ol_z stack, List<byte> bytecodes, bool forValue) {}
+  private void generateIfNilIfNotNil(StackDepthCalculator stack, List<byte> bytecodes, bool forValue) {}
 
-  public override void z_ok_z (z_ol_z stack, List<byte> bytecodes,
+  public override void z_ok_z (StackDepthCalculator stack, List<byte> bytecodes,
       List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
     switch (optType) {
       case 1: case 2: case 3: case 4: case 5: case 6:
@@ -79,7 +79,7 @@ public class z_to_z : z_og_z {
     }
   }  // z_ok_z()
 
-  public override void z_oy_z(z_ol_z stack, List<byte> bytecodes, List<int> msgBreakArray,
+  public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray,
       List<int[]> msgLocationArray, int rowoffset) {
     // The break location is recorded before any code is emitted, so the break offset is the first
     // byte of this send, receiver included. Rows are stored relative to rowoffset, and columns are
@@ -131,13 +131,13 @@ public class z_to_z : z_og_z {
         argNodes[i].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       }
 
-      selector.EmitSend(stack, argNodes.Length, bytecodes, receiverNode == z_og_z.z_rn_z);
+      selector.EmitSend(stack, argNodes.Length, bytecodes, receiverNode == ParseNode.z_rn_z);
       z_ux_z = bytecodes.Count;
     }
 
   }  // z_oy_z
 
-  private void generateIfTrueIfFalse(z_ol_z stack, List<byte> bytecodes, bool forValue, List<int> msgBreakArray,
+  private void generateIfTrueIfFalse(StackDepthCalculator stack, List<byte> bytecodes, bool forValue, List<int> msgBreakArray,
       List<int[]> msgLocationArray, int rowoffset) {
     // These offsets are written by sizeIfTrueIfFalse, so a size pass must run on this node before
     // code is generated.
@@ -147,7 +147,7 @@ public class z_to_z : z_og_z {
       base.z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       return;  // no side effect if leave out optimization
     }
-    z_og_z argNVal=argNodes[0], argVal=argNodes[1];
+    ParseNode argNVal=argNodes[0], argVal=argNodes[1];
     receiverNode.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     // Value form: a conditional jump skips the first branch when the test fails. The first branch
     // ends with a jump over the second, unless it ends in a return.
@@ -169,9 +169,9 @@ public class z_to_z : z_og_z {
     }
   }
 
-  private void generateIfNil(z_ol_z stack, List<byte> bytecodes, bool forValue, List<int> msgBreakArray,
+  private void generateIfNil(StackDepthCalculator stack, List<byte> bytecodes, bool forValue, List<int> msgBreakArray,
       List<int[]> msgLocationArray, int rowoffset) {
-    z_og_z argVal = argNodes[0];
+    ParseNode argVal = argNodes[0];
     int selSize = codeSizes[0];
     receiverNode.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     if (forValue) {
@@ -193,15 +193,15 @@ public class z_to_z : z_og_z {
     }
   }
 
-  private void generateToDo(z_ol_z stack, List<byte> bytecodes, bool forValue, List<int> msgBreakArray,
+  private void generateToDo(StackDepthCalculator stack, List<byte> bytecodes, bool forValue, List<int> msgBreakArray,
       List<int[]> msgLocationArray, int rowoffset) {
     // The layout is built by ensureInlinedTo: {iArg, step, block, counter assignment, limit test,
     // update, init}.
-    z_og_z argBody = argNodes[2], argInc = argNodes[3], argLimit = argNodes[4],
+    ParseNode argBody = argNodes[2], argInc = argNodes[3], argLimit = argNodes[4],
       argBlock = argNodes[5], argInit = argNodes[6];
     int bodySize, loopBodySize;
     // The init assignment only exists when the start value had to be copied into a dummy variable.
-    if (argInit != z_og_z.z_ro_z)
+    if (argInit != ParseNode.z_ro_z)
       argInit.z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     argInc.z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     argLimit.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
@@ -220,10 +220,10 @@ public class z_to_z : z_og_z {
     }
   }
 
-  private void generateWhile(z_ol_z stack, List<byte> bytecodes, bool forValue, List<int> msgBreakArray,
+  private void generateWhile(StackDepthCalculator stack, List<byte> bytecodes, bool forValue, List<int> msgBreakArray,
       List<int[]> msgLocationArray, int rowoffset) {
-    z_og_z argCond = receiverNode;
-    z_og_z argBody = argNodes[0];
+    ParseNode argCond = receiverNode;
+    ParseNode argBody = argNodes[0];
     int condSize = codeSizes[0], loopBackOffset = codeSizes[1];
     argCond.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     // A whileFalse: selector flips the exit jump. Everything else exits when the condition is
@@ -240,7 +240,7 @@ public class z_to_z : z_og_z {
   }
 
   public override void z_pb_z(z_oq_z aCompilerUtil) {
-    foreach (z_og_z node in argNodes) {
+    foreach (ParseNode node in argNodes) {
       node.z_pb_z(aCompilerUtil);
     }
     if (receiverNode != null) {
@@ -266,7 +266,7 @@ public class z_to_z : z_og_z {
   /// A successful optimization may replace the selector and the arguments; otherwise the selector
   /// is looked up by name and argument count.
   /// </summary>
-  public void z_uj_z(z_og_z aReceiver, z_gs_z aSelector, z_og_z[] arguments,
+  public void z_uj_z(ParseNode aReceiver, z_gs_z aSelector, ParseNode[] arguments,
       int msgType, z_oq_z aCompilerUtil) {
     booleanBlocks = false;
     receiverNode = aReceiver;
@@ -281,7 +281,7 @@ public class z_to_z : z_og_z {
     } else {
       selector = compilerUtil.z_qs_z(aSelector, argNodes.Length);
       // A send whose receiver is z_rn_z also notifies the compiler utility through z_sg_z.
-      if (receiverNode == z_og_z.z_rn_z) {
+      if (receiverNode == ParseNode.z_rn_z) {
         compilerUtil.z_sg_z();
       }
     }
@@ -290,8 +290,8 @@ public class z_to_z : z_og_z {
   /// <summary>
   /// This detaches the receiver. Later passes check receiverNode for null because of this.
   /// </summary>
-  public override z_og_z z_vc_z() {
-    z_og_z result = receiverNode;
+  public override ParseNode z_vc_z() {
+    ParseNode result = receiverNode;
     receiverNode = null;
     return result;
   }  // z_vc_z()
@@ -303,7 +303,7 @@ public class z_to_z : z_og_z {
     if (selector != null) {
       selector.z_pd_z(aCompilerUtil);
     }
-    foreach (z_og_z node in argNodes) {
+    foreach (ParseNode node in argNodes) {
       node.z_pd_z(aCompilerUtil);
     }
   }  // z_pd_z()
@@ -346,11 +346,11 @@ public class z_to_z : z_og_z {
       case 17: case 18:
         return sizeIfTrueIfFalse(aCompilerUtil, true);
       default:  // 0
-        int result = selector.z_qt_z(aCompilerUtil, argNodes.Length, receiverNode == z_og_z.z_rn_z);
+        int result = selector.z_qt_z(aCompilerUtil, argNodes.Length, receiverNode == ParseNode.z_rn_z);
         if (receiverNode != null) {
           result += receiverNode.z_or_z(aCompilerUtil);
         }
-        foreach (z_og_z node in argNodes) {
+        foreach (ParseNode node in argNodes) {
           result += node.z_or_z(aCompilerUtil);
         }
         return result;
@@ -358,14 +358,14 @@ public class z_to_z : z_og_z {
   }  // z_or_z()
 
   private int sizeIfTrueIfFalse(z_oq_z aCompilerUtil, bool forValue) {
-    z_og_z argVal;  // Arguments of ifTrue:ifFalse:
+    ParseNode argVal;  // Arguments of ifTrue:ifFalse:
     int valSize, nvalSize;
 
-    z_og_z argNVal=argNodes[0], argVald=argNodes[1];
+    ParseNode argNVal=argNodes[0], argVald=argNodes[1];
 
     // For effect only, unless one branch is the z_ro_z placeholder, the size of a plain send is
     // used.
-    if (!forValue && !argNVal.z_qi_z(z_og_z.z_ro_z) && !argVald.z_qi_z(z_og_z.z_ro_z)) {
+    if (!forValue && !argNVal.z_qi_z(ParseNode.z_ro_z) && !argVald.z_qi_z(ParseNode.z_ro_z)) {
       return base.z_op_z(aCompilerUtil);  // no optimization
     }
 
@@ -377,7 +377,7 @@ public class z_to_z : z_og_z {
       // Example: first branch 5 bytes, second 4, jump 2 gives selNVal 7.
       selNVal = argNVal.z_qp_z(aCompilerUtil) + (argNVal.HasReturn() ? 0 : JumpSize(nvalSize));
       valSize = z_vj_z(false, selNVal);
-    } else if (argVald.z_qi_z(z_og_z.z_ro_z)) {  // ifTrue:
+    } else if (argVald.z_qi_z(ParseNode.z_ro_z)) {  // ifTrue:
       argVal = argVald;
       nvalSize = 0;
       selNVal = argNVal.z_qo_z(aCompilerUtil);
@@ -404,7 +404,7 @@ public class z_to_z : z_og_z {
     compareSelector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("=="), 1);
     codeSizes = new int[1];
 
-    z_og_z argVal=argNodes[0];
+    ParseNode argVal=argNodes[0];
     int selSize;
     if (forValue) {
       // The value form adds one byte to the skipped part. The total adds 2 bytes for the dup and
@@ -426,19 +426,19 @@ public class z_to_z : z_og_z {
   }  // sizeIfNil()
 
   private int sizeToDo(z_oq_z aCompilerUtil, bool forValue) {
-    z_og_z argBody = argNodes[2];
+    ParseNode argBody = argNodes[2];
     argBody.z_qc_z();
     int bodySize, loopBodySize;
-    z_og_z argBlock=argNodes[5];
+    ParseNode argBlock=argNodes[5];
     int argInitSize;
-    z_og_z argInit = argNodes[6];
+    ParseNode argInit = argNodes[6];
 
-    z_og_z argInc=argNodes[3];
+    ParseNode argInc=argNodes[3];
     argInitSize = argInc.z_op_z(aCompilerUtil);
-    if (argInit != z_og_z.z_ro_z)
+    if (argInit != ParseNode.z_ro_z)
       argInitSize+= argInit.z_op_z(aCompilerUtil);
 
-    z_og_z argLimit=argNodes[4];
+    ParseNode argLimit=argNodes[4];
     // The 2 covers the backward jump at the end of the loop. Example: block 6 and update 4 give
     // bodySize 12. With a 3-byte limit test and a 2-byte exit jump, loopBodySize is 17.
     bodySize = argBody.z_qo_z(aCompilerUtil) + argBlock.z_op_z(aCompilerUtil) + 2;
@@ -453,9 +453,9 @@ public class z_to_z : z_og_z {
   }
 
   private int sizeWhile(z_oq_z aCompilerUtil, bool forValue) {
-    z_og_z argCond = receiverNode;
+    ParseNode argCond = receiverNode;
     int condSize, loopBackSize, loopBodySize;
-    z_og_z argBody=argNodes[0];
+    ParseNode argBody=argNodes[0];
     // The 2 covers the backward jump after the body.
     condSize = argBody.z_qo_z(aCompilerUtil) + 2;
     loopBackSize = z_vj_z((selector.z_oo_z().ToString())=="whileFalse:", condSize)+condSize;
@@ -504,14 +504,14 @@ public class z_to_z : z_og_z {
   }  // optimizeSelectorAndReceiver()
 
   private bool ensureInlinedAnd(z_oq_z aCompilerUtil) {
-    z_og_z[] newArray = new z_og_z[2];
+    ParseNode[] newArray = new ParseNode[2];
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
     }
     // The block becomes the first branch, and a constant block built from z_rp_z takes the second
     // position.
     newArray[0] = argNodes[0];
-    newArray[1] = z_pg_z.z_qu_z(z_og_z.z_rp_z);
+    newArray[1] = BlockNode.z_qu_z(ParseNode.z_rp_z);
     argNodes = newArray;
     return true;
   }  // ensureInlinedAnd()
@@ -524,13 +524,13 @@ public class z_to_z : z_og_z {
   }
 
   private bool ensureInlinedIfFalse(z_oq_z aCompilerUtil) {
-    z_og_z[] newArray = new z_og_z[2];
+    ParseNode[] newArray = new ParseNode[2];
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
     }
     // A constant block built from z_ro_z fills the first branch, so the given block runs only on
     // the other branch.
-    newArray[0] = z_pg_z.z_qu_z(z_og_z.z_ro_z);
+    newArray[0] = BlockNode.z_qu_z(ParseNode.z_ro_z);
     newArray[1] = argNodes[0];
     argNodes = newArray;
     return true;
@@ -544,7 +544,7 @@ public class z_to_z : z_og_z {
     // serves both orders.
     selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("ifTrue:ifFalse:"), 2);
     optType = 3;
-    z_og_z temp = argNodes[0];
+    ParseNode temp = argNodes[0];
     argNodes[0] = argNodes[1];
     argNodes[1] = temp;
     booleanBlocks = argNodes[0].z_pp_z() && argNodes[1].z_pp_z();
@@ -560,8 +560,8 @@ public class z_to_z : z_og_z {
     if (optType == 16) {  // ifNil:ifNotNil:
       selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("ifNil:ifNotNil:"), 2);
       optType = 17;
-      z_og_z[] newArray = new z_og_z[2];
-      newArray[0] = z_pg_z.z_qu_z(z_og_z.z_ro_z);
+      ParseNode[] newArray = new ParseNode[2];
+      newArray[0] = BlockNode.z_qu_z(ParseNode.z_ro_z);
       newArray[1] = argNodes[0];
       argNodes = newArray;
       optimizeSelectorAndReceiver(aCompilerUtil);
@@ -577,8 +577,8 @@ public class z_to_z : z_og_z {
     }
     selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("ifTrue:ifFalse:"), 2);
     optType = 3;
-    List<z_og_z> nilsArray = new List<z_og_z>();
-    nilsArray.Add((z_og_z)z_og_z.z_ro_z);
+    List<ParseNode> nilsArray = new List<ParseNode>();
+    nilsArray.Add((ParseNode)ParseNode.z_ro_z);
     // The receiver is wrapped in a plain "== nil" send, so the test becomes an ordinary boolean
     // branch.
     receiverNode = new z_to_z(receiverNode, z_hs_z.z_rk_z("=="), nilsArray.ToArray(), 0, aCompilerUtil);
@@ -591,11 +591,11 @@ public class z_to_z : z_og_z {
     }
     selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("ifTrue:ifFalse:"), 2);
     optType = 3;
-    List<z_og_z> nilsArray = new List<z_og_z>();
-    nilsArray.Add((z_og_z)z_og_z.z_ro_z);
+    List<ParseNode> nilsArray = new List<ParseNode>();
+    nilsArray.Add((ParseNode)ParseNode.z_ro_z);
     receiverNode = new z_to_z(receiverNode, z_hs_z.z_rk_z("=="), nilsArray.ToArray(), 0, aCompilerUtil);
     // The branches are swapped so the not-nil block runs when "== nil" is false.
-    z_og_z[] newArray = new z_og_z[2];
+    ParseNode[] newArray = new ParseNode[2];
     newArray[0] = argNodes[1];
     newArray[1] = argNodes[0];
     argNodes = newArray;
@@ -603,12 +603,12 @@ public class z_to_z : z_og_z {
   }  // ensureOptimizedIfNotNil()
 
   private bool ensureInlinedIfTrue(z_oq_z aCompilerUtil) {
-    z_og_z[] newArray = new z_og_z[2];
+    ParseNode[] newArray = new ParseNode[2];
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
     }
     newArray[0] = argNodes[0];
-    newArray[1] = z_pg_z.z_qu_z(z_og_z.z_ro_z);
+    newArray[1] = BlockNode.z_qu_z(ParseNode.z_ro_z);
     argNodes = newArray;
     return true;
   }  // ensureInlinedIfTrue()
@@ -620,13 +620,13 @@ public class z_to_z : z_og_z {
   }  // ensureInlinedIfTrueIfFalse()
 
   private bool ensureInlinedOr(z_oq_z aCompilerUtil) {
-    z_og_z[] newArray = new z_og_z[2];
+    ParseNode[] newArray = new ParseNode[2];
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
     }
     // For or:, a constant block built from z_rq_z fills the first branch, and the given block
     // becomes the second.
-    newArray[0] = z_pg_z.z_qu_z(z_og_z.z_rq_z);
+    newArray[0] = BlockNode.z_qu_z(ParseNode.z_rq_z);
     newArray[1] = argNodes[0];
     argNodes = newArray;
     return true;
@@ -635,13 +635,13 @@ public class z_to_z : z_og_z {
   private bool ensureInlinedTo(z_oq_z aCompilerUtil) {
     // The loop body must be a block literal with exactly one parameter, which becomes the loop
     // counter.
-    if (!(argNodes[argNodes.Length - 1] is z_pg_z) || argNodes[argNodes.Length - 1].ArgumentCount() != 1) {
+    if (!(argNodes[argNodes.Length - 1] is BlockNode) || argNodes[argNodes.Length - 1].ArgumentCount() != 1) {
       return false;
     }
     if (!(argNodes[argNodes.Length - 1].z_qc_z().z_uc_z())) {
       return false;
     }
-    z_og_z limitArg, blockVar, stepArg;
+    ParseNode limitArg, blockVar, stepArg;
     // With an explicit step, the step must be a nonzero literal, because its sign picks <= or >=
     // for the limit test. A zero step is refused.
     if (argNodes.Length == 3) {  // limit, stepSize, block?
@@ -650,7 +650,7 @@ public class z_to_z : z_og_z {
         return false;
       }
     } else {
-      stepArg = compilerUtil.z_qq_z((z_kq_z)new z_qr_z(1));
+      stepArg = compilerUtil.z_qq_z((VObject)new z_qr_z(1));
     }
     // A form without by: is retyped as to:by:do: with type 12 and a step of 1.
     if (argNodes.Length < 3) {
@@ -660,31 +660,31 @@ public class z_to_z : z_og_z {
     limitArg = argNodes[argNodes.Length-1];
     blockVar = limitArg.z_qc_z();
     // The counter is assigned the receiver, which is the start value.
-    z_og_z limitLoopBlock = new z_os_z((z_ov_z)blockVar, receiverNode, aCompilerUtil);
-    z_og_z iArg = argNodes[0];
-    z_og_z initArg;
+    ParseNode limitLoopBlock = new AssignmentNode((VariableNode)blockVar, receiverNode, aCompilerUtil);
+    ParseNode iArg = argNodes[0];
+    ParseNode initArg;
     // A literal or a node passing z_uc_z is used directly. Anything else is evaluated once into a
     // dummy variable, so it is not recomputed on every test.
     if (iArg.z_uc_z() || iArg.z_tw_z()) {
-      initArg = z_og_z.z_ro_z;
+      initArg = ParseNode.z_ro_z;
     } else {
       // initialize iArg to dummy nil variable
       iArg = compilerUtil.z_rw_z(blockVar.z_oo_z().ToString() + "_dummy_", 0, null);
-      initArg = new z_os_z((z_ov_z)iArg, argNodes[0], aCompilerUtil);
+      initArg = new AssignmentNode((VariableNode)iArg, argNodes[0], aCompilerUtil);
     }
-    z_og_z limitTest;
-    z_og_z[] args = new z_og_z[1];
+    ParseNode limitTest;
+    ParseNode[] args = new ParseNode[1];
     args[0] = iArg;
     // A positive step tests counter <= limit, and any other step tests counter >= limit.
     limitTest = new z_to_z(blockVar,
       stepArg.z_oo_z().IntGet() > 0 ? Vm.StdSelectorLe() : Vm.StdSelectorGe(),
       args, 0, aCompilerUtil);
-    z_og_z updateBlock;
-    z_og_z[] args2 = new z_og_z[1];
+    ParseNode updateBlock;
+    ParseNode[] args2 = new ParseNode[1];
     args2[0] = stepArg;
-    updateBlock = new z_os_z((z_ov_z)blockVar, new z_to_z(blockVar, Vm.StdSelectorAdd(), args2, 0, aCompilerUtil), aCompilerUtil);
+    updateBlock = new AssignmentNode((VariableNode)blockVar, new z_to_z(blockVar, Vm.StdSelectorAdd(), args2, 0, aCompilerUtil), aCompilerUtil);
 
-    argNodes = new z_og_z[] {iArg, stepArg, limitArg, limitLoopBlock, limitTest, updateBlock, initArg};
+    argNodes = new ParseNode[] {iArg, stepArg, limitArg, limitLoopBlock, limitTest, updateBlock, initArg};
     return true;
   }  // ensureInlinedTo()
 
@@ -695,8 +695,8 @@ public class z_to_z : z_og_z {
     // Zero-argument forms get an empty placeholder body. Type 10 becomes whileTrue: (type 8), and
     // the other types become whileFalse: (type 7).
     if (argNodes.Length == 0) {
-      argNodes = new z_og_z[1];
-      argNodes[0] = z_pg_z.z_qu_z(z_og_z.z_ro_z);
+      argNodes = new ParseNode[1];
+      argNodes[0] = BlockNode.z_qu_z(ParseNode.z_ro_z);
       if (optType == 10) {
         selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("whileTrue:"), 1);
         optType = 8;

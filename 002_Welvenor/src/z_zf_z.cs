@@ -64,10 +64,10 @@ namespace Welvenor
             VsWalker twg = new VsWalker();
 
             // Walk the Abstract Syntax Tree
-            z_xp_z z_xp;
+            ScriptCompiler z_xp;
             try
             {
-                z_xp = new z_xp_z(install, src);
+                z_xp = new ScriptCompiler(install, src);
                 z_xp.Reset();
                 twg.start(ast, z_xp);
                 return z_xp.z_xv_z;
