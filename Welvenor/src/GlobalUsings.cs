@@ -29,11 +29,9 @@ global using ControlDescription = Welvenor.ControlFinder;
 global using VsNode = Welvenor.ParseNode;
 global using VsBlock = Welvenor.BlockNode;
 global using SelectorNode = Welvenor.MethodCallExpression;
-global using CompilerUtil = Welvenor.z_oq_z;
 global using CompileStack = Welvenor.StackDepthCalculator;
 global using VsFactory = Welvenor.ScriptCompiler;
 global using SmallInteger = Welvenor.z_qr_z;
-global using Parser = Welvenor.z_im_z;
 
 // Interpreter, scheduler and Vm facade
 global using VeProcess = Welvenor.Process;
@@ -44,22 +42,6 @@ global using MethodContext = Welvenor.z_jj_z;
 global using Method = Welvenor.z_hn_z;
 global using Global = Welvenor.z_hs_z;
 global using VmSingle = Welvenor.ProcessScheduler;
-
-// Thread pool
-global using SmartThreadPool = Welvenor.z_ahl_z;
-global using IWorkItemsGroup = Welvenor.z_aig_z;
-global using IWorkItemResult = Welvenor.z_bbp_z;
-global using IInternalWorkItemResult = Welvenor.z_bhx_z;
-global using WorkItemCallback = Welvenor.z_aif_z;
-global using PostExecuteWorkItemCallback = Welvenor.z_bbu_z;
-global using WorkItemsGroupIdleHandler = Welvenor.z_bbw_z;
-global using WorkItemPriority = Welvenor.z_bby_z;
-global using CallToPostExecute = Welvenor.z_bca_z;
-global using WorkItem = Welvenor.z_bbx_z;
-global using WorkItemInfo = Welvenor.z_bcb_z;
-global using WorkItemFactory = Welvenor.z_bfs_z;
-global using WorkItemsGroupStartInfo = Welvenor.z_bgc_z;
-global using CanceledWorkItemsGroup = Welvenor.z_bhy_z;
 
 // Periphery
 global using OpFactory = Welvenor.ScriptCompiler;

@@ -95,7 +95,7 @@ namespace Welvenor
             return key;
         }
 
-        public override int z_op_z(z_oq_z aCompilerUtil)
+        public override int z_op_z(CompilerUtil aCompilerUtil)
         {
             return 0;
         }
@@ -104,7 +104,7 @@ namespace Welvenor
         /// Codes below 256 take one byte. Larger codes take two when the low byte fits in six bits,
         /// and three otherwise.
         /// </summary>
-        public override int z_or_z(z_oq_z aCompilerUtil)
+        public override int z_or_z(CompilerUtil aCompilerUtil)
         {
             if (code < 256)
             {

@@ -116,7 +116,7 @@ public class MethodCallExpression :MessageNode {
   /// Must return the number of bytes EmitSend produces for the same arguments. aCompilerUtil is not
   /// used.
   /// </summary>
-  public int z_qt_z (z_oq_z aCompilerUtil, int nArgs, bool supered) {
+  public int z_qt_z (CompilerUtil aCompilerUtil, int nArgs, bool supered) {
     if (! supered && (code <= 223) && (nArgs < 3)) {
       return 1;
     }

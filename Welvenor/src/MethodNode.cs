@@ -13,7 +13,7 @@ namespace Welvenor
     {
         private ParseNode[] methodArgs;
         private BlockNode block;
-        private z_oq_z compilerUtil;
+        private CompilerUtil compilerUtil;
         private bool propertySetter;
 
         private MethodBase method;
@@ -31,13 +31,13 @@ namespace Welvenor
         /// <summary>
         /// Loader form: not static, selector "dummy", and no arguments, temps, primitive or text.
         /// </summary>
-        public MethodNode(BlockNode aBlock, z_oq_z aCompilerUtil)
+        public MethodNode(BlockNode aBlock, CompilerUtil aCompilerUtil)
           : this(false, z_hs_z.z_rk_z("dummy"), new ParseNode[0], new ParseNode[0], aBlock, aCompilerUtil, null, false, "", "")
         {
         }
 
         public MethodNode(bool isstatic, z_gs_z selector, ParseNode[] arguments, ParseNode[] temps, BlockNode aBlock,
-            z_oq_z aCompilerUtil, MethodBase methodBase, bool isPropertySetter, string primitive, string text)
+            CompilerUtil aCompilerUtil, MethodBase methodBase, bool isPropertySetter, string primitive, string text)
         {
 
             // Arguments are copied, but temps are kept as the caller's array.

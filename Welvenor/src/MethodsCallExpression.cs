@@ -29,7 +29,7 @@ namespace Welvenor {
             messageExpressions[messageExpressions.Length - 1].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-        public override void z_pb_z(z_oq_z aCompilerUtil) {
+        public override void z_pb_z(CompilerUtil aCompilerUtil) {
             receiverExpression.z_pb_z(aCompilerUtil);
             foreach (ParseNode emsg in messageExpressions) {
                 emsg.z_pb_z(aCompilerUtil);
@@ -40,14 +40,14 @@ namespace Welvenor {
             return receiverExpression;
         }
 
-        public override void z_pd_z(z_oq_z aCompilerUtil) {
+        public override void z_pd_z(CompilerUtil aCompilerUtil) {
             receiverExpression.z_pd_z(aCompilerUtil);
             foreach (ParseNode emsg in messageExpressions) {
                 emsg.z_pd_z(aCompilerUtil);
             }
         }
 
-        public override int z_or_z(z_oq_z aCompilerUtil) {
+        public override int z_or_z(CompilerUtil aCompilerUtil) {
             // Adds 2 bytes per message except the last, for what z_oy_z adds around each of those
             // messages. Keep both in step.
             int rv = receiverExpression.z_or_z(aCompilerUtil) + ((messageExpressions.Length - 1) * 2);

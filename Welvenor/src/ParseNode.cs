@@ -319,7 +319,7 @@ namespace Welvenor
             // do nothing, should be overridden
         }
 
-        public virtual void z_pb_z(z_oq_z aCompilerUtil)
+        public virtual void z_pb_z(CompilerUtil aCompilerUtil)
         {
             // do nothing, should be overridden
         }
@@ -536,7 +536,7 @@ namespace Welvenor
             set { startLine = value; }
         }
 
-        public virtual void z_pd_z(z_oq_z aCompilerUtil)
+        public virtual void z_pd_z(CompilerUtil aCompilerUtil)
         {
         }
 
@@ -694,39 +694,39 @@ namespace Welvenor
             endColumn = lnast.Column;
         }
 
-		public virtual int z_op_z(z_oq_z aCompilerUtil)
+		public virtual int z_op_z(CompilerUtil aCompilerUtil)
         {
             // The +1 counts the pop that GenerateStatement appends.
             int val = z_or_z(aCompilerUtil) + 1; 
             return val;
         }
 
-        public virtual int z_qo_z(z_oq_z aCompilerUtil)
+        public virtual int z_qo_z(CompilerUtil aCompilerUtil)
         {
             return z_op_z(aCompilerUtil);
         }
 
-        public virtual int z_qp_z(z_oq_z aCompilerUtil)
+        public virtual int z_qp_z(CompilerUtil aCompilerUtil)
         {
             return z_or_z(aCompilerUtil);
         }
 
-        public virtual int z_xk_z(z_oq_z aCompilerUtil)
+        public virtual int z_xk_z(CompilerUtil aCompilerUtil)
         {
             return z_or_z(aCompilerUtil) + 1;
         }
 
-        public virtual int AddressSize(z_oq_z aCompilerUtil)
+        public virtual int AddressSize(CompilerUtil aCompilerUtil)
         {
             return 0;
         }
 
-        public virtual int StoreAndPopSize(z_oq_z aCompilerUtil)
+        public virtual int StoreAndPopSize(CompilerUtil aCompilerUtil)
         {
             return 0;
         }
 
-        public virtual int z_or_z(z_oq_z aCompilerUtil)
+        public virtual int z_or_z(CompilerUtil aCompilerUtil)
         {
             return 0;
         }

@@ -53,12 +53,12 @@ namespace Welvenor
 
         private ParseNode[] activationNodes;
         private string text;
-        private z_oq_z compilerUtil;
+        private CompilerUtil compilerUtil;
 
         public ParseNodeFactory(VBehavior aBehavior, string text)
         {
             behavior = aBehavior;
-            compilerUtil = new z_oq_z(behavior);
+            compilerUtil = new CompilerUtil(behavior);
             activationNodes = new ParseNode[0];
             this.text = text;
         }
@@ -256,7 +256,7 @@ namespace Welvenor
             return compilerUtil.z_ry_z(txt, level);
         }
 
-        public z_oq_z GetCompilerUtil()
+        public CompilerUtil GetCompilerUtil()
         {
             return compilerUtil;
         }

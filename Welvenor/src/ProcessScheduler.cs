@@ -27,7 +27,7 @@ namespace Welvenor
 		/// </summary>
 		private static Process[] processQueue= new Process[50];
 
-		public static volatile z_ahl_z WorkerPool;
+		public static volatile SmartThreadPool WorkerPool;
 
 		/*
 		 * prevent spurious access while moving elements in processQueue
@@ -279,7 +279,7 @@ namespace Welvenor
 		 */
 		internal static void Shutdown()
 		{
-			z_ahl_z pool = WorkerPool;
+			SmartThreadPool pool = WorkerPool;
 			WorkerPool = null;
 			pool.z_aia_z();
 		}
@@ -290,7 +290,7 @@ namespace Welvenor
 		 */
 		internal static void Boot()
 		{
-			WorkerPool = new z_ahl_z();
+			WorkerPool = new SmartThreadPool();
 
 			TypeResolver.Initialize();
 			z_hs_z.LoadStartupAssemblies();
@@ -314,9 +314,9 @@ namespace Welvenor
 		/*
 		 * queue a  delegate to execute as a separate thread in the background
 		 */
-		public static void RunInBackground(z_aif_z callback)
+		public static void RunInBackground(WorkItemCallback callback)
 		{
-			z_aig_z worker;
+			IWorkItemsGroup worker;
 			worker = WorkerPool.z_aih_z(1);
 			worker.z_aie_z(callback);
 		}

@@ -8,7 +8,7 @@ namespace Welvenor
     {
         public ScriptCompiler(bool install, System.String source)
         {
-            compilerUtil = new z_oq_z(z_hs_z.z_xw_z);
+            compilerUtil = new CompilerUtil(z_hs_z.z_xw_z);
             currentClass = null;
             this.install = install;
             lastMethod = null;
@@ -82,7 +82,7 @@ namespace Welvenor
 
         public void ClassEnd()
         {
-            compilerUtil = new z_oq_z(z_hs_z.z_xw_z);
+            compilerUtil = new CompilerUtil(z_hs_z.z_xw_z);
             // With no current class, CreateNodeFactory falls back to the class of z_hs_z.z_ye_z.
             currentClass = null;
             nodeFactory = CreateNodeFactory();
@@ -464,7 +464,7 @@ namespace Welvenor
         }
 
         VClass currentClass;
-        z_oq_z compilerUtil;
+        CompilerUtil compilerUtil;
 
         bool install;
 

@@ -159,7 +159,7 @@ namespace Welvenor
             return ReferenceEquals(this.key, z_hs_z.z_rl_z); // check for nil
         }
 
-        public override int AddressSize(z_oq_z aCompilerUtil)
+        public override int AddressSize(CompilerUtil aCompilerUtil)
         {
             if (code < 256)
             {
@@ -180,7 +180,7 @@ namespace Welvenor
         /// 1 or 4 whose low byte exceeds 63 take 3 or 4 bytes, and other pages with such a low byte
         /// report 0.
         /// </summary>
-        public override int StoreAndPopSize(z_oq_z aCompilerUtil)
+        public override int StoreAndPopSize(CompilerUtil aCompilerUtil)
         {
             if (code < 8 || (code >= 16 && code < 24))
             {

@@ -85,7 +85,7 @@ namespace Welvenor
 			bool compiled;
 			try {
 				dirStack.Push(Path.GetDirectoryName(loadFile) + "/");
-				compiled = new z_im_z().z_ze_z(srcText);
+				compiled = new Parser().z_ze_z(srcText);
 			} finally {
 				dirStack.Pop();
 			}

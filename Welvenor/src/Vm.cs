@@ -701,7 +701,7 @@ namespace Welvenor
         /// </summary>
         internal static z_hn_z z_jz_z(string text)
         {
-            return new z_im_z().z_jz_z(text);
+            return new Parser().z_jz_z(text);
         }
 
         /// <summary>

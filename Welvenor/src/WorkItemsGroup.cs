@@ -350,7 +350,7 @@ namespace Welvenor
                 if (workItem != null)
                 {
                     // Items take the group's current cancel marker at enqueue time.
-                    workItem.z_bhy_z = _canceledWorkItemsGroup;
+                    workItem.CanceledWorkItemsGroup = _canceledWorkItemsGroup;
                     RegisterToWorkItemCompletion(workItem.GetWorkItemResult());
                     _workItemsQueue.z_bcw_z(workItem);
                     // The first item queued while nothing from this group is in the pool makes the

@@ -83,7 +83,7 @@ namespace Welvenor
 
         #region Internal Methods
 
-        public bool EnqueueWorkItem(z_bbx_z workItem)
+        public bool EnqueueWorkItem(WorkItem workItem)
         {
             if (null == workItem)
                 throw new ArgumentNullException("workItem","workItem cannot be null");
@@ -120,10 +120,10 @@ namespace Welvenor
             return true;
         }
 
-        public z_bbx_z DequeueWorkItem(int millisecondsTimeout, WaitHandle cancelEvent)
+        public WorkItem DequeueWorkItem(int millisecondsTimeout, WaitHandle cancelEvent)
         {
             WaiterEntry _waiterEntry = null;
-            z_bbx_z _workItem = null;
+            WorkItem _workItem = null;
 
             lock (this)
             {
@@ -131,7 +131,7 @@ namespace Welvenor
 
                 // Items are already queued, so one is taken without registering as a waiter.
                 if (workItems.z_avg_z > 0) 
-                    return workItems.z_bcx_z() as z_bbx_z;
+                    return workItems.z_bcx_z() as WorkItem;
 
                 _waiterEntry = GetThreadWaiterEntry();
                     PushWaiter(_waiterEntry);
@@ -177,7 +177,7 @@ namespace Welvenor
                     
                     // If no work item was handed to this waiter, dequeue one.
                     if (null == _workItem)
-                        _workItem = workItems.z_bcx_z() as z_bbx_z;
+                        _workItem = workItems.z_bcx_z() as WorkItem;
                 }
             }
 
@@ -202,7 +202,7 @@ namespace Welvenor
                     isWorkItemsQueueActive = false;
 
                     // Dispose of the work items
-                    foreach (z_bbx_z workItem in workItems)
+                    foreach (WorkItem workItem in workItems)
                     {
                         workItem.DisposeOfState();
                     }
@@ -393,7 +393,7 @@ namespace Welvenor
             private bool isTimedout;
             private bool isSignaled;
             private AutoResetEvent waitHandle = new AutoResetEvent(false);
-            private z_bbx_z workItem;
+            private WorkItem workItem;
             private bool isDisposed;
             internal WaiterEntry nextWaiterEntry;
             internal WaiterEntry prevWaiterEntry;
@@ -417,11 +417,11 @@ namespace Welvenor
             /// <summary>
             /// Get the this waiter WorkItem
             /// </summary>
-            public z_bbx_z WorkItem
+            public WorkItem WorkItem
             {
                 get
                 {
-                    z_bbx_z _workItem;
+                    WorkItem _workItem;
                     lock (this)
                     {
                         _workItem= workItem;
@@ -434,7 +434,7 @@ namespace Welvenor
             /// False if the waiter already timed out. The caller must then give the item to someone
             /// else.
             /// </summary>
-            public bool Signal(z_bbx_z workItem)
+            public bool Signal(WorkItem workItem)
             {
                 lock (this)
                 {

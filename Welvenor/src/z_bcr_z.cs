@@ -36,9 +36,9 @@ namespace Welvenor
 		/// <param name="workItem">The item to insert</param>
 		public void z_bcw_z(z_bcz_z workItem)
 		{
-			// The -1 is because there is no use for z_bby_z.Lowest.
+			// The -1 is because there is no use for WorkItemPriority.Lowest.
 			// If there will be more priorities then change it.
-			int queueIndex = QueueCount - (int)workItem.z_bby_z - 1; 
+			int queueIndex = QueueCount - (int)workItem.WorkItemPriority - 1; 
 			// Index is 4 minus the priority. A priority of 4 goes to queue 0 and is dequeued
 			// first; a priority of 0 goes to queue 4. A value outside 0..4 indexes outside the
 			// array and throws.

@@ -10,7 +10,7 @@ namespace Welvenor
     /// These are thread pool start settings. The copy constructor duplicates every field, and the
     /// base constructor copies the base part.
     /// </summary>
-    public class z_bdu_z : z_bgc_z
+    public class z_bdu_z : WorkItemsGroupStartInfo
     {
         private int _Throttle;
         private int _MaxWorkerThreads;
@@ -27,9 +27,9 @@ namespace Welvenor
             // value.
             _MaxWorkerThreads = 25;
             _ThreadPriority = ThreadPriority.BelowNormal;
-            // The counter instance name starts from z_ahl_z's default. A copy keeps whatever name
+            // The counter instance name starts from SmartThreadPool's default. A copy keeps whatever name
             // the source had.
-            _PerformanceCounterInstanceName = z_ahl_z.DefaultPerformanceCounterInstanceName;
+            _PerformanceCounterInstanceName = SmartThreadPool.DefaultPerformanceCounterInstanceName;
         }
 
         public z_bdu_z(z_bdu_z stpStartInfo)

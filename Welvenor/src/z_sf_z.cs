@@ -44,7 +44,7 @@ namespace Welvenor{
 			}
 		}
 
-		public override int AddressSize(z_oq_z aCompilerUtil) {
+		public override int AddressSize(CompilerUtil aCompilerUtil) {
 			// This count is 0 only when both checks on key hold.
 			if (key.z_tu_z() && key.IsSpecialWriteBinding()) {
 				return 0;
@@ -52,7 +52,7 @@ namespace Welvenor{
 			return base.AddressSize (aCompilerUtil);
 		}
 		
-		public override int StoreAndPopSize(z_oq_z aCompilerUtil) {
+		public override int StoreAndPopSize(CompilerUtil aCompilerUtil) {
 			if (key.z_tu_z() && key.IsSpecialWriteBinding()) {
 				return 0;
 			}

@@ -31,7 +31,7 @@ namespace Welvenor
             this.expression.z_wo_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-        public override void z_pb_z(z_oq_z aCompilerUtil) {
+        public override void z_pb_z(CompilerUtil aCompilerUtil) {
             this.expression.z_pb_z(aCompilerUtil);
         }
 
@@ -55,15 +55,15 @@ namespace Welvenor
             this.expression.z_on_z(sw, indent);
         }
 
-        public override void z_pd_z(z_oq_z aCompilerUtil) {
+        public override void z_pd_z(CompilerUtil aCompilerUtil) {
             this.expression.z_pd_z(aCompilerUtil);
         }
 
-        public override int z_xk_z(z_oq_z aCompilerUtil) {
+        public override int z_xk_z(CompilerUtil aCompilerUtil) {
             return this.expression.z_xk_z(aCompilerUtil);
         }
 
-        public override int z_or_z(z_oq_z aCompilerUtil) {
+        public override int z_or_z(CompilerUtil aCompilerUtil) {
             return this.expression.z_xk_z(aCompilerUtil);
         }
     }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Welvenor {
 public class z_to_z : ParseNode {
   private ParseNode[] argNodes;  // Arguments of toNode.
-  private z_oq_z compilerUtil;
+  private CompilerUtil compilerUtil;
   private MethodCallExpression compareSelector;  // Selector used for the nil test.
   private bool booleanBlocks;
   private ParseNode receiverNode;  // Receiver node
@@ -15,7 +15,7 @@ public class z_to_z : ParseNode {
   private int z_ux_z;  // Offset just past the send bytecode of a plain send.
 
   public z_to_z(ParseNode aReceiver, z_gs_z aSelector,
-    ParseNode[] arguments, int msgType, z_oq_z aCompilerUtil) {
+    ParseNode[] arguments, int msgType, CompilerUtil aCompilerUtil) {
     z_uj_z(aReceiver, aSelector, arguments, msgType, aCompilerUtil);
     this.z_uk_z = aReceiver.z_uk_z;
     this.z_ul_z = aReceiver.z_ul_z;
@@ -239,7 +239,7 @@ public class z_to_z : ParseNode {
     }
   }
 
-  public override void z_pb_z(z_oq_z aCompilerUtil) {
+  public override void z_pb_z(CompilerUtil aCompilerUtil) {
     foreach (ParseNode node in argNodes) {
       node.z_pb_z(aCompilerUtil);
     }
@@ -267,7 +267,7 @@ public class z_to_z : ParseNode {
   /// is looked up by name and argument count.
   /// </summary>
   public void z_uj_z(ParseNode aReceiver, z_gs_z aSelector, ParseNode[] arguments,
-      int msgType, z_oq_z aCompilerUtil) {
+      int msgType, CompilerUtil aCompilerUtil) {
     booleanBlocks = false;
     receiverNode = aReceiver;
     optType = msgType;
@@ -296,7 +296,7 @@ public class z_to_z : ParseNode {
     return result;
   }  // z_vc_z()
 
-  public override void z_pd_z(z_oq_z aCompilerUtil) {
+  public override void z_pd_z(CompilerUtil aCompilerUtil) {
     if (receiverNode != null) {
       receiverNode.z_pd_z(aCompilerUtil);
     }
@@ -308,11 +308,11 @@ public class z_to_z : ParseNode {
     }
   }  // z_pd_z()
 
-  private int sizeIfNilIfNotNil(z_oq_z aCompilerUtil, bool forValue) {
+  private int sizeIfNilIfNotNil(CompilerUtil aCompilerUtil, bool forValue) {
     return 0;  // ifNil:ifNotNil:
   }
 
-  public override int z_op_z(z_oq_z aCompilerUtil) {
+  public override int z_op_z(CompilerUtil aCompilerUtil) {
     switch (optType) {
       case 1: case 2: case 3: case 4: case 5: case 6:
         return sizeIfTrueIfFalse(aCompilerUtil, false);
@@ -331,7 +331,7 @@ public class z_to_z : ParseNode {
     }
   }  // z_op_z()
 
-  public override int z_or_z(z_oq_z aCompilerUtil) {
+  public override int z_or_z(CompilerUtil aCompilerUtil) {
     switch (optType) {
       case 1: case 2: case 3: case 4: case 5: case 6:
         return sizeIfTrueIfFalse(aCompilerUtil, true);
@@ -357,7 +357,7 @@ public class z_to_z : ParseNode {
     }
   }  // z_or_z()
 
-  private int sizeIfTrueIfFalse(z_oq_z aCompilerUtil, bool forValue) {
+  private int sizeIfTrueIfFalse(CompilerUtil aCompilerUtil, bool forValue) {
     ParseNode argVal;  // Arguments of ifTrue:ifFalse:
     int valSize, nvalSize;
 
@@ -400,7 +400,7 @@ public class z_to_z : ParseNode {
            nvalSize;
   }  // sizeIfTrueIfFalse()
 
-  private int sizeIfNil(z_oq_z aCompilerUtil, bool forValue) {
+  private int sizeIfNil(CompilerUtil aCompilerUtil, bool forValue) {
     compareSelector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("=="), 1);
     codeSizes = new int[1];
 
@@ -425,7 +425,7 @@ public class z_to_z : ParseNode {
     }
   }  // sizeIfNil()
 
-  private int sizeToDo(z_oq_z aCompilerUtil, bool forValue) {
+  private int sizeToDo(CompilerUtil aCompilerUtil, bool forValue) {
     ParseNode argBody = argNodes[2];
     argBody.z_qc_z();
     int bodySize, loopBodySize;
@@ -452,7 +452,7 @@ public class z_to_z : ParseNode {
     return argInitSize + loopBodySize + (forValue ? 1 : 0);
   }
 
-  private int sizeWhile(z_oq_z aCompilerUtil, bool forValue) {
+  private int sizeWhile(CompilerUtil aCompilerUtil, bool forValue) {
     ParseNode argCond = receiverNode;
     int condSize, loopBackSize, loopBodySize;
     ParseNode argBody=argNodes[0];
@@ -469,7 +469,7 @@ public class z_to_z : ParseNode {
     return loopBodySize + (forValue ? 1 : 0);
   }
 
-  private bool optimizeSelectorAndReceiver(z_oq_z aCompilerUtil) {
+  private bool optimizeSelectorAndReceiver(CompilerUtil aCompilerUtil) {
     switch (optType) {
       case 0:
         return false;
@@ -503,7 +503,7 @@ public class z_to_z : ParseNode {
     return true;
   }  // optimizeSelectorAndReceiver()
 
-  private bool ensureInlinedAnd(z_oq_z aCompilerUtil) {
+  private bool ensureInlinedAnd(CompilerUtil aCompilerUtil) {
     ParseNode[] newArray = new ParseNode[2];
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
@@ -516,14 +516,14 @@ public class z_to_z : ParseNode {
     return true;
   }  // ensureInlinedAnd()
 
-  private bool ensureFirstArgBlock(z_oq_z aCompilerUtil) {
+  private bool ensureFirstArgBlock(CompilerUtil aCompilerUtil) {
     return z_uq_z(argNodes[0]);
   }  // ensureFirstArgBlock()
 
-  private void optimizeIfNilIfNotNil(z_oq_z aCompilerUtil) {
+  private void optimizeIfNilIfNotNil(CompilerUtil aCompilerUtil) {
   }
 
-  private bool ensureInlinedIfFalse(z_oq_z aCompilerUtil) {
+  private bool ensureInlinedIfFalse(CompilerUtil aCompilerUtil) {
     ParseNode[] newArray = new ParseNode[2];
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
@@ -536,7 +536,7 @@ public class z_to_z : ParseNode {
     return true;
   }  // ensureInlinedIfFalse()
 
-  private bool ensureInlinedIfFalseIfTrue(z_oq_z aCompilerUtil) {
+  private bool ensureInlinedIfFalseIfTrue(CompilerUtil aCompilerUtil) {
     if (!z_uq_z(argNodes[0]) || !z_uq_z(argNodes[1])) {
       return false;
     }
@@ -551,7 +551,7 @@ public class z_to_z : ParseNode {
     return true;
   }  // ensureInlinedIfFalseIfTrue()
 
-  private bool ensureInlinedIfNil(z_oq_z aCompilerUtil) {
+  private bool ensureInlinedIfNil(CompilerUtil aCompilerUtil) {
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
     }
@@ -571,7 +571,7 @@ public class z_to_z : ParseNode {
     return z_uq_z(argNodes[0]);
   }  // ensureInlinedIfNil()
 
-  private bool ensureOptimizedIfNil(z_oq_z aCompilerUtil) {
+  private bool ensureOptimizedIfNil(CompilerUtil aCompilerUtil) {
     if (!z_uq_z(argNodes[0]) || !z_uq_z(argNodes[1])) {
       return false;
     }
@@ -585,7 +585,7 @@ public class z_to_z : ParseNode {
     return true;
   }  // ensureOptimizedIfNil()
 
-  private bool ensureOptimizedIfNotNil(z_oq_z aCompilerUtil) {
+  private bool ensureOptimizedIfNotNil(CompilerUtil aCompilerUtil) {
     if (!z_uq_z(argNodes[0]) || !z_uq_z(argNodes[1])) {
       return false;
     }
@@ -602,7 +602,7 @@ public class z_to_z : ParseNode {
     return true;
   }  // ensureOptimizedIfNotNil()
 
-  private bool ensureInlinedIfTrue(z_oq_z aCompilerUtil) {
+  private bool ensureInlinedIfTrue(CompilerUtil aCompilerUtil) {
     ParseNode[] newArray = new ParseNode[2];
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
@@ -613,13 +613,13 @@ public class z_to_z : ParseNode {
     return true;
   }  // ensureInlinedIfTrue()
 
-  private bool ensureInlinedIfTrueIfFalse(z_oq_z aCompilerUtil) {
+  private bool ensureInlinedIfTrueIfFalse(CompilerUtil aCompilerUtil) {
     // booleanBlocks is computed before the block check and is set even if that check fails.
     booleanBlocks = argNodes[0].z_pp_z() && argNodes[1].z_pp_z();
     return z_uq_z(argNodes[0]) && z_uq_z(argNodes[1]);
   }  // ensureInlinedIfTrueIfFalse()
 
-  private bool ensureInlinedOr(z_oq_z aCompilerUtil) {
+  private bool ensureInlinedOr(CompilerUtil aCompilerUtil) {
     ParseNode[] newArray = new ParseNode[2];
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
@@ -632,7 +632,7 @@ public class z_to_z : ParseNode {
     return true;
   }  // ensureInlinedOr()
 
-  private bool ensureInlinedTo(z_oq_z aCompilerUtil) {
+  private bool ensureInlinedTo(CompilerUtil aCompilerUtil) {
     // The loop body must be a block literal with exactly one parameter, which becomes the loop
     // counter.
     if (!(argNodes[argNodes.Length - 1] is BlockNode) || argNodes[argNodes.Length - 1].ArgumentCount() != 1) {
@@ -688,7 +688,7 @@ public class z_to_z : ParseNode {
     return true;
   }  // ensureInlinedTo()
 
-  private bool ensureInlinedWhiles(z_oq_z aCompilerUtil) {
+  private bool ensureInlinedWhiles(CompilerUtil aCompilerUtil) {
     if (!z_uq_z(receiverNode)) {
       return false;
     }

@@ -3,18 +3,18 @@ using System.Threading;
 
 namespace Welvenor {
 	// callback executed by a work item
-	public delegate object z_aif_z(object state);
+	public delegate object WorkItemCallback(object state);
 
 	// called after a work item has been executed
-	public delegate void z_bbu_z(z_bbp_z wir);
+	public delegate void PostExecuteWorkItemCallback(IWorkItemResult wir);
 
 	// called when a group of work items becomes idle
-	public delegate void z_bbw_z(z_aig_z workItemsGroup);
+	public delegate void WorkItemsGroupIdleHandler(IWorkItemsGroup workItemsGroup);
 
-	internal delegate void z_bhw_z(z_bbx_z workItem);
+	internal delegate void z_bhw_z(WorkItem workItem);
 
 	// a group of work items
-	public interface z_aig_z {
+	public interface IWorkItemsGroup {
 		string z_gr_z {
 			get;
 			set;
@@ -22,18 +22,18 @@ namespace Welvenor {
 
 		/// <summary>
 		/// Each overload leaves out some arguments: state, priority, post-execute callback or
-		/// z_bca_z flags.
+		/// CallToPostExecute flags.
 		/// </summary>
-		z_bbp_z z_aie_z(z_aif_z callback);
-		z_bbp_z z_aie_z(z_aif_z callback, z_bby_z workItemPriority);
-		z_bbp_z z_aie_z(z_aif_z callback, object state);
-		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bby_z workItemPriority);
-		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bbu_z postExecuteWorkItemCallback);
-		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bbu_z postExecuteWorkItemCallback, z_bby_z workItemPriority);
-		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bbu_z postExecuteWorkItemCallback, z_bca_z callToPostExecute);
-		z_bbp_z z_aie_z(z_aif_z callback, object state, z_bbu_z postExecuteWorkItemCallback, z_bca_z callToPostExecute, z_bby_z workItemPriority);
-		z_bbp_z z_aie_z(z_bcb_z workItemInfo, z_aif_z callback);
-		z_bbp_z z_aie_z(z_bcb_z workItemInfo, z_aif_z callback, object state);
+		IWorkItemResult z_aie_z(WorkItemCallback callback);
+		IWorkItemResult z_aie_z(WorkItemCallback callback, WorkItemPriority workItemPriority);
+		IWorkItemResult z_aie_z(WorkItemCallback callback, object state);
+		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, WorkItemPriority workItemPriority);
+		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback);
+		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback, WorkItemPriority workItemPriority);
+		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback, CallToPostExecute callToPostExecute);
+		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback, CallToPostExecute callToPostExecute, WorkItemPriority workItemPriority);
+		IWorkItemResult z_aie_z(WorkItemInfo workItemInfo, WorkItemCallback callback);
+		IWorkItemResult z_aie_z(WorkItemInfo workItemInfo, WorkItemCallback callback, object state);
 
 		void z_bcc_z();
 		bool z_bcc_z(TimeSpan timeout);
@@ -43,14 +43,14 @@ namespace Welvenor {
 			get;
 		}
 
-		event z_bbw_z z_bce_z;
+		event WorkItemsGroupIdleHandler z_bce_z;
 
 		void z_bcf_z();
 		void z_bcg_z();
 	}
 
 	// the result of a queued work item
-	public interface z_bbp_z {
+	public interface IWorkItemResult {
 		object z_bbq_z();
 		object z_bbq_z(int millisecondsTimeout, bool exitContext);
 		object z_bbq_z(TimeSpan timeout, bool exitContext);
@@ -76,7 +76,7 @@ namespace Welvenor {
 
 		bool z_bcf_z();
 
-		z_bby_z z_bby_z {
+		WorkItemPriority WorkItemPriority {
 			get;
 		}
 
@@ -90,7 +90,7 @@ namespace Welvenor {
 	}
 
 	// priority of a work item
-	public enum z_bby_z {
+	public enum WorkItemPriority {
 		/// <summary>
 		/// Values rise from Lowest 0 to Highest 4, so numeric comparison follows the names.
 		/// </summary>
@@ -103,7 +103,7 @@ namespace Welvenor {
 
 	// when to call the post execute callback
 	[Flags]
-	public enum z_bca_z {
+	public enum CallToPostExecute {
 		z_bch_z = 0,
 		z_bci_z = 1,
 		z_bcj_z = 2,
@@ -111,7 +111,7 @@ namespace Welvenor {
 	}
 
 	public interface z_bcz_z {
-		z_bby_z z_bby_z {
+		WorkItemPriority WorkItemPriority {
 			get;
 		}
 	}
@@ -151,7 +151,7 @@ namespace Welvenor {
 		z_bgv_z = 14,
 	}
 
-	internal interface z_bhx_z {
+	internal interface IInternalWorkItemResult {
 		event z_bhw_z z_bia_z;
 		event z_bhw_z z_bib_z;
 	}

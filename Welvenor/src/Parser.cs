@@ -6,10 +6,10 @@ namespace Welvenor
 	/// <summary>
 	/// Summary description for Interactive.
 	/// </summary>
-	public class z_im_z:z_xq_z
+	public class Parser:z_xq_z
 	{
 		public 
-		z_im_z()
+		Parser()
 		{
 			
 

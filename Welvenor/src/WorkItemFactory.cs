@@ -5,18 +5,18 @@ namespace Welvenor
 	/// <summary>
 	/// Summary description for SmartThreadPool.
 	/// </summary>
-	public class z_bfs_z
+	public class WorkItemFactory
 	{
 		
 
 		/// <summary>
 		/// Uses the group's start settings and a null state.
 		/// </summary>
-		public static z_bbx_z 
+		public static WorkItem 
 		CreateWorkItem(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 
-			z_aif_z callback)
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 
+			WorkItemCallback callback)
 		{
 			return z_bfu_z(
 						workItemsGroup,
@@ -25,12 +25,12 @@ namespace Welvenor
 						null);
 		}
 
-		public static z_bbx_z
+		public static WorkItem
 		z_bfu_z(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 
-			z_aif_z callback, 
-			z_bby_z workItemPriority)
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 
+			WorkItemCallback callback, 
+			WorkItemPriority workItemPriority)
 		{
 			// Passes a null state and keeps the given priority.
 			return z_bfu_z(
@@ -42,12 +42,12 @@ namespace Welvenor
 
 		}
 
-		public static z_bbx_z 
+		public static WorkItem 
 		z_bfu_z(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 
-			z_bcb_z workItemInfo,
-			z_aif_z callback)
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 
+			WorkItemInfo workItemInfo,
+			WorkItemCallback callback)
 		{			
 			// Uses the given work item info with a null state.
 			return z_bfu_z(	workItemsGroup,
@@ -59,28 +59,28 @@ namespace Welvenor
 		}
 
 		/// <summary>
-		/// Copies the five group start settings into a new z_bcb_z. The priority keeps z_bcb_z's
+		/// Copies the five group start settings into a new WorkItemInfo. The priority keeps WorkItemInfo's
 		/// default value.
 		/// </summary>
-		public static z_bbx_z 
+		public static WorkItem 
 		z_bfu_z(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 
-			z_aif_z callback, 
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 
+			WorkItemCallback callback, 
 			object state)
 		{
 			ValidateCallback(callback);
 			
 			// Create the WorkItemInfo
-			z_bcb_z workItemInfo = new z_bcb_z();
+			WorkItemInfo workItemInfo = new WorkItemInfo();
 			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
 			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;
-			workItemInfo.z_bbu_z = wigStartInfo.z_bbu_z;
-			workItemInfo.z_bca_z = wigStartInfo.z_bca_z;
+			workItemInfo.PostExecuteWorkItemCallback = wigStartInfo.PostExecuteWorkItemCallback;
+			workItemInfo.CallToPostExecute = wigStartInfo.CallToPostExecute;
 			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;
 			
 			// Create the work item
-			z_bbx_z workItem = new z_bbx_z(
+			WorkItem workItem = new WorkItem(
 				workItemsGroup,
 				workItemInfo,
 				callback,
@@ -94,28 +94,28 @@ namespace Welvenor
 		/// <summary>
 		/// Same as the overload above, but the priority comes from the argument.
 		/// </summary>
-		public static z_bbx_z 
+		public static WorkItem 
 		z_bfu_z(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 
-			z_aif_z callback, 
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 
+			WorkItemCallback callback, 
 			object state,
-			z_bby_z workItemPriority)
+			WorkItemPriority workItemPriority)
 		{
 
 			ValidateCallback(callback);
 			
 			// Create the WorkItemInfo
-			z_bcb_z workItemInfo = new z_bcb_z();
+			WorkItemInfo workItemInfo = new WorkItemInfo();
 			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
 			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;
-			workItemInfo.z_bbu_z = wigStartInfo.z_bbu_z;
-			workItemInfo.z_bca_z = wigStartInfo.z_bca_z;
+			workItemInfo.PostExecuteWorkItemCallback = wigStartInfo.PostExecuteWorkItemCallback;
+			workItemInfo.CallToPostExecute = wigStartInfo.CallToPostExecute;
 			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;
-			workItemInfo.z_bby_z = workItemPriority;
+			workItemInfo.WorkItemPriority = workItemPriority;
 			
 			// Create the work item
-			z_bbx_z workItem = new z_bbx_z(
+			WorkItem workItem = new WorkItem(
 				workItemsGroup,
 				workItemInfo,
 				callback,
@@ -126,24 +126,24 @@ namespace Welvenor
 		}
 
 		/// <summary>
-		/// Both the callback and workItemInfo.z_bbu_z must be single-target delegates. The group
+		/// Both the callback and workItemInfo.PostExecuteWorkItemCallback must be single-target delegates. The group
 		/// start settings are not read here; only workItemInfo's values are used.
 		/// </summary>
-		public static z_bbx_z
+		public static WorkItem
 		z_bfu_z(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 			
-			z_bcb_z workItemInfo,
-			z_aif_z callback, 
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 			
+			WorkItemInfo workItemInfo,
+			WorkItemCallback callback, 
 			object state)
 		{
 			ValidateCallback(callback);
-			ValidateCallback(workItemInfo.z_bbu_z);
+			ValidateCallback(workItemInfo.PostExecuteWorkItemCallback);
 			
 			// Create the work item
-			z_bbx_z workItem = new z_bbx_z(
+			WorkItem workItem = new WorkItem(
 				workItemsGroup,
-				new z_bcb_z(workItemInfo),  // Clone the z_bcb_z since it can be changed
+				new WorkItemInfo(workItemInfo),  // Clone the WorkItemInfo since it can be changed
 				callback,
 				state);
 
@@ -151,30 +151,30 @@ namespace Welvenor
 		}
 		
 		/// <summary>
-		/// The post-execute callback given here replaces the group's z_bbu_z. The other settings
+		/// The post-execute callback given here replaces the group's PostExecuteWorkItemCallback. The other settings
 		/// still come from the group.
 		/// </summary>
-		public static z_bbx_z
+		public static WorkItem
 		CreateWorkItem(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 
-			z_aif_z callback, 
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 
+			WorkItemCallback callback, 
 			object state,
-			z_bbu_z postExecuteWorkItemCallback)
+			PostExecuteWorkItemCallback postExecuteWorkItemCallback)
 		{
 			ValidateCallback(callback);
 			ValidateCallback(postExecuteWorkItemCallback);
 			
 			// Create the WorkItemInfo
-			z_bcb_z workItemInfo = new z_bcb_z();
+			WorkItemInfo workItemInfo = new WorkItemInfo();
 			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
 			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;			
-			workItemInfo.z_bbu_z = postExecuteWorkItemCallback;
-			workItemInfo.z_bca_z = wigStartInfo.z_bca_z;
+			workItemInfo.PostExecuteWorkItemCallback = postExecuteWorkItemCallback;
+			workItemInfo.CallToPostExecute = wigStartInfo.CallToPostExecute;
 			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;			
 			
 			// Create the work item
-			z_bbx_z workItem = new z_bbx_z(
+			WorkItem workItem = new WorkItem(
 				workItemsGroup,
 				workItemInfo,
 				callback,
@@ -188,29 +188,29 @@ namespace Welvenor
 		/// <summary>
 		/// Same as the overload above, and also sets the priority from the argument.
 		/// </summary>
-		public static z_bbx_z
+		public static WorkItem
 		CreateWorkItem(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 
-			z_aif_z callback, 
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 
+			WorkItemCallback callback, 
 			object state,
-			z_bbu_z postExecuteWorkItemCallback,
-			z_bby_z workItemPriority)
+			PostExecuteWorkItemCallback postExecuteWorkItemCallback,
+			WorkItemPriority workItemPriority)
 		{
 			ValidateCallback(callback);
 			ValidateCallback(postExecuteWorkItemCallback);
 
 			// Create the WorkItemInfo
-			z_bcb_z workItemInfo = new z_bcb_z();
+			WorkItemInfo workItemInfo = new WorkItemInfo();
 			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
 			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;			
-			workItemInfo.z_bbu_z = postExecuteWorkItemCallback;
-			workItemInfo.z_bca_z = wigStartInfo.z_bca_z;
+			workItemInfo.PostExecuteWorkItemCallback = postExecuteWorkItemCallback;
+			workItemInfo.CallToPostExecute = wigStartInfo.CallToPostExecute;
 			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;			
-			workItemInfo.z_bby_z = workItemPriority;
+			workItemInfo.WorkItemPriority = workItemPriority;
 
 			// Create the work item
-			z_bbx_z workItem = new z_bbx_z(
+			WorkItem workItem = new WorkItem(
 				workItemsGroup,
 				workItemInfo,
 				callback,
@@ -221,30 +221,30 @@ namespace Welvenor
 		
 		
 		/// <summary>
-		/// Both the post-execute callback and z_bca_z come from the arguments instead of the group.
+		/// Both the post-execute callback and CallToPostExecute come from the arguments instead of the group.
 		/// </summary>
-		public static z_bbx_z 
+		public static WorkItem 
 		CreateWorkItem(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 
-			z_aif_z callback, 
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 
+			WorkItemCallback callback, 
 			object state,
-			z_bbu_z postExecuteWorkItemCallback,
-			z_bca_z callToPostExecute)
+			PostExecuteWorkItemCallback postExecuteWorkItemCallback,
+			CallToPostExecute callToPostExecute)
 		{
 			ValidateCallback(callback);
 			ValidateCallback(postExecuteWorkItemCallback);
 			
 			// Create the WorkItemInfo
-			z_bcb_z workItemInfo = new z_bcb_z();
+			WorkItemInfo workItemInfo = new WorkItemInfo();
 			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
 			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;			
-			workItemInfo.z_bbu_z = postExecuteWorkItemCallback;
-			workItemInfo.z_bca_z = callToPostExecute;
+			workItemInfo.PostExecuteWorkItemCallback = postExecuteWorkItemCallback;
+			workItemInfo.CallToPostExecute = callToPostExecute;
 			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;			
 			
 			// Create the work item
-			z_bbx_z workItem = new z_bbx_z(
+			WorkItem workItem = new WorkItem(
 				workItemsGroup,
 				workItemInfo,
 				callback,
@@ -257,30 +257,30 @@ namespace Welvenor
 		/// <summary>
 		/// Same as the overload above, with an explicit priority.
 		/// </summary>
-		public static z_bbx_z 
+		public static WorkItem 
 		CreateWorkItem(
-			z_aig_z workItemsGroup, 
-			z_bgc_z wigStartInfo, 
-			z_aif_z callback, 
+			IWorkItemsGroup workItemsGroup, 
+			WorkItemsGroupStartInfo wigStartInfo, 
+			WorkItemCallback callback, 
 			object state,
-			z_bbu_z postExecuteWorkItemCallback,
-			z_bca_z callToPostExecute,
-			z_bby_z workItemPriority)
+			PostExecuteWorkItemCallback postExecuteWorkItemCallback,
+			CallToPostExecute callToPostExecute,
+			WorkItemPriority workItemPriority)
 		{
 			ValidateCallback(callback);
 			ValidateCallback(postExecuteWorkItemCallback);
 			
 			// Create the WorkItemInfo
-			z_bcb_z workItemInfo = new z_bcb_z();
+			WorkItemInfo workItemInfo = new WorkItemInfo();
 			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
 			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;
-			workItemInfo.z_bbu_z = postExecuteWorkItemCallback;
-			workItemInfo.z_bca_z = callToPostExecute;
-			workItemInfo.z_bby_z = workItemPriority;
+			workItemInfo.PostExecuteWorkItemCallback = postExecuteWorkItemCallback;
+			workItemInfo.CallToPostExecute = callToPostExecute;
+			workItemInfo.WorkItemPriority = workItemPriority;
 			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;			
 			
 			// Create the work item
-			z_bbx_z workItem = new z_bbx_z(
+			WorkItem workItem = new WorkItem(
 				workItemsGroup,
 				workItemInfo,
 				callback,

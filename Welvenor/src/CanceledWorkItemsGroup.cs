@@ -1,10 +1,10 @@
 namespace Welvenor {
-	public class z_bhy_z {
+	public class CanceledWorkItemsGroup {
 		/// <summary>
 		/// Default group for every work item; setting its flag makes each item still holding it
 		/// report Canceled.
 		/// </summary>
-		static public readonly z_bhy_z NotCanceledWorkItemsGroup = new z_bhy_z();
+		static public readonly CanceledWorkItemsGroup NotCanceledWorkItemsGroup = new CanceledWorkItemsGroup();
 
 		private bool _isCanceled;
 

@@ -3,16 +3,16 @@ namespace Welvenor {
 	/** A helper class holding start information, such as whether it is stopped
 		or paused, whether it uses a mutex, as well as the Priority, the group
 		name and whether it runs in debug mode. */
-	public class z_bgc_z { // WindowInfo
+	public class WorkItemsGroupStartInfo {
 		
 		/* instance variables... */
 		private bool isStopped = false;
 		private bool isPaused = false;
 		private bool usesMutex = false;
-		private z_bca_z priority = Welvenor.z_bca_z.z_bck_z;
-		private z_bbu_z groupName = z_ahl_z.z_bdl_z;
+		private CallToPostExecute priority = Welvenor.CallToPostExecute.z_bck_z;
+		private PostExecuteWorkItemCallback groupName = SmartThreadPool.z_bdl_z;
 		/// <summary>
-		/// This record carries the same fields as z_bcb_z except that a debug-mode flag takes the
+		/// This record carries the same fields as WorkItemInfo except that a debug-mode flag takes the
 		/// place of the state. A new instance starts not stopped, not paused, with no mutex,
 		/// default priority and group, and debug mode off.
 		/// </summary>
@@ -20,11 +20,11 @@ namespace Welvenor {
 
 		/* instance constructors... */
 		/** Constructs a new WindowInfo. */
-		public z_bgc_z( ) {
-		} // z_bgc_z()
+		public WorkItemsGroupStartInfo( ) {
+		} // WorkItemsGroupStartInfo()
 		
 		/** Constructs a new WindowInfo object from the given WindowInfo object. */
-		public z_bgc_z(z_bgc_z wigStartInfo) {
+		public WorkItemsGroupStartInfo(WorkItemsGroupStartInfo wigStartInfo) {
 			// The copy constructor duplicates every field, debug mode included, so later changes
 			// to either object do not affect the other. A null argument throws
 			// NullReferenceException.
@@ -34,7 +34,7 @@ namespace Welvenor {
 			priority = wigStartInfo.priority;
 			groupName = wigStartInfo.groupName;
 			isDebugMode = wigStartInfo.isDebugMode;
-		} // z_bgc_z()
+		} // WorkItemsGroupStartInfo()
 		
 		/* instance properties... */
 		/** Gets or sets whether the thread is stopped. */
@@ -44,10 +44,10 @@ namespace Welvenor {
 		/** Gets or sets whether the thread uses a mutex. */
 		public bool z_bhv_z { get { return usesMutex; } set { usesMutex = value; } } // UsesMutex
 		/** Gets or sets the priority of the thread. */
-		public z_bca_z z_bca_z { get { return priority; } set { priority = value; } } // Priority
+		public CallToPostExecute CallToPostExecute { get { return priority; } set { priority = value; } } // Priority
 		/** Gets or sets the group name of the thread. */
-		public z_bbu_z z_bbu_z { get { return groupName; } set { groupName = value; } } // GroupName
+		public PostExecuteWorkItemCallback PostExecuteWorkItemCallback { get { return groupName; } set { groupName = value; } } // GroupName
 		/** Gets or sets whether the group starts suspended, waiting for its start call. */
 		public bool StartSuspended { get { return isDebugMode; } set { isDebugMode = value; } }
-	} // class z_bgc_z
+	} // class WorkItemsGroupStartInfo
 }

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 namespace Welvenor {
-	// class ThreadInfo:
-	
-	public class z_bcb_z { // ThreadInfo
+	public class WorkItemInfo {
 		
 		/* instance variables... */
 		private bool isStopped = false;
@@ -12,26 +10,26 @@ namespace Welvenor {
 		/// A new instance starts with every flag false, this priority and group name, and state
 		/// Normal.
 		/// </summary>
-		private z_bca_z priority = Welvenor.z_bca_z.z_bck_z;
-		private z_bbu_z groupName = z_ahl_z.z_bdl_z;
-		private z_bby_z state = Welvenor.z_bby_z.Normal;
+		private CallToPostExecute priority = Welvenor.CallToPostExecute.z_bck_z;
+		private PostExecuteWorkItemCallback groupName = SmartThreadPool.z_bdl_z;
+		private WorkItemPriority state = Welvenor.WorkItemPriority.Normal;
 		
 		/* instance constructors... */
 		/** Constructs a new ThreadInfo. */
-		public z_bcb_z( ) {
-		} // z_bcb_z()
+		public WorkItemInfo( ) {
+		} // WorkItemInfo()
 		
 		/** Constructs a new ThreadInfo object from the given ThreadInfo object. */
-		public z_bcb_z(z_bcb_z workItemInfo) {
+		public WorkItemInfo(WorkItemInfo workItemInfo) {
 			// Each field is copied one by one, and a null argument throws NullReferenceException.
-			// This class keeps a state where z_bgc_z keeps a debug flag.
+			// This class keeps a state where WorkItemsGroupStartInfo keeps a debug flag.
 			isStopped = workItemInfo.isStopped;
 			isPaused = workItemInfo.isPaused;
 			usesMutex = workItemInfo.usesMutex;
 			priority = workItemInfo.priority;
 			groupName = workItemInfo.groupName;
 			state = workItemInfo.state;
-		} // z_bcb_z()
+		} // WorkItemInfo()
 		
 		/* instance properties... */
 		/** Gets or sets whether the thread is stopped. */
@@ -41,10 +39,10 @@ namespace Welvenor {
 		/** Gets or sets whether the thread uses a mutex. */
 		public bool z_bhv_z { get { return usesMutex; } set { usesMutex = value; } } // UsesMutex
 		/** Gets or sets the priority of the thread. */
-		public z_bca_z z_bca_z { get { return priority; } set { priority = value; } } // Priority
+		public CallToPostExecute CallToPostExecute { get { return priority; } set { priority = value; } } // Priority
 		/** Gets or sets the group name of the thread. */
-		public z_bbu_z z_bbu_z { get { return groupName; } set { groupName = value; } } // GroupName
+		public PostExecuteWorkItemCallback PostExecuteWorkItemCallback { get { return groupName; } set { groupName = value; } } // GroupName
 		/** Gets or sets the current state of the thread. */
-		public z_bby_z z_bby_z { get { return state; } set { state = value; } } // State
-	} // class z_bcb_z
+		public WorkItemPriority WorkItemPriority { get { return state; } set { state = value; } } // State
+	} // class WorkItemInfo
 }

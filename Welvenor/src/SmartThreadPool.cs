@@ -8,9 +8,9 @@ namespace Welvenor {
 	/// waiting, up to the start info's maximum, and take items from a WorkItemsQueue; a worker
 	/// idle for the idle timeout ends while more than the minimum remain. z_aia_z shuts it down.
 	/// </summary>
-	public class z_ahl_z {
+	public class SmartThreadPool {
 		// no post-execute callback and no performance counter instance unless one is set
-		public static readonly z_bbu_z z_bdl_z = null;
+		public static readonly PostExecuteWorkItemCallback z_bdl_z = null;
 		public static readonly string DefaultPerformanceCounterInstanceName = null;
 
 		// how long z_aia_z lets running items finish before it aborts their threads
@@ -24,9 +24,9 @@ namespace Welvenor {
 		private volatile bool _shutdown;
 
 		[ThreadStatic]
-		private static z_bbx_z _currentWorkItem;				// the item this worker thread is running
+		private static WorkItem _currentWorkItem;				// the item this worker thread is running
 
-		public z_ahl_z() {
+		public SmartThreadPool() {
 			lock (_workerThreads) {
 				while (_workerThreads.Count < _stpStartInfo.z_beo_z) {
 					StartWorkerThread();
@@ -37,12 +37,12 @@ namespace Welvenor {
 		/// <summary>
 		/// A group that runs at most concurrency of its items at a time on this pool.
 		/// </summary>
-		public z_aig_z z_aih_z(int concurrency) {
+		public IWorkItemsGroup z_aih_z(int concurrency) {
 			return new WorkItemsGroup(this, concurrency, _stpStartInfo);
 		}
 
-		public z_bbp_z QueueWorkItem(z_aif_z callback) {
-			z_bbx_z workItem = z_bfs_z.CreateWorkItem(null, _stpStartInfo, callback);
+		public IWorkItemResult QueueWorkItem(WorkItemCallback callback) {
+			WorkItem workItem = WorkItemFactory.CreateWorkItem(null, _stpStartInfo, callback);
 			Enqueue(workItem, true);
 			return workItem.GetWorkItemResult();
 		}
@@ -51,7 +51,7 @@ namespace Welvenor {
 		/// Hands the item to a waiting worker, or queues it and makes a worker if the maximum
 		/// allows. The count flag fed performance counters, which this pool does not keep.
 		/// </summary>
-		internal void Enqueue(z_bbx_z workItem, bool incrementWorkItems) {
+		internal void Enqueue(WorkItem workItem, bool incrementWorkItems) {
 			lock (_workerThreads) {
 				if (_shutdown) {
 					throw new ObjectDisposedException(GetType().ToString(), "The thread pool has been shut down");
@@ -65,13 +65,13 @@ namespace Welvenor {
 			}
 		}
 
-		internal void RegisterWorkItemsGroup(z_aig_z workItemsGroup) {
+		internal void RegisterWorkItemsGroup(IWorkItemsGroup workItemsGroup) {
 			lock (_workerThreads) {
 				_workItemsGroups[workItemsGroup] = workItemsGroup;
 			}
 		}
 
-		internal void UnregisterWorkItemsGroup(z_aig_z workItemsGroup) {
+		internal void UnregisterWorkItemsGroup(IWorkItemsGroup workItemsGroup) {
 			lock (_workerThreads) {
 				_workItemsGroups.Remove(workItemsGroup);
 			}
@@ -80,8 +80,8 @@ namespace Welvenor {
 		/// <summary>
 		/// An item waiting for its own group to go idle would wait for itself.
 		/// </summary>
-		internal void ValidateWaitForIdle(z_aig_z workItemsGroup) {
-			z_bbx_z workItem = _currentWorkItem;
+		internal void ValidateWaitForIdle(IWorkItemsGroup workItemsGroup) {
+			WorkItem workItem = _currentWorkItem;
 			if (workItem != null && workItem.z_bfy_z(workItemsGroup)) {
 				throw new NotSupportedException("A work item cannot wait for its own group to become idle");
 			}
@@ -93,7 +93,7 @@ namespace Welvenor {
 		/// </summary>
 		public void z_aia_z() {
 			Thread[] threads;
-			z_aig_z[] groups;
+			IWorkItemsGroup[] groups;
 
 			lock (_workerThreads) {
 				if (_shutdown) {
@@ -101,11 +101,11 @@ namespace Welvenor {
 				}
 				_shutdown = true;
 				threads = (Thread[])_workerThreads.ToArray(typeof(Thread));
-				groups = new z_aig_z[_workItemsGroups.Count];
+				groups = new IWorkItemsGroup[_workItemsGroups.Count];
 				_workItemsGroups.Keys.CopyTo(groups, 0);
 			}
 
-			foreach (z_aig_z workItemsGroup in groups) {
+			foreach (IWorkItemsGroup workItemsGroup in groups) {
 				workItemsGroup.z_bcf_z();
 			}
 			_shuttingDownEvent.Set();
@@ -137,7 +137,7 @@ namespace Welvenor {
 		private void ProcessQueuedItems() {
 			try {
 				while (!_shutdown) {
-					z_bbx_z workItem = _workItemsQueue.DequeueWorkItem(_stpStartInfo.z_bem_z, _shuttingDownEvent);
+					WorkItem workItem = _workItemsQueue.DequeueWorkItem(_stpStartInfo.z_bem_z, _shuttingDownEvent);
 
 					if (workItem == null) {
 						// idle timeout or shutdown; an item queued meanwhile keeps the worker

@@ -6,7 +6,7 @@ namespace Welvenor {
 	/// A queued callback and its state. States go InQueue to InProgress to Completed, or InQueue to
 	/// Canceled; the completion event exists only while someone waits on it.
 	/// </summary>
-	public class z_bbx_z : z_bcz_z, z_bic_z {
+	public class WorkItem : z_bcz_z, z_bic_z {
 		private enum WorkItemState {
 			InQueue = 0,
 			InProgress = 1,
@@ -14,7 +14,7 @@ namespace Welvenor {
 			Canceled = 3,
 		}
 
-		private z_aif_z _callback;				// Callback delegate for the callback function
+		private WorkItemCallback _callback;				// Callback delegate for the callback function
         private object _state;						// State with which to call the callback funciton
         private z_bbf_z _callerContext;	// The caller thread context
 		private object _result;					// Stores the value returned from the callback
@@ -23,8 +23,8 @@ namespace Welvenor {
 		private ManualResetEvent _workItemCompleted; // A event that is released when the work item completes or cancel
 		private int _workItemCompletedRefCount;						// Counts the number of work item waiters on the manual reset event
 		private WorkItemResult _workItemResult;				// A wait on result for the outside world
-		private z_bcb_z _workItemInfo;				// Hold all the work item info using in ThreadPool.cs
-		private z_aig_z _workItemsGroup;				// A reference back to the workItems group
+		private WorkItemInfo _workItemInfo;				// Hold all the work item info using in ThreadPool.cs
+		private IWorkItemsGroup _workItemsGroup;				// A reference back to the workItems group
 
 		private event z_bhw_z _workItemStartedEvent;
 		private event z_bhw_z _workItemCompletedEvent;
@@ -33,7 +33,7 @@ namespace Welvenor {
         /// While this group's flag is set, GetWorkItemState reports Canceled whatever
         /// _workItemState holds.
         /// </summary>
-        private z_bhy_z _canceledWorkItemsGroup = z_bhy_z.NotCanceledWorkItemsGroup;
+        private CanceledWorkItemsGroup _canceledWorkItemsGroup = CanceledWorkItemsGroup.NotCanceledWorkItemsGroup;
 		private DateTime _beginQueueTime; // Time when work item is queued
 		private DateTime _beginProcessTime; // Time when work item is sent to be executed
 		private DateTime _endProcessTime; // Time when work item is done
@@ -52,7 +52,7 @@ namespace Welvenor {
 
 		#region Ctor
 
-		public z_bbx_z(z_aig_z workItemsGroup, z_bcb_z workItemInfo, z_aif_z callback, object state) {
+		public WorkItem(IWorkItemsGroup workItemsGroup, WorkItemInfo workItemInfo, WorkItemCallback callback, object state) {
 			_workItemsGroup = workItemsGroup;
 			_workItemInfo = workItemInfo;
 
@@ -77,11 +77,11 @@ namespace Welvenor {
 
 		#region Private methods
 
-		internal bool z_bfy_z(z_aig_z workItemsGroup) {
+		internal bool z_bfy_z(IWorkItemsGroup workItemsGroup) {
 			return (_workItemsGroup == workItemsGroup);
 		}
 
-		public z_bhy_z z_bhy_z {
+		public CanceledWorkItemsGroup CanceledWorkItemsGroup {
 			get { return _canceledWorkItemsGroup; }
 			set { _canceledWorkItemsGroup = value; }
 		}
@@ -99,7 +99,7 @@ namespace Welvenor {
 				if (z_bcn_z) {
 					bool signalWorkItemCanceled = false;
 
-					if (_workItemInfo.z_bbu_z != null && (_workItemInfo.z_bca_z & z_bca_z.z_bci_z) == z_bca_z.z_bci_z) {
+					if (_workItemInfo.PostExecuteWorkItemCallback != null && (_workItemInfo.CallToPostExecute & CallToPostExecute.z_bci_z) == CallToPostExecute.z_bci_z) {
 						signalWorkItemCanceled = true;
 					}
 
@@ -112,17 +112,17 @@ namespace Welvenor {
 		}
 
 		public void z_bfk_z() {
-			z_bca_z postExecuteWorkItemFlags = z_bca_z.z_bch_z;
+			CallToPostExecute postExecuteWorkItemFlags = CallToPostExecute.z_bch_z;
 
 			// Only InProgress runs the callback; a canceled item gets only its post-execute step,
 			// and any other state throws.
 			switch (GetWorkItemState()) {
 				case WorkItemState.InProgress:
-					postExecuteWorkItemFlags |= z_bca_z.z_bcj_z;
+					postExecuteWorkItemFlags |= CallToPostExecute.z_bcj_z;
 					PerformWorkItemCallback();
 					break;
 				case WorkItemState.Canceled:
-					postExecuteWorkItemFlags |= z_bca_z.z_bci_z;
+					postExecuteWorkItemFlags |= CallToPostExecute.z_bci_z;
 					break;
 				default: // invalid state: WorkItemState.Completed, WorkItemState.InQueue
 					throw new NotSupportedException();
@@ -130,7 +130,7 @@ namespace Welvenor {
 
 			// Post-execute runs when the item info's flags include z_bch_z or the bit for this
 			// outcome.
-			if ((postExecuteWorkItemFlags & _workItemInfo.z_bca_z) != 0) {
+			if ((postExecuteWorkItemFlags & _workItemInfo.CallToPostExecute) != 0) {
 				PostExecuteWorkItem();
 			}
 
@@ -177,11 +177,11 @@ namespace Welvenor {
 		}
 
 		private void PostExecuteWorkItem() { // Use to free resources (such a lock)
-            if (_workItemInfo.z_bbu_z != null)
+            if (_workItemInfo.PostExecuteWorkItemCallback != null)
             {
                 try
                 {
-                    _workItemInfo.z_bbu_z(_workItemResult);
+                    _workItemInfo.PostExecuteWorkItemCallback(_workItemResult);
                 }
                 catch (Exception) {/*We prefer a leakage than an close down*/}
             }
@@ -193,11 +193,11 @@ namespace Welvenor {
 			SignalComplete(false);
 		}
 
-		internal z_bbp_z GetWorkItemResult() {
+		internal IWorkItemResult GetWorkItemResult() {
 			return _workItemResult;
 		}
 
-		internal static bool z_bga_z(z_bbp_z[] workItemResults, int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle) {
+		internal static bool z_bga_z(IWorkItemResult[] workItemResults, int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle) {
 			// An empty list counts as all done.
 			if (0 == workItemResults.Length) {
 				return true;
@@ -250,7 +250,7 @@ namespace Welvenor {
 		/// Returns the index of a completed item, or WaitTimeout on timeout or when the cancel
 		/// handle fires.
 		/// </summary>
-		internal static int z_bgb_z(z_bbp_z[] workItemResults, int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle) {
+		internal static int z_bgb_z(IWorkItemResult[] workItemResults, int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle) {
 			WaitHandle[] waitHandles = null;
 			if (null != cancelWaitHandle) {
 				waitHandles = new WaitHandle[workItemResults.Length + 1];
@@ -277,16 +277,16 @@ namespace Welvenor {
 			return index;
 		}
 
-		private static void AddWaitHandles(z_bbp_z[] workItemResults, WaitHandle[] waitHandles) {
+		private static void AddWaitHandles(IWorkItemResult[] workItemResults, WaitHandle[] waitHandles) {
 			for (int i = 0; i < workItemResults.Length; i++) {
-				// Each entry must be a WorkItemResult of this class; any other z_bbp_z gives null
+				// Each entry must be a WorkItemResult of this class; any other IWorkItemResult gives null
 				// here and throws.
 				WorkItemResult wir = workItemResults[i] as WorkItemResult;
 				waitHandles[i] = wir.GetWorkItem().InternalGetWaitHandle();
 			}
 		}
 
-		private static void RemoveWaitHandles(z_bbp_z[] workItemResults) {
+		private static void RemoveWaitHandles(IWorkItemResult[] workItemResults) {
 			for (int i = 0; i < workItemResults.Length; i++) {
 				WorkItemResult wir = workItemResults[i] as WorkItemResult;
 				wir.GetWorkItem().InternalReleaseWaitHandle();
@@ -486,19 +486,19 @@ namespace Welvenor {
 			}
 		}
 
-		public z_bby_z z_bby_z {
-			get { return _workItemInfo.z_bby_z; }
+		public WorkItemPriority WorkItemPriority {
+			get { return _workItemInfo.WorkItemPriority; }
 		}
 
 		#region WorkItemResult class
-		private class WorkItemResult : z_bbp_z, z_bhx_z {
-			private z_bbx_z _workItem;
+		private class WorkItemResult : IWorkItemResult, IInternalWorkItemResult {
+			private WorkItem _workItem;
 
-			public WorkItemResult(z_bbx_z workItem) {
+			public WorkItemResult(WorkItem workItem) {
 				_workItem = workItem;
 			}
 
-			internal z_bbx_z GetWorkItem() {
+			internal WorkItem GetWorkItem() {
 				return _workItem;
 			}
 
@@ -575,9 +575,9 @@ namespace Welvenor {
 				get { return _workItem._state; }
 			}
 
-			public z_bby_z z_bby_z {
+			public WorkItemPriority WorkItemPriority {
 				get {
-					return _workItem._workItemInfo.z_bby_z;
+					return _workItem._workItemInfo.WorkItemPriority;
 				}
 			}
 			#endregion

@@ -7,7 +7,7 @@ namespace Welvenor {
 	/// and selectors get fixed codes. Everything else gets a code derived from its position in the
 	/// literals list or from the temp counter.
 	/// </summary>
-	public class z_oq_z : ParseNode { // Codegen
+	public class CompilerUtil : ParseNode { // Codegen
 		
 		/* Instance variables... */
 		private VBehavior classBuilder; // the originating ClassBuilder
@@ -21,7 +21,7 @@ namespace Welvenor {
 		
 		/* static constructors... */
 		/** execute assorted statements after the class is loaded */
-		static z_oq_z() {
+		static CompilerUtil() {
 			// selectors:
 			Vm.StdSelectorAdd(z_hs_z.z_rk_z("+:1"));
 			// Each symbol here is the selector name, a colon and the argument count, so "at:put:"
@@ -65,15 +65,15 @@ namespace Welvenor {
 			specialTemps[symbol = z_hs_z.z_rk_z("nil")] = ParseNode.z_ro_z = new VariableNode(symbol, 115, null);
 			specialTemps[symbol = z_hs_z.z_rk_z("false")] = ParseNode.z_rp_z = new VariableNode(symbol, 114, null);
 			specialTemps[symbol = z_hs_z.z_rk_z("true")] = ParseNode.z_rq_z = new VariableNode(symbol, 113, null);
-		} // z_oq_z()
+		} // CompilerUtil()
 		
 		/* instance constructors... */
 		/** Initialize a new codegen for the given class. */
-		public z_oq_z(VBehavior cclass) {
+		public CompilerUtil(VBehavior cclass) {
 			// All per-class setup happens in z_rr_z, so calling it again re-initializes this
 			// instance for another class.
 			z_rr_z(cclass);
-		} // z_oq_z()
+		} // CompilerUtil()
 		
 		/* instance methods... */
 		/** Return the literals collected so far as an array. */
@@ -500,5 +500,5 @@ namespace Welvenor {
 			// Null here means the name is not one of the six special variables.
 			return node;
 		} // z_sh_z()
-	} // class z_oq_z
+	} // class CompilerUtil
 }
