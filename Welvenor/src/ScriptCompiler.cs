@@ -1,5 +1,7 @@
 namespace Welvenor
 {
+    using static VsWalkerTokenTypes;
+
     /// <summary>
     /// Turns parser callbacks into message-send nodes and compiles them. nodeFactory and
     /// compilerUtil are rebuilt together whenever the current class changes.
@@ -96,26 +98,26 @@ namespace Welvenor
 
         public ParseNode Constant(int code, System.String txt)
         {
-            // Codes 34, 104, 105, 107 and 149 keep their own code on the literal. Any unlisted
-            // code becomes a literal tagged 106 rather than an error.
+            // Number, character, string and symbol codes keep their own code on the literal. Any
+            // unlisted code becomes a literal tagged IDENT rather than an error.
             switch (code)
             {
-                case 34:
-                case 104:
-                case 105:
-                case 107:
-                case 149:
+                case NUM_DOUBLE:
+                case CHR_LIT:
+                case STR_LIT:
+                case NUM_INT:
+                case SYMBOL_CONST:
                     return nodeFactory.CreateLiteralNode(txt, code);
-                case 17:
+                case FALSE:
                     return compilerUtil.z_qq_z(z_hs_z.z_yc_z);
-                case 46:
+                case TRUE:
                     return compilerUtil.z_qq_z(z_hs_z.z_yd_z);
-                case 32:
-                case 33:
-                case 49:
+                case NIL:
+                case NULL:
+                case UNDEFINED:
                     return compilerUtil.z_qq_z(z_hs_z.z_ye_z);
                 default:
-                    return nodeFactory.CreateLiteralNode(txt, 106);
+                    return nodeFactory.CreateLiteralNode(txt, IDENT);
             }
         }
 
@@ -165,11 +167,11 @@ namespace Welvenor
             if (vinit != null)
             {
                 outerTemps.Add(vinit);
-                if (vinit.z_ub_z() != null) outerStmts.Add(Operator2(65, vinit, vinit.z_ub_z()));
+                if (vinit.z_ub_z() != null) outerStmts.Add(Operator2(ASSIGN, vinit, vinit.z_ub_z()));
             }
             outerStmts.AddRange(initlist);
 
-            ParseNode condBlock = nodeFactory.CreateBlockNode(new ParseNode[0], new ParseNode[] { cond ?? Constant(46, "true") }, false);
+            ParseNode condBlock = nodeFactory.CreateBlockNode(new ParseNode[0], new ParseNode[] { cond ?? Constant(TRUE, "true") }, false);
 
             loopStmts.Add(nodeFactory.CreateMessageNode(stmts, Vm.StdSelectorValue(), new ParseNode[0], nodeFactory.GetMsgNormal()));
             foreach (ParseNode iter in iterlist)
@@ -209,9 +211,9 @@ namespace Welvenor
         public ParseNode CreateNewInstance(System.String classname, ParseNode[] args)
         {
             // The name is wrapped in double quotes so it takes the same literal path as a quoted
-            // token with code 105. The class is looked up by name through Vm newinstance at run
+            // token with code STR_LIT. The class is looked up by name through Vm newinstance at run
             // time.
-            ParseNode classLiteral = nodeFactory.CreateLiteralNode("\"" + classname + "\"", 105);
+            ParseNode classLiteral = nodeFactory.CreateLiteralNode("\"" + classname + "\"", STR_LIT);
             ParseNode vm = nodeFactory.CreateVariableNode("Vm", 0);
             return nodeFactory.CreateMessageNode(vm, "newinstance", new ParseNode[] { classLiteral }, nodeFactory.GetMsgNormal());
         }
@@ -271,7 +273,7 @@ namespace Welvenor
             {
                 z_gs_z sym = z_hs_z.z_rk_z(stmt.NameWithoutSuffix());
                 ParseNode global = compilerUtil.z_sa_z(new DictionaryObject(sym), sym);
-                stmt = Operator2(65, global, stmt.z_ub_z() ?? Constant(32, "nil"));
+                stmt = Operator2(ASSIGN, global, stmt.z_ub_z() ?? Constant(NIL, "nil"));
             }
             BlockNode block = new BlockNode(new ParseNode[] { stmt });
             MethodNode method = new MethodNode(block, compilerUtil);
@@ -285,49 +287,49 @@ namespace Welvenor
         public ParseNode Operator1(int code, ParseNode oldval)
         {
             // -x is sent as 0 - x, !x as x == false, and ++x / --x assign x + 1 / x - 1 and
-            // answer the new value. Unary plus (153) and ~ (68) answer the operand unchanged.
-            if (code == 152)
+            // answer the new value. Unary plus and ~ answer the operand unchanged.
+            if (code == UNARY_MINUS)
             {
-                return Operator2(75, Constant(107, "0"), oldval);
+                return Operator2(MINUS, Constant(NUM_INT, "0"), oldval);
             }
-            if (code == 67)
+            if (code == LNOT)
             {
-                return Operator2(66, oldval, Constant(17, "false"));
+                return Operator2(EQUAL, oldval, Constant(FALSE, "false"));
             }
-            if (code == 74 || code == 77)
+            if (code == INC || code == DEC)
             {
-                ParseNode updated = Operator2(code == 74 ? 72 : 75, oldval, Constant(107, "1"));
-                return Operator2(65, oldval, updated);
+                ParseNode updated = Operator2(code == INC ? PLUS : MINUS, oldval, Constant(NUM_INT, "1"));
+                return Operator2(ASSIGN, oldval, updated);
             }
             System.Collections.Generic.List<ParseNode> args = new System.Collections.Generic.List<ParseNode>();
             System.Collections.Generic.List<ParseNode> temps = new System.Collections.Generic.List<ParseNode>();
             System.Collections.Generic.List<ParseNode> stmts = new System.Collections.Generic.List<ParseNode>();
 
             // Postfix form: the old value is saved in "<name>_temp" before the update, and the
-            // block answers that temp. With x = 5 and code 144, x becomes 6 and the expression
+            // block answers that temp. With x = 5 and code POST_INC, x becomes 6 and the expression
             // yields 5.
             System.String tempName = oldval.ToString() + "_temp";
-            ParseNode one = Constant(107, "1");
+            ParseNode one = Constant(NUM_INT, "1");
             ParseNode temp = VariableDef(false, tempName, null);
             temps.Add(temp);
-            stmts.Add(Operator2(65, temp, oldval));
+            stmts.Add(Operator2(ASSIGN, temp, oldval));
 
             ParseNode newval;
             switch (code)
             {
-                case 143:
-                    // Code 143 subtracts one (selector for 75) and 144 adds one (selector for 72).
-                    newval = Operator2(75, oldval, one);
+                case POST_DEC:
+                    // POST_DEC subtracts one and POST_INC adds one.
+                    newval = Operator2(MINUS, oldval, one);
                     break;
-                case 144:
-                    newval = Operator2(72, oldval, one);
+                case POST_INC:
+                    newval = Operator2(PLUS, oldval, one);
                     break;
                 // Other codes return the operand unchanged and discard the temp built above.
                 default:
                     return oldval;
             }
 
-            stmts.Add(Operator2(65, oldval, newval));
+            stmts.Add(Operator2(ASSIGN, oldval, newval));
             stmts.Add(Variable(tempName));
             ParseNode block = CreateBlock(args, temps, stmts);
             return nodeFactory.CreateMessageNode(block, Vm.StdSelectorValue(), new ParseNode[0], nodeFactory.GetMsgNormal());
@@ -335,25 +337,25 @@ namespace Welvenor
 
         public ParseNode Operator2(int code, ParseNode arg1, ParseNode arg2)
         {
-            // Code 65 is assignment and never becomes a message send.
-            if (code == 65)
+            // ASSIGN never becomes a message send.
+            if (code == ASSIGN)
             {
                 return nodeFactory.CreateAssignmentNode(arg1, arg2);
             }
             // a op= b is a = a op b, a != b is (a == b) == false, and && / || are inlined and: /
             // or: sends whose argument is a block holding the right operand.
-            if (code == 71 || code == 73 || code == 76 || code == 79 || code == 81)
+            if (code == DIV_ASSIGN || code == PLUS_ASSIGN || code == MINUS_ASSIGN || code == STAR_ASSIGN || code == MOD_ASSIGN)
             {
-                return Operator2(65, arg1, Operator2(code - 1, arg1, arg2));
+                return Operator2(ASSIGN, arg1, Operator2(code - 1, arg1, arg2));
             }
-            if (code == 69)
+            if (code == NOT_EQUAL)
             {
-                return Operator2(66, Operator2(66, arg1, arg2), Constant(17, "false"));
+                return Operator2(EQUAL, Operator2(EQUAL, arg1, arg2), Constant(FALSE, "false"));
             }
-            if (code == 99 || code == 96)
+            if (code == LAND || code == LOR)
             {
                 ParseNode right = nodeFactory.CreateBlockNode(new ParseNode[0], new ParseNode[] { arg2 }, false);
-                if (code == 99)
+                if (code == LAND)
                 {
                     return nodeFactory.CreateMessageNode(arg1, "and:", new ParseNode[] { right }, nodeFactory.GetMsgAnd_());
                 }
@@ -408,26 +410,26 @@ namespace Welvenor
         {
             switch (code)
             {
-                case 66:
+                case EQUAL:
                     return "==";
-                case 70:
+                case DIV:
                     return "/";
-                case 72:
+                case PLUS:
                     return "+";
-                case 75:
+                case MINUS:
                     return "-";
-                case 78:
+                case STAR:
                     return "*";
                 // The C# literal is two backslash characters.
-                case 80:
+                case MOD:
                     return "\\\\";
-                case 86:
+                case GTE:
                     return ">=";
-                case 87:
+                case GTHAN:
                     return ">";
-                case 90:
+                case LTE:
                     return "<=";
-                case 91:
+                case LTHAN:
                     return "<";
                 // Unmapped codes still compile and send the selector "unknown" at run time.
                 default:
