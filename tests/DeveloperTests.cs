@@ -81,13 +81,13 @@ namespace Welvenor.Tests
 		/// </summary>
 		public void Start()
 		{
-			z_hs_z.z_abu_z = DateTime.MinValue;
+			z_hs_z.dateSaved = DateTime.MinValue;
 			var shown = new ManualResetEvent(false);
 			ui = new Thread(() => { Window = new Developer(); Window.Shown += delegate { shown.Set(); }; Application.Run(Window); });
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.Start();
 			Assert.True(shown.WaitOne(10000), "the window did not show");
-			Until(() => z_hs_z.z_abu_z != DateTime.MinValue, "the VM did not boot (no window manager on the display?)");
+			Until(() => z_hs_z.dateSaved != DateTime.MinValue, "the VM did not boot (no window manager on the display?)");
 		}
 
 		public static void Until(Func<bool> condition, string what)

@@ -82,7 +82,7 @@ namespace Welvenor.Tests
 			Vs2Php vs2php = new Vs2Php();
 			vs2php.Url = php.Url;
 			VArray answer = Assert.IsType<VArray>(vs2php.queryServer("name=abc"));
-			Assert.Same(z_hs_z.z_acc_z, answer.GetClass());
+			Assert.Same(z_hs_z.arrayClass, answer.GetClass());
 			Assert.Equal(new object[] { 42, "abc", "Grüße", true, 2.5, null }, (object[])answer.ClrObject());
 		}
 

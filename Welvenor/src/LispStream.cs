@@ -89,7 +89,7 @@ namespace Welvenor
         /// <param name="elementType">The type of stream element ('Character')</param>
 
         public LispStream(TextReader inputStream, VObject elementType)
-            : base(z_hs_z.z_acq_z)
+            : base(z_hs_z.lispStreamClass)
         {
             this.elementType = elementType;
             this.isChar = true;
@@ -108,7 +108,7 @@ namespace Welvenor
         /// <param name="elementType">The type of stream element ('Character')</param>
 
         public LispStream(TextReader inputStream, TextWriter outputStream, VObject elementType)
-            : base(z_hs_z.z_acq_z)
+            : base(z_hs_z.lispStreamClass)
         {
             this.elementType = elementType;
             this.isChar = true;
@@ -127,7 +127,7 @@ namespace Welvenor
         /// <param name="elementType">The type of stream element ('Binary')</param>
 
         public LispStream(BinaryReader inputStream, VObject elementType)
-            : base(z_hs_z.z_acq_z)
+            : base(z_hs_z.lispStreamClass)
         {
             this.elementType = elementType;
             this.isBinary = true;

@@ -49,7 +49,7 @@ namespace Welvenor
         public override void z_on_z(StringWriter sw, int indent)
         {
 
-            if (value.GetClass() == z_hs_z.z_tv_z)
+            if (value.GetClass() == z_hs_z.stringClass)
             {
                 sw.Write('\"');
                 sw.Write(value);

@@ -76,7 +76,7 @@ namespace Welvenor
         public Process(Method method)
         {
             initialize();
-            MethodContext aBlock = new MethodContext(Global.z_ye_z, method);
+            MethodContext aBlock = new MethodContext(Global.nilObject, method);
             PushNewContext(aBlock);
         }
 
@@ -84,7 +84,7 @@ namespace Welvenor
         public Process(Method method, VObject[] args)
         {
             initialize();
-            MethodContext aBlock = new MethodContext(Global.z_ye_z, method);
+            MethodContext aBlock = new MethodContext(Global.nilObject, method);
             PushNewContext(aBlock);
             for (int i = 0; i < args.Length; i++)
             {
@@ -216,7 +216,7 @@ namespace Welvenor
         {
             if (SuspendedContext == null)
             {
-                return Global.z_ye_z;
+                return Global.nilObject;
             }
             return SuspendedContext.context[index];
         }
@@ -288,9 +288,9 @@ namespace Welvenor
         internal void InlineControlBranch(int offset)
         {
             VObject arg = context[sp];
-            if (arg == Global.z_yc_z)
+            if (arg == Global.falseObject)
                 ix += offset;
-            else if (arg != Global.z_yd_z)
+            else if (arg != Global.trueObject)
             {
                 selector       =  Global.z_aed_z;
                 argCount       =  0;
@@ -308,9 +308,9 @@ namespace Welvenor
         internal void InlineReverseRepeatControlBranch(int offset)
         {
             VObject arg = context[sp];
-            if (arg == Global.z_yd_z)
+            if (arg == Global.trueObject)
                 ix += offset;
-            else if (arg != Global.z_yc_z)
+            else if (arg != Global.falseObject)
             {
                 selector       =  Global.z_aed_z;
                 argCount       =  0;
@@ -503,7 +503,7 @@ namespace Welvenor
         {
             if (sp >= 0)	
                 return context[sp];
-            return Global.z_ye_z;
+            return Global.nilObject;
         }
         void SaveContext(Context aContext)
         {
@@ -562,7 +562,7 @@ namespace Welvenor
         /// </summary>
         public VObject Value(Context context)
         {
-            if (context == null) return Global.z_ye_z;
+            if (context == null) return Global.nilObject;
             int[] offset = context.HomeContext().Method().z_agr_z();
             while (!RunCount(1))
             {
@@ -589,7 +589,7 @@ namespace Welvenor
         /// </summary>
         public VObject ValueOrFault(Context context)
         {
-            if (context == null) return Global.z_ye_z;
+            if (context == null) return Global.nilObject;
             int[] offset = context.HomeContext().Method().z_agu_z();
             while (!RunCount(1))
             {
@@ -754,18 +754,18 @@ namespace Welvenor
                     case 111: homeContext.TempAtPut(7u, context[sp--]); break;
                     //stack move
                     case 112: context[++sp] = rcvr; break;
-                    case 113: context[++sp] = Global.z_yd_z; break;
-                    case 114: context[++sp] = Global.z_yc_z; break;
-                    case 115: context[++sp] = Global.z_ye_z; break;
-                    case 116: context[++sp] = Global.z_ada_z; break;
-                    case 117: context[++sp] = Global.z_add_z; break;
-                    case 118: context[++sp] = Global.z_adb_z; break;
-                    case 119: context[++sp] = Global.z_adc_z; break;
+                    case 113: context[++sp] = Global.trueObject; break;
+                    case 114: context[++sp] = Global.falseObject; break;
+                    case 115: context[++sp] = Global.nilObject; break;
+                    case 116: context[++sp] = Global.minusOneObject; break;
+                    case 117: context[++sp] = Global.zeroObject; break;
+                    case 118: context[++sp] = Global.oneObject; break;
+                    case 119: context[++sp] = Global.twoObject; break;
                     //returns
                     case 120: ReturnFromMethodResult(rcvr, homeContext.Sender()); break;
-                    case 121: ReturnFromMethodResult(Global.z_yd_z, homeContext.Sender()); break;
-                    case 122: ReturnFromMethodResult(Global.z_yc_z, homeContext.Sender()); break;
-                    case 123: ReturnFromMethodResult(Global.z_ye_z, homeContext.Sender()); break;
+                    case 121: ReturnFromMethodResult(Global.trueObject, homeContext.Sender()); break;
+                    case 122: ReturnFromMethodResult(Global.falseObject, homeContext.Sender()); break;
+                    case 123: ReturnFromMethodResult(Global.nilObject, homeContext.Sender()); break;
                     case 124: ReturnFromMethodResult(context[sp], homeContext.Sender()); break;
                     // Returns from the block to its own sender; the cases above return from the
                     // home method to the method's sender.
@@ -1011,7 +1011,7 @@ namespace Welvenor
                             context[--sp] = VObject.FromClrObject(x.ToString() + y.ToString());
                         else
                         {
-                            selector       = Global.z_adf_z; 
+                            selector       = Global.stdSelectorAdd; 
                             argCount       = 1; 
                             SendMessageToClass(); 
                         } 
@@ -1025,7 +1025,7 @@ namespace Welvenor
                             context[--sp] = x.Sub(y);
                         else 
                         {
-                            selector       = Global.z_adg_z;  
+                            selector       = Global.stdSelectorSubtract;  
                             argCount       = 1;
                             SendMessageToClass(); 
                         }
@@ -1039,7 +1039,7 @@ namespace Welvenor
                             context[--sp] = x.Lt(y);
                         else 
                         {
-                            selector =  Global.z_adh_z; argCount = 1;
+                            selector =  Global.stdSelectorLt; argCount = 1;
                             SendMessageToClass(); 
                         }
                         break;
@@ -1052,7 +1052,7 @@ namespace Welvenor
                             context[--sp] = x.Gt(y);
                         else 
                         {
-                            selector =  Global.z_adi_z; 
+                            selector =  Global.stdSelectorGt; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1066,7 +1066,7 @@ namespace Welvenor
                             context[--sp] = x.Le(y);
                         else 
                         {
-                            selector =  Global.z_adj_z; argCount = 1;
+                            selector =  Global.stdSelectorLe; argCount = 1;
                             SendMessageToClass(); 
                         }
                         break;
@@ -1079,7 +1079,7 @@ namespace Welvenor
                             context[--sp] = x.Ge(y);
                         else 
                         {
-                            selector =  Global.z_adk_z; 
+                            selector =  Global.stdSelectorGe; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1093,7 +1093,7 @@ namespace Welvenor
                             context[--sp] = x.Eq(y);
                         else 
                         {
-                            selector =  Global.z_adl_z; 
+                            selector =  Global.stdSelectorEq; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1107,7 +1107,7 @@ namespace Welvenor
                             context[--sp] = x.Ne(y);
                         else 
                         {
-                            selector =  Global.z_adm_z; 
+                            selector =  Global.stdSelectorNe; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1121,7 +1121,7 @@ namespace Welvenor
                             context[--sp] = x.Mul(y);
                         else 
                         {
-                            selector =  Global.z_adn_z; 
+                            selector =  Global.stdSelectorMultiply; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1135,7 +1135,7 @@ namespace Welvenor
                             context[--sp] = x.Div(y);
                         else
                         {
-                             selector =  Global.z_ado_z; 
+                             selector =  Global.stdSelectorDivide; 
                              argCount = 1;
                              SendMessageToClass();
                         }
@@ -1149,7 +1149,7 @@ namespace Welvenor
                             context[--sp] = x.Mod(y);
                         else 
                         {
-                            selector =  Global.z_adp_z; 
+                            selector =  Global.stdSelectorMod; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1165,7 +1165,7 @@ namespace Welvenor
                             context[--sp] = x.DivInt(y);
                         else 
                         {
-                            selector =  Global.z_adq_z; 
+                            selector =  Global.stdSelectorDivideInt; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1179,7 +1179,7 @@ namespace Welvenor
                             context[--sp] = x.BitAnd(y);
                         else 
                         {
-                            selector =  Global.z_adr_z; 
+                            selector =  Global.stdSelectorBitAnd; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1193,7 +1193,7 @@ namespace Welvenor
                             context[--sp] = x.BitOr(y);
                         else 
                         {
-                            selector =  Global.z_ads_z; 
+                            selector =  Global.stdSelectorBitOr; 
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1208,7 +1208,7 @@ namespace Welvenor
                             context[--sp] = x.InstanceAt(y.IntGet()-1);
                         else
                         {
-                            selector =  Global.z_adt_z;
+                            selector =  Global.stdSelectorAt;
                             argCount = 1;
                             SendMessageToClass(); 
                         }
@@ -1229,7 +1229,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector = Global.z_adu_z;
+                            selector = Global.stdSelectorAtPut;
                             argCount = 2;
                             SendMessageToClass(); 
                         }
@@ -1241,7 +1241,7 @@ namespace Welvenor
                     case 197: sendBreakPoint(byteCodes[ix]); break;
 
                     //equivalance op
-                    case 198: x = context[sp - 1]; y = context[sp]; context[--sp] = x.ClrObject().Equals(y.ClrObject()) ? Global.z_yd_z : Global.z_yc_z; break;
+                    case 198: x = context[sp - 1]; y = context[sp]; context[--sp] = x.ClrObject().Equals(y.ClrObject()) ? Global.trueObject : Global.falseObject; break;
 
                     case 199: x = context[sp]; context[sp] = x.GetClass(); break; 
                     case 200: handleWhileCtxCase(); break;
@@ -1250,14 +1250,14 @@ namespace Welvenor
                         x = context[sp];
                         if (x.IsContext())
                         {argCount = 0; InvokeABlock();}
-                        else {selector =  Global.z_adx_z; argCount = 0;  SendMessageToClass();}
+                        else {selector =  Global.stdSelectorValue; argCount = 0;  SendMessageToClass();}
                         break;
                     case 202: 
                         x = context[sp - 1];
                         if (x.IsContext())
                         {argCount = 1; InvokeABlock();}
                         else
-                        {selector =  Global.z_ady_z; argCount = 1; SendMessageToClass();}
+                        {selector =  Global.stdSelectorValueArg; argCount = 1; SendMessageToClass();}
                         break;
                     case 203: 
                         x = context[sp - 1]; 
@@ -1277,7 +1277,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector =  Global.z_aez_z; 
+                            selector =  Global.stdSelectorValueWithArguments; 
                             argCount = 1; 
                             SendMessageToClass();
                         }
@@ -1294,7 +1294,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector = Global.z_aea_z;
+                            selector = Global.stdSelectorPerform;
                             argCount = 1;
                             SendMessageToClass();
                         }
@@ -1313,7 +1313,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector = Global.z_aeb_z;
+                            selector = Global.stdSelectorPerformArg;
                             argCount = 2;
                             SendMessageToClass();
                         }
@@ -1335,7 +1335,7 @@ namespace Welvenor
                         }
                         else
                         {
-                            selector = Global.z_aec_z;
+                            selector = Global.stdSelectorPerformWithArguments;
                             argCount = 1;
                             SendMessageToClass();
                         }

@@ -10,7 +10,7 @@ namespace Welvenor
     {
         public ScriptCompiler(bool install, System.String source)
         {
-            compilerUtil = new CompilerUtil(z_hs_z.z_xw_z);
+            compilerUtil = new CompilerUtil(z_hs_z.undefinedClass);
             currentClass = null;
             this.install = install;
             lastMethod = null;
@@ -84,8 +84,8 @@ namespace Welvenor
 
         public void ClassEnd()
         {
-            compilerUtil = new CompilerUtil(z_hs_z.z_xw_z);
-            // With no current class, CreateNodeFactory falls back to the class of z_hs_z.z_ye_z.
+            compilerUtil = new CompilerUtil(z_hs_z.undefinedClass);
+            // With no current class, CreateNodeFactory falls back to the class of z_hs_z.nilObject.
             currentClass = null;
             nodeFactory = CreateNodeFactory();
         }
@@ -93,7 +93,7 @@ namespace Welvenor
         public ParseNode ClassExpr(ParseNode rec)
         {
             int msgType = nodeFactory.GetMsgNormal();
-            return nodeFactory.CreateMessageNode(rec, z_hs_z.z_yb_z, new ParseNode[0], msgType);
+            return nodeFactory.CreateMessageNode(rec, z_hs_z.stdSelectorClass, new ParseNode[0], msgType);
         }
 
         public ParseNode Constant(int code, System.String txt)
@@ -109,13 +109,13 @@ namespace Welvenor
                 case SYMBOL_CONST:
                     return nodeFactory.CreateLiteralNode(txt, code);
                 case FALSE:
-                    return compilerUtil.z_qq_z(z_hs_z.z_yc_z);
+                    return compilerUtil.z_qq_z(z_hs_z.falseObject);
                 case TRUE:
-                    return compilerUtil.z_qq_z(z_hs_z.z_yd_z);
+                    return compilerUtil.z_qq_z(z_hs_z.trueObject);
                 case NIL:
                 case NULL:
                 case UNDEFINED:
-                    return compilerUtil.z_qq_z(z_hs_z.z_ye_z);
+                    return compilerUtil.z_qq_z(z_hs_z.nilObject);
                 default:
                     return nodeFactory.CreateLiteralNode(txt, IDENT);
             }
@@ -240,7 +240,7 @@ namespace Welvenor
         {
             if (currentClass == null)
             {
-                currentClass = (VClass)z_hs_z.z_ye_z.GetClass();
+                currentClass = (VClass)z_hs_z.nilObject.GetClass();
             }
             ParseNodeFactory factory = new ParseNodeFactory(currentClass, "");
             // Later Constant, ArrayConstant, Variable and LoaderStatement calls go through this

@@ -13,14 +13,14 @@ namespace Welvenor
 	{
         private object[] items;
 		/// <summary>
-		/// Every slot starts as z_hs_z.z_ye_z rather than null.
+		/// Every slot starts as z_hs_z.nilObject rather than null.
 		/// </summary>
-		public VArray(int n) : base(z_hs_z.z_acc_z)
+		public VArray(int n) : base(z_hs_z.arrayClass)
 		{
 			items = new object[n];
 			for (int i = 0; i<n; i++)
             {
-                items[i] = z_hs_z.z_ye_z;
+                items[i] = z_hs_z.nilObject;
             }
 			return;
 		}
@@ -29,7 +29,7 @@ namespace Welvenor
 		/// Keeps the given array itself, so later changes through either reference are seen by
 		/// both.
 		/// </summary>
-		public VArray(object[] val) : base(z_hs_z.z_acc_z)
+		public VArray(object[] val) : base(z_hs_z.arrayClass)
 		{
 			items = val;
 			return;
@@ -39,7 +39,7 @@ namespace Welvenor
 		/// Copies the elements into a new array, so later changes to the ArrayList do not affect
 		/// this VArray.
 		/// </summary>
-		public VArray(ArrayList array) : base(z_hs_z.z_acc_z)
+		public VArray(ArrayList array) : base(z_hs_z.arrayClass)
 		{
             items = new object[array.Count];
 			for (int i = 0; i<array.Count; i++)
@@ -79,7 +79,7 @@ namespace Welvenor
         }
 
         /// <summary>
-        /// An out-of-range index returns z_hs_z.z_ye_z instead of throwing. The indexer below
+        /// An out-of-range index returns z_hs_z.nilObject instead of throwing. The indexer below
         /// throws instead.
         /// </summary>
         public object At(int i)
@@ -88,7 +88,7 @@ namespace Welvenor
             {
                 return items[i];
             }
-            return z_hs_z.z_ye_z;
+            return z_hs_z.nilObject;
         }
 
         public object AtPut(int i, object val)
@@ -98,7 +98,7 @@ namespace Welvenor
                 items[i] = val;
                 return val;
             }
-            return z_hs_z.z_ye_z;
+            return z_hs_z.nilObject;
         }
 
 		public override void GetObjectData(SerializationInfo info, StreamingContext context) 

@@ -4,7 +4,7 @@ namespace Welvenor
 {
 	/**
 	 * Boolean objects
-	 * Values of this class represent true and false, the only instances are z_yd_z (true) and z_yc_z (false)
+	 * Values of this class represent true and false, the only instances are trueObject (true) and falseObject (false)
 	 */
 	[Serializable()]
 	public class VBoolean : VObject {

@@ -16,7 +16,7 @@ namespace Welvenor {
         private List<VClass> subclasses; //subclasses
 
         protected VClass (string name, string[] instvars, string[] clsvars)
-            : base(instvars, VGlobals.z_acf_z) {
+            : base(instvars, VGlobals.classClass) {
             basicSize = 0;
             // Each class creates its own metaclass, which keeps the class variables as its
             // instance variables.
@@ -125,10 +125,10 @@ namespace Welvenor {
 
         public override VBase Perform(VSymbol selector, params VBase[] arguments) {
             // Compared by reference because selectors are interned symbols.
-            if (ReferenceEquals(selector, VGlobals.z_aca_z)) {
+            if (ReferenceEquals(selector, VGlobals.subclassSelector)) {
                 return AddSubclass(arguments);
             }
-            if (ReferenceEquals(selector, VGlobals.z_acb_z)) {
+            if (ReferenceEquals(selector, VGlobals.subclassSelectorMapped)) {
                 return AddSubclassMapped(arguments);
             }
             return base.Perform(selector, arguments);
@@ -224,7 +224,7 @@ namespace Welvenor {
             // One nil slot per instance variable, inherited ones first, as the compiler numbers them.
             obj.instVars = new VObject[UpdateBasicSize()];
             for (int i = 0; i < obj.instVars.Length; i++) {
-                obj.instVars[i] = z_ye_z;
+                obj.instVars[i] = nilObject;
             }
             return obj;
         }
@@ -243,11 +243,11 @@ namespace Welvenor {
         // n when it names a static variable (instVars grown with nil to hold them all), else -1.
         private int StaticSlot(int n) {
             int size = GetClass().GetInstanceVariablesAll().Length;
-            if (n < VGlobals.z_acf_z.GetInstanceVariablesAll().Length || n >= size) { return -1; }
+            if (n < VGlobals.classClass.GetInstanceVariablesAll().Length || n >= size) { return -1; }
             int old = instVars == null ? 0 : instVars.Length;
             if (old < size) {
                 Array.Resize(ref instVars, size);
-                for (int i = old; i < size; i++) { instVars[i] = z_ye_z; }
+                for (int i = old; i < size; i++) { instVars[i] = nilObject; }
             }
             return n;
         }

@@ -16,13 +16,13 @@ namespace Welvenor
 		private Dictionary<string,object> entries;
 
 
-		public VDictionary() : base(z_acl_z)
+		public VDictionary() : base(dictionaryClass)
 		{
 			entries = new Dictionary<string, object>();
 		}
 
 
-		public VDictionary(System.Collections.Hashtable hash) : base(z_acl_z)
+		public VDictionary(System.Collections.Hashtable hash) : base(dictionaryClass)
 		{
 			entries = new Dictionary<string, object>();
 
@@ -90,13 +90,13 @@ namespace Welvenor
 			foreach(KeyValuePair<string, Object> entry in entries) {
 				info.AddValue("dictionaryKey" + i, entry.Key);
 				// Only ISerializable or serializable-typed values keep their content; any other value
-				// is written as z_ye_z, so it comes back as that value after a reload.
+				// is written as nilObject, so it comes back as that value after a reload.
 				if (entry.Value is System.Runtime.Serialization.ISerializable || (entry.Value != null && entry.Value.GetType().IsSerializable)) {
 					info.AddValue("type" + i, entry.Value.GetType(), typeof(Type));
 					info.AddValue("dictionaryValue" + i, entry.Value, entry.Value.GetType());
 				} else {
 					info.AddValue("type" + i, typeof(Object), typeof(Type));
-					info.AddValue("dictionaryValue" + i, z_ye_z, typeof(VObject));
+					info.AddValue("dictionaryValue" + i, nilObject, typeof(VObject));
 				}
 				i++;
 			}
@@ -128,8 +128,8 @@ namespace Welvenor
 			string sKey = key.ToString();
 			if (!entries.TryGetValue(sKey, out retVal))
 			{
-				// A missing key yields z_ye_z; removing an absent key is not an error.
-				retVal = z_ye_z;
+				// A missing key yields nilObject; removing an absent key is not an error.
+				retVal = nilObject;
 			}
 			entries.Remove(sKey);
 
@@ -151,9 +151,9 @@ namespace Welvenor
 					return retVal;
 				}
 
-				// Missing keys read as z_ye_z rather than throwing, so a stored z_ye_z cannot be
+				// Missing keys read as nilObject rather than throwing, so a stored nilObject cannot be
 				// told apart from an absent key.
-				return z_ye_z;
+				return nilObject;
 			}
 			set
 			{

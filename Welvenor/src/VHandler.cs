@@ -21,7 +21,7 @@ namespace Welvenor
 		/// Handlers start synchronous, so events run the block on the raising thread until it
 		/// finishes.
 		/// </summary>
-		public VHandler(object sourceObject, string name, VBlock block) : base(z_acm_z)
+		public VHandler(object sourceObject, string name, VBlock block) : base(handlerClass)
 		{
 
 			this.block = block;
@@ -49,9 +49,9 @@ namespace Welvenor
 		   System.Type baseType = sourceObject.GetType();
 		   EventInfo eventInfo = baseType.GetEvent(name);
 
-		   // An unknown event name returns z_ye_z rather than throwing.
+		   // An unknown event name returns nilObject rather than throwing.
 		   if(eventInfo == null){
-		      return z_ye_z;
+		      return nilObject;
 		   }
 
 		   Type eventHandlerType = eventInfo.EventHandlerType;		// the type of the delegate

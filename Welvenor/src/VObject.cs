@@ -16,12 +16,12 @@ namespace Welvenor
 		public VObject(VClass aClass)
 			: base()
 		{
-			// When aClass is null the class of z_ye_z is used, if z_ye_z exists.
+			// When aClass is null the class of nilObject is used, if nilObject exists.
 			if(aClass != null) {
 				ValueClass = aClass;
 			}
-			else if(z_ye_z != null){
-				ValueClass = (VClass) z_ye_z.GetClass();
+			else if(nilObject != null){
+				ValueClass = (VClass) nilObject.GetClass();
 			}
 
 			AddObject(this);
@@ -215,7 +215,7 @@ namespace Welvenor
 
 		public bool IsArray()
 		{
-			return ValueClass == z_acc_z;
+			return ValueClass == arrayClass;
 		}
 
 
@@ -251,7 +251,7 @@ namespace Welvenor
 
 		public bool IsDictionary()
 		{
-			return ValueClass == z_acl_z;
+			return ValueClass == dictionaryClass;
 		}
 
 
@@ -275,7 +275,7 @@ namespace Welvenor
 
 		public bool IsList()
 		{
-			return ValueClass == z_acr_z;
+			return ValueClass == listClass;
 		}
 
 
@@ -382,15 +382,15 @@ namespace Welvenor
 		 */
 		public static VObject FromClrObject(Object obj)
 		{
-		    // Null maps to the shared z_ye_z value; a VObject passes through unchanged.
-		    if(obj == null) return z_ye_z;
+		    // Null maps to the shared nilObject value; a VObject passes through unchanged.
+		    if(obj == null) return nilObject;
 		    if(obj is VObject) return (VObject)obj;
 		    // Order matters: the primitive checks come before the collection checks and the
 		    // class-map lookup, so an int or string never reaches GetMappedClass.
 		    if(obj is int) return new z_qr_z((int)obj);
-		    if(obj is string) return new Literal(z_tv_z, obj);
+		    if(obj is string) return new Literal(stringClass, obj);
 		    if(obj is decimal) return new z_tn_z((decimal)obj);
-		    if(obj is bool) return ((bool)obj) ? z_yd_z : z_yc_z;
+		    if(obj is bool) return ((bool)obj) ? trueObject : falseObject;
 		    // Double goes through Convert.ToDecimal, which throws for NaN, infinities or values
 		    // outside the decimal range.
 		    if(obj is double) return new z_tn_z(System.Convert.ToDecimal(obj));
@@ -418,13 +418,13 @@ namespace Welvenor
 		            z_hn_z aMethod;
 
 		            // Throws if ValueClass is null. The arguments are not forwarded to the method,
-		            // and an unknown selector yields z_ye_z instead of an error.
+		            // and an unknown selector yields nilObject instead of an error.
 		            if ((aMethod = ValueClass.LookupMethod(selector)) != null)
 		            {
 		                return ProcessScheduler.ExecuteMethod(aMethod);
 		            }
 
-		            return z_ye_z;
+		            return nilObject;
 
 		        }
 

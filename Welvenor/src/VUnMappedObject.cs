@@ -9,7 +9,7 @@ namespace Welvenor{
 		protected object z_bzc_z;
 		
 		// constructor
-		public VUnMappedObject(object anObject) : base(z_hs_z.z_acy_z) {
+		public VUnMappedObject(object anObject) : base(z_hs_z.unMappedObjectClass) {
 			z_bzc_z = anObject;
 		}
 		

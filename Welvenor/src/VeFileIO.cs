@@ -160,7 +160,7 @@ namespace Welvenor
 	
 			if(false == Vm.IsVisualMode())
 			{
-				System.Console.WriteLine("image saved " + VeImage.z_abu_z);
+				System.Console.WriteLine("image saved " + VeImage.dateSaved);
 				System.Console.WriteLine(savedObjectList.Count + " objects read");
 			}
 			int objectCount = savedObjectList.Count;

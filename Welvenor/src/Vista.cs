@@ -15,9 +15,9 @@ namespace Welvenor {
         /// The same value is passed to the base constructor and written to z_rc_z again after it
         /// runs.
         /// </summary>
-        public z_avs_z(VClass thisClass, string[] clsvars) : base(clsvars, z_hs_z.z_acu_z) {
+        public z_avs_z(VClass thisClass, string[] clsvars) : base(clsvars, z_hs_z.metaClassClass) {
             instanceClass = thisClass;
-            ValueClass = z_hs_z.z_acu_z;
+            ValueClass = z_hs_z.metaClassClass;
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace Welvenor {
     [Serializable]
     public class z_qr_z : VObject {
         int value = 0;
-        public z_qr_z(int val) : base(z_hs_z.z_aco_z) {
+        public z_qr_z(int val) : base(z_hs_z.integerClass) {
             value = val;
         }
 
@@ -156,17 +156,17 @@ namespace Welvenor {
         public override VObject Eq(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value == aNumber.IntGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
             if (aNumber.IsDecimal()) {
                 if (value == aNumber.DecGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
-            return z_hs_z.z_yc_z;
+            return z_hs_z.falseObject;
         }
 
         public override bool Equals(Object obj) {
@@ -181,17 +181,17 @@ namespace Welvenor {
         public override VObject Ge(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value >= aNumber.IntGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
             if (aNumber.IsDecimal()) {
                 if (value >= aNumber.DecGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
-            return z_hs_z.z_yc_z;
+            return z_hs_z.falseObject;
         }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) {
@@ -202,17 +202,17 @@ namespace Welvenor {
         public override VObject Gt(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value > aNumber.IntGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
             if (aNumber.IsDecimal()) {
                 if (value > aNumber.DecGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
-            return z_hs_z.z_yc_z;
+            return z_hs_z.falseObject;
         }
 
         public override int IntGet() {
@@ -250,33 +250,33 @@ namespace Welvenor {
         public override VObject Le(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value <= aNumber.IntGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
             if (aNumber.IsDecimal()) {
                 if (value <= aNumber.DecGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
-            return z_hs_z.z_yc_z;
+            return z_hs_z.falseObject;
         }
 
         public override VObject Lt(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value < aNumber.IntGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
             if (aNumber.IsDecimal()) {
                 if (value < aNumber.DecGet()) {
-                    return z_hs_z.z_yd_z;
+                    return z_hs_z.trueObject;
                 }
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
-            return z_hs_z.z_yc_z;
+            return z_hs_z.falseObject;
         }
 
         public override VObject Mod(VObject aNumber) {
@@ -304,16 +304,16 @@ namespace Welvenor {
         public override VObject Ne(VObject aNumber) {
             if (aNumber.IsInteger()) {
                 if (value == aNumber.IntGet()) {
-                    return z_hs_z.z_yc_z;
+                    return z_hs_z.falseObject;
                 }
-                return z_hs_z.z_yd_z;
+                return z_hs_z.trueObject;
             }
             // Unlike the other comparisons, a non-int operand is always read as a decimal here,
             // with no decimal type check first.
             if (value == aNumber.DecGet()) {
-                return z_hs_z.z_yc_z;
+                return z_hs_z.falseObject;
             }
-            return z_hs_z.z_yd_z;
+            return z_hs_z.trueObject;
         }
 
         public override VObject Negate() {
@@ -349,7 +349,7 @@ namespace Welvenor {
 
         #endregion
         #region constructors
-        public VBlock(Process process, z_jh_z context, int pc, int args) : base(z_hs_z.z_ace_z) {
+        public VBlock(Process process, z_jh_z context, int pc, int args) : base(z_hs_z.blockContextClass) {
             // This runs before z_awa_z is assigned, so the z_afo_z that z_awb_z computes here uses
             // the default 0 and ends as -1.
             z_awb_z();
@@ -409,7 +409,7 @@ namespace Welvenor {
         }
 
         public override VObject Value() {
-            return z_hs_z.z_ye_z;
+            return z_hs_z.nilObject;
         }
         #endregion
     }
@@ -438,11 +438,11 @@ namespace Welvenor {
 
         #endregion
         #region constructors
-        public VList() : base(z_hs_z.z_acr_z) {
+        public VList() : base(z_hs_z.listClass) {
             items = new System.Collections.Generic.List<object>();
         }
 
-        public VList(Object[] val) : base(z_hs_z.z_acr_z) {
+        public VList(Object[] val) : base(z_hs_z.listClass) {
             items = new System.Collections.Generic.List<object>(val);
         }
 
@@ -474,12 +474,12 @@ namespace Welvenor {
         }
 
         public Object At(int i) {
-            // An out-of-range index, including a negative one, returns the shared z_ye_z value
+            // An out-of-range index, including a negative one, returns the shared nilObject value
             // instead of throwing. AtPut and RemoveAt follow the same rule.
             if (i >= 0 && i < items.Count) {
                 return items[(i)];
             }
-            return z_hs_z.z_ye_z;
+            return z_hs_z.nilObject;
         }
 
         public Object AtPut(int i, Object val) {
@@ -487,7 +487,7 @@ namespace Welvenor {
                 items[(i)] = val;
                 return val;
             }
-            return z_hs_z.z_ye_z;
+            return z_hs_z.nilObject;
         }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) {
@@ -518,7 +518,7 @@ namespace Welvenor {
                 items.RemoveAt(i);
                 return item;
             }
-            return z_hs_z.z_ye_z;
+            return z_hs_z.nilObject;
         }
 
         public Object[] ToArray() {

@@ -16,7 +16,7 @@ namespace Welvenor
         /// </summary>
         private Dictionary<z_gs_z,VObject> dictionary;
         private z_gs_z key;
-        public DictionaryObject(z_gs_z aKey) : base(z_hs_z.z_acp_z)
+        public DictionaryObject(z_gs_z aKey) : base(z_hs_z.keyedVariableClass)
         {
             key = aKey;
             dictionary = Vm.SystemDictionary();
@@ -48,13 +48,13 @@ namespace Welvenor
         }
         
         /// <summary>
-        /// When the key is absent, this returns z_hs_z.z_ye_z instead of throwing.
+        /// When the key is absent, this returns z_hs_z.nilObject instead of throwing.
         /// </summary>
         public override VObject Value()
         {
             VObject result;
             if (z_acz_z.TryGetValue(key, out result)) return result;
-            return z_hs_z.z_ye_z;
+            return z_hs_z.nilObject;
         }
         
         /// <summary>

@@ -38,28 +38,28 @@ namespace Welvenor
 		// The class a class definition last added to the hierarchy (set by VClass.AddChild).
 		public static VeClassDescription				defineResultClass;
 
-		public Vm() : base(VeImage.z_adz_z)
+		public Vm() : base(VeImage.vmClass)
 		{
 		}
 
 		public static VeClassDescription ArrayClass()
 		{
-			return VeImage.z_acc_z;
+			return VeImage.arrayClass;
 		}
 
 		public static VeClassDescription CharClass()
 		{
-			return VeImage.z_acg_z;
+			return VeImage.charClass;
 		}
 
 		public static VeClassDescription CollectionsClass()
 		{
-			return VeImage.z_ach_z;
+			return VeImage.collectionsClass;
 		}
 
 		public static VeClassDescription DictionaryClass()
 		{
-			return VeImage.z_acl_z;
+			return VeImage.dictionaryClass;
 		}
 
 		public static VsParser CompilerFor(string rawtext)
@@ -110,7 +110,7 @@ namespace Welvenor
 
 		public static VeObject FalseObject()
 		{
-			return VeImage.z_yc_z;
+			return VeImage.falseObject;
 		}
 
 		public static object FindControl(object root, string name)
@@ -143,7 +143,7 @@ namespace Welvenor
 
 		public static VeClassDescription HandlerClass()
 		{
-			return VeImage.z_acm_z;
+			return VeImage.handlerClass;
 		}
 
 		public static bool IsVisualMode()
@@ -254,12 +254,12 @@ namespace Welvenor
 
 		public static VeClassDescription LispStreamClass()
 		{
-			return VeImage.z_acq_z;
+			return VeImage.lispStreamClass;
 		}
 
 		public static VeClassDescription ListClass()
 		{
-			return VeImage.z_acr_z;
+			return VeImage.listClass;
 		}
 
 		public static Form LoadForm(string path)
@@ -269,7 +269,7 @@ namespace Welvenor
 
 		public static VeObject MinusOneObject()
 		{
-			return VeImage.z_ada_z;
+			return VeImage.minusOneObject;
 		}
 
 		public static VeObject NewInstance(string clsname)
@@ -287,12 +287,12 @@ namespace Welvenor
 
 		public static VeObject NilObject()
 		{
-			return VeImage.z_ye_z;
+			return VeImage.nilObject;
 		}
 	
 		public static VeObject OneObject()
 		{
-			return VeImage.z_adb_z;
+			return VeImage.oneObject;
 		}
 
 		public static void RaiseProcessException(VeProcess process, Exception e)
@@ -303,9 +303,9 @@ namespace Welvenor
 
 		public static void Save()
 		{
-			VeImage.z_abu_z = System.DateTime.Now;
+			VeImage.dateSaved = System.DateTime.Now;
 			int objectsWritten = VeFileIO.SaveFile();	
-			System.Console.WriteLine("image saved " + VeImage.z_abu_z);
+			System.Console.WriteLine("image saved " + VeImage.dateSaved);
 			System.Console.WriteLine(objectsWritten + " objects written");
 		}
 
@@ -316,277 +316,277 @@ namespace Welvenor
 
 		public static VeClassDescription StringClass()
 		{
-			return VeImage.z_tv_z;
+			return VeImage.stringClass;
 		}
 
 		public static VeSymbol StdSelectorAdd()
 		{
-			return VeImage.z_adf_z;
+			return VeImage.stdSelectorAdd;
 		}
 
 		public static void StdSelectorAdd(VeSymbol aSymbol)
 		{
-			VeImage.z_adf_z = aSymbol;
+			VeImage.stdSelectorAdd = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorAt()
 		{
-			return VeImage.z_adt_z;
+			return VeImage.stdSelectorAt;
 		}
 
 		public static void StdSelectorAt(VeSymbol aSymbol)
 		{
-			VeImage.z_adt_z = aSymbol;
+			VeImage.stdSelectorAt = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorAtPut()
 		{
-			return VeImage.z_adu_z;
+			return VeImage.stdSelectorAtPut;
 		}
 
 		public static void StdSelectorAtPut(VeSymbol aSymbol)
 		{
-			VeImage.z_adu_z = aSymbol;
+			VeImage.stdSelectorAtPut = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorBitAnd()
 		{
-			return VeImage.z_adr_z;
+			return VeImage.stdSelectorBitAnd;
 		}
 
 		public static void StdSelectorBitAnd(VeSymbol aSymbol)
 		{
-			VeImage.z_adr_z = aSymbol;
+			VeImage.stdSelectorBitAnd = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorBitOr()
 		{
-			return VeImage.z_ads_z;
+			return VeImage.stdSelectorBitOr;
 		}
 
 		public static void StdSelectorBitOr(VeSymbol aSymbol)
 		{
-			VeImage.z_ads_z = aSymbol;
+			VeImage.stdSelectorBitOr = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorBlockCopy()
 		{
-			return VeImage.z_adw_z;
+			return VeImage.stdSelectorBlockCopy;
 		}
 
 		public static void StdSelectorBlockCopy(VeSymbol aSymbol)
 		{
-			VeImage.z_adw_z = aSymbol;
+			VeImage.stdSelectorBlockCopy = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorClass()
 		{
-			return VeImage.z_yb_z;
+			return VeImage.stdSelectorClass;
 		}
 
 		public static void StdSelectorClass(VeSymbol aSymbol)
 		{
-			VeImage.z_yb_z = aSymbol;
+			VeImage.stdSelectorClass = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorDivide()
 		{
-			return VeImage.z_ado_z;
+			return VeImage.stdSelectorDivide;
 		}
 
 		public static void StdSelectorDivide(VeSymbol aSymbol)
 		{
-			VeImage.z_ado_z = aSymbol;
+			VeImage.stdSelectorDivide = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorDivideInt()
 		{
-			return VeImage.z_adq_z;
+			return VeImage.stdSelectorDivideInt;
 		}
 
 		public static void StdSelectorDivideInt(VeSymbol aSymbol)
 		{
-			VeImage.z_adq_z = aSymbol;
+			VeImage.stdSelectorDivideInt = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorEq()
 		{
-			return VeImage.z_adl_z;
+			return VeImage.stdSelectorEq;
 		}
 
 		public static void StdSelectorEq(VeSymbol aSymbol)
 		{
-			VeImage.z_adl_z = aSymbol;
+			VeImage.stdSelectorEq = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorEquals()
 		{
-			return VeImage.z_adv_z;
+			return VeImage.stdSelectorEquals;
 		}
 
 		public static void StdSelectorEquals(VeSymbol aSymbol)
 		{
-			VeImage.z_adv_z = aSymbol;
+			VeImage.stdSelectorEquals = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorGe()
 		{
-			return VeImage.z_adk_z;
+			return VeImage.stdSelectorGe;
 		}
 
 		public static void StdSelectorGe(VeSymbol aSymbol)
 		{
-			VeImage.z_adk_z = aSymbol;
+			VeImage.stdSelectorGe = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorGt()
 		{
-			return VeImage.z_adi_z;
+			return VeImage.stdSelectorGt;
 		}
 
 		public static void StdSelectorGt(VeSymbol aSymbol)
 		{
-			VeImage.z_adi_z = aSymbol;
+			VeImage.stdSelectorGt = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorLe()
 		{
-			return VeImage.z_adj_z;
+			return VeImage.stdSelectorLe;
 		}
 
 		public static void StdSelectorLe(VeSymbol aSymbol)
 		{
-			VeImage.z_adj_z = aSymbol;
+			VeImage.stdSelectorLe = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorLt()
 		{
-			return VeImage.z_adh_z;
+			return VeImage.stdSelectorLt;
 		}
 
 		public static void StdSelectorLt(VeSymbol aSymbol)
 		{
-			VeImage.z_adh_z = aSymbol;
+			VeImage.stdSelectorLt = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorMod()
 		{
-			return VeImage.z_adp_z;
+			return VeImage.stdSelectorMod;
 		}
 
 		public static void StdSelectorMod(VeSymbol aSymbol)
 		{
-			VeImage.z_adp_z = aSymbol;
+			VeImage.stdSelectorMod = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorMultiply()
 		{
-			return VeImage.z_adn_z;
+			return VeImage.stdSelectorMultiply;
 		}
 
 		public static void StdSelectorMultiply(VeSymbol aSymbol)
 		{
-			VeImage.z_adn_z = aSymbol;
+			VeImage.stdSelectorMultiply = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorNe()
 		{
-			return VeImage.z_adm_z;
+			return VeImage.stdSelectorNe;
 		}
 
 		public static void StdSelectorNe(VeSymbol aSymbol)
 		{
-			VeImage.z_adm_z = aSymbol;
+			VeImage.stdSelectorNe = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorPerform()
 		{
-			return VeImage.z_aea_z;
+			return VeImage.stdSelectorPerform;
 		}
 
 		public static void StdSelectorPerform(VeSymbol aSymbol)
 		{
-			VeImage.z_aea_z = aSymbol;
+			VeImage.stdSelectorPerform = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorPerformArg()
 		{
-			return VeImage.z_aeb_z;
+			return VeImage.stdSelectorPerformArg;
 		}
 
 		public static void StdSelectorPerformArg(VeSymbol aSymbol)
 		{
-			VeImage.z_aeb_z = aSymbol;
+			VeImage.stdSelectorPerformArg = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorPerformWithArguments()
 		{
-			return VeImage.z_aec_z;
+			return VeImage.stdSelectorPerformWithArguments;
 		}
 
 		public static void StdSelectorPerformWithArguments(VeSymbol aSymbol)
 		{
-			VeImage.z_aec_z = aSymbol;
+			VeImage.stdSelectorPerformWithArguments = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorSubtract()
 		{
-			return VeImage.z_adg_z;
+			return VeImage.stdSelectorSubtract;
 		}
 
 		public static void StdSelectorSubtract(VeSymbol aSymbol)
 		{
-			VeImage.z_adg_z = aSymbol;
+			VeImage.stdSelectorSubtract = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorValue()
 		{
-			return VeImage.z_adx_z;
+			return VeImage.stdSelectorValue;
 		}
 
 		public static void StdSelectorValue(VeSymbol aSymbol)
 		{
-			VeImage.z_adx_z = aSymbol;
+			VeImage.stdSelectorValue = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorValueArg()
 		{
-			return VeImage.z_ady_z;
+			return VeImage.stdSelectorValueArg;
 		}
 
 		public static void StdSelectorValueArg(VeSymbol aSymbol)
 		{
-			VeImage.z_ady_z = aSymbol;
+			VeImage.stdSelectorValueArg = aSymbol;
 		}
 
 		public static VeSymbol StdSelectorValueWithArguments()
 		{
-			return VeImage.z_aez_z;
+			return VeImage.stdSelectorValueWithArguments;
 		}
 
 		public static void StdSelectorValueWithArguments(VeSymbol aSymbol)
 		{
-			VeImage.z_aez_z = aSymbol;
+			VeImage.stdSelectorValueWithArguments = aSymbol;
 		}
 
 		public static VeSymbol SubclassSelector()
 		{
-			return VeImage.z_aca_z;
+			return VeImage.subclassSelector;
 		}
 
 		public static void SubclassSelector(VeSymbol aSymbol)
 		{
-			VeImage.z_aca_z = aSymbol;
+			VeImage.subclassSelector = aSymbol;
 		}
 	
 		public static VeSymbol SubclassSelectorMapped()
 		{
-			return VeImage.z_acb_z;
+			return VeImage.subclassSelectorMapped;
 		}
 
 		public static void SubclassSelectorMapped(VeSymbol aSymbol)
 		{
-			VeImage.z_acb_z = aSymbol;
+			VeImage.subclassSelectorMapped = aSymbol;
 		}
 
 		public static Dictionary<VeSymbol, VeObject> SystemDictionary()
@@ -596,17 +596,17 @@ namespace Welvenor
 
 		public static VeObject TrueObject()
 		{
-			return VeImage.z_yd_z;
+			return VeImage.trueObject;
 		}
 
 		public static VeObject TwoObject()
 		{
-			return VeImage.z_adc_z;
+			return VeImage.twoObject;
 		}
 
 		public static VeClassDescription UndefinedClass()
 		{
-			return VeImage.z_xw_z;
+			return VeImage.undefinedClass;
 		}
 
 		public static string VmName()
@@ -616,7 +616,7 @@ namespace Welvenor
 
 		public static VeObject ZeroObject()
 		{
-			return VeImage.z_add_z;
+			return VeImage.zeroObject;
 		}
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace Welvenor {
 	public class z_gs_z : VObject, IComparable {
 		protected String z_bzi_z;
 
-		public z_gs_z(String str) : base(z_hs_z.z_acx_z) {
+		public z_gs_z(String str) : base(z_hs_z.symbolClass) {
 			// Interned so equal names share one string instance; a null name throws.
 			z_bzi_z = String.Intern(str);
 		}

@@ -35,7 +35,7 @@ namespace Welvenor
              string[] localNames, int nSelectors, int nStack,
              MethodBase methodBase, bool isPropertySetter, bool isStatic,
              string selectorString, string text, int[] stepBreakpoints, int[][] stepLocations)
-            : base(z_hs_z.z_aci_z)
+            : base(z_hs_z.compiledMethodClass)
         {
             this.z_aep_z = bytecodes;
             this.z_axi_z = null;

@@ -20,7 +20,7 @@ namespace Welvenor
 		#region properties
 
         internal static Dictionary<Type, VClass> z_abt_z = new Dictionary<Type, VClass>();
-		internal static DateTime z_abu_z;
+		internal static DateTime dateSaved;
         internal static List<string> z_abv_z = new List<string>();
 		public static string z_abw_z;
 		internal static string z_abx_z = "";
@@ -28,81 +28,81 @@ namespace Welvenor
 
         internal static Dictionary<z_gs_z, VObject> z_acz_z = new Dictionary<z_gs_z, VObject>();
 
-        internal static z_gs_z z_aca_z;
-        internal static z_gs_z z_acb_z = null;
+        internal static z_gs_z subclassSelector;
+        internal static z_gs_z subclassSelectorMapped = null;
 
-        internal static VClass z_acc_z;
-        internal static VClass z_acd_z;
-        internal static VClass z_ace_z;
-        internal static VClass z_acf_z;
-        internal static VClass z_acg_z;
+        internal static VClass arrayClass;
+        internal static VClass behaviorClass;
+        internal static VClass blockContextClass;
+        internal static VClass classClass;
+        internal static VClass charClass;
 
-        internal static VClass z_ach_z;
-        internal static VClass z_aci_z;
-        internal static VClass z_zy_z;
-        internal static VClass z_acj_z;
+        internal static VClass collectionsClass;
+        internal static VClass compiledMethodClass;
+        internal static VClass compilerClass;
+        internal static VClass contextClass;
 
-        internal static VClass z_ack_z;
+        internal static VClass decimalClass;
 
-        internal static VClass z_acl_z;
-        public static VClass z_acm_z;
-        public static VClass z_acn_z;
+        internal static VClass dictionaryClass;
+        public static VClass handlerClass;
+        public static VClass handlerVmClass;
 
-        internal static VClass z_aco_z;
-        internal static VClass z_acp_z;
-        internal static VClass z_acq_z;
+        internal static VClass integerClass;
+        internal static VClass keyedVariableClass;
+        internal static VClass lispStreamClass;
 
-        internal static VClass z_acr_z;
+        internal static VClass listClass;
         internal static VClass z_acs_z;
-        internal static VClass z_act_z;
-        internal static VClass z_acu_z;
-        internal static VClass z_acv_z;
+        internal static VClass messageClass;
+        internal static VClass metaClassClass;
+        internal static VClass methodContextClass;
         internal static VClass z_acw_z;
-        public static VClass z_tv_z;
-        internal static VClass z_acx_z;
-        public static VClass z_xw_z;
-        internal static VClass z_acy_z;
-        internal static VClass z_adz_z;
+        public static VClass stringClass;
+        internal static VClass symbolClass;
+        public static VClass undefinedClass;
+        internal static VClass unMappedObjectClass;
+        internal static VClass vmClass;
 
         //Vsportion of initial objects
-        public static VObject z_yc_z;
-        internal static VObject z_ada_z;
-        public static VObject z_ye_z;
-        internal static VObject z_adb_z;
+        public static VObject falseObject;
+        internal static VObject minusOneObject;
+        public static VObject nilObject;
+        internal static VObject oneObject;
         public static VObject z_rl_z; 
-        public static VObject z_yd_z; 
-        internal static VObject z_adc_z;
-        internal static VObject z_add_z;
+        public static VObject trueObject; 
+        internal static VObject twoObject;
+        internal static VObject zeroObject;
 
 
 
         //vsprtion of standard symbols
         static bool instanceTracingEnabled = true;
-        internal static z_gs_z z_adf_z;
-        internal static z_gs_z z_adg_z;
-        internal static z_gs_z z_adh_z;
-        internal static z_gs_z z_adi_z;
-        internal static z_gs_z z_adj_z;
-        internal static z_gs_z z_adk_z;
-        internal static z_gs_z z_adl_z;
-        internal static z_gs_z z_adm_z;
-        internal static z_gs_z z_adn_z;
-        internal static z_gs_z z_ado_z;
-        internal static z_gs_z z_adp_z;
-        internal static z_gs_z z_adq_z;
-        internal static z_gs_z z_adr_z;
-        internal static z_gs_z z_ads_z;
-        internal static z_gs_z z_adt_z ;
-        internal static z_gs_z z_adu_z;
-        internal static z_gs_z z_adv_z;
-        internal static z_gs_z z_yb_z;
-        internal static z_gs_z z_adw_z;
-        internal static z_gs_z z_adx_z;
-        internal static z_gs_z z_ady_z;
-        internal static z_gs_z z_aez_z;
-        internal static z_gs_z z_aea_z;
-        internal static z_gs_z z_aeb_z;
-        internal static z_gs_z z_aec_z;
+        internal static z_gs_z stdSelectorAdd;
+        internal static z_gs_z stdSelectorSubtract;
+        internal static z_gs_z stdSelectorLt;
+        internal static z_gs_z stdSelectorGt;
+        internal static z_gs_z stdSelectorLe;
+        internal static z_gs_z stdSelectorGe;
+        internal static z_gs_z stdSelectorEq;
+        internal static z_gs_z stdSelectorNe;
+        internal static z_gs_z stdSelectorMultiply;
+        internal static z_gs_z stdSelectorDivide;
+        internal static z_gs_z stdSelectorMod;
+        internal static z_gs_z stdSelectorDivideInt;
+        internal static z_gs_z stdSelectorBitAnd;
+        internal static z_gs_z stdSelectorBitOr;
+        internal static z_gs_z stdSelectorAt ;
+        internal static z_gs_z stdSelectorAtPut;
+        internal static z_gs_z stdSelectorEquals;
+        internal static z_gs_z stdSelectorClass;
+        internal static z_gs_z stdSelectorBlockCopy;
+        internal static z_gs_z stdSelectorValue;
+        internal static z_gs_z stdSelectorValueArg;
+        internal static z_gs_z stdSelectorValueWithArguments;
+        internal static z_gs_z stdSelectorPerform;
+        internal static z_gs_z stdSelectorPerformArg;
+        internal static z_gs_z stdSelectorPerformWithArguments;
         internal static z_gs_z z_aed_z;
 
 
@@ -134,7 +134,7 @@ namespace Welvenor
 		protected z_hs_z(SerializationInfo info, StreamingContext context)
 		{
             //System Static Globals
-			z_abu_z = info.GetDateTime("dateSaved");
+			dateSaved = info.GetDateTime("dateSaved");
 			z_abx_z = info.GetString("startupString");
 
             // Assemblies are stored as "startupAssembly0" to "startupAssembly{n-1}" under an
@@ -148,73 +148,73 @@ namespace Welvenor
 
             //global classess
             info.GetValue("object", typeof(VClass));
-            z_acc_z = (VClass) info.GetValue("arrayClass", typeof(VClass));
-            z_acd_z = (VClass) info.GetValue("behaviorClass", typeof(VClass));
-            z_ace_z = (VClass) info.GetValue("blockContextClass", typeof(VClass));
-            z_acg_z = (VClass) info.GetValue("charClass", typeof(VClass));
-            z_acf_z = (VClass) info.GetValue("classClass", typeof(VClass));
-            z_ach_z = (VClass) info.GetValue("collectionsClass", typeof(VClass));
-			z_aci_z = (VClass) info.GetValue("compiledMethodClass", typeof(VClass));
+            arrayClass = (VClass) info.GetValue("arrayClass", typeof(VClass));
+            behaviorClass = (VClass) info.GetValue("behaviorClass", typeof(VClass));
+            blockContextClass = (VClass) info.GetValue("blockContextClass", typeof(VClass));
+            charClass = (VClass) info.GetValue("charClass", typeof(VClass));
+            classClass = (VClass) info.GetValue("classClass", typeof(VClass));
+            collectionsClass = (VClass) info.GetValue("collectionsClass", typeof(VClass));
+			compiledMethodClass = (VClass) info.GetValue("compiledMethodClass", typeof(VClass));
 
-			z_zy_z = (VClass) info.GetValue("compilerClass", typeof(VClass));
-            z_acj_z = (VClass) info.GetValue("contextClass", typeof(VClass));
-            z_ack_z = (VClass) info.GetValue("decimalClass", typeof(VClass)); 
-            z_acl_z = (VClass) info.GetValue("dictionaryClass", typeof(VClass));
-            z_acm_z = (VClass) info.GetValue("handlerClass", typeof(VClass));
-            z_acn_z = (VClass) info.GetValue("handlerVmClass", typeof(VClass));
-            z_aco_z = (VClass) info.GetValue("integerClass", typeof(VClass));
+			compilerClass = (VClass) info.GetValue("compilerClass", typeof(VClass));
+            contextClass = (VClass) info.GetValue("contextClass", typeof(VClass));
+            decimalClass = (VClass) info.GetValue("decimalClass", typeof(VClass)); 
+            dictionaryClass = (VClass) info.GetValue("dictionaryClass", typeof(VClass));
+            handlerClass = (VClass) info.GetValue("handlerClass", typeof(VClass));
+            handlerVmClass = (VClass) info.GetValue("handlerVmClass", typeof(VClass));
+            integerClass = (VClass) info.GetValue("integerClass", typeof(VClass));
 
-			z_adz_z = (VClass) info.GetValue("vmClass", typeof(VClass));
-			z_acp_z = (VClass) info.GetValue("keyedVariableClass", typeof(VClass));
-            z_acq_z = (VClass) info.GetValue("lispStreamClass", typeof(VClass));
-			z_acr_z = (VClass) info.GetValue("listClass", typeof(VClass));
+			vmClass = (VClass) info.GetValue("vmClass", typeof(VClass));
+			keyedVariableClass = (VClass) info.GetValue("keyedVariableClass", typeof(VClass));
+            lispStreamClass = (VClass) info.GetValue("lispStreamClass", typeof(VClass));
+			listClass = (VClass) info.GetValue("listClass", typeof(VClass));
 
-            z_act_z = (VClass) info.GetValue("messageClass", typeof(VClass));
-            z_acu_z = (VClass) info.GetValue("metaClassClass", typeof(VClass));
-            z_acv_z = (VClass) info.GetValue("methodContextClass", typeof(VClass));
-            z_tv_z = (VClass) info.GetValue("stringClass", typeof(VClass));
-            z_acx_z = (VClass) info.GetValue("symbolClass", typeof(VClass));
-            z_xw_z = (VClass) info.GetValue("undefinedClass", typeof(VClass));
-            z_acy_z = (VClass) info.GetValue("unMappedObjectClass", typeof(VClass));
+            messageClass = (VClass) info.GetValue("messageClass", typeof(VClass));
+            metaClassClass = (VClass) info.GetValue("metaClassClass", typeof(VClass));
+            methodContextClass = (VClass) info.GetValue("methodContextClass", typeof(VClass));
+            stringClass = (VClass) info.GetValue("stringClass", typeof(VClass));
+            symbolClass = (VClass) info.GetValue("symbolClass", typeof(VClass));
+            undefinedClass = (VClass) info.GetValue("undefinedClass", typeof(VClass));
+            unMappedObjectClass = (VClass) info.GetValue("unMappedObjectClass", typeof(VClass));
 
-            z_yc_z = (VObject) info.GetValue("falseObject", typeof(VObject));
-            z_ada_z = (VObject) info.GetValue("minusOneObject", typeof(VObject));
-            z_ye_z = (VObject) info.GetValue("nilObject", typeof(VObject));
-            z_adb_z = (VObject) info.GetValue("oneObject", typeof(VObject));
-            z_yd_z = (VObject) info.GetValue("trueObject", typeof(VObject));
-            z_adc_z = (VObject) info.GetValue("twoObject", typeof(VObject));
-            z_add_z = (VObject) info.GetValue("zeroObject", typeof(VObject));
+            falseObject = (VObject) info.GetValue("falseObject", typeof(VObject));
+            minusOneObject = (VObject) info.GetValue("minusOneObject", typeof(VObject));
+            nilObject = (VObject) info.GetValue("nilObject", typeof(VObject));
+            oneObject = (VObject) info.GetValue("oneObject", typeof(VObject));
+            trueObject = (VObject) info.GetValue("trueObject", typeof(VObject));
+            twoObject = (VObject) info.GetValue("twoObject", typeof(VObject));
+            zeroObject = (VObject) info.GetValue("zeroObject", typeof(VObject));
 
 
             //symbols
-            z_adf_z = (z_gs_z) info.GetValue("stdSelectorAdd", typeof(z_gs_z));
-			z_adg_z = (z_gs_z) info.GetValue("stdSelectorSubtract", typeof(z_gs_z));
-            z_adh_z = (z_gs_z) info.GetValue("stdSelectorLt", typeof(z_gs_z));
-            z_adi_z = (z_gs_z) info.GetValue("stdSelectorGt", typeof(z_gs_z));
-			z_adj_z = (z_gs_z) info.GetValue("stdSelectorLe", typeof(z_gs_z));
-			z_adk_z = (z_gs_z) info.GetValue("stdSelectorGe", typeof(z_gs_z));
-			z_adl_z = (z_gs_z) info.GetValue("stdSelectorEq", typeof(z_gs_z));
-			z_adm_z = (z_gs_z) info.GetValue("stdSelectorNe", typeof(z_gs_z));
-			z_adn_z = (z_gs_z) info.GetValue("stdSelectorMultiply", typeof(z_gs_z));
-			z_ado_z = (z_gs_z) info.GetValue("stdSelectorDivide", typeof(z_gs_z));
-			z_adp_z = (z_gs_z) info.GetValue("stdSelectorMod", typeof(z_gs_z));
-			z_adq_z = (z_gs_z) info.GetValue("stdSelectorDivideInt", typeof(z_gs_z));
-			z_adr_z = (z_gs_z) info.GetValue("stdSelectorBitAnd", typeof(z_gs_z));
-			z_ads_z = (z_gs_z) info.GetValue("stdSelectorBitOr", typeof(z_gs_z));
-            z_adt_z = (z_gs_z)info.GetValue("stdSelectorAt", typeof(z_gs_z));
-            z_adu_z = (z_gs_z)info.GetValue("stdSelectorAtPut", typeof(z_gs_z));
-            z_adv_z = (z_gs_z) info.GetValue("stdSelectorEquals", typeof(z_gs_z));
-            z_yb_z = (z_gs_z) info.GetValue("stdSelectorClass", typeof(z_gs_z));
-            z_adw_z = (z_gs_z)info.GetValue("stdSelectorBlockCopy", typeof(z_gs_z));
-            z_adx_z = (z_gs_z) info.GetValue("stdSelectorValue", typeof(z_gs_z));
-            z_ady_z = (z_gs_z) info.GetValue("stdSelectorValueArg", typeof(z_gs_z));
-            z_aez_z = (z_gs_z) info.GetValue("stdSelectorValueWithArguments", typeof(z_gs_z));
-			z_aea_z = (z_gs_z) info.GetValue("stdSelectorPerform", typeof(z_gs_z));
-			z_aeb_z = (z_gs_z) info.GetValue("stdSelectorPerformArg", typeof(z_gs_z));
-			z_aec_z = (z_gs_z) info.GetValue("stdSelectorPerformWithArguments", typeof(z_gs_z));
+            stdSelectorAdd = (z_gs_z) info.GetValue("stdSelectorAdd", typeof(z_gs_z));
+			stdSelectorSubtract = (z_gs_z) info.GetValue("stdSelectorSubtract", typeof(z_gs_z));
+            stdSelectorLt = (z_gs_z) info.GetValue("stdSelectorLt", typeof(z_gs_z));
+            stdSelectorGt = (z_gs_z) info.GetValue("stdSelectorGt", typeof(z_gs_z));
+			stdSelectorLe = (z_gs_z) info.GetValue("stdSelectorLe", typeof(z_gs_z));
+			stdSelectorGe = (z_gs_z) info.GetValue("stdSelectorGe", typeof(z_gs_z));
+			stdSelectorEq = (z_gs_z) info.GetValue("stdSelectorEq", typeof(z_gs_z));
+			stdSelectorNe = (z_gs_z) info.GetValue("stdSelectorNe", typeof(z_gs_z));
+			stdSelectorMultiply = (z_gs_z) info.GetValue("stdSelectorMultiply", typeof(z_gs_z));
+			stdSelectorDivide = (z_gs_z) info.GetValue("stdSelectorDivide", typeof(z_gs_z));
+			stdSelectorMod = (z_gs_z) info.GetValue("stdSelectorMod", typeof(z_gs_z));
+			stdSelectorDivideInt = (z_gs_z) info.GetValue("stdSelectorDivideInt", typeof(z_gs_z));
+			stdSelectorBitAnd = (z_gs_z) info.GetValue("stdSelectorBitAnd", typeof(z_gs_z));
+			stdSelectorBitOr = (z_gs_z) info.GetValue("stdSelectorBitOr", typeof(z_gs_z));
+            stdSelectorAt = (z_gs_z)info.GetValue("stdSelectorAt", typeof(z_gs_z));
+            stdSelectorAtPut = (z_gs_z)info.GetValue("stdSelectorAtPut", typeof(z_gs_z));
+            stdSelectorEquals = (z_gs_z) info.GetValue("stdSelectorEquals", typeof(z_gs_z));
+            stdSelectorClass = (z_gs_z) info.GetValue("stdSelectorClass", typeof(z_gs_z));
+            stdSelectorBlockCopy = (z_gs_z)info.GetValue("stdSelectorBlockCopy", typeof(z_gs_z));
+            stdSelectorValue = (z_gs_z) info.GetValue("stdSelectorValue", typeof(z_gs_z));
+            stdSelectorValueArg = (z_gs_z) info.GetValue("stdSelectorValueArg", typeof(z_gs_z));
+            stdSelectorValueWithArguments = (z_gs_z) info.GetValue("stdSelectorValueWithArguments", typeof(z_gs_z));
+			stdSelectorPerform = (z_gs_z) info.GetValue("stdSelectorPerform", typeof(z_gs_z));
+			stdSelectorPerformArg = (z_gs_z) info.GetValue("stdSelectorPerformArg", typeof(z_gs_z));
+			stdSelectorPerformWithArguments = (z_gs_z) info.GetValue("stdSelectorPerformWithArguments", typeof(z_gs_z));
 
-            z_aca_z = (z_gs_z)info.GetValue("subclassSelector", typeof(z_gs_z));
-            z_acb_z = (z_gs_z)info.GetValue("subclassSelectorMapped", typeof(z_gs_z));
+            subclassSelector = (z_gs_z)info.GetValue("subclassSelector", typeof(z_gs_z));
+            subclassSelectorMapped = (z_gs_z)info.GetValue("subclassSelectorMapped", typeof(z_gs_z));
 
             //Class Map 
             count = info.GetInt32("classMapCount");
@@ -520,7 +520,7 @@ namespace Welvenor
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
             //System Static Globals
-			info.AddValue("dateSaved", z_abu_z);
+			info.AddValue("dateSaved", dateSaved);
 			info.AddValue("startupString", z_abx_z);
             int count = z_abv_z.Count;
             int i = 0;
@@ -533,73 +533,73 @@ namespace Welvenor
             
             //global classess
             info.AddValue("object", Root());
-            info.AddValue("arrayClass", z_acc_z, typeof(VClass));
-            info.AddValue("behaviorClass", z_acd_z, typeof(VClass));
-            info.AddValue("blockContextClass", z_ace_z, typeof(VClass));
-            info.AddValue("charClass", z_acg_z, typeof(VClass));
-            info.AddValue("classClass", z_acf_z, typeof(VClass));
-            info.AddValue("collectionsClass", z_ach_z, typeof(VClass));
-			info.AddValue("compiledMethodClass", z_aci_z, typeof(VClass));
+            info.AddValue("arrayClass", arrayClass, typeof(VClass));
+            info.AddValue("behaviorClass", behaviorClass, typeof(VClass));
+            info.AddValue("blockContextClass", blockContextClass, typeof(VClass));
+            info.AddValue("charClass", charClass, typeof(VClass));
+            info.AddValue("classClass", classClass, typeof(VClass));
+            info.AddValue("collectionsClass", collectionsClass, typeof(VClass));
+			info.AddValue("compiledMethodClass", compiledMethodClass, typeof(VClass));
 
-			info.AddValue("compilerClass", z_zy_z, typeof(VClass));
-            info.AddValue("contextClass", z_acj_z, typeof(VClass));
-            info.AddValue("decimalClass", z_ack_z, typeof(VClass)); 
-            info.AddValue("dictionaryClass", z_acl_z, typeof(VClass));
-            info.AddValue("handlerClass", z_acm_z, typeof(VClass));
-            info.AddValue("handlerVmClass", z_acn_z, typeof(VClass));
-            info.AddValue("integerClass", z_aco_z, typeof(VClass));
+			info.AddValue("compilerClass", compilerClass, typeof(VClass));
+            info.AddValue("contextClass", contextClass, typeof(VClass));
+            info.AddValue("decimalClass", decimalClass, typeof(VClass)); 
+            info.AddValue("dictionaryClass", dictionaryClass, typeof(VClass));
+            info.AddValue("handlerClass", handlerClass, typeof(VClass));
+            info.AddValue("handlerVmClass", handlerVmClass, typeof(VClass));
+            info.AddValue("integerClass", integerClass, typeof(VClass));
 
-			info.AddValue("vmClass", z_adz_z, typeof(VClass));
-			info.AddValue("keyedVariableClass", z_acp_z, typeof(VClass));
-            info.AddValue("lispStreamClass", z_acq_z, typeof(VClass));
-			info.AddValue("listClass", z_acr_z, typeof(VClass));
+			info.AddValue("vmClass", vmClass, typeof(VClass));
+			info.AddValue("keyedVariableClass", keyedVariableClass, typeof(VClass));
+            info.AddValue("lispStreamClass", lispStreamClass, typeof(VClass));
+			info.AddValue("listClass", listClass, typeof(VClass));
 
-            info.AddValue("messageClass", z_act_z, typeof(VClass));
-            info.AddValue("metaClassClass", z_acu_z, typeof(VClass));
-            info.AddValue("methodContextClass", z_acv_z, typeof(VClass));
-            info.AddValue("stringClass", z_tv_z, typeof(VClass));
-            info.AddValue("symbolClass", z_acx_z, typeof(VClass));
-            info.AddValue("undefinedClass", z_xw_z, typeof(VClass));
-            info.AddValue("unMappedObjectClass", z_acy_z, typeof(VClass));
+            info.AddValue("messageClass", messageClass, typeof(VClass));
+            info.AddValue("metaClassClass", metaClassClass, typeof(VClass));
+            info.AddValue("methodContextClass", methodContextClass, typeof(VClass));
+            info.AddValue("stringClass", stringClass, typeof(VClass));
+            info.AddValue("symbolClass", symbolClass, typeof(VClass));
+            info.AddValue("undefinedClass", undefinedClass, typeof(VClass));
+            info.AddValue("unMappedObjectClass", unMappedObjectClass, typeof(VClass));
 
-            info.AddValue("falseObject", z_yc_z, typeof(VObject));
-            info.AddValue("minusOneObject", z_ada_z, typeof(VObject));
-            info.AddValue("nilObject", z_ye_z, typeof(VObject));
-            info.AddValue("oneObject", z_adb_z, typeof(VObject));
-            info.AddValue("trueObject", z_yd_z, typeof(VObject));
-            info.AddValue("twoObject", z_adc_z, typeof(VObject));
-            info.AddValue("zeroObject", z_add_z, typeof(VObject));
+            info.AddValue("falseObject", falseObject, typeof(VObject));
+            info.AddValue("minusOneObject", minusOneObject, typeof(VObject));
+            info.AddValue("nilObject", nilObject, typeof(VObject));
+            info.AddValue("oneObject", oneObject, typeof(VObject));
+            info.AddValue("trueObject", trueObject, typeof(VObject));
+            info.AddValue("twoObject", twoObject, typeof(VObject));
+            info.AddValue("zeroObject", zeroObject, typeof(VObject));
 
             //symbols
-            info.AddValue("stdSelectorAdd", z_adf_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorSubtract", z_adg_z, typeof(z_gs_z));
-            info.AddValue("stdSelectorLt", z_adh_z, typeof(z_gs_z));
-            info.AddValue("stdSelectorGt", z_adi_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorLe", z_adj_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorGe", z_adk_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorEq", z_adl_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorNe", z_adm_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorMultiply", z_adn_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorDivide", z_ado_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorMod", z_adp_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorDivideInt", z_adq_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorBitAnd", z_adr_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorBitOr", z_ads_z, typeof(z_gs_z));
+            info.AddValue("stdSelectorAdd", stdSelectorAdd, typeof(z_gs_z));
+			info.AddValue("stdSelectorSubtract", stdSelectorSubtract, typeof(z_gs_z));
+            info.AddValue("stdSelectorLt", stdSelectorLt, typeof(z_gs_z));
+            info.AddValue("stdSelectorGt", stdSelectorGt, typeof(z_gs_z));
+			info.AddValue("stdSelectorLe", stdSelectorLe, typeof(z_gs_z));
+			info.AddValue("stdSelectorGe", stdSelectorGe, typeof(z_gs_z));
+			info.AddValue("stdSelectorEq", stdSelectorEq, typeof(z_gs_z));
+			info.AddValue("stdSelectorNe", stdSelectorNe, typeof(z_gs_z));
+			info.AddValue("stdSelectorMultiply", stdSelectorMultiply, typeof(z_gs_z));
+			info.AddValue("stdSelectorDivide", stdSelectorDivide, typeof(z_gs_z));
+			info.AddValue("stdSelectorMod", stdSelectorMod, typeof(z_gs_z));
+			info.AddValue("stdSelectorDivideInt", stdSelectorDivideInt, typeof(z_gs_z));
+			info.AddValue("stdSelectorBitAnd", stdSelectorBitAnd, typeof(z_gs_z));
+			info.AddValue("stdSelectorBitOr", stdSelectorBitOr, typeof(z_gs_z));
 
-            info.AddValue("stdSelectorAt", z_adt_z, typeof(z_gs_z));
-            info.AddValue("stdSelectorAtPut", z_adu_z, typeof(z_gs_z));
-            info.AddValue("stdSelectorEquals", z_adv_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorClass", z_yb_z, typeof(z_gs_z));
-            info.AddValue("stdSelectorBlockCopy", z_adw_z, typeof(z_gs_z));
-            info.AddValue("stdSelectorValue", z_adx_z, typeof(z_gs_z));
-            info.AddValue("stdSelectorValueArg", z_ady_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorValueWithArguments", z_aez_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorPerform", z_aea_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorPerformArg", z_aeb_z, typeof(z_gs_z));
-			info.AddValue("stdSelectorPerformWithArguments", z_aec_z, typeof(z_gs_z));
+            info.AddValue("stdSelectorAt", stdSelectorAt, typeof(z_gs_z));
+            info.AddValue("stdSelectorAtPut", stdSelectorAtPut, typeof(z_gs_z));
+            info.AddValue("stdSelectorEquals", stdSelectorEquals, typeof(z_gs_z));
+			info.AddValue("stdSelectorClass", stdSelectorClass, typeof(z_gs_z));
+            info.AddValue("stdSelectorBlockCopy", stdSelectorBlockCopy, typeof(z_gs_z));
+            info.AddValue("stdSelectorValue", stdSelectorValue, typeof(z_gs_z));
+            info.AddValue("stdSelectorValueArg", stdSelectorValueArg, typeof(z_gs_z));
+			info.AddValue("stdSelectorValueWithArguments", stdSelectorValueWithArguments, typeof(z_gs_z));
+			info.AddValue("stdSelectorPerform", stdSelectorPerform, typeof(z_gs_z));
+			info.AddValue("stdSelectorPerformArg", stdSelectorPerformArg, typeof(z_gs_z));
+			info.AddValue("stdSelectorPerformWithArguments", stdSelectorPerformWithArguments, typeof(z_gs_z));
 
-            info.AddValue("subclassSelector", z_aca_z, typeof(z_gs_z));
-            info.AddValue("subclassSelectorMapped", z_acb_z, typeof(z_gs_z));
+            info.AddValue("subclassSelector", subclassSelector, typeof(z_gs_z));
+            info.AddValue("subclassSelectorMapped", subclassSelectorMapped, typeof(z_gs_z));
 
             //Class Map
             count = z_abt_z.Count;
@@ -827,76 +827,76 @@ namespace Welvenor
 			switch (keyname)
 			{
 				case "Array":
-					z_hs_z.z_acc_z = (VClass)anObject;
+					z_hs_z.arrayClass = (VClass)anObject;
 					return;
 				case "Behavior":
-					z_hs_z.z_acd_z = (VClass)anObject;
+					z_hs_z.behaviorClass = (VClass)anObject;
 					return;
 				case "BlockContext":
-					z_hs_z.z_ace_z = (VClass)anObject;
+					z_hs_z.blockContextClass = (VClass)anObject;
 					return;
 				case "Char":
-					z_hs_z.z_acg_z = (VClass)anObject;
+					z_hs_z.charClass = (VClass)anObject;
 					return;
 				case "Class":
-					z_hs_z.z_acf_z = (VClass)anObject;
+					z_hs_z.classClass = (VClass)anObject;
 					return;
 				case "CompiledMethod":
-					z_hs_z.z_aci_z = (VClass)anObject;
+					z_hs_z.compiledMethodClass = (VClass)anObject;
 					return;
 				case "Compiler":
-					z_hs_z.z_zy_z = (VClass)anObject;
+					z_hs_z.compilerClass = (VClass)anObject;
 					return;
 				case "Collections":
-					z_hs_z.z_ach_z = (VClass)anObject;
+					z_hs_z.collectionsClass = (VClass)anObject;
 					return;
 				case "Decimal":
-					z_hs_z.z_ack_z = (VClass)anObject;
+					z_hs_z.decimalClass = (VClass)anObject;
 					return;
 				case "Dictionary":
-					z_hs_z.z_acl_z = (VClass)anObject;
+					z_hs_z.dictionaryClass = (VClass)anObject;
 					return;
 				case "Handler":
-					z_hs_z.z_acm_z = (VClass)anObject;
+					z_hs_z.handlerClass = (VClass)anObject;
 					return;
 				case "HandleVm":
-					z_hs_z.z_acn_z = (VClass)anObject;
+					z_hs_z.handlerVmClass = (VClass)anObject;
 					return;
 				case "Integer":
-					z_hs_z.z_aco_z = (VClass)anObject;
+					z_hs_z.integerClass = (VClass)anObject;
 					return;
 				case "KeyedVariable":
-					z_hs_z.z_acp_z = (VClass)anObject;
+					z_hs_z.keyedVariableClass = (VClass)anObject;
 					return;
 				case "LispStream":
-					z_hs_z.z_acq_z = (VClass)anObject;
+					z_hs_z.lispStreamClass = (VClass)anObject;
 					return;
 				case "List":
-					z_hs_z.z_acr_z = (VClass)anObject;
+					z_hs_z.listClass = (VClass)anObject;
 					return;
 				case "Message":
-					z_hs_z.z_act_z = (VClass)anObject;
+					z_hs_z.messageClass = (VClass)anObject;
 					return;
 				case "MetaClass":
-					z_hs_z.z_acu_z = (VClass)anObject;
+					z_hs_z.metaClassClass = (VClass)anObject;
 					return;
 				case "MethodContext":
-					z_hs_z.z_acv_z = (VClass)anObject;
+					z_hs_z.methodContextClass = (VClass)anObject;
 					return;
 				case "String":
-					z_hs_z.z_tv_z = (VClass)anObject;
+					z_hs_z.stringClass = (VClass)anObject;
 					return;
 				case "Symbol":
-					z_hs_z.z_acx_z = (VClass)anObject;
+					z_hs_z.symbolClass = (VClass)anObject;
 					return;
 				case "UndefinedObject":
-					z_hs_z.z_xw_z = (VClass)anObject;
+					z_hs_z.undefinedClass = (VClass)anObject;
 					return;
 				case "UnmappedObject":
-					z_hs_z.z_acy_z = (VClass)anObject;
+					z_hs_z.unMappedObjectClass = (VClass)anObject;
 					return;
 				case "Vm":
-					z_hs_z.z_adz_z = (VClass)anObject;
+					z_hs_z.vmClass = (VClass)anObject;
 					return;
 			}
 		}

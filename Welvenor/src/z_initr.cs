@@ -14,7 +14,7 @@ public class Apply : Expression {
     private IMessageSymbol selector;
 
     public Apply(Expression receiver, IMessageSymbol selector, Expression[] arguments)
-        : base(VistaWalker.z_act_z)
+        : base(VistaWalker.messageClass)
     {
         this.arguments = arguments;
         this.receiver = receiver;

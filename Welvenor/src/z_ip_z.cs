@@ -37,7 +37,7 @@ namespace Welvenor
 		/// a console program.
 		/// </summary>
 		public z_ip_z(string path,bool win,bool dll,string license)
-			:base(z_hs_z.z_zy_z)
+			:base(z_hs_z.compilerClass)
 		{	
 			
 			if (dll)

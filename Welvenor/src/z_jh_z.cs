@@ -50,7 +50,7 @@ namespace Welvenor{
 			if (context == null) {
 				context = new VObject[StackSlots];
 				for (int i = 0; i < context.Length; i++)
-					context[i] = z_ye_z;
+					context[i] = nilObject;
 			}
 			z_afo_z = -1;
 		}
@@ -65,7 +65,7 @@ namespace Welvenor{
 			int old = context.Length;
 			Array.Resize(ref context, size);
 			for (int i = old; i < size; i++)
-				context[i] = z_ye_z;
+				context[i] = nilObject;
 		}
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace Welvenor{
 		public z_hn_z z_it_z;
 		public VObject z_qx_z;
 		
-		public z_jj_z(VObject aReceiver, z_hn_z aMethod) : base(z_hs_z.z_acv_z) {
+		public z_jj_z(VObject aReceiver, z_hn_z aMethod) : base(z_hs_z.methodContextClass) {
 			// z_awb_z runs before the fields are set, in both constructors.
 			z_awb_z();
 			z_it_z = aMethod;

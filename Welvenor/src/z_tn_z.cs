@@ -14,7 +14,7 @@ namespace Welvenor{
 		
 		// constructor
 		
-		public z_tn_z(decimal val) : base(z_hs_z.z_ack_z) {
+		public z_tn_z(decimal val) : base(z_hs_z.decimalClass) {
 			number = val;
 		}
 		
@@ -58,12 +58,12 @@ namespace Welvenor{
 		
 		public override VObject Eq(VObject aNumber) {
 			// no implicit type conversions
-			return (number == aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
+			return (number == aNumber.DecGet() ? z_hs_z.trueObject : z_hs_z.falseObject);
 		}
 		
 		public override VObject Ge(VObject aNumber) {
 			// no implicit type conversions
-			return (number >= aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
+			return (number >= aNumber.DecGet() ? z_hs_z.trueObject : z_hs_z.falseObject);
 		}
 
 		public override void GetObjectData(SerializationInfo info, StreamingContext context) {
@@ -73,7 +73,7 @@ namespace Welvenor{
 		
 		public override VObject Gt(VObject aNumber) {
 			// no implicit type conversions
-			return (number > aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
+			return (number > aNumber.DecGet() ? z_hs_z.trueObject : z_hs_z.falseObject);
 		}
 
 		public override void Inc() {
@@ -100,12 +100,12 @@ namespace Welvenor{
 
 		public override VObject Le(VObject aNumber) {
 			// no implicit type conversions
-			return (number <= aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
+			return (number <= aNumber.DecGet() ? z_hs_z.trueObject : z_hs_z.falseObject);
 		}
 		
 		public override VObject Lt(VObject aNumber) {
 			// no implicit type conversions
-			return (number < aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
+			return (number < aNumber.DecGet() ? z_hs_z.trueObject : z_hs_z.falseObject);
 		}
 		
 		public override VObject Mod(VObject aNumber) {
@@ -119,7 +119,7 @@ namespace Welvenor{
 		
 		public override VObject Ne(VObject aNumber) {
 			// no implicit type conversions
-			return (number != aNumber.DecGet() ? z_hs_z.z_yd_z : z_hs_z.z_yc_z);
+			return (number != aNumber.DecGet() ? z_hs_z.trueObject : z_hs_z.falseObject);
 		}
 
 		public override VObject Negate() {
