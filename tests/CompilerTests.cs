@@ -53,7 +53,7 @@ namespace Welvenor.Tests
 			Assert.Equal(1, countTo.z_afg_z());
 			Assert.StartsWith("function countTo(limit) {", countTo.z_hp_z());
 			Assert.EndsWith("else { return n; }\n\t}", countTo.z_hp_z());
-			Assert.NotNull(tally.FindMethod(z_hs_z.z_rk_z("text:0")).z_sn_z);
+			Assert.NotNull(tally.FindMethod(z_hs_z.z_rk_z("text:0")).primitiveMethod);
 			Assert.Null(tally.FindMethod(z_hs_z.z_rk_z("make:1")));
 			Assert.Equal("static function make(start) {\n\t\tvar c = new Tally();\n\t\tc.init(start);\n\t\treturn c;\n\t}",
 				tally.GetClass().FindMethod(z_hs_z.z_rk_z("make:1")).z_hp_z());

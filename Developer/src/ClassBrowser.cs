@@ -344,7 +344,7 @@ namespace Welvenor
 				ShowMethodList(shownClass);
 				// Switch to the tab that holds the new method before selecting it, so the
 				// selection lands in the visible list.
-				if (func.z_io_z) {
+				if (func.isStatic) {
 					methodsTabs.SelectedIndex = 1;
 					classMethodsList.SelectedItem = func.GetName();
 				} else {

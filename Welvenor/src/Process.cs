@@ -188,7 +188,7 @@ namespace Welvenor
                 throw new VmException("method " + selector.ToString() + " not found");
             }
             
-            primitiveMethod = meth.z_sn_z;
+            primitiveMethod = meth.primitiveMethod;
             parms = primitiveMethod?.GetParameters();
         }
         

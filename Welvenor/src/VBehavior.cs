@@ -97,7 +97,7 @@ namespace Welvenor {
         public void AddMethod(VMethod method) {
             VSymbol sym = method.z_avt_z();
 
-            if (method.z_io_z) {
+            if (method.isStatic) {
                 GetClass().AddMethod(sym, method);
             }
             else {
