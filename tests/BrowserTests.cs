@@ -92,7 +92,7 @@ namespace Welvenor.Tests
 
 		z_hn_z MethodOf(VBehavior behavior, string selector)
 		{
-			return behavior.FindMethod(z_hs_z.z_rk_z(selector));
+			return behavior.FindMethod(z_hs_z.Intern(selector));
 		}
 
 		[Fact]

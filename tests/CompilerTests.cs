@@ -49,20 +49,20 @@ namespace Welvenor.Tests
 			Assert.True(new Parser().z_ze_z(TallySource), Vm.ExceptionMessage());
 
 			VClass tally = z_hs_z.FindClass("Tally");
-			z_hn_z countTo = tally.FindMethod(z_hs_z.z_rk_z("countTo:1"));
+			z_hn_z countTo = tally.FindMethod(z_hs_z.Intern("countTo:1"));
 			Assert.Equal(1, countTo.z_afg_z());
 			Assert.StartsWith("function countTo(limit) {", countTo.z_hp_z());
 			Assert.EndsWith("else { return n; }\n\t}", countTo.z_hp_z());
-			Assert.NotNull(tally.FindMethod(z_hs_z.z_rk_z("text:0")).primitiveMethod);
-			Assert.Null(tally.FindMethod(z_hs_z.z_rk_z("make:1")));
+			Assert.NotNull(tally.FindMethod(z_hs_z.Intern("text:0")).primitiveMethod);
+			Assert.Null(tally.FindMethod(z_hs_z.Intern("make:1")));
 			Assert.Equal("static function make(start) {\n\t\tvar c = new Tally();\n\t\tc.init(start);\n\t\treturn c;\n\t}",
-				tally.GetClass().FindMethod(z_hs_z.z_rk_z("make:1")).z_hp_z());
+				tally.GetClass().FindMethod(z_hs_z.Intern("make:1")).z_hp_z());
 
 			// while, n++, for and if/else; a closure called with an argument; the literals.
 			Assert.Equal(33, Run("var c = Tally.make(1); c.countTo(4)"));
 			Assert.Equal(8, Run("var c = Tally.make(5); c.apply(function(x) { return x + 3; })"));
 			object[] literals = (object[])Run("var c = Tally.make(0); c.literals()");
-			Assert.Equal(new object[] { 1, 2.5m, 'c', "s", z_hs_z.z_rk_z("sym"), new object[] { 3, 4 } }, literals);
+			Assert.Equal(new object[] { 1, 2.5m, 'c', "s", z_hs_z.Intern("sym"), new object[] { 3, 4 } }, literals);
 		}
 
 		[Fact]
@@ -72,7 +72,7 @@ namespace Welvenor.Tests
 			Assert.NotNull(method);
 			Assert.Equal(42, ProcessScheduler.ExecuteMethod(method).ClrObject());
 			// A snippet is compiled without installing its wrapper method anywhere.
-			Assert.Null(z_hs_z.FindClass("Object").FindMethod(z_hs_z.z_rk_z("_dummy:0")));
+			Assert.Null(z_hs_z.FindClass("Object").FindMethod(z_hs_z.Intern("_dummy:0")));
 		}
 
 		[Fact]

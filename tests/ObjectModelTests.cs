@@ -20,14 +20,14 @@ namespace Welvenor.Tests
 		{
 			dir = Path.Combine(Path.GetTempPath(), "welvenor-om-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
-			savedStartupDirectory = z_hs_z.z_abw_z;
-			z_hs_z.z_abw_z = dir;
+			savedStartupDirectory = z_hs_z.startupDir;
+			z_hs_z.startupDir = dir;
 			Vm.SystemDictionary().Clear();
 		}
 
 		public void Dispose()
 		{
-			z_hs_z.z_abw_z = savedStartupDirectory;
+			z_hs_z.startupDir = savedStartupDirectory;
 			Directory.Delete(dir, true);
 		}
 
@@ -57,14 +57,14 @@ namespace Welvenor.Tests
 			Assert.Same(z_hs_z.FindClass("Class"), obj.GetClass().GetSuperclass());
 
 			Assert.Same(z_hs_z.FindClass("UndefinedObject"), Vm.NilObject().GetClass());
-			Assert.Same(Vm.NilObject(), z_hs_z.z_hv_z("nil"));
+			Assert.Same(Vm.NilObject(), z_hs_z.GetGlobal("nil"));
 			Assert.Same(z_hs_z.FindClass("True"), Vm.TrueObject().GetClass());
 			Assert.Same(z_hs_z.FindClass("False"), Vm.FalseObject().GetClass());
-			Assert.Same(Vm.TrueObject(), z_hs_z.z_hv_z("true"));
+			Assert.Same(Vm.TrueObject(), z_hs_z.GetGlobal("true"));
 			VObject[] ints = { Vm.MinusOneObject(), Vm.ZeroObject(), Vm.OneObject(), Vm.TwoObject() };
 			Assert.Equal(new[] { -1, 0, 1, 2 }, ints.Select(i => i.IntGet()));
 			Assert.All(ints, i => Assert.Same(integer, i.GetClass()));
-			Assert.Same(z_hs_z.z_rk_z("doesNotUnderstand:"), z_hs_z.z_aed_z);
+			Assert.Same(z_hs_z.Intern("doesNotUnderstand:"), z_hs_z.doesNotUnderstandSelector);
 		}
 
 		[Fact]

@@ -191,7 +191,7 @@ namespace Welvenor
 				// directly.
 				VClass cls = (VClass)UI.FindClass(origname);
 				cls.SetName(prmpt.Value());
-				UI.z_hx_z(cls.GetName(), cls);
+				UI.SetGlobal(cls.GetName(), cls);
 				DoClassLoad();
 			}
 		}

@@ -23,48 +23,48 @@ namespace Welvenor {
 		/** execute assorted statements after the class is loaded */
 		static CompilerUtil() {
 			// selectors:
-			Vm.StdSelectorAdd(z_hs_z.z_rk_z("+:1"));
+			Vm.StdSelectorAdd(z_hs_z.Intern("+:1"));
 			// Each symbol here is the selector name, a colon and the argument count, so "at:put:"
 			// with two arguments becomes "at:put::2". z_qs_z builds the same form, so these keys
 			// must keep it.
-			Vm.StdSelectorSubtract(z_hs_z.z_rk_z("-:1"));
-			Vm.StdSelectorLt(z_hs_z.z_rk_z("<:1"));
-			Vm.StdSelectorGt(z_hs_z.z_rk_z(">:1"));
-			Vm.StdSelectorLe(z_hs_z.z_rk_z("<=:1"));
-			Vm.StdSelectorGe(z_hs_z.z_rk_z(">=:1"));
-			Vm.StdSelectorEq(z_hs_z.z_rk_z("=:1"));
-			Vm.StdSelectorNe(z_hs_z.z_rk_z("~=:1"));
-			Vm.StdSelectorMultiply(z_hs_z.z_rk_z("*:1"));
-			Vm.StdSelectorDivide(z_hs_z.z_rk_z("/:1"));
-			Vm.StdSelectorMod(z_hs_z.z_rk_z("\\\\:1"));
-			Vm.StdSelectorDivideInt(z_hs_z.z_rk_z("//:1"));
-			Vm.StdSelectorBitAnd(z_hs_z.z_rk_z("bitAnd::1"));
-			Vm.StdSelectorBitOr(z_hs_z.z_rk_z("bitOr::1"));
-			Vm.StdSelectorAt(z_hs_z.z_rk_z("at::1"));
-			Vm.StdSelectorAtPut(z_hs_z.z_rk_z("at:put::2"));
-			Vm.StdSelectorEquals(z_hs_z.z_rk_z("==:1"));
-			Vm.StdSelectorClass(z_hs_z.z_rk_z("class:0"));
-			Vm.StdSelectorBlockCopy(z_hs_z.z_rk_z("blockCopy:1"));
-			Vm.StdSelectorValue(z_hs_z.z_rk_z("value:0"));
-			Vm.StdSelectorValueArg(z_hs_z.z_rk_z("value::1"));
-			Vm.StdSelectorValueWithArguments(z_hs_z.z_rk_z("valueWithArguments::1"));
-			Vm.StdSelectorPerform(z_hs_z.z_rk_z("perform::1"));
-			Vm.StdSelectorPerformArg(z_hs_z.z_rk_z("perform:with::2"));
-			Vm.StdSelectorPerformWithArguments(z_hs_z.z_rk_z("perform:withArguments::2"));
-			Vm.SubclassSelector(z_hs_z.z_rk_z("subclass:instanceVariableNames:classVariableNames::3"));
-			Vm.SubclassSelectorMapped(z_hs_z.z_rk_z("subclass:instanceVariableNames:classVariableNames:mapToType::4"));
+			Vm.StdSelectorSubtract(z_hs_z.Intern("-:1"));
+			Vm.StdSelectorLt(z_hs_z.Intern("<:1"));
+			Vm.StdSelectorGt(z_hs_z.Intern(">:1"));
+			Vm.StdSelectorLe(z_hs_z.Intern("<=:1"));
+			Vm.StdSelectorGe(z_hs_z.Intern(">=:1"));
+			Vm.StdSelectorEq(z_hs_z.Intern("=:1"));
+			Vm.StdSelectorNe(z_hs_z.Intern("~=:1"));
+			Vm.StdSelectorMultiply(z_hs_z.Intern("*:1"));
+			Vm.StdSelectorDivide(z_hs_z.Intern("/:1"));
+			Vm.StdSelectorMod(z_hs_z.Intern("\\\\:1"));
+			Vm.StdSelectorDivideInt(z_hs_z.Intern("//:1"));
+			Vm.StdSelectorBitAnd(z_hs_z.Intern("bitAnd::1"));
+			Vm.StdSelectorBitOr(z_hs_z.Intern("bitOr::1"));
+			Vm.StdSelectorAt(z_hs_z.Intern("at::1"));
+			Vm.StdSelectorAtPut(z_hs_z.Intern("at:put::2"));
+			Vm.StdSelectorEquals(z_hs_z.Intern("==:1"));
+			Vm.StdSelectorClass(z_hs_z.Intern("class:0"));
+			Vm.StdSelectorBlockCopy(z_hs_z.Intern("blockCopy:1"));
+			Vm.StdSelectorValue(z_hs_z.Intern("value:0"));
+			Vm.StdSelectorValueArg(z_hs_z.Intern("value::1"));
+			Vm.StdSelectorValueWithArguments(z_hs_z.Intern("valueWithArguments::1"));
+			Vm.StdSelectorPerform(z_hs_z.Intern("perform::1"));
+			Vm.StdSelectorPerformArg(z_hs_z.Intern("perform:with::2"));
+			Vm.StdSelectorPerformWithArguments(z_hs_z.Intern("perform:withArguments::2"));
+			Vm.SubclassSelector(z_hs_z.Intern("subclass:instanceVariableNames:classVariableNames::3"));
+			Vm.SubclassSelectorMapped(z_hs_z.Intern("subclass:instanceVariableNames:classVariableNames:mapToType::4"));
 			// These codes must agree with the fixed literal operands in z_sc_z: 115, 114 and 113
 			// are used for nil, false and true in both places.
 			specialTemps = new Dictionary<z_gs_z, ParseNode>(); // Symbol => TempNode
 			z_gs_z symbol;
-			symbol = z_hs_z.z_rk_z("self");
+			symbol = z_hs_z.Intern("self");
 			z_hs_z.z_rl_z = symbol;
 			specialTemps[symbol] = ParseNode.z_qb_z = new VariableNode(symbol, 112, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("thisContext")] = ParseNode.z_rm_z = new VariableNode(symbol, 137, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("super")] = ParseNode.z_rn_z = new VariableNode(symbol, 133, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("nil")] = ParseNode.z_ro_z = new VariableNode(symbol, 115, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("false")] = ParseNode.z_rp_z = new VariableNode(symbol, 114, null);
-			specialTemps[symbol = z_hs_z.z_rk_z("true")] = ParseNode.z_rq_z = new VariableNode(symbol, 113, null);
+			specialTemps[symbol = z_hs_z.Intern("thisContext")] = ParseNode.z_rm_z = new VariableNode(symbol, 137, null);
+			specialTemps[symbol = z_hs_z.Intern("super")] = ParseNode.z_rn_z = new VariableNode(symbol, 133, null);
+			specialTemps[symbol = z_hs_z.Intern("nil")] = ParseNode.z_ro_z = new VariableNode(symbol, 115, null);
+			specialTemps[symbol = z_hs_z.Intern("false")] = ParseNode.z_rp_z = new VariableNode(symbol, 114, null);
+			specialTemps[symbol = z_hs_z.Intern("true")] = ParseNode.z_rq_z = new VariableNode(symbol, 113, null);
 		} // CompilerUtil()
 		
 		/* instance constructors... */
@@ -139,7 +139,7 @@ namespace Welvenor {
 			// qualified.
 			if (!aSelectorStr.Contains(":")) {
 				aSelectorStr = aSelectorStr + ":" + numargs;
-				selectorSymb = z_hs_z.z_rk_z(aSelectorStr);
+				selectorSymb = z_hs_z.Intern(aSelectorStr);
 			}
 			else selectorSymb = aSelector;
 			// This map also holds variable lookup nodes from z_sa_z. The cast assumes the entry
@@ -160,7 +160,7 @@ namespace Welvenor {
 			ParseNode node; 
 			// The key carries the scope level, so "x" at level 2 is stored as "x_2". The same name
 			// at different levels gives separate temporaries.
-			aName = z_hs_z.z_rk_z(name + "_" + level);
+			aName = z_hs_z.Intern(name + "_" + level);
 			node = z_rx_z(aName, initvalue);
 			temporaries[aName] = node;
 			return node;
@@ -175,11 +175,11 @@ namespace Welvenor {
 			// Is there an existing one (so that we reuse that instance)?
 			ParseNode node;
 			VObject literalObject = null;
-			z_gs_z nameSymb = z_hs_z.z_rk_z(name);
+			z_gs_z nameSymb = z_hs_z.Intern(name);
 			// Instance variables stored under their plain name (those of the built-in classes, such
 			// as Class's name) are found before capitalized-name handling, unless an argument or
 			// temporary of that name at this level shadows them.
-			if (!temporaries.ContainsKey(z_hs_z.z_rk_z(name + "_" + level)) && temporaries.TryGetValue(nameSymb, out node)) {
+			if (!temporaries.ContainsKey(z_hs_z.Intern(name + "_" + level)) && temporaries.TryGetValue(nameSymb, out node)) {
 				return node;
 			} // if
 			// An empty name throws IndexOutOfRangeException here.
@@ -193,13 +193,13 @@ namespace Welvenor {
 			// The search runs from the innermost level outward, so a temporary at a deeper level
 			// shadows one with the same name further out.
 			for (int i=level; i >= 0; i--) {
-				nameSymb = z_hs_z.z_rk_z(name + "_" + i);
+				nameSymb = z_hs_z.Intern(name + "_" + i);
 				if (temporaries.TryGetValue(nameSymb, out node)) {
 					return node;
 				} // if
 			} // for
 			// A global of that name (a file's top-level var, see ScriptCompiler.LoaderStatement):
-			nameSymb = z_hs_z.z_rk_z(name);
+			nameSymb = z_hs_z.Intern(name);
 			if (Vm.SystemDictionary().ContainsKey(nameSymb)) return z_sa_z(new DictionaryObject(nameSymb), nameSymb);
 			// Not found, so create a new temporary, initialized to nil:
 			return z_rw_z(name, level, null); // No initvalue, we assume it gets initialized at runtime!!
@@ -238,7 +238,7 @@ namespace Welvenor {
 			// Starting at -1 with pre-increment gives the first instance variable offset 0.
 			int offset = -1;
 			foreach (string name in cclass.GetInstanceVariablesAll()) {
-				z_gs_z nameSymb = z_hs_z.z_rk_z(name);
+				z_gs_z nameSymb = z_hs_z.Intern(name);
 				// Instance variables are numbered in the order GetInstanceVariablesAll returns
 				// them, including inherited ones if that list has them.
 				temporaries[nameSymb] = NewInstanceVariableNode(nameSymb, ++offset);
@@ -487,11 +487,11 @@ namespace Welvenor {
 		/** Return the pre-allocated special variable node (self, thisContext, super, nil, false, true) for the given name, or null if there is none. */
 		public ParseNode z_sh_z(string name) {
 			ParseNode node = null;
-			z_gs_z nameSymb = z_hs_z.z_rk_z(name);
+			z_gs_z nameSymb = z_hs_z.Intern(name);
 			if (specialTemps.TryGetValue(nameSymb, out node)) {
 				return node; // reuse
 			} // if
-			// After an image load z_rk_z answers the image's symbols, not those the keys were made from.
+			// After an image load Intern answers the image's symbols, not those the keys were made from.
 			foreach (KeyValuePair<z_gs_z, ParseNode> special in specialTemps) {
 				if (special.Key.ToString() == name) {
 					return special.Value;

@@ -32,7 +32,7 @@ namespace Welvenor
         /// Loader form: not static, selector "dummy", and no arguments, temps, primitive or text.
         /// </summary>
         public MethodNode(BlockNode aBlock, CompilerUtil aCompilerUtil)
-          : this(false, z_hs_z.z_rk_z("dummy"), new ParseNode[0], new ParseNode[0], aBlock, aCompilerUtil, null, false, "", "")
+          : this(false, z_hs_z.Intern("dummy"), new ParseNode[0], new ParseNode[0], aBlock, aCompilerUtil, null, false, "", "")
         {
         }
 

@@ -156,7 +156,7 @@ namespace Welvenor
 
                     default:
                         return compilerUtil.z_qq_z(
-                            z_hs_z.z_rk_z(txt));
+                            z_hs_z.Intern(txt));
                 }
             }
             catch (Exception)
@@ -168,7 +168,7 @@ namespace Welvenor
 
         public ParseNode CreateMessageNode(ParseNode aReceiver,string aSelector,ParseNode[] arguments,int msgType)
         {
-            return new z_to_z(aReceiver, z_hs_z.z_rk_z(aSelector), arguments, msgType, compilerUtil);
+            return new z_to_z(aReceiver, z_hs_z.Intern(aSelector), arguments, msgType, compilerUtil);
         }
 
         public ParseNode CreateMessageNode(ParseNode aReceiver,z_gs_z aSelector,ParseNode[] arguments,int msgType)
@@ -232,7 +232,7 @@ namespace Welvenor
                 FindPrimitiveMethod();
             }
 
-            return new MethodNode(isstatic, z_hs_z.z_rk_z(selector), args, temps, body, compilerUtil, 
+            return new MethodNode(isstatic, z_hs_z.Intern(selector), args, temps, body, compilerUtil, 
                 methodBase, isWriteable, primitive, text);
         }
 

@@ -292,7 +292,7 @@ namespace Welvenor
                 ix += offset;
             else if (arg != Global.trueObject)
             {
-                selector       =  Global.z_aed_z;
+                selector       =  Global.doesNotUnderstandSelector;
                 argCount       =  0;
                 SendMessageToClass();
                 return;
@@ -312,7 +312,7 @@ namespace Welvenor
                 ix += offset;
             else if (arg != Global.falseObject)
             {
-                selector       =  Global.z_aed_z;
+                selector       =  Global.doesNotUnderstandSelector;
                 argCount       =  0;
                 SendMessageToClass();
                 return;

@@ -302,11 +302,11 @@ namespace Welvenor
 
 			if(Vm.IsVisualMode())
 			{
-				Evaluate(null, z_hs_z.z_aek_z());
+				Evaluate(null, z_hs_z.GetStartupString());
 			}
 			else
 			{
-				Execute(z_hs_z.z_aek_z());
+				Execute(z_hs_z.GetStartupString());
 			}
 		}
 

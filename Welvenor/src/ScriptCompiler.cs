@@ -51,15 +51,15 @@ namespace Welvenor
             }
 
             // Without extends, an existing class keeps its superclass and a new one derives from
-            // the root class z_abp_z. An empty or "nil" parent makes z_abp_z the current class; the
+            // the root class rootClassName. An empty or "nil" parent makes rootClassName the current class; the
             // class named clsname is then neither created nor reparented.
-            if (parentname == null && currentClass == null && clsname != z_abp_z)
+            if (parentname == null && currentClass == null && clsname != rootClassName)
             {
-                currentClass = z_hs_z.FindClass(z_abp_z).AddSubclass(clsname, new System.String[0], new System.String[0], mapname);
+                currentClass = z_hs_z.FindClass(rootClassName).AddSubclass(clsname, new System.String[0], new System.String[0], mapname);
             }
             else if (parentname == null ? currentClass == null : parentname.Length == 0 || parentname == "nil")
             {
-                currentClass = z_hs_z.FindClass(z_abp_z);
+                currentClass = z_hs_z.FindClass(rootClassName);
             }
             else if (parentname != null)
             {
@@ -198,7 +198,7 @@ namespace Welvenor
             method.z_qk_z();
             // gentext true keeps the source text and temp names in the compiled method.
             lastMethod = method.Compile(true, source);
-            z_hs_z.z_rk_z(selectorStr);
+            z_hs_z.Intern(selectorStr);
             // Without install the method is still compiled, but it is only reachable through
             // lastMethod.
             if (install)
@@ -271,7 +271,7 @@ namespace Welvenor
             // var x = e; makes the global x, which the file's later statements and methods see.
             if (stmt.IsTemp())
             {
-                z_gs_z sym = z_hs_z.z_rk_z(stmt.NameWithoutSuffix());
+                z_gs_z sym = z_hs_z.Intern(stmt.NameWithoutSuffix());
                 ParseNode global = compilerUtil.z_sa_z(new DictionaryObject(sym), sym);
                 stmt = Operator2(ASSIGN, global, stmt.z_ub_z() ?? Constant(NIL, "nil"));
             }
@@ -384,7 +384,7 @@ namespace Welvenor
             method.SetSource(end);
             method.z_qk_z();
             lastMethod = method.Compile(true, source);
-            z_hs_z.z_rk_z(selectorStr);
+            z_hs_z.Intern(selectorStr);
             if (install)
             {
                 currentClass.AddMethod(lastMethod);

@@ -23,7 +23,7 @@ class SystemInitializer : VistaWalker {
         CreateGlobals();
 
         // doesNotUnderstand: is looked up only once the Symbol class exists.
-        VistaWalker.z_aed_z = VistaWalker.z_rk_z("doesNotUnderstand:");
+        VistaWalker.doesNotUnderstandSelector = VistaWalker.Intern("doesNotUnderstand:");
 
         VistaWalker.dateSaved = DateTime.Now;
     }
@@ -34,7 +34,7 @@ class SystemInitializer : VistaWalker {
         VistaWalker.symbolClass = VistaClass.CreateUnregistered("Symbol", new string[0], new string[0]);
         // Symbol is built as a bootstrap class before anything else, because later class creation
         // may depend on symbols.
-        VistaWalker.z_hx_z("Symbol", VistaWalker.symbolClass);
+        VistaWalker.SetGlobal("Symbol", VistaWalker.symbolClass);
 
         VistaWalker.metaClassClass = VistaClass.CreateUnregistered("MetaClass", new string[] {"thisClass"}, new string[0]);
         // MetaClass's own metaclass is an instance of MetaClass, which closes the metaclass loop.
@@ -68,7 +68,7 @@ class SystemInitializer : VistaWalker {
         VistaWalker.messageClass = VistaClass.CreateUnregistered("Message", new string[0], new string[0]);
         VistaWalker.methodContextClass = VistaClass.CreateUnregistered("MethodContext", new string[0], new string[0]);
         VistaWalker.z_acw_z = VistaClass.CreateUnregistered("Number", new string[0], new string[0]);
-        objectClass = VistaClass.CreateUnregistered(z_abp_z, new string[0], new string[0]);
+        objectClass = VistaClass.CreateUnregistered(rootClassName, new string[0], new string[0]);
         VistaWalker.stringClass = VistaClass.CreateUnregistered("String", new string[0], new string[0]);
         trueClass = VistaClass.CreateUnregistered("True", new string[0], new string[0]);
         VistaWalker.undefinedClass = VistaClass.CreateUnregistered("UndefinedObject", new string[0], new string[0]);
@@ -120,22 +120,22 @@ class SystemInitializer : VistaWalker {
             VistaWalker.vmClass};
         foreach (VistaClass cls in named)
         {
-            VistaWalker.z_hx_z(cls.GetName(), cls);
+            VistaWalker.SetGlobal(cls.GetName(), cls);
         }
-        VistaWalker.z_hx_z(VistaWalker.arrayClass.GetName(), VistaWalker.arrayClass);
-        VistaWalker.z_hx_z(VistaWalker.behaviorClass.GetName(), VistaWalker.behaviorClass);
-        VistaWalker.z_hx_z(booleanClass.GetName(), booleanClass);
-        VistaWalker.z_hx_z(VistaWalker.classClass.GetName(), VistaWalker.classClass);
-        VistaWalker.z_hx_z(VistaWalker.collectionsClass.GetName(), VistaWalker.collectionsClass);
-        VistaWalker.z_hx_z(VistaWalker.dictionaryClass.GetName(), VistaWalker.dictionaryClass);
-        VistaWalker.z_hx_z(falseClass.GetName(), falseClass);
-        VistaWalker.z_hx_z(VistaWalker.lispStreamClass.GetName(), VistaWalker.lispStreamClass);
-        VistaWalker.z_hx_z(VistaWalker.listClass.GetName(), VistaWalker.listClass);
-        VistaWalker.z_hx_z(VistaWalker.messageClass.GetName(), VistaWalker.messageClass);
-        VistaWalker.z_hx_z(VistaWalker.metaClassClass.GetName(), VistaWalker.metaClassClass);
-        VistaWalker.z_hx_z(objectClass.GetName(), objectClass);
-        VistaWalker.z_hx_z(trueClass.GetName(), trueClass);
-        VistaWalker.z_hx_z(VistaWalker.undefinedClass.GetName(), VistaWalker.undefinedClass);
+        VistaWalker.SetGlobal(VistaWalker.arrayClass.GetName(), VistaWalker.arrayClass);
+        VistaWalker.SetGlobal(VistaWalker.behaviorClass.GetName(), VistaWalker.behaviorClass);
+        VistaWalker.SetGlobal(booleanClass.GetName(), booleanClass);
+        VistaWalker.SetGlobal(VistaWalker.classClass.GetName(), VistaWalker.classClass);
+        VistaWalker.SetGlobal(VistaWalker.collectionsClass.GetName(), VistaWalker.collectionsClass);
+        VistaWalker.SetGlobal(VistaWalker.dictionaryClass.GetName(), VistaWalker.dictionaryClass);
+        VistaWalker.SetGlobal(falseClass.GetName(), falseClass);
+        VistaWalker.SetGlobal(VistaWalker.lispStreamClass.GetName(), VistaWalker.lispStreamClass);
+        VistaWalker.SetGlobal(VistaWalker.listClass.GetName(), VistaWalker.listClass);
+        VistaWalker.SetGlobal(VistaWalker.messageClass.GetName(), VistaWalker.messageClass);
+        VistaWalker.SetGlobal(VistaWalker.metaClassClass.GetName(), VistaWalker.metaClassClass);
+        VistaWalker.SetGlobal(objectClass.GetName(), objectClass);
+        VistaWalker.SetGlobal(trueClass.GetName(), trueClass);
+        VistaWalker.SetGlobal(VistaWalker.undefinedClass.GetName(), VistaWalker.undefinedClass);
     }
 
     private void CreateGlobals()

@@ -214,7 +214,7 @@ namespace Welvenor {
         }
 
         public VMethod LookupMethod(string name) {
-            VSymbol selector = VGlobals.z_rk_z(name);
+            VSymbol selector = VGlobals.Intern(name);
             return LookupMethod(selector);
         }
 

@@ -196,11 +196,11 @@ namespace Welvenor {
         public static VClass FindOrCreate (string name, string[] instvars, string[] clsvars) {
             VClass ret;
             // The cast assumes any global with this name is a VClass.
-            if ((ret = (VClass)VGlobals.FindObject(VGlobals.z_rk_z(name))) != null) {
+            if ((ret = (VClass)VGlobals.FindObject(VGlobals.Intern(name))) != null) {
                 return ret;
             }
             ret = new VClass(name, instvars, clsvars);
-            VGlobals.z_hx_z(name, ret);
+            VGlobals.SetGlobal(name, ret);
             return ret;
         }
 
@@ -348,9 +348,9 @@ namespace Welvenor {
 
         // The global under this class's name is dropped only while it still holds this class.
         private void RemoveGlobal() {
-            VSymbol key = VGlobals.z_rk_z(className);
+            VSymbol key = VGlobals.Intern(className);
             if (VGlobals.FindObject(key) == this) {
-                z_acz_z.Remove(key);
+                systemDict.Remove(key);
             }
         }
 

@@ -85,7 +85,7 @@ namespace Welvenor
 		         */
 		        public virtual z_gs_z AsSymbol()
 		        {
-		            return z_rk_z(ToString());
+		            return Intern(ToString());
 		        }
 
 

@@ -25,7 +25,7 @@ namespace Welvenor
         
         /// <summary>
         /// The dictionary is read back from the stream; reads and writes still go to the live
-        /// system dictionary (z_acz_z), which a load rebuilds.
+        /// system dictionary (systemDict), which a load rebuilds.
         /// </summary>
         protected DictionaryObject(SerializationInfo info, StreamingContext context) : base(info,context) 
         {
@@ -53,7 +53,7 @@ namespace Welvenor
         public override VObject Value()
         {
             VObject result;
-            if (z_acz_z.TryGetValue(key, out result)) return result;
+            if (systemDict.TryGetValue(key, out result)) return result;
             return z_hs_z.nilObject;
         }
         
@@ -62,7 +62,7 @@ namespace Welvenor
         /// </summary>
         public override void Value(VObject val)
         {
-            z_acz_z[key] = val;
+            systemDict[key] = val;
             return;
         }
     }

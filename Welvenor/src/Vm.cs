@@ -125,7 +125,7 @@ namespace Welvenor
 
 		public static string GetStartupString()
 		{
-			return VeImage.z_aek_z();
+			return VeImage.GetStartupString();
 		}
 
 		/// <summary>
@@ -160,7 +160,7 @@ namespace Welvenor
 
 		private static void VmStart()
 		{
-			VeImage.z_abw_z = System.Environment.CurrentDirectory;
+			VeImage.startupDir = System.Environment.CurrentDirectory;
 			_visualMode = true;
 			_startLoadPath = Application.ExecutablePath;
 			VmSingle.Boot();
@@ -168,13 +168,13 @@ namespace Welvenor
 
 		public static void InitializeNonVisualMode()
 		{
-			VeImage.z_abw_z = System.Environment.CurrentDirectory;
+			VeImage.startupDir = System.Environment.CurrentDirectory;
 			VmSingle.Boot();
 		}
 
 		public static void InitializeStartup()
 		{
-			VmSingle.Execute(VeImage.z_aek_z());
+			VmSingle.Execute(VeImage.GetStartupString());
 		}
 
 		public static void LoadStartupFile()
@@ -311,7 +311,7 @@ namespace Welvenor
 
 		public static void SetStartupString(string startupString)
 		{
-			VeImage.z_ael_z(startupString);
+			VeImage.SetStartupString(startupString);
 		}
 
 		public static VeClassDescription StringClass()
@@ -591,7 +591,7 @@ namespace Welvenor
 
 		public static Dictionary<VeSymbol, VeObject> SystemDictionary()
 		{
-			return VeImage.z_acz_z;
+			return VeImage.systemDict;
 		}
 
 		public static VeObject TrueObject()
@@ -710,12 +710,12 @@ namespace Welvenor
         /// </summary>
         public static void z_aaw_z()
         {
-            VeImage.z_abw_z = System.Environment.CurrentDirectory;
+            VeImage.startupDir = System.Environment.CurrentDirectory;
             TypeDescription.Initialize();
             VeFileIO.StartLoadFile(Assembly.GetEntryAssembly().GetManifestResourceStream("image"));
             VeImage.LoadStartupAssemblies();
-            VeSymbol main = VeImage.z_rk_z("main:0");
-            foreach (VeObject global in VeImage.z_acz_z.Values)
+            VeSymbol main = VeImage.Intern("main:0");
+            foreach (VeObject global in VeImage.systemDict.Values)
             {
                 if (global is VeClassDescription && global.GetClass().FindMethod(main) != null)
                 {

@@ -34,8 +34,8 @@ namespace Welvenor
 		private void 
 		AllocateTables()
 		{   
-			z_anm_z=new byte[z_abd_z];
-			z_ann_z=new VObject[z_abd_z];																		
+			z_anm_z=new byte[charTableSize];
+			z_ann_z=new VObject[charTableSize];																		
 		}
 		
 			
@@ -53,7 +53,7 @@ namespace Welvenor
 		public VObject z_ano_z;
 
 		/// <summary>
-		/// Codes not set here stay 0, which is z_anf_z. z_abd_z must be above 124, the code of '|',
+		/// Codes not set here stay 0, which is z_anf_z. charTableSize must be above 124, the code of '|',
 		/// or these stores throw. Space, newline, carriage return, tab and form feed map to
 		/// z_ang_z.
 		/// </summary>

@@ -327,7 +327,7 @@ namespace Welvenor
         public z_gs_z z_avt_z()
         {
             // The symbol key is selector, colon, argument count, e.g. "add:2".
-            return z_hs_z.z_rk_z(this.selectorString + ':' + this.nArgs);
+            return z_hs_z.Intern(this.selectorString + ':' + this.nArgs);
         }
 
         public string z_hp_z() { return this.text; }

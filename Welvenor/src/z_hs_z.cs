@@ -19,14 +19,14 @@ namespace Welvenor
 	{
 		#region properties
 
-        internal static Dictionary<Type, VClass> z_abt_z = new Dictionary<Type, VClass>();
+        internal static Dictionary<Type, VClass> classMap = new Dictionary<Type, VClass>();
 		internal static DateTime dateSaved;
-        internal static List<string> z_abv_z = new List<string>();
-		public static string z_abw_z;
+        internal static List<string> startupAssemblies = new List<string>();
+		public static string startupDir;
 		internal static string z_abx_z = "";
-		internal static Dictionary<string, z_gs_z> z_aby_z = new Dictionary<string, z_gs_z>();
+		internal static Dictionary<string, z_gs_z> symbolTable = new Dictionary<string, z_gs_z>();
 
-        internal static Dictionary<z_gs_z, VObject> z_acz_z = new Dictionary<z_gs_z, VObject>();
+        internal static Dictionary<z_gs_z, VObject> systemDict = new Dictionary<z_gs_z, VObject>();
 
         internal static z_gs_z subclassSelector;
         internal static z_gs_z subclassSelectorMapped = null;
@@ -103,17 +103,17 @@ namespace Welvenor
         internal static z_gs_z stdSelectorPerform;
         internal static z_gs_z stdSelectorPerformArg;
         internal static z_gs_z stdSelectorPerformWithArguments;
-        internal static z_gs_z z_aed_z;
+        internal static z_gs_z doesNotUnderstandSelector;
 
 
 		#endregion
 
 		#region Object Tracking
 
-		protected static WeakReference[] z_aee_z = null;
+		protected static WeakReference[] objectArray = null;
 
-		protected static int z_aef_z = 0;
-		protected static int z_aeg_z = 0;
+		protected static int liveObjectCount = 0;
+		protected static int firstFreeSlot = 0;
 
 		#region Constructor Methods
 		static z_hs_z()
@@ -140,10 +140,10 @@ namespace Welvenor
             // Assemblies are stored as "startupAssembly0" to "startupAssembly{n-1}" under an
             // explicit count, because SerializationInfo cannot list its entries by prefix.
             int count = info.GetInt32("startupAssembliesCount");
-            z_abv_z = new List<string>();
+            startupAssemblies = new List<string>();
 			for(int i = 0; i < count; i++)
 			{
-                z_abv_z.Add(info.GetString("startupAssembly" + i));
+                startupAssemblies.Add(info.GetString("startupAssembly" + i));
 			}
 
             //global classess
@@ -220,35 +220,35 @@ namespace Welvenor
             count = info.GetInt32("classMapCount");
             // Each map is replaced, not merged, so entries from a running image never survive a
             // load.
-            z_abt_z = new Dictionary<Type, VClass>();
+            classMap = new Dictionary<Type, VClass>();
 			for (int i = 0; i < count; i++)
 			{
                 Object key  = info.GetValue("cmtype" + i, typeof(Type));
-                z_abt_z[(Type)key] = (VClass)info.GetValue("cmclass" + i, typeof(VClass));
+                classMap[(Type)key] = (VClass)info.GetValue("cmclass" + i, typeof(VClass));
 			}
 
 			//symbol table
             count = info.GetInt32("symbolTableCount");
-            // Rebuilding the symbol table keeps interning working after a load: z_rk_z returns the
+            // Rebuilding the symbol table keeps interning working after a load: Intern returns the
             // restored symbol objects, so symbols from the image and symbols made later still
             // compare by reference.
-            z_aby_z = new Dictionary<string, z_gs_z>();
+            symbolTable = new Dictionary<string, z_gs_z>();
             for (int i = 0; i < count; i++)
 			{
                 string key =  info.GetString("stkey" + i);
-                z_aby_z[key] = (z_gs_z)info.GetValue("stsymbol" + i, typeof(z_gs_z));
+                symbolTable[key] = (z_gs_z)info.GetValue("stsymbol" + i, typeof(z_gs_z));
 			}
             
             //system dict
             count = info.GetInt32("systemDictCount");
-            z_acz_z = new Dictionary<z_gs_z, VObject>();
+            systemDict = new Dictionary<z_gs_z, VObject>();
             for (int i = 0; i < count; i++)
 			{
                 z_gs_z key = (z_gs_z)info.GetValue("sdsymbol" + i, typeof(z_gs_z));
-                z_acz_z[key] = (VObject)info.GetValue("sdoop" + i, typeof(VObject));
+                systemDict[key] = (VObject)info.GetValue("sdoop" + i, typeof(VObject));
 			}
             // Not saved in the image, so it is interned again from the restored symbol table.
-            z_aed_z = z_rk_z("doesNotUnderstand:");
+            doesNotUnderstandSelector = Intern("doesNotUnderstand:");
 		}
 
 		#endregion
@@ -268,7 +268,7 @@ namespace Welvenor
         /// </summary>
         internal static void AddStartupAssembly(string assemblyName)
 		{
-			z_abv_z.Add(assemblyName);
+			startupAssemblies.Add(assemblyName);
 
             Assembly.Load(assemblyName);
         }
@@ -286,13 +286,13 @@ namespace Welvenor
 
 			VObject obj;
 
-			for( int i=0; i<z_aee_z.Length; i++)
+			for( int i=0; i<objectArray.Length; i++)
 			{
-				if (z_aee_z[i].IsAlive)
+				if (objectArray[i].IsAlive)
 				{
 					// Target is read once into a local and checked again for null, because the
 					// object can be collected between the IsAlive test and the read.
-					obj = (VObject) z_aee_z[i].Target;
+					obj = (VObject) objectArray[i].Target;
 					if(obj != null && obj.ValueClass == aClass)
 					{
 						list.Add(obj);
@@ -306,38 +306,38 @@ namespace Welvenor
 		/// <summary>
 		/// Forces a collection first so that weak references to unreachable objects are cleared
 		/// before counting. Live targets are then packed toward the front in their original order.
-		/// Afterwards z_aef_z and z_aeg_z both equal the live count, and every slot from z_aeg_z
+		/// Afterwards liveObjectCount and firstFreeSlot both equal the live count, and every slot from firstFreeSlot
 		/// onward is empty.
 		/// </summary>
 		protected static void CompressObjectArray()
 		{
 			GC.Collect();
-			z_aef_z = 0;
-			z_aeg_z = 0;
+			liveObjectCount = 0;
+			firstFreeSlot = 0;
 
-			for( int i = 0; i < z_aee_z.Length; i++)
+			for( int i = 0; i < objectArray.Length; i++)
 			{
-				if(z_aee_z[i].Target != null && z_aee_z[i].IsAlive)
+				if(objectArray[i].Target != null && objectArray[i].IsAlive)
 				{
-					z_aef_z++;
+					liveObjectCount++;
 
 					// Copies only when a gap has opened before slot i. A slot never moves onto
 					// itself, and a slot is never overwritten before it has been read.
-					if(i > z_aeg_z)
-						z_aee_z[z_aeg_z].Target = z_aee_z[i].Target;
+					if(i > firstFreeSlot)
+						objectArray[firstFreeSlot].Target = objectArray[i].Target;
 	
-					z_aeg_z++;
+					firstFreeSlot++;
 				}
 			}
 			
-			for( int i = z_aeg_z; i<z_aee_z.Length; i++)
+			for( int i = firstFreeSlot; i<objectArray.Length; i++)
 			{
-				z_aee_z[i].Target = null;
+				objectArray[i].Target = null;
 			}
 
 			// Grows the array when at least half of it is in use. For example, with length 8 and 4
 			// live objects, 4 >= 8/2, so it expands. This leaves free slots at the end.
-			if (z_aeg_z >= z_aee_z.Length / 2)
+			if (firstFreeSlot >= objectArray.Length / 2)
 			{
 				ExpandObjectArray();
 			}
@@ -347,20 +347,20 @@ namespace Welvenor
 
 
         #region Global Variable Management
-        public static void z_hx_z(String name, VObject anOop)
+        public static void SetGlobal(String name, VObject anOop)
         {
-            z_hx_z(z_rk_z(name), anOop); 
+            SetGlobal(Intern(name), anOop); 
         }
 
-        public static VObject z_hv_z(String name)
+        public static VObject GetGlobal(String name)
         {
-            return z_hv_z(z_rk_z(name));
+            return GetGlobal(Intern(name));
         }
 
-        internal static VObject z_hv_z(z_gs_z name)
+        internal static VObject GetGlobal(z_gs_z name)
         {
            VObject shit = null;
-           if(z_acz_z.TryGetValue(name, out shit))
+           if(systemDict.TryGetValue(name, out shit))
                return shit;
            else
              return null;
@@ -370,24 +370,24 @@ namespace Welvenor
 		
 		#region Object Tracking
 		/// <summary>
-		/// Rounds the new length up to the next multiple of z_abf_z above the current length, so
-		/// growth is always at least one z_abf_z block. An empty array grows to exactly z_abf_z
+		/// Rounds the new length up to the next multiple of objectArrayBlock above the current length, so
+		/// growth is always at least one objectArrayBlock block. An empty array grows to exactly objectArrayBlock
 		/// slots. Old references are kept in place, and every new slot gets its own empty
 		/// WeakReference so that callers can set Target without a null check.
 		/// </summary>
 		protected static void ExpandObjectArray()
 		{
-            int exPos = (z_aee_z.Length / z_abf_z);
-			WeakReference[] temp = z_aee_z;
-            z_aee_z = new WeakReference[((exPos + 1) * z_abf_z)];
+            int exPos = (objectArray.Length / objectArrayBlock);
+			WeakReference[] temp = objectArray;
+            objectArray = new WeakReference[((exPos + 1) * objectArrayBlock)];
 			int i;
 			for(i=0; i<temp.Length; i++)
             {
-				z_aee_z[i] = temp[i];
+				objectArray[i] = temp[i];
 			}
 
-			for(i=temp.Length; i<z_aee_z.Length; i++)
-			  z_aee_z[i] = new WeakReference(null);
+			for(i=temp.Length; i<objectArray.Length; i++)
+			  objectArray[i] = new WeakReference(null);
 		}
 		#endregion
 		
@@ -395,7 +395,7 @@ namespace Welvenor
 		#region Class Management
 		internal static VClass FindClass(string name)
 		{
-			object aClass = FindObject(z_rk_z(name));
+			object aClass = FindObject(Intern(name));
 			if (aClass != null && aClass is VClass)
 			{
 				return (VClass) aClass;
@@ -409,7 +409,7 @@ namespace Welvenor
 		protected static VClass GetMappedClass(Object obj)
 		{
             VClass shit = null;
-                if( z_abt_z.TryGetValue(obj.GetType(), out shit))
+                if( classMap.TryGetValue(obj.GetType(), out shit))
         			return shit;
                 else
                     return null;
@@ -469,7 +469,7 @@ namespace Welvenor
 		internal static VObject FindObject(z_gs_z key)
 		{
             VObject shit;
-            if(z_acz_z.TryGetValue(key, out shit))
+            if(systemDict.TryGetValue(key, out shit))
                 return shit; 
             else
                 return null;
@@ -507,7 +507,7 @@ namespace Welvenor
         internal static int GetObjectCount()
         {
             CompressObjectArray();
-            return z_aef_z;
+            return liveObjectCount;
         }
 		
 		#region Serialization
@@ -522,10 +522,10 @@ namespace Welvenor
             //System Static Globals
 			info.AddValue("dateSaved", dateSaved);
 			info.AddValue("startupString", z_abx_z);
-            int count = z_abv_z.Count;
+            int count = startupAssemblies.Count;
             int i = 0;
             info.AddValue("startupAssembliesCount",count);
-            foreach (string assembly in z_abv_z)
+            foreach (string assembly in startupAssemblies)
             {
 				info.AddValue("startupAssembly" + i, assembly);
                 i++;
@@ -602,10 +602,10 @@ namespace Welvenor
             info.AddValue("subclassSelectorMapped", subclassSelectorMapped, typeof(z_gs_z));
 
             //Class Map
-            count = z_abt_z.Count;
+            count = classMap.Count;
             i = 0;
             info.AddValue("classMapCount", count);
-            foreach (KeyValuePair<Type, VClass> kvp in z_abt_z)
+            foreach (KeyValuePair<Type, VClass> kvp in classMap)
             {
                 info.AddValue("cmtype" + i, kvp.Key, typeof(Type));
                 info.AddValue("cmclass" + i, kvp.Value, typeof(VClass));
@@ -613,10 +613,10 @@ namespace Welvenor
             }
 
 			//symbol table
-            count = z_aby_z.Count;
+            count = symbolTable.Count;
             i = 0;
             info.AddValue("symbolTableCount", count);
-            foreach (KeyValuePair<string, z_gs_z> kvp in z_aby_z)
+            foreach (KeyValuePair<string, z_gs_z> kvp in symbolTable)
             {
                 info.AddValue("stkey" + i, kvp.Key);
                 info.AddValue("stsymbol" + i, kvp.Value, typeof(z_gs_z));
@@ -624,10 +624,10 @@ namespace Welvenor
             }
 
 			//system Dictionary 
-            count = z_acz_z.Count;
+            count = systemDict.Count;
             i = 0;
             info.AddValue("systemDictCount", count);
-            foreach (KeyValuePair<z_gs_z, VObject> kvp in z_acz_z)
+            foreach (KeyValuePair<z_gs_z, VObject> kvp in systemDict)
             {
                 info.AddValue("sdsymbol" + i, kvp.Key, typeof(z_gs_z));
                 info.AddValue("sdoop" + i, kvp.Value, typeof(VObject));
@@ -636,14 +636,14 @@ namespace Welvenor
 		}
 		#endregion
 
-        internal static string z_aek_z()
+        internal static string GetStartupString()
         {
             return z_abx_z;
         }
 
         public static string GetStartupDirectory()
         {
-            return z_abw_z;
+            return startupDir;
         }
 
 	
@@ -665,9 +665,9 @@ namespace Welvenor
 
         private static void ResetObjectTracking()
         {
-            z_aee_z = new WeakReference[0];
-            z_aef_z = 0;
-            z_aeg_z = 0;
+            objectArray = new WeakReference[0];
+            liveObjectCount = 0;
+            firstFreeSlot = 0;
         }
 
 
@@ -694,24 +694,24 @@ namespace Welvenor
         /// Interns strings: the same text always returns the same symbol object, so symbols can be
         /// compared by reference. Unknown text is added to the table permanently.
         /// </summary>
-        public static z_gs_z z_rk_z(String str)
+        public static z_gs_z Intern(String str)
 		{
 			z_gs_z symbol;
-            if(z_aby_z.TryGetValue(str, out symbol))
+            if(symbolTable.TryGetValue(str, out symbol))
             {
                 return symbol;
             }
 			else
 			{
 				symbol = new z_gs_z(str);
-                z_aby_z[str] = symbol;
+                symbolTable[str] = symbol;
 				return symbol;
 			}
         }
         #endregion
         internal static void LoadStartupAssemblies()
         {
-            foreach (String assemblyName in z_abv_z)
+            foreach (String assemblyName in startupAssemblies)
                 Assembly.Load(assemblyName);
         }
 
@@ -784,11 +784,11 @@ namespace Welvenor
         /// </summary>
         internal static void RemoveStartupAssembly(string assemblyName)
         {
-            for (int i = 0; i < z_abv_z.Count; i++)
+            for (int i = 0; i < startupAssemblies.Count; i++)
             {
-                if (z_abv_z[i].ToString() == assemblyName)
+                if (startupAssemblies[i].ToString() == assemblyName)
                 {
-                    z_abv_z.RemoveAt(i);
+                    startupAssemblies.RemoveAt(i);
                     return;
                 }
             }
@@ -800,17 +800,17 @@ namespace Welvenor
         /// </summary>
         public static VClass Root()
         {
-            return ((VClass)z_hs_z.FindObject(z_hs_z.z_rk_z(z_hs_z.z_abp_z)));
+            return ((VClass)z_hs_z.FindObject(z_hs_z.Intern(z_hs_z.rootClassName)));
         }
 
         internal static void SetClassMap(Type aType, VClass aClass)
         {
-            z_abt_z[aType]= aClass;
+            classMap[aType]= aClass;
         }
 
-        protected static void z_hx_z(z_gs_z key, VObject anObject)
+        protected static void SetGlobal(z_gs_z key, VObject anObject)
         {
-            z_acz_z[key] = anObject;
+            systemDict[key] = anObject;
         }
 
 		/// <summary>
@@ -821,8 +821,8 @@ namespace Welvenor
 		/// </summary>
 		internal static void SetGlobalInit(string keyname, VObject anObject)
 		{
-            z_gs_z key = z_hs_z.z_rk_z(keyname);
-			z_hx_z(key, anObject);
+            z_gs_z key = z_hs_z.Intern(keyname);
+			SetGlobal(key, anObject);
 
 			switch (keyname)
 			{
@@ -903,7 +903,7 @@ namespace Welvenor
         #endregion
 
 
-        internal static void z_ael_z(string startupString)
+        internal static void SetStartupString(string startupString)
         {
             //lets just save the string
             z_abx_z = startupString;

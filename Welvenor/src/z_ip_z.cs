@@ -63,13 +63,13 @@ namespace Welvenor
 				directory+="/";
 			}
 
-			// Namespaces handed to the assembly builder, together with z_abo_z.
+			// Namespaces handed to the assembly builder, together with rootNamespace.
 			this.usings=new string [] 
 					{"jabber.client","System","System.Collections","System.Drawing","System.Collections.Generic",
 					"System.IO","System.Threading",
 					"System.Windows.Forms",
 					
-					z_abo_z, };
+					rootNamespace, };
 			;
 
 		}

@@ -17,12 +17,12 @@ namespace Welvenor
 		// Image header; written and matched byte by byte, so every char must be below 256.
 		public const string vistaSignature = "WELVENOR IMAGE 1\n";
 		// Size of the reader's character tables.
-		public const int z_abd_z = 256;
+		public const int charTableSize = 256;
 		// Growth step of the object-tracking array.
-		public const int z_abf_z = 1024;
+		public const int objectArrayBlock = 1024;
 		// Namespace handed to the generated executables.
-		public const string z_abo_z = "Welvenor";
+		public const string rootNamespace = "Welvenor";
 		// Name of the root class.
-		public const string z_abp_z = "Object";
+		public const string rootClassName = "Object";
 	}
 }

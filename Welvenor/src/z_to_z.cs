@@ -276,7 +276,7 @@ public class z_to_z : ParseNode {
     if (optimizeSelectorAndReceiver(compilerUtil)) {  // selector is replaced in optimizeSelectorAndReceiver()
       // When an optimizer left no selector, "super" is looked up as a fallback.
       if (selector==null) {
-        selector = aCompilerUtil.z_rv_z(z_hs_z.z_rk_z("super"));
+        selector = aCompilerUtil.z_rv_z(z_hs_z.Intern("super"));
       }
     } else {
       selector = compilerUtil.z_qs_z(aSelector, argNodes.Length);
@@ -401,7 +401,7 @@ public class z_to_z : ParseNode {
   }  // sizeIfTrueIfFalse()
 
   private int sizeIfNil(CompilerUtil aCompilerUtil, bool forValue) {
-    compareSelector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("=="), 1);
+    compareSelector = compilerUtil.z_qs_z(z_hs_z.Intern("=="), 1);
     codeSizes = new int[1];
 
     ParseNode argVal=argNodes[0];
@@ -542,7 +542,7 @@ public class z_to_z : ParseNode {
     }
     // The two blocks are swapped and the node is retyped as ifTrue:ifFalse:, so one code path
     // serves both orders.
-    selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("ifTrue:ifFalse:"), 2);
+    selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
     optType = 3;
     ParseNode temp = argNodes[0];
     argNodes[0] = argNodes[1];
@@ -558,7 +558,7 @@ public class z_to_z : ParseNode {
     // ifNil:ifNotNil: is rewritten to type 17 with a placeholder first block. The recursive call
     // then turns it into ifTrue:ifFalse: on "receiver == nil".
     if (optType == 16) {  // ifNil:ifNotNil:
-      selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("ifNil:ifNotNil:"), 2);
+      selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifNil:ifNotNil:"), 2);
       optType = 17;
       ParseNode[] newArray = new ParseNode[2];
       newArray[0] = BlockNode.z_qu_z(ParseNode.z_ro_z);
@@ -575,13 +575,13 @@ public class z_to_z : ParseNode {
     if (!z_uq_z(argNodes[0]) || !z_uq_z(argNodes[1])) {
       return false;
     }
-    selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("ifTrue:ifFalse:"), 2);
+    selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
     optType = 3;
     List<ParseNode> nilsArray = new List<ParseNode>();
     nilsArray.Add((ParseNode)ParseNode.z_ro_z);
     // The receiver is wrapped in a plain "== nil" send, so the test becomes an ordinary boolean
     // branch.
-    receiverNode = new z_to_z(receiverNode, z_hs_z.z_rk_z("=="), nilsArray.ToArray(), 0, aCompilerUtil);
+    receiverNode = new z_to_z(receiverNode, z_hs_z.Intern("=="), nilsArray.ToArray(), 0, aCompilerUtil);
     return true;
   }  // ensureOptimizedIfNil()
 
@@ -589,11 +589,11 @@ public class z_to_z : ParseNode {
     if (!z_uq_z(argNodes[0]) || !z_uq_z(argNodes[1])) {
       return false;
     }
-    selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("ifTrue:ifFalse:"), 2);
+    selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
     optType = 3;
     List<ParseNode> nilsArray = new List<ParseNode>();
     nilsArray.Add((ParseNode)ParseNode.z_ro_z);
-    receiverNode = new z_to_z(receiverNode, z_hs_z.z_rk_z("=="), nilsArray.ToArray(), 0, aCompilerUtil);
+    receiverNode = new z_to_z(receiverNode, z_hs_z.Intern("=="), nilsArray.ToArray(), 0, aCompilerUtil);
     // The branches are swapped so the not-nil block runs when "== nil" is false.
     ParseNode[] newArray = new ParseNode[2];
     newArray[0] = argNodes[1];
@@ -654,7 +654,7 @@ public class z_to_z : ParseNode {
     }
     // A form without by: is retyped as to:by:do: with type 12 and a step of 1.
     if (argNodes.Length < 3) {
-      selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("to:by:do:"), 3);
+      selector = compilerUtil.z_qs_z(z_hs_z.Intern("to:by:do:"), 3);
       optType = 12;
     }
     limitArg = argNodes[argNodes.Length-1];
@@ -698,10 +698,10 @@ public class z_to_z : ParseNode {
       argNodes = new ParseNode[1];
       argNodes[0] = BlockNode.z_qu_z(ParseNode.z_ro_z);
       if (optType == 10) {
-        selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("whileTrue:"), 1);
+        selector = compilerUtil.z_qs_z(z_hs_z.Intern("whileTrue:"), 1);
         optType = 8;
       } else {
-        selector = compilerUtil.z_qs_z(z_hs_z.z_rk_z("whileFalse:"), 1);
+        selector = compilerUtil.z_qs_z(z_hs_z.Intern("whileFalse:"), 1);
         optType = 7;
       }
       return true;
@@ -709,7 +709,7 @@ public class z_to_z : ParseNode {
     // The result of the block check is ignored here, so this path always reports success.
     ensureFirstArgBlock(aCompilerUtil);
     selector = compilerUtil.z_qs_z(
-      z_hs_z.z_rk_z(optType == 8 ? "whileTrue:" : "whileFalse:"), 1);
+      z_hs_z.Intern(optType == 8 ? "whileTrue:" : "whileFalse:"), 1);
     return true;
   }  // ensureInlinedWhiles()
 }  // to_z
