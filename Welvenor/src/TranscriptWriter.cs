@@ -10,7 +10,7 @@ namespace Welvenor
 	{
 		private TextBox screen;
 		private delegate void LocalDelegate();
-		private string seaweeed;
+		private string pendingText;
 
 		public TranscriptWriter(TextBox transcript)
 			: base()
@@ -64,13 +64,13 @@ namespace Welvenor
 			// Passed in a field because LocalDelegate takes no arguments.
 			if (screen.InvokeRequired)
 			{
-				IAsyncResult result = screen.BeginInvoke(new LocalDelegate(delegate { seaweeed = s; WriteOnThread(); }));
+				IAsyncResult result = screen.BeginInvoke(new LocalDelegate(delegate { pendingText = s; WriteOnThread(); }));
 				// Waits at most one second for the UI thread, then returns either way.
 				result.AsyncWaitHandle.WaitOne(1000, true);
 			}
 			else
 			{
-				seaweeed = s;
+				pendingText = s;
 				WriteOnThread();
 			}
 		}
@@ -79,9 +79,9 @@ namespace Welvenor
 		{
 			// Drops the older half before an append that would pass MaxLength; 1,000 characters
 			// keep their last 500.
-			if (screen.Text.Length + seaweeed.Length > screen.MaxLength)
+			if (screen.Text.Length + pendingText.Length > screen.MaxLength)
 				screen.Text = screen.Text.Substring(screen.Text.Length / 2);
-			screen.AppendText(seaweeed);
+			screen.AppendText(pendingText);
 		}
 
 		public override void WriteLine(string s)

@@ -26,7 +26,7 @@ namespace Welvenor
 
 		protected VBoolean(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) {
 
-			value = (bool)info.GetBoolean("value");
+			value = info.GetBoolean("value");
 		}
 
 

@@ -37,11 +37,11 @@ namespace Welvenor
 
 		protected VDictionary(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) {
 
-			int count = (int)info.GetInt32("dictionaryCount");
+			int count = info.GetInt32("dictionaryCount");
 			entries = new Dictionary<string, object>();
 
 			for(int i=0; i<count; i++){
-				string key = (string)info.GetString("dictionaryKey" + i);
+				string key = info.GetString("dictionaryKey" + i);
 				// Each value is read back with the type recorded for it, at the same index as its
 				// key.
 				Type objType = (Type)info.GetValue("type" + i, typeof(Type));

@@ -32,7 +32,7 @@ namespace Welvenor
 
 			// The "classtyp" tag written by GetObjectData picks the type the class is read back
 			// as; a "null" tag leaves ValueClass null.
-			string classType = (string)info.GetString("classtyp");
+			string classType = info.GetString("classtyp");
 			if (classType == "VClass") {
 				ValueClass = (VClass)info.GetValue("class", typeof(VClass));
 

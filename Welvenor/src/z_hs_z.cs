@@ -359,9 +359,9 @@ namespace Welvenor
 
         internal static VObject GetGlobal(z_gs_z name)
         {
-           VObject shit = null;
-           if(systemDict.TryGetValue(name, out shit))
-               return shit;
+           VObject found = null;
+           if(systemDict.TryGetValue(name, out found))
+               return found;
            else
              return null;
         }
@@ -408,9 +408,9 @@ namespace Welvenor
 
 		protected static VClass GetMappedClass(Object obj)
 		{
-            VClass shit = null;
-                if( classMap.TryGetValue(obj.GetType(), out shit))
-        			return shit;
+            VClass found = null;
+                if( classMap.TryGetValue(obj.GetType(), out found))
+        			return found;
                 else
                     return null;
         }
@@ -468,9 +468,9 @@ namespace Welvenor
 		#region Symbol Management
 		internal static VObject FindObject(z_gs_z key)
 		{
-            VObject shit;
-            if(systemDict.TryGetValue(key, out shit))
-                return shit; 
+            VObject found;
+            if(systemDict.TryGetValue(key, out found))
+                return found; 
             else
                 return null;
 		}
