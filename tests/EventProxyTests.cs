@@ -5,7 +5,7 @@ using Xunit;
 namespace Welvenor.Tests
 {
 	/// <summary>
-	/// The event proxies of z_bzu_z, bound the way VHandler.AddHandler binds them: the CLR event to
+	/// The event proxies of EventProxyBuilder, bound the way VHandler.AddHandler binds them: the CLR event to
 	/// the proxy's "z_bah_z" by name, and the proxy's "z_aim_z" event to a (Type, object[]) method.
 	/// </summary>
 	public class EventProxyTests
@@ -45,7 +45,7 @@ namespace Welvenor.Tests
 		private static Recorder Wire(Source source, string eventName)
 		{
 			EventInfo eventInfo = source.GetType().GetEvent(eventName);
-			object proxy = new z_bzu_z(source.GetType().ToString()).z_baz_z(eventInfo);
+			object proxy = new EventProxyBuilder(source.GetType().ToString()).z_baz_z(eventInfo);
 			eventInfo.AddEventHandler(source, Delegate.CreateDelegate(eventInfo.EventHandlerType, proxy, "z_bah_z"));
 
 			Recorder recorder = new Recorder();

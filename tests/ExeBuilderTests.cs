@@ -6,7 +6,7 @@ using Xunit;
 namespace Welvenor.Tests
 {
 	/// <summary>
-	/// The exe builder z_ip_z: it saves the image into a standalone program whose entry,
+	/// The exe builder ExeBuilder: it saves the image into a standalone program whose entry,
 	/// Vm.z_aaw_z, loads the image back and runs the static function main.
 	/// </summary>
 	public class ExeBuilderTests : IClassFixture<VmFixture>
@@ -17,7 +17,7 @@ namespace Welvenor.Tests
 		}
 
 		/// <summary>
-		/// Defines the class, saves the image the way z_ip_z.z_iq_z does (compiled, into a stream),
+		/// Defines the class, saves the image the way ExeBuilder.z_iq_z does (compiled, into a stream),
 		/// builds the console program exeName from it in the fixture's folder, takes the class out
 		/// again and runs the exe under mono; returns what it wrote to stdout and stderr.
 		/// </summary>
@@ -29,7 +29,7 @@ namespace Welvenor.Tests
 				MemoryStream image = new MemoryStream();
 				VeFileIO.SaveFile(image, true);
 				image.Position = 0;
-				Assert.True(new z_ip_z(".", false, false, null).z_aaa_z(exeName, new Vm(), image));
+				Assert.True(new ExeBuilder(".", false, false, null).z_aaa_z(exeName, new Vm(), image));
 			}
 			finally
 			{

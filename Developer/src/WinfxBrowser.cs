@@ -9,7 +9,7 @@ namespace Welvenor
 	/// <summary>
 	/// Tools → Winfx Browser: the .NET types that scripts can map classes to and bind primitives
 	/// to. The tree holds the assemblies the interpreter knows (those TypeResolver registers are
-	/// loaded into z_bzj_z's list; ones that are absent, like WPF under Mono, are skipped), their
+	/// loaded into AssemblyLoader's list; ones that are absent, like WPF under Mono, are skipped), their
 	/// namespaces and their public types; the list shows the selected type's constructors,
 	/// methods, properties and events.
 	/// </summary>
@@ -105,7 +105,7 @@ namespace Welvenor
 			if (!Vm.IsInitialized())
 				TypeResolver.Initialize();
 
-			List<Assembly> assemblies = new List<Assembly>(z_bzj_z.z_aok_z().z_bzs_z());
+			List<Assembly> assemblies = new List<Assembly>(AssemblyLoader.Instance().LoadedAssemblies());
 			assemblies.Sort(delegate(Assembly a, Assembly b) { return string.Compare(a.GetName().Name, b.GetName().Name, StringComparison.OrdinalIgnoreCase); });
 
 			typeTree.BeginUpdate();

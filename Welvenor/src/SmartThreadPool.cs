@@ -16,7 +16,7 @@ namespace Welvenor {
 		// how long z_aia_z lets running items finish before it aborts their threads
 		private const int ShutdownWait = 500;
 
-		private z_bdu_z _stpStartInfo = new z_bdu_z();
+		private STPStartInfo _stpStartInfo = new STPStartInfo();
 		private WorkItemsQueue _workItemsQueue = new WorkItemsQueue();
 		private ArrayList _workerThreads = new ArrayList();		// guarded by lock(_workerThreads), as is all pool state
 		private Hashtable _workItemsGroups = new Hashtable();	// groups with items queued or running

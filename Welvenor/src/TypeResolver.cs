@@ -66,7 +66,7 @@ namespace Welvenor
         public static void AddNamespace(string name)
         {
             namespaces[name] = name;
-            z_bzj_z.z_aok_z().z_bzp_z(name);
+            AssemblyLoader.Instance().LoadAssembly(name);
         }
 
         private static Type SearchType(string typeName)
@@ -78,7 +78,7 @@ namespace Welvenor
             if (type != null) 
                 return type;
 
-            foreach (Assembly assembly in z_bzj_z.z_aok_z().z_bzs_z())
+            foreach (Assembly assembly in AssemblyLoader.Instance().LoadedAssemblies())
             {
                 type = assembly.GetType(typeName, false, true);
                 if (type != null)
@@ -87,7 +87,7 @@ namespace Welvenor
 
             foreach (string prefix in namespaces.Values)
             {
-                foreach (Assembly assembly in z_bzj_z.z_aok_z().z_bzs_z())
+                foreach (Assembly assembly in AssemblyLoader.Instance().LoadedAssemblies())
                 {
                     type = assembly.GetType(
                         string.Format("{0}.{1}", prefix, typeName), false, true);
@@ -103,7 +103,7 @@ namespace Welvenor
                     return type;
             }
 
-            foreach (Assembly assembly in z_bzj_z.z_aok_z().z_bzs_z())
+            foreach (Assembly assembly in AssemblyLoader.Instance().LoadedAssemblies())
             {
                 string name = typeName.ToLower();
                 foreach (Type atype in assembly.GetTypes())

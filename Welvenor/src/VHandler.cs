@@ -45,7 +45,7 @@ namespace Welvenor
 		 */
 		public static VObject AddHandler(object sourceObject, string name, VBlock handler)
 		{
-		z_bzu_z builder = new z_bzu_z(sourceObject.GetType().ToString());
+		EventProxyBuilder builder = new EventProxyBuilder(sourceObject.GetType().ToString());
 		   System.Type baseType = sourceObject.GetType();
 		   EventInfo eventInfo = baseType.GetEvent(name);
 

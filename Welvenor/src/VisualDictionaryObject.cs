@@ -69,12 +69,12 @@ namespace Welvenor
 
     public class EventProxyCache
     {
-        private z_bzw_z proxyGenerator;
+        private EventProxyGenerator proxyGenerator;
         private string prefix;
         public EventProxyCache(string Name)
         {
             prefix = Name;
-            proxyGenerator = new z_bzw_z(Name);
+            proxyGenerator = new EventProxyGenerator(Name);
         }
         
         /// <summary>

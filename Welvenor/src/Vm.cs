@@ -705,7 +705,7 @@ namespace Welvenor
         }
 
         /// <summary>
-        /// Entry of the executables z_ip_z builds: loads the image from the entry assembly's "image"
+        /// Entry of the executables ExeBuilder builds: loads the image from the entry assembly's "image"
         /// resource and runs the static function main of the first class that has one.
         /// </summary>
         public static void z_aaw_z()

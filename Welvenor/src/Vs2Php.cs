@@ -7,11 +7,11 @@ namespace Welvenor{
 	public class Vs2Php : Component {
 		// helper components
 		private Marshal serializer;
-		private z_yr_z connector;
+		private PhpConnector connector;
 		
 		public Vs2Php() {
 			serializer = new Marshal();
-			connector = new z_yr_z();
+			connector = new PhpConnector();
 		}
 		
 		// serializes a welvenor data structure for

@@ -16,7 +16,7 @@ namespace Welvenor {
 
 		private WorkItemCallback _callback;				// Callback delegate for the callback function
         private object _state;						// State with which to call the callback funciton
-        private z_bbf_z _callerContext;	// The caller thread context
+        private CallerThreadContext _callerContext;	// The caller thread context
 		private object _result;					// Stores the value returned from the callback
 		private Exception _exception;				// Stores the exception, it the callback thrown it
 		private WorkItemState _workItemState;        // Indicate the state of this work item
@@ -59,7 +59,7 @@ namespace Welvenor {
 			// The context is captured here, on the queuing thread, and only when the item info
 			// asks for it.
 			if (_workItemInfo.z_bht_z || _workItemInfo.z_bhu_z)
-				_callerContext = z_bbf_z.Capture(_workItemInfo.z_bht_z, _workItemInfo.z_bhu_z);
+				_callerContext = CallerThreadContext.Capture(_workItemInfo.z_bht_z, _workItemInfo.z_bhu_z);
 
 			_callback	= callback;
 			_state	= state;
@@ -147,15 +147,15 @@ namespace Welvenor {
 		}
 
 		private void PerformWorkItemCallback() {
-			z_bbf_z callerThreadContext = null;
+			CallerThreadContext callerThreadContext = null;
 			// The caller's context is applied for the callback, and this thread's own context is
 			// restored afterwards.
 			if (null != _callerContext) {
 				// Save the existing thread context. On this thread.
-				callerThreadContext = z_bbf_z.Capture(_callerContext.z_bbm_z, _callerContext.z_bbn_z);
+				callerThreadContext = CallerThreadContext.Capture(_callerContext.z_bbm_z, _callerContext.z_bbn_z);
 
 				// Set the captured custom context to this thread. On this thread.
-				z_bbf_z.z_bbo_z(_callerContext);
+				CallerThreadContext.z_bbo_z(_callerContext);
 			}
 
 			Exception e = null;
@@ -170,7 +170,7 @@ namespace Welvenor {
 
 			if (null != _callerContext) {
 				// Restore the original thread context. On this thread.
-				z_bbf_z.z_bbo_z(callerThreadContext);
+				CallerThreadContext.z_bbo_z(callerThreadContext);
 			}
 
 			z_bjz_z(result, e);
@@ -354,7 +354,7 @@ namespace Welvenor {
 			Exception e = null;
 			object result = GetResult(millisecondsTimeout, exitContext, cancelWaitHandle, out e);
 			if (null != e) {
-				throw new z_bbt_z("The work item caused an excpetion, see the inner exception for details", e);
+				throw new WorkItemResultException("The work item caused an excpetion, see the inner exception for details", e);
 			}
 			return result;
 		}
@@ -366,7 +366,7 @@ namespace Welvenor {
 			// Checked before IsCompleted, which is also true for canceled items, so a canceled
 			// item throws rather than returning a null result.
 			if (WorkItemState.Canceled == GetWorkItemState()) {
-				throw new z_bbr_z("Work item canceled");
+				throw new WorkItemCancelException("Work item canceled");
 			}
 
 			if (IsCompleted) {
@@ -379,7 +379,7 @@ namespace Welvenor {
 				bool timeout = (false == wh.WaitOne(millisecondsTimeout, exitContext));
 				InternalReleaseWaitHandle();
 				if (timeout) {
-					throw new z_bbs_z("Work item timeout");
+					throw new WorkItemTimeoutException("Work item timeout");
 				}
 			} else {
 				WaitHandle wh = InternalGetWaitHandle();
@@ -391,13 +391,13 @@ namespace Welvenor {
 				switch (index) {
 					case WaitHandle.WaitTimeout:
 					case 1:
-						throw new z_bbs_z("Work item timeout");
+						throw new WorkItemTimeoutException("Work item timeout");
 				}
 			}
 
 			// Cancel also signals the event, so the state is checked again after waking.
 			if (WorkItemState.Canceled == GetWorkItemState()) {
-				throw new z_bbr_z("Work item canceled");
+				throw new WorkItemCancelException("Work item canceled");
 			}
 
 			e = _exception;

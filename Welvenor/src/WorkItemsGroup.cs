@@ -21,7 +21,7 @@ namespace Welvenor
         /// </summary>
         private readonly ManualResetEvent _isIdleWaitHandle = new ManualResetEvent(true);
 
-        private z_bcr_z _workItemsQueue;
+        private PriorityQueue _workItemsQueue;
         /// <summary>
         /// Items handed to the pool and not yet completed. Dispatch stops while this is at
         /// _concurrency.
@@ -60,7 +60,7 @@ namespace Welvenor
             _stp = stp;
             _concurrency = concurrency;
             _workItemsGroupStartInfo = new WorkItemsGroupStartInfo(wigStartInfo);
-            _workItemsQueue = new z_bcr_z();
+            _workItemsQueue = new PriorityQueue();
             _workItemsInStpQueue = _workItemsExecutingInStp;
         }
 

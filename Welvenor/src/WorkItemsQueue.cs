@@ -22,7 +22,7 @@ namespace Welvenor
         /// on that to tell linked entries from unlinked ones.
         /// </summary>
         private WaiterEntry headWaiterEntry = new WaiterEntry();
-        private z_bcr_z workItems = new z_bcr_z();
+        private PriorityQueue workItems = new PriorityQueue();
         private bool isWorkItemsQueueActive = true;
         private int waitersCount = 0;
 

@@ -1,5 +1,5 @@
 // Stand-in for jabber-net's XMPP client (no registry serves jabber-net), written from its callers (vs2vs.cs,
-// Vm.JabberClient(), z_ip_z.cs) with only the members they use: JabberClient logs in (SASL PLAIN, resource bind,
+// Vm.JabberClient(), ExeBuilder.cs) with only the members they use: JabberClient logs in (SASL PLAIN, resource bind,
 // session, presence), sends <message> stanzas and raises OnMessage for received ones. Connect() is synchronous
 // and throws when the connection or the login fails.
 using System;

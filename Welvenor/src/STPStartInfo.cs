@@ -10,7 +10,7 @@ namespace Welvenor
     /// These are thread pool start settings. The copy constructor duplicates every field, and the
     /// base constructor copies the base part.
     /// </summary>
-    public class z_bdu_z : WorkItemsGroupStartInfo
+    public class STPStartInfo : WorkItemsGroupStartInfo
     {
         private int _Throttle;
         private int _MaxWorkerThreads;
@@ -18,7 +18,7 @@ namespace Welvenor
         private ThreadPriority _ThreadPriority;
         private string _PerformanceCounterInstanceName;
 
-        public z_bdu_z()
+        public STPStartInfo()
         {
             // 60 * 1000 gives 60000.
             _Throttle = 60 * 1000;
@@ -32,7 +32,7 @@ namespace Welvenor
             _PerformanceCounterInstanceName = SmartThreadPool.DefaultPerformanceCounterInstanceName;
         }
 
-        public z_bdu_z(z_bdu_z stpStartInfo)
+        public STPStartInfo(STPStartInfo stpStartInfo)
             : base(stpStartInfo)
         {
             _Throttle = stpStartInfo._Throttle;

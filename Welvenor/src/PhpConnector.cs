@@ -5,10 +5,10 @@ using System.Text;
 
 namespace Welvenor
 {
-	public class z_yr_z
+	public class PhpConnector
 	{
 		public 
-		z_yr_z()
+		PhpConnector()
 		{
 			url = "";
 			// Only the first five digits of the current tick count are kept, so the session tag is

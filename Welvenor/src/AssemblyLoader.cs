@@ -6,12 +6,12 @@ using System.IO;
 namespace Welvenor {
 	// class to manage loading of any dynamically referenced types from dlls
 	// main purpose is to aid designer support, but could be used for general extending as well
-	public class z_bzj_z {
+	public class AssemblyLoader {
 		// assemblies known so far, by name
 		private Dictionary<string, Assembly> loadedAssemblies = new Dictionary<string, Assembly>();
 		
 		// singleton access
-	  private static z_bzj_z instance;
+	  private static AssemblyLoader instance;
 		// store what directory are we executing in
 		// NOTE: the designer environment might be different from
 		// what Studio is running in, so maintain a separate directory
@@ -21,7 +21,7 @@ namespace Welvenor {
 		private string designerDirectory;
 		
 		// private singleton constructor
-		private z_bzj_z() {
+		private AssemblyLoader() {
 			// A trailing separator lets a file name be appended directly.
 			executingDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
 			// This is the directory holding the assembly that defines string.
@@ -37,15 +37,15 @@ namespace Welvenor {
 			}
 		}
 		
-		public static z_bzj_z z_aok_z() {
+		public static AssemblyLoader Instance() {
 			if (instance == null) {
-				instance = new z_bzj_z();
+				instance = new AssemblyLoader();
 			}
 			return instance;
 		}
 		
 		// gets an assembly by name, loading it from the known directories if needed
-		public Assembly z_bzp_z(string name) {
+		public Assembly LoadAssembly(string name) {
 			Assembly assem = null;
 			// Search order is the current directory, then system, executing and designer. Each
 			// failure is swallowed, and the first success wins. A miss is not cached, so each call
@@ -81,7 +81,7 @@ namespace Welvenor {
 		}
 		
 		// gets an array of the assemblies known so far
-		public Assembly[] z_bzs_z() {
+		public Assembly[] LoadedAssemblies() {
 			// This returns a snapshot copy, so later loads don't change an array already handed
 			// out.
 			Assembly[] assems = new Assembly[loadedAssemblies.Values.Count];

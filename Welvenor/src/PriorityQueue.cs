@@ -7,7 +7,7 @@ namespace Welvenor
 	/// Five FIFO queues, and index 0 is served first. Items of equal priority leave in the order
 	/// they were inserted.
 	/// </summary>
-	public sealed class z_bcr_z : IEnumerable
+	public sealed class PriorityQueue : IEnumerable
 	{
 		/// <summary>
 		/// Array of queues of work items
@@ -22,7 +22,7 @@ namespace Welvenor
 		int itemCount;
 		int version;
 
-		public z_bcr_z()
+		public PriorityQueue()
 		{
 			for(int i = 0; i < queues.Length; ++i)
 			{
@@ -130,7 +130,7 @@ namespace Welvenor
 		private class PriorityQueueEnumerator : IEnumerator
 		{
 			// The priority queue we are iterating on
-			z_bcr_z priorityQueue;
+			PriorityQueue priorityQueue;
 
 			// Enumerator version of the priority queue.
 			int version;
@@ -141,7 +141,7 @@ namespace Welvenor
 			// The current active queue enumerator
 			IEnumerator enumerator;
 
-			public PriorityQueueEnumerator(z_bcr_z priorityQueue)
+			public PriorityQueueEnumerator(PriorityQueue priorityQueue)
 			{
 				this.priorityQueue = priorityQueue;
 				version = this.priorityQueue.version;

@@ -6,15 +6,15 @@ namespace Welvenor
 	/// <summary>
 	/// Makes event proxy objects for VHandler: the object's z_bah_z method has the event's delegate
 	/// signature and passes each call on through its z_aim_z event (a z_bzt_z). The proxy types
-	/// are built by z_bzw_z, named after the source type.
+	/// are built by EventProxyGenerator, named after the source type.
 	/// </summary>
-	public class z_bzu_z
+	public class EventProxyBuilder
 	{
-		private z_bzw_z generator;
+		private EventProxyGenerator generator;
 
-		public z_bzu_z(string typeName)
+		public EventProxyBuilder(string typeName)
 		{
-			generator = new z_bzw_z(typeName);
+			generator = new EventProxyGenerator(typeName);
 		}
 
 		/// <summary>

@@ -13,7 +13,7 @@ namespace Welvenor
 	/// Creates a Win Dos Exe Object that represents an Exe written in Vs.
 	/// Some code has to be in the special "main" function.
 	/// </summary>
-	public class z_ip_z:VObject
+	public class ExeBuilder:VObject
    {
 		//fields
 		PEFileKinds peKind;
@@ -28,7 +28,7 @@ namespace Welvenor
 		/// <summary> 
 		/// Constructs the finished project ready for compiling.
 		/// </summary>
-		public z_ip_z()
+		public ExeBuilder()
 			:this(@".",true,false,null)
 		{}
 			
@@ -36,7 +36,7 @@ namespace Welvenor
 		/// dll takes precedence over win. With both true the output is a DLL; with both false it is
 		/// a console program.
 		/// </summary>
-		public z_ip_z(string path,bool win,bool dll,string license)
+		public ExeBuilder(string path,bool win,bool dll,string license)
 			:base(z_hs_z.compilerClass)
 		{	
 			
@@ -78,7 +78,7 @@ namespace Welvenor
         public static void 
         z_iq_z(string filename)
 		{
-			z_ip_z x = new z_ip_z();
+			ExeBuilder x = new ExeBuilder();
 
 			// Sets the working directory to the running executable's folder, so a relative file
 			// name resolves there.

@@ -9,20 +9,20 @@ namespace Welvenor
 	/// exact signature of the event's delegate (so it binds by name) and passes its arguments on
 	/// through the z_aim_z event. Each built type has a constructor taking the EventInfo.
 	/// </summary>
-	public class z_bzw_z
+	public class EventProxyGenerator
 	{
 		private static ModuleBuilder module;
 		private static int typeCount = 0;
 		private string prefix;
 
-		public z_bzw_z(string name)
+		public EventProxyGenerator(string name)
 		{
 			prefix = name;
 		}
 
 		public Type z_baa_z(EventInfo info)
 		{
-			lock (typeof(z_bzw_z)) {
+			lock (typeof(EventProxyGenerator)) {
 				if (module == null) {
 					AssemblyBuilder assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(
 						new AssemblyName("WelvenorEventProxies"), AssemblyBuilderAccess.Run);

@@ -7,7 +7,7 @@ namespace Welvenor {
 	/// runs (z_bbo_z applies one). The call context's host context is carried; this library has no
 	/// web context, so asking for it records the flag and carries nothing.
 	/// </summary>
-	public class z_bbf_z {
+	public class CallerThreadContext {
 		private bool _captureCallContext;
 		private bool _captureHttpContext;
 		private object _hostContext;
@@ -20,8 +20,8 @@ namespace Welvenor {
 			get { return _captureHttpContext; }
 		}
 
-		public static z_bbf_z Capture(bool captureCallContext, bool captureHttpContext) {
-			z_bbf_z callerThreadContext = new z_bbf_z();
+		public static CallerThreadContext Capture(bool captureCallContext, bool captureHttpContext) {
+			CallerThreadContext callerThreadContext = new CallerThreadContext();
 			callerThreadContext._captureCallContext = captureCallContext;
 			callerThreadContext._captureHttpContext = captureHttpContext;
 			if (captureCallContext) {
@@ -30,7 +30,7 @@ namespace Welvenor {
 			return callerThreadContext;
 		}
 
-		public static void z_bbo_z(z_bbf_z callerThreadContext) {
+		public static void z_bbo_z(CallerThreadContext callerThreadContext) {
 			if (callerThreadContext._captureCallContext) {
 				CallContext.HostContext = callerThreadContext._hostContext;
 			}
@@ -38,20 +38,20 @@ namespace Welvenor {
 	}
 
 	// thrown by a work item's result when the item was canceled
-	public class z_bbr_z : Exception {
-		public z_bbr_z(string message) : base(message) {
+	public class WorkItemCancelException : Exception {
+		public WorkItemCancelException(string message) : base(message) {
 		}
 	}
 
 	// thrown by a work item's result when the wait for it timed out
-	public class z_bbs_z : Exception {
-		public z_bbs_z(string message) : base(message) {
+	public class WorkItemTimeoutException : Exception {
+		public WorkItemTimeoutException(string message) : base(message) {
 		}
 	}
 
 	// thrown by a work item's result when its callback threw; the inner exception is the cause
-	public class z_bbt_z : Exception {
-		public z_bbt_z(string message, Exception innerException) : base(message, innerException) {
+	public class WorkItemResultException : Exception {
+		public WorkItemResultException(string message, Exception innerException) : base(message, innerException) {
 		}
 	}
 
