@@ -20,10 +20,10 @@ namespace Welvenor
             this._encoder = encoder;
         }
 
-        public override void z_ok_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void GenerateStatement(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             _variable.EmitStorePrologue(stack, bytecodes);
-            _value.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            _value.GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             _variable.GenerateStore(stack, bytecodes);
         }
 
@@ -31,10 +31,10 @@ namespace Welvenor
         /// Uses a plain store rather than store-and-pop, so the assigned value stays on the stack
         /// as the result of the expression.
         /// </summary>
-        public override void z_oy_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void GenerateCode(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             _variable.EmitStorePrologue(stack, bytecodes);
-            _value.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            _value.GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             _variable.GenerateAddress(stack, bytecodes);
         }
 
@@ -45,11 +45,11 @@ namespace Welvenor
             _value.z_pb_z(aCompilerUtil);
         }
 
-        public override void z_on_z(System.IO.StringWriter sw, int indent)
+        public override void PrintOn(System.IO.StringWriter sw, int indent)
         {
-            _variable.z_on_z(sw, indent);
+            _variable.PrintOn(sw, indent);
             sw.Write(" = ");
-            _value.z_on_z(sw, indent);
+            _value.PrintOn(sw, indent);
         }
 
         public override bool IsAssignment()
@@ -62,14 +62,14 @@ namespace Welvenor
             _value.z_pd_z(aCompilerUtil);
         }
 
-        public override int z_op_z(CompilerUtil aCompilerUtil)
+        public override int StatementSize(CompilerUtil aCompilerUtil)
         {
-            return _value.z_or_z(aCompilerUtil) + _variable.StoreAndPopSize(aCompilerUtil);
+            return _value.CodeSize(aCompilerUtil) + _variable.StoreAndPopSize(aCompilerUtil);
         }
 
-        public override int z_or_z(CompilerUtil aCompilerUtil)
+        public override int CodeSize(CompilerUtil aCompilerUtil)
         {
-            return _value.z_or_z(aCompilerUtil) + _variable.AddressSize(aCompilerUtil);
+            return _value.CodeSize(aCompilerUtil) + _variable.AddressSize(aCompilerUtil);
         }
     }
 }

@@ -4,8 +4,8 @@ namespace Welvenor
 {
     /// <summary>
     /// Block literal node. It is emitted either inline, with its statements spliced into the
-    /// enclosing code, or through EmitForValue as a block object whose body is jumped over.
-    /// SizeForValue and EmitForValue must agree byte for byte.
+    /// enclosing code, or through GenerateCode as a block object whose body is jumped over.
+    /// CodeSize and GenerateCode must agree byte for byte.
     /// </summary>
     public class BlockNode : ParseNode
     {
@@ -63,11 +63,11 @@ namespace Welvenor
 
             for (int i = 0; i < last; i++)
             {
-                _statements[i].z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+                _statements[i].GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             }
         }
 
-        public override void z_ok_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void GenerateStatement(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
         }
 
@@ -84,25 +84,25 @@ namespace Welvenor
             }
 
             EmitLeadingStatements(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-            _statements[_statements.Length - 1].z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            _statements[_statements.Length - 1].GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
         public override void z_pu_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             EmitLeadingStatements(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-            _statements[_statements.Length - 1].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            _statements[_statements.Length - 1].GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
         /// <summary>
-        /// SizeForValue must run first, because it sets _argumentCountLiteral, _blockCopySelector
+        /// CodeSize must run first, because it sets _argumentCountLiteral, _blockCopySelector
         /// and _bodySize. The order is the leading byte, the argument count literal, the blockCopy
         /// send, a jump over _bodySize bytes, then the body.
         /// </summary>
-        public override void z_oy_z(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
+        public override void GenerateCode(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             bytecodes.Add(137);
             stack.z_px_z(this);
-            this._argumentCountLiteral.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            this._argumentCountLiteral.GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             this._blockCopySelector.EmitSend(stack, 1, bytecodes);
             EmitLongJump(this._bodySize, 164, bytecodes);
             stack.z_px_z(this);
@@ -115,7 +115,7 @@ namespace Welvenor
             }
 
             this.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-            // The byte 125 is added only when the block has no return of its own. SizeForValue
+            // The byte 125 is added only when the block has no return of its own. CodeSize
             // counts it as the extra 1 in _bodySize.
             if (!this._hasReturn)
             {
@@ -156,7 +156,7 @@ namespace Welvenor
             return _arguments[0];
         }
 
-        public override void z_on_z(System.IO.StringWriter sw, int indent)
+        public override void PrintOn(System.IO.StringWriter sw, int indent)
         {
             for (int i = 0; i < _statements.Length; i++)
             {
@@ -166,7 +166,7 @@ namespace Welvenor
                     continue;
                 }
                 WriteIndent(sw, indent);
-                _statements[i].z_on_z(sw, indent);
+                _statements[i].PrintOn(sw, indent);
                 sw.WriteLine(";");
             }
         }
@@ -252,7 +252,7 @@ namespace Welvenor
 
         public override void z_pd_z(CompilerUtil aCompilerUtil)
         {
-            // The selector and the count literal stay null until SizeForValue has run.
+            // The selector and the count literal stay null until CodeSize has run.
             if (_blockCopySelector != null)
             {
                 _blockCopySelector.z_pd_z(aCompilerUtil);
@@ -290,7 +290,7 @@ namespace Welvenor
 
             for (int i = 0; i < length; i++)
             {
-                size += _statements[i].z_op_z(aCompilerUtil);
+                size += _statements[i].StatementSize(aCompilerUtil);
             }
 
             return size;
@@ -304,19 +304,19 @@ namespace Welvenor
             }
 
             // Expects at least one statement, like EmitInlineForEffect.
-            return LeadingStatementsSize(aCompilerUtil) + _statements[_statements.Length - 1].z_op_z(aCompilerUtil);
+            return LeadingStatementsSize(aCompilerUtil) + _statements[_statements.Length - 1].StatementSize(aCompilerUtil);
         }
 
         public override int z_qp_z(CompilerUtil aCompilerUtil)
         {
-            return LeadingStatementsSize(aCompilerUtil) + _statements[_statements.Length - 1].z_or_z(aCompilerUtil);
+            return LeadingStatementsSize(aCompilerUtil) + _statements[_statements.Length - 1].CodeSize(aCompilerUtil);
         }
 
         /// <summary>
-        /// Sets the fields that EmitForValue relies on. _bodySize covers the argument stores, the
+        /// Sets the fields that GenerateCode relies on. _bodySize covers the argument stores, the
         /// inline body and, without a return, one trailing byte.
         /// </summary>
-        public override int z_or_z(CompilerUtil aCompilerUtil)
+        public override int CodeSize(CompilerUtil aCompilerUtil)
         {
             _argumentCountLiteral = aCompilerUtil.z_qq_z(new SmallInteger(this._arguments.Length), false);
             _blockCopySelector = aCompilerUtil.z_qs_z(Vm.StdSelectorBlockCopy(), 1);
@@ -328,8 +328,8 @@ namespace Welvenor
             }
 
             // Example: count literal size 1, send size 1 and body 6 give 1 + 1 + 1 + 2 + 6 = 11.
-            // The fixed 1 and 2 are the leading byte and the jump in EmitForValue.
-            return 1 + _argumentCountLiteral.z_or_z(aCompilerUtil) + _blockCopySelector.z_qt_z(aCompilerUtil, 1, false) + 2 + _bodySize;
+            // The fixed 1 and 2 are the leading byte and the jump in GenerateCode.
+            return 1 + _argumentCountLiteral.CodeSize(aCompilerUtil) + _blockCopySelector.z_qt_z(aCompilerUtil, 1, false) + 2 + _bodySize;
         }
     
         /// <summary>

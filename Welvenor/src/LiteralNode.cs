@@ -14,12 +14,12 @@ namespace Welvenor
             value = aValue;
         }
 
-        public override VObject z_oj_z()
+        public override VObject GetKey()
         {
             return value;
         }
 
-        public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public override void GenerateCode(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // Codes below 256 fit in one bytecode; larger ones go through EmitCodeWithIndex with
             // 128. Each literal pushes one stack slot.
@@ -46,7 +46,7 @@ namespace Welvenor
             }
         }
 
-        public override void z_on_z(StringWriter sw, int indent)
+        public override void PrintOn(StringWriter sw, int indent)
         {
 
             if (value.GetClass() == z_hs_z.stringClass)
@@ -78,7 +78,7 @@ namespace Welvenor
             int ct = aCompilerUtil.z_rt_z(value);
 
             // Indices 0 to 31 get one-byte codes 32 to 63 (index 5 gives 37). Others get 768 +
-            // index (index 40 gives 808), which z_oy_z emits through EmitCodeWithIndex.
+            // index (index 40 gives 808), which GenerateCode emits through EmitCodeWithIndex.
             if (ct >= 0 && ct < 32)
             {
                 code = 32 + ct;

@@ -20,7 +20,7 @@ namespace Welvenor
             this.code = code;
         }
 
-        public override VObject z_oj_z()
+        public override VObject GetKey()
         {
             return key;
         }
@@ -28,7 +28,7 @@ namespace Welvenor
         /// <summary>
         /// Emits nothing, consistent with StatementSize returning 0.
         /// </summary>
-        public override void z_ok_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public override void GenerateStatement(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // do nothing
         }
@@ -85,7 +85,7 @@ namespace Welvenor
             }
         }
 
-        public override void z_on_z(StringWriter sw, int indent)
+        public override void PrintOn(StringWriter sw, int indent)
         {
             sw.Write(key.ToString());
         }
@@ -95,7 +95,7 @@ namespace Welvenor
             return key;
         }
 
-        public override int z_op_z(CompilerUtil aCompilerUtil)
+        public override int StatementSize(CompilerUtil aCompilerUtil)
         {
             return 0;
         }
@@ -104,7 +104,7 @@ namespace Welvenor
         /// Codes below 256 take one byte. Larger codes take two when the low byte fits in six bits,
         /// and three otherwise.
         /// </summary>
-        public override int z_or_z(CompilerUtil aCompilerUtil)
+        public override int CodeSize(CompilerUtil aCompilerUtil)
         {
             if (code < 256)
             {

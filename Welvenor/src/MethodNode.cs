@@ -133,7 +133,7 @@ namespace Welvenor
             return answer;
         }
 
-        public override void z_on_z(StringWriter sw, int indent)
+        public override void PrintOn(StringWriter sw, int indent)
         {
 
 
@@ -158,7 +158,7 @@ namespace Welvenor
 
             for (int i = 0; i < methodArgs.Length; i++)
             {
-                methodArgs[i].z_on_z(sw, 0);
+                methodArgs[i].PrintOn(sw, 0);
                 if (i < methodArgs.Length - 1)
                 {
                     sw.Write(", ");
@@ -184,7 +184,7 @@ namespace Welvenor
 
                     for (int i = 0; i < methodTemps.Length; i++)
                     {
-                        methodTemps[i].z_on_z(sw, 0);
+                        methodTemps[i].PrintOn(sw, 0);
                         if (i < methodTemps.Length - 1)
                         {
                             sw.Write(", ");
@@ -193,7 +193,7 @@ namespace Welvenor
 
                     sw.WriteLine(";");
                 }
-                block.z_on_z(sw, 3);
+                block.PrintOn(sw, 3);
             }
 
             sw.WriteLine("}");

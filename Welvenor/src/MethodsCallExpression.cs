@@ -14,19 +14,19 @@ namespace Welvenor {
             messageExpressions = messages;
         }
 
-        public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
-            receiverExpression.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+        public override void GenerateCode(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
+            receiverExpression.GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             // Only messages before the last are preceded by dupRcvr; the last one uses the
             // receiver itself.
             for (int i = 0; i < messageExpressions.Length - 1; i++) {
                 bytecodes.Add((byte)136);    // dupRcvr
                 stack.z_px_z(this);
-                messageExpressions[i].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+                messageExpressions[i].GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
                 stack.z_pv_z();
                 EmitPop(stack, bytecodes);
             }
             // messages must hold at least one expression. With none this index is -1 and throws.
-            messageExpressions[messageExpressions.Length - 1].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            messageExpressions[messageExpressions.Length - 1].GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
         public override void z_pb_z(CompilerUtil aCompilerUtil) {
@@ -47,12 +47,12 @@ namespace Welvenor {
             }
         }
 
-        public override int z_or_z(CompilerUtil aCompilerUtil) {
-            // Adds 2 bytes per message except the last, for what z_oy_z adds around each of those
+        public override int CodeSize(CompilerUtil aCompilerUtil) {
+            // Adds 2 bytes per message except the last, for what GenerateCode adds around each of those
             // messages. Keep both in step.
-            int rv = receiverExpression.z_or_z(aCompilerUtil) + ((messageExpressions.Length - 1) * 2);
+            int rv = receiverExpression.CodeSize(aCompilerUtil) + ((messageExpressions.Length - 1) * 2);
             foreach (ParseNode emsg in messageExpressions) {
-                rv += emsg.z_or_z(aCompilerUtil);
+                rv += emsg.CodeSize(aCompilerUtil);
             }
             return rv;
         }

@@ -48,7 +48,7 @@ namespace Welvenor
         {
         }
 
-        public virtual VObject z_oj_z()
+        public virtual VObject GetKey()
         {
             return Vm.NilObject();
         }
@@ -97,7 +97,7 @@ namespace Welvenor
             }
         }
 
-        public virtual void z_on_z(StringWriter sw, int indent)
+        public virtual void PrintOn(StringWriter sw, int indent)
         {
         }
 
@@ -142,7 +142,7 @@ namespace Welvenor
         /// true always emits a two-byte jump from the 168 family. Otherwise distances 1..8 fit in
         /// one conditional opcode and longer ones take two bytes.
         /// </summary>
-        public void z_vz_z(bool condition, int dist, StackDepthCalculator stack, List<byte> bytecodes)
+        public void GenerateBranch(bool condition, int dist, StackDepthCalculator stack, List<byte> bytecodes)
         {
             stack.z_pv_z(1);
             if (dist == 0) // last statement
@@ -194,31 +194,31 @@ namespace Welvenor
         /// <summary>
         /// Emits the code and then one pop, so StatementSize adds 1 to CodeSize.
         /// </summary>
-        public virtual void z_ok_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void GenerateStatement(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
-            z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset); // gen code
+            GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset); // gen code
             stack.z_pv_z(); // remove it from the stack
             EmitPop(stack, bytecodes);
         }
 
         public virtual void z_ps_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
-            z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
       	public virtual void z_pu_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
- 	        z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+ 	        GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-        public virtual void z_wo_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void GenerateDiscarded(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
-            z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+            GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             // This one extra byte is why DiscardedSize is CodeSize + 1.
             bytecodes.Add(124);
         }
 
-        public virtual void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public virtual void GenerateCode(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // do nothing, should be overridden
         }
@@ -227,7 +227,7 @@ namespace Welvenor
         /// Distances 1..8 use the single opcode 143 + dist, so dist 3 gives 146. Distance 0 emits
         /// nothing, and anything else takes a two-byte jump from the 164 family.
         /// </summary>
-        public void z_va_z(int dist, List<byte> bytecodes)
+        public void GenerateJump(int dist, List<byte> bytecodes)
         {
             switch (dist)
             {
@@ -549,7 +549,7 @@ namespace Welvenor
         /// <summary>
         /// Must match the byte count GenerateBranch emits for the same arguments.
         /// </summary>
-        public int z_vj_z(bool condition, int dist)
+        public int BranchSize(bool condition, int dist)
         {
             if (dist == 0) // last statement
             {
@@ -694,26 +694,26 @@ namespace Welvenor
             endColumn = lnast.Column;
         }
 
-		public virtual int z_op_z(CompilerUtil aCompilerUtil)
+		public virtual int StatementSize(CompilerUtil aCompilerUtil)
         {
             // The +1 counts the pop that GenerateStatement appends.
-            int val = z_or_z(aCompilerUtil) + 1; 
+            int val = CodeSize(aCompilerUtil) + 1; 
             return val;
         }
 
         public virtual int z_qo_z(CompilerUtil aCompilerUtil)
         {
-            return z_op_z(aCompilerUtil);
+            return StatementSize(aCompilerUtil);
         }
 
         public virtual int z_qp_z(CompilerUtil aCompilerUtil)
         {
-            return z_or_z(aCompilerUtil);
+            return CodeSize(aCompilerUtil);
         }
 
-        public virtual int z_xk_z(CompilerUtil aCompilerUtil)
+        public virtual int DiscardedSize(CompilerUtil aCompilerUtil)
         {
-            return z_or_z(aCompilerUtil) + 1;
+            return CodeSize(aCompilerUtil) + 1;
         }
 
         public virtual int AddressSize(CompilerUtil aCompilerUtil)
@@ -726,7 +726,7 @@ namespace Welvenor
             return 0;
         }
 
-        public virtual int z_or_z(CompilerUtil aCompilerUtil)
+        public virtual int CodeSize(CompilerUtil aCompilerUtil)
         {
             return 0;
         }

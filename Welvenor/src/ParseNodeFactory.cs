@@ -119,7 +119,7 @@ namespace Welvenor
             object[] rawArray = new object[nodeArray.Length];
             for (int i = 0; i < nodeArray.Length; i++)
             {
-                rawArray[i] = nodeArray[i].z_oj_z();
+                rawArray[i] = nodeArray[i].GetKey();
             }
 
             return compilerUtil.z_qq_z(new Literal(Vm.ArrayClass(), rawArray));

@@ -29,7 +29,7 @@ namespace Welvenor
             return code < 115;
         }
 
-        public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
+        public override void GenerateCode(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             // Codes below 256 are emitted directly as one opcode, matching CodeSize 1, except that
             // 133 is written as 112.
@@ -130,7 +130,7 @@ namespace Welvenor
             }
         }
 
-        public override void z_on_z(StringWriter sw, int indent)
+        public override void PrintOn(StringWriter sw, int indent)
         {
             string source = name.ToString();
             int loc = source.LastIndexOf('_');

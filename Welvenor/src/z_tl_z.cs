@@ -14,8 +14,8 @@ namespace Welvenor
             this.z_uk_z = expression.z_uk_z;
             this.z_ul_z = expression.z_ul_z;
         }
-        public override VObject z_oj_z() {
-            return this.expression.z_oj_z();
+        public override VObject GetKey() {
+            return this.expression.GetKey();
         }
 
         public override z_tl_z AsReturn() {
@@ -23,12 +23,12 @@ namespace Welvenor
             return this;
         }
 
-        public override void z_wo_z(StackDepthCalculator stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
-            this.expression.z_wo_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+        public override void GenerateDiscarded(StackDepthCalculator stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
+            this.expression.GenerateDiscarded(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
-        public override void z_oy_z(StackDepthCalculator stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
-            this.expression.z_wo_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+        public override void GenerateCode(StackDepthCalculator stack, List<Byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
+            this.expression.GenerateDiscarded(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         }
 
         public override void z_pb_z(CompilerUtil aCompilerUtil) {
@@ -48,23 +48,23 @@ namespace Welvenor
             return this.expression.z_uc_z();
         }
 
-        public override void z_on_z(StringWriter sw, int indent) {
+        public override void PrintOn(StringWriter sw, int indent) {
             // The printed form is "return " followed by the expression's own text at the same
             // indent.
             sw.Write("return ");
-            this.expression.z_on_z(sw, indent);
+            this.expression.PrintOn(sw, indent);
         }
 
         public override void z_pd_z(CompilerUtil aCompilerUtil) {
             this.expression.z_pd_z(aCompilerUtil);
         }
 
-        public override int z_xk_z(CompilerUtil aCompilerUtil) {
-            return this.expression.z_xk_z(aCompilerUtil);
+        public override int DiscardedSize(CompilerUtil aCompilerUtil) {
+            return this.expression.DiscardedSize(aCompilerUtil);
         }
 
-        public override int z_or_z(CompilerUtil aCompilerUtil) {
-            return this.expression.z_xk_z(aCompilerUtil);
+        public override int CodeSize(CompilerUtil aCompilerUtil) {
+            return this.expression.DiscardedSize(aCompilerUtil);
         }
     }
 }

@@ -28,14 +28,14 @@ public class z_to_z : ParseNode {
     }
   }  // constructor
 
-  public override VObject z_oj_z() {  // toNode2objectNode()
-    VObject receiver = receiverNode.z_oj_z();
+  public override VObject GetKey() {  // toNode2objectNode()
+    VObject receiver = receiverNode.GetKey();
     VObject[] vsArguments = new VObject[argNodes.Length];
     for (int i = 0; i < argNodes.Length; i++) {
-      vsArguments[i] = argNodes[i].z_oj_z();
+      vsArguments[i] = argNodes[i].GetKey();
     }
     return new Apply(receiver.Value(), (z_gs_z)selector.z_oo_z(), vsArguments);
-  }  // z_oj_z()
+  }  // GetKey()
 
 
   public bool z_uq_z(ParseNode aNode) {  // ensureBlock()
@@ -48,7 +48,7 @@ public class z_to_z : ParseNode {
 
   private void generateIfNilIfNotNil(StackDepthCalculator stack, List<byte> bytecodes, bool forValue) {}
 
-  public override void z_ok_z (StackDepthCalculator stack, List<byte> bytecodes,
+  public override void GenerateStatement (StackDepthCalculator stack, List<byte> bytecodes,
       List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset) {
     switch (optType) {
       case 1: case 2: case 3: case 4: case 5: case 6:
@@ -74,12 +74,12 @@ public class z_to_z : ParseNode {
                msgBreakArray, msgLocationArray, rowoffset);
         break;
       default:
-        base.z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+        base.GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
         break;
     }
-  }  // z_ok_z()
+  }  // GenerateStatement()
 
-  public override void z_oy_z(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray,
+  public override void GenerateCode(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray,
       List<int[]> msgLocationArray, int rowoffset) {
     // The break location is recorded before any code is emitted, so the break offset is the first
     // byte of this send, receiver included. Rows are stored relative to rowoffset, and columns are
@@ -125,17 +125,17 @@ public class z_to_z : ParseNode {
       }
     } else {
       if (receiverNode != null) {
-        receiverNode.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+        receiverNode.GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       }
       for (int i = 0; i < argNodes.Length; i++) {
-        argNodes[i].z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+        argNodes[i].GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       }
 
       selector.EmitSend(stack, argNodes.Length, bytecodes, receiverNode == ParseNode.z_rn_z);
       z_ux_z = bytecodes.Count;
     }
 
-  }  // z_oy_z
+  }  // GenerateCode
 
   private void generateIfTrueIfFalse(StackDepthCalculator stack, List<byte> bytecodes, bool forValue, List<int> msgBreakArray,
       List<int[]> msgLocationArray, int rowoffset) {
@@ -144,7 +144,7 @@ public class z_to_z : ParseNode {
     int selVal = codeSizes[0], selNVal = codeSizes[1];
     // For effect only, when both branches have code, a plain send is emitted instead.
     if (!forValue && selVal*selNVal>0) {
-      base.z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+      base.GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       return;  // no side effect if leave out optimization
     }
     ParseNode argNVal=argNodes[0], argVal=argNodes[1];
@@ -152,19 +152,19 @@ public class z_to_z : ParseNode {
     // Value form: a conditional jump skips the first branch when the test fails. The first branch
     // ends with a jump over the second, unless it ends in a return.
     if (forValue) {
-      z_vz_z(false, selVal, stack, bytecodes);
+      GenerateBranch(false, selVal, stack, bytecodes);
       argNVal.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       // Only one branch's value is left at run time, so one slot is taken off the modelled stack.
       stack.z_pv_z(1);
       if (!argNVal.HasReturn()) {
-        z_va_z(selNVal, bytecodes);
+        GenerateJump(selNVal, bytecodes);
       }
       argVal.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     } else if (selVal>0) {
-      z_vz_z(false, selVal, stack, bytecodes);
+      GenerateBranch(false, selVal, stack, bytecodes);
       argNVal.z_ps_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     } else {
-      z_vz_z(true, selNVal, stack, bytecodes);
+      GenerateBranch(true, selNVal, stack, bytecodes);
       argVal.z_ps_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     }
   }
@@ -173,7 +173,7 @@ public class z_to_z : ParseNode {
       List<int[]> msgLocationArray, int rowoffset) {
     ParseNode argVal = argNodes[0];
     int selSize = codeSizes[0];
-    receiverNode.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+    receiverNode.GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     if (forValue) {
       // The receiver is duplicated so it can stay as the result when the nil test sends control
       // past the argument block.
@@ -184,7 +184,7 @@ public class z_to_z : ParseNode {
       stack.z_px_z(this);  // push nil
     compareSelector.EmitSend(stack, 1, bytecodes);
     // Type 16 inverts the jump sense relative to type 15.
-    z_vz_z(optType == 16, selSize, stack, bytecodes);
+    GenerateBranch(optType == 16, selSize, stack, bytecodes);
     if (forValue) {
       stack.z_pv_z();
       EmitPop(stack, bytecodes);
@@ -202,17 +202,17 @@ public class z_to_z : ParseNode {
     int bodySize, loopBodySize;
     // The init assignment only exists when the start value had to be copied into a dummy variable.
     if (argInit != ParseNode.z_ro_z)
-      argInit.z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-    argInc.z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-    argLimit.z_oy_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+      argInit.GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+    argInc.GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+    argLimit.GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     bodySize = codeSizes[0];
     loopBodySize = codeSizes[1];
     // A conditional jump leaves the loop when the limit test fails. The backward jump of
     // -loopBodySize lands back on the test.
-    z_vz_z(false, bodySize, stack, bytecodes);
+    GenerateBranch(false, bodySize, stack, bytecodes);
     argBody.z_ps_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-    argBlock.z_ok_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-    z_va_z(-loopBodySize, bytecodes);
+    argBlock.GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
+    GenerateJump(-loopBodySize, bytecodes);
     // An inlined loop evaluated for value leaves nil as its result.
     if (forValue) {
       bytecodes.Add((byte)115);
@@ -228,11 +228,11 @@ public class z_to_z : ParseNode {
     argCond.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     // A whileFalse: selector flips the exit jump. Everything else exits when the condition is
     // false.
-    z_vz_z((selector.z_oo_z().ToString()).StartsWith("whileFalse:"), condSize, stack, bytecodes);
+    GenerateBranch((selector.z_oo_z().ToString()).StartsWith("whileFalse:"), condSize, stack, bytecodes);
     argBody.z_ps_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     // loopBackOffset covers the condition, the exit jump and the body, so the jump returns to the
     // start of the condition.
-    z_va_z(-loopBackOffset, bytecodes);
+    GenerateJump(-loopBackOffset, bytecodes);
     if (forValue) {
       bytecodes.Add((byte)115);
       stack.z_px_z(this);  // push nil
@@ -246,21 +246,21 @@ public class z_to_z : ParseNode {
     if (receiverNode != null) {
       receiverNode.z_pb_z(aCompilerUtil);
     }
-    aCompilerUtil.z_rt_z(selector.z_oj_z());
+    aCompilerUtil.z_rt_z(selector.GetKey());
   }  // z_pb_z()
 
-  public override void z_on_z(StringWriter sw, int indent) {
-    receiverNode.z_on_z(sw, indent);
+  public override void PrintOn(StringWriter sw, int indent) {
+    receiverNode.PrintOn(sw, indent);
     sw.Write(".");
-    selector.z_on_z(sw, indent);
+    selector.PrintOn(sw, indent);
     sw.Write("(");
     for (int i = 0; i < argNodes.Length; i++) {
-      argNodes[i].z_on_z(sw, indent);
+      argNodes[i].PrintOn(sw, indent);
       if (i<argNodes.Length-1)
         sw.Write(", ");
     }
     sw.Write(")");
-  }  // z_on_z()
+  }  // PrintOn()
 
   /// <summary>
   /// A successful optimization may replace the selector and the arguments; otherwise the selector
@@ -312,7 +312,7 @@ public class z_to_z : ParseNode {
     return 0;  // ifNil:ifNotNil:
   }
 
-  public override int z_op_z(CompilerUtil aCompilerUtil) {
+  public override int StatementSize(CompilerUtil aCompilerUtil) {
     switch (optType) {
       case 1: case 2: case 3: case 4: case 5: case 6:
         return sizeIfTrueIfFalse(aCompilerUtil, false);
@@ -327,11 +327,11 @@ public class z_to_z : ParseNode {
       case 17: case 18:
         return sizeIfTrueIfFalse(aCompilerUtil, false);
       default:  // 0
-        return base.z_op_z(aCompilerUtil);
+        return base.StatementSize(aCompilerUtil);
     }
-  }  // z_op_z()
+  }  // StatementSize()
 
-  public override int z_or_z(CompilerUtil aCompilerUtil) {
+  public override int CodeSize(CompilerUtil aCompilerUtil) {
     switch (optType) {
       case 1: case 2: case 3: case 4: case 5: case 6:
         return sizeIfTrueIfFalse(aCompilerUtil, true);
@@ -348,14 +348,14 @@ public class z_to_z : ParseNode {
       default:  // 0
         int result = selector.z_qt_z(aCompilerUtil, argNodes.Length, receiverNode == ParseNode.z_rn_z);
         if (receiverNode != null) {
-          result += receiverNode.z_or_z(aCompilerUtil);
+          result += receiverNode.CodeSize(aCompilerUtil);
         }
         foreach (ParseNode node in argNodes) {
-          result += node.z_or_z(aCompilerUtil);
+          result += node.CodeSize(aCompilerUtil);
         }
         return result;
     }
-  }  // z_or_z()
+  }  // CodeSize()
 
   private int sizeIfTrueIfFalse(CompilerUtil aCompilerUtil, bool forValue) {
     ParseNode argVal;  // Arguments of ifTrue:ifFalse:
@@ -366,7 +366,7 @@ public class z_to_z : ParseNode {
     // For effect only, unless one branch is the z_ro_z placeholder, the size of a plain send is
     // used.
     if (!forValue && !argNVal.z_qi_z(ParseNode.z_ro_z) && !argVald.z_qi_z(ParseNode.z_ro_z)) {
-      return base.z_op_z(aCompilerUtil);  // no optimization
+      return base.StatementSize(aCompilerUtil);  // no optimization
     }
 
     int selNVal, selVal;
@@ -376,17 +376,17 @@ public class z_to_z : ParseNode {
       // The first branch needs a trailing jump over the second unless it ends in a return.
       // Example: first branch 5 bytes, second 4, jump 2 gives selNVal 7.
       selNVal = argNVal.z_qp_z(aCompilerUtil) + (argNVal.HasReturn() ? 0 : JumpSize(nvalSize));
-      valSize = z_vj_z(false, selNVal);
+      valSize = BranchSize(false, selNVal);
     } else if (argVald.z_qi_z(ParseNode.z_ro_z)) {  // ifTrue:
       argVal = argVald;
       nvalSize = 0;
       selNVal = argNVal.z_qo_z(aCompilerUtil);
-      valSize = z_vj_z(false, selNVal);
+      valSize = BranchSize(false, selNVal);
     } else {  // IfFalse:
       argVal = argVald;
       selNVal = 0;
       nvalSize = argVal.z_qo_z(aCompilerUtil);
-      valSize = z_vj_z(true, nvalSize);
+      valSize = BranchSize(true, nvalSize);
     }
 
     // The generate methods read these sizes back, so they must match what those methods emit.
@@ -394,7 +394,7 @@ public class z_to_z : ParseNode {
     codeSizes[0] = selNVal;
     codeSizes[1] = nvalSize;
 
-    return receiverNode.z_or_z(aCompilerUtil) +
+    return receiverNode.CodeSize(aCompilerUtil) +
            valSize +
            selNVal +
            nvalSize;
@@ -411,17 +411,17 @@ public class z_to_z : ParseNode {
       // the push of nil, while the effect form adds only 1, for the nil push.
       selSize=1+argVal.z_qp_z(aCompilerUtil);
       codeSizes[0] = selSize;
-      return receiverNode.z_or_z(aCompilerUtil) +
+      return receiverNode.CodeSize(aCompilerUtil) +
           2+
           compareSelector.z_qt_z(aCompilerUtil, 1, false) +
-          z_vj_z(optType == 16, selSize) + selSize;
+          BranchSize(optType == 16, selSize) + selSize;
     } else {
       selSize=argVal.z_qo_z(aCompilerUtil);
       codeSizes[0] = selSize;
-      return receiverNode.z_or_z(aCompilerUtil)  +
+      return receiverNode.CodeSize(aCompilerUtil)  +
           1+
           compareSelector.z_qt_z(aCompilerUtil, 1, false) +
-          z_vj_z(optType == 16, selSize) + selSize;
+          BranchSize(optType == 16, selSize) + selSize;
     }
   }  // sizeIfNil()
 
@@ -434,15 +434,15 @@ public class z_to_z : ParseNode {
     ParseNode argInit = argNodes[6];
 
     ParseNode argInc=argNodes[3];
-    argInitSize = argInc.z_op_z(aCompilerUtil);
+    argInitSize = argInc.StatementSize(aCompilerUtil);
     if (argInit != ParseNode.z_ro_z)
-      argInitSize+= argInit.z_op_z(aCompilerUtil);
+      argInitSize+= argInit.StatementSize(aCompilerUtil);
 
     ParseNode argLimit=argNodes[4];
     // The 2 covers the backward jump at the end of the loop. Example: block 6 and update 4 give
     // bodySize 12. With a 3-byte limit test and a 2-byte exit jump, loopBodySize is 17.
-    bodySize = argBody.z_qo_z(aCompilerUtil) + argBlock.z_op_z(aCompilerUtil) + 2;
-    loopBodySize = argLimit.z_or_z(aCompilerUtil) + z_vj_z(false, bodySize) + bodySize;
+    bodySize = argBody.z_qo_z(aCompilerUtil) + argBlock.StatementSize(aCompilerUtil) + 2;
+    loopBodySize = argLimit.CodeSize(aCompilerUtil) + BranchSize(false, bodySize) + bodySize;
 
     codeSizes = new int[2];
     codeSizes[0] = bodySize;
@@ -458,7 +458,7 @@ public class z_to_z : ParseNode {
     ParseNode argBody=argNodes[0];
     // The 2 covers the backward jump after the body.
     condSize = argBody.z_qo_z(aCompilerUtil) + 2;
-    loopBackSize = z_vj_z((selector.z_oo_z().ToString())=="whileFalse:", condSize)+condSize;
+    loopBackSize = BranchSize((selector.z_oo_z().ToString())=="whileFalse:", condSize)+condSize;
     loopBodySize = argCond.z_qp_z(aCompilerUtil) + loopBackSize;
 
     codeSizes = new int[2];
