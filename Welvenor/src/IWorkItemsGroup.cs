@@ -104,10 +104,10 @@ namespace Welvenor {
 	// when to call the post execute callback
 	[Flags]
 	public enum CallToPostExecute {
-		z_bch_z = 0,
-		z_bci_z = 1,
-		z_bcj_z = 2,
-		z_bck_z = 3,
+		Never = 0,
+		WhenWorkItemCanceled = 1,
+		WhenWorkItemNotCanceled = 2,
+		Always = 3,
 	}
 
 	public interface z_bcz_z {

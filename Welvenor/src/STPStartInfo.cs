@@ -12,7 +12,7 @@ namespace Welvenor
     /// </summary>
     public class STPStartInfo : WorkItemsGroupStartInfo
     {
-        private int _Throttle;
+        private int _IdleTimeout;
         private int _MaxWorkerThreads;
         private int _MinWorkerThreads;
         private ThreadPriority _ThreadPriority;
@@ -21,7 +21,7 @@ namespace Welvenor
         public STPStartInfo()
         {
             // 60 * 1000 gives 60000.
-            _Throttle = 60 * 1000;
+            _IdleTimeout = 60 * 1000;
             _MinWorkerThreads = 0;
             // The setters do no checking, so nothing here enforces min <= max or a non-negative
             // value.
@@ -35,38 +35,38 @@ namespace Welvenor
         public STPStartInfo(STPStartInfo stpStartInfo)
             : base(stpStartInfo)
         {
-            _Throttle = stpStartInfo._Throttle;
+            _IdleTimeout = stpStartInfo._IdleTimeout;
             _MinWorkerThreads = stpStartInfo._MinWorkerThreads;
             _MaxWorkerThreads = stpStartInfo._MaxWorkerThreads;
             _ThreadPriority = stpStartInfo._ThreadPriority;
             _PerformanceCounterInstanceName = stpStartInfo._PerformanceCounterInstanceName;
         }
 
-        public int z_bem_z
+        public int IdleTimeout
         {
-            get { return _Throttle; }
-            set { _Throttle = value; }
+            get { return _IdleTimeout; }
+            set { _IdleTimeout = value; }
         }
 
-        public int z_beo_z
+        public int MinWorkerThreads
         {
             get { return _MinWorkerThreads; }
             set { _MinWorkerThreads = value; }
         }
 
-        public int z_ben_z
+        public int MaxWorkerThreads
         {
             get { return _MaxWorkerThreads; }
             set { _MaxWorkerThreads = value; }
         }
 
-        public ThreadPriority z_bfi_z
+        public ThreadPriority ThreadPriority
         {
             get { return _ThreadPriority; }
             set { _ThreadPriority = value; }
         }
 
-        public string z_beq_z
+        public string PerformanceCounterInstanceName
         {
             get { return _PerformanceCounterInstanceName; }
             set { _PerformanceCounterInstanceName = value; }

@@ -10,7 +10,7 @@ namespace Welvenor {
 	/// </summary>
 	public class SmartThreadPool {
 		// no post-execute callback and no performance counter instance unless one is set
-		public static readonly PostExecuteWorkItemCallback z_bdl_z = null;
+		public static readonly PostExecuteWorkItemCallback DefaultPostExecuteWorkItemCallback = null;
 		public static readonly string DefaultPerformanceCounterInstanceName = null;
 
 		// how long z_aia_z lets running items finish before it aborts their threads
@@ -28,7 +28,7 @@ namespace Welvenor {
 
 		public SmartThreadPool() {
 			lock (_workerThreads) {
-				while (_workerThreads.Count < _stpStartInfo.z_beo_z) {
+				while (_workerThreads.Count < _stpStartInfo.MinWorkerThreads) {
 					StartWorkerThread();
 				}
 			}
@@ -59,7 +59,7 @@ namespace Welvenor {
 
 				workItem.z_bey_z();
 				_workItemsQueue.EnqueueWorkItem(workItem);
-				if (_workItemsQueue.Count > 0 && _workerThreads.Count < _stpStartInfo.z_ben_z) {
+				if (_workItemsQueue.Count > 0 && _workerThreads.Count < _stpStartInfo.MaxWorkerThreads) {
 					StartWorkerThread();
 				}
 			}
@@ -129,7 +129,7 @@ namespace Welvenor {
 			Thread thread = new Thread(new ThreadStart(ProcessQueuedItems));
 			thread.Name = "Welvenor pool worker";
 			thread.IsBackground = true;
-			thread.Priority = _stpStartInfo.z_bfi_z;
+			thread.Priority = _stpStartInfo.ThreadPriority;
 			_workerThreads.Add(thread);
 			thread.Start();
 		}
@@ -137,12 +137,12 @@ namespace Welvenor {
 		private void ProcessQueuedItems() {
 			try {
 				while (!_shutdown) {
-					WorkItem workItem = _workItemsQueue.DequeueWorkItem(_stpStartInfo.z_bem_z, _shuttingDownEvent);
+					WorkItem workItem = _workItemsQueue.DequeueWorkItem(_stpStartInfo.IdleTimeout, _shuttingDownEvent);
 
 					if (workItem == null) {
 						// idle timeout or shutdown; an item queued meanwhile keeps the worker
 						lock (_workerThreads) {
-							if (_shutdown || (_workItemsQueue.Count == 0 && _workerThreads.Count > _stpStartInfo.z_beo_z)) {
+							if (_shutdown || (_workItemsQueue.Count == 0 && _workerThreads.Count > _stpStartInfo.MinWorkerThreads)) {
 								_workerThreads.Remove(Thread.CurrentThread);
 								return;
 							}

@@ -58,8 +58,8 @@ namespace Welvenor {
 
 			// The context is captured here, on the queuing thread, and only when the item info
 			// asks for it.
-			if (_workItemInfo.z_bht_z || _workItemInfo.z_bhu_z)
-				_callerContext = CallerThreadContext.Capture(_workItemInfo.z_bht_z, _workItemInfo.z_bhu_z);
+			if (_workItemInfo.UseCallerCallContext || _workItemInfo.UseCallerHttpContext)
+				_callerContext = CallerThreadContext.Capture(_workItemInfo.UseCallerCallContext, _workItemInfo.UseCallerHttpContext);
 
 			_callback	= callback;
 			_state	= state;
@@ -99,7 +99,7 @@ namespace Welvenor {
 				if (z_bcn_z) {
 					bool signalWorkItemCanceled = false;
 
-					if (_workItemInfo.PostExecuteWorkItemCallback != null && (_workItemInfo.CallToPostExecute & CallToPostExecute.z_bci_z) == CallToPostExecute.z_bci_z) {
+					if (_workItemInfo.PostExecuteWorkItemCallback != null && (_workItemInfo.CallToPostExecute & CallToPostExecute.WhenWorkItemCanceled) == CallToPostExecute.WhenWorkItemCanceled) {
 						signalWorkItemCanceled = true;
 					}
 
@@ -112,24 +112,23 @@ namespace Welvenor {
 		}
 
 		public void z_bfk_z() {
-			CallToPostExecute postExecuteWorkItemFlags = CallToPostExecute.z_bch_z;
+			CallToPostExecute postExecuteWorkItemFlags = CallToPostExecute.Never;
 
 			// Only InProgress runs the callback; a canceled item gets only its post-execute step,
 			// and any other state throws.
 			switch (GetWorkItemState()) {
 				case WorkItemState.InProgress:
-					postExecuteWorkItemFlags |= CallToPostExecute.z_bcj_z;
+					postExecuteWorkItemFlags |= CallToPostExecute.WhenWorkItemNotCanceled;
 					PerformWorkItemCallback();
 					break;
 				case WorkItemState.Canceled:
-					postExecuteWorkItemFlags |= CallToPostExecute.z_bci_z;
+					postExecuteWorkItemFlags |= CallToPostExecute.WhenWorkItemCanceled;
 					break;
 				default: // invalid state: WorkItemState.Completed, WorkItemState.InQueue
 					throw new NotSupportedException();
 			}
 
-			// Post-execute runs when the item info's flags include z_bch_z or the bit for this
-			// outcome.
+			// Post-execute runs when the item info's flags include the bit for this outcome.
 			if ((postExecuteWorkItemFlags & _workItemInfo.CallToPostExecute) != 0) {
 				PostExecuteWorkItem();
 			}
@@ -477,7 +476,7 @@ namespace Welvenor {
 		public void DisposeOfState() {
 			// State is disposed only when the item info asks for it; afterwards z_bco_z returns
 			// null.
-			if (_workItemInfo.z_bhv_z) {
+			if (_workItemInfo.DisposeOfStateObjects) {
 				IDisposable disposableState = _state as IDisposable;
 				if (null != disposableState) {
 					disposableState.Dispose();

@@ -73,11 +73,11 @@ namespace Welvenor
 			
 			// Create the WorkItemInfo
 			WorkItemInfo workItemInfo = new WorkItemInfo();
-			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
-			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;
+			workItemInfo.UseCallerCallContext = wigStartInfo.UseCallerCallContext;
+			workItemInfo.UseCallerHttpContext = wigStartInfo.UseCallerHttpContext;
 			workItemInfo.PostExecuteWorkItemCallback = wigStartInfo.PostExecuteWorkItemCallback;
 			workItemInfo.CallToPostExecute = wigStartInfo.CallToPostExecute;
-			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;
+			workItemInfo.DisposeOfStateObjects = wigStartInfo.DisposeOfStateObjects;
 			
 			// Create the work item
 			WorkItem workItem = new WorkItem(
@@ -107,11 +107,11 @@ namespace Welvenor
 			
 			// Create the WorkItemInfo
 			WorkItemInfo workItemInfo = new WorkItemInfo();
-			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
-			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;
+			workItemInfo.UseCallerCallContext = wigStartInfo.UseCallerCallContext;
+			workItemInfo.UseCallerHttpContext = wigStartInfo.UseCallerHttpContext;
 			workItemInfo.PostExecuteWorkItemCallback = wigStartInfo.PostExecuteWorkItemCallback;
 			workItemInfo.CallToPostExecute = wigStartInfo.CallToPostExecute;
-			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;
+			workItemInfo.DisposeOfStateObjects = wigStartInfo.DisposeOfStateObjects;
 			workItemInfo.WorkItemPriority = workItemPriority;
 			
 			// Create the work item
@@ -167,11 +167,11 @@ namespace Welvenor
 			
 			// Create the WorkItemInfo
 			WorkItemInfo workItemInfo = new WorkItemInfo();
-			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
-			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;			
+			workItemInfo.UseCallerCallContext = wigStartInfo.UseCallerCallContext;
+			workItemInfo.UseCallerHttpContext = wigStartInfo.UseCallerHttpContext;			
 			workItemInfo.PostExecuteWorkItemCallback = postExecuteWorkItemCallback;
 			workItemInfo.CallToPostExecute = wigStartInfo.CallToPostExecute;
-			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;			
+			workItemInfo.DisposeOfStateObjects = wigStartInfo.DisposeOfStateObjects;			
 			
 			// Create the work item
 			WorkItem workItem = new WorkItem(
@@ -202,11 +202,11 @@ namespace Welvenor
 
 			// Create the WorkItemInfo
 			WorkItemInfo workItemInfo = new WorkItemInfo();
-			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
-			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;			
+			workItemInfo.UseCallerCallContext = wigStartInfo.UseCallerCallContext;
+			workItemInfo.UseCallerHttpContext = wigStartInfo.UseCallerHttpContext;			
 			workItemInfo.PostExecuteWorkItemCallback = postExecuteWorkItemCallback;
 			workItemInfo.CallToPostExecute = wigStartInfo.CallToPostExecute;
-			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;			
+			workItemInfo.DisposeOfStateObjects = wigStartInfo.DisposeOfStateObjects;			
 			workItemInfo.WorkItemPriority = workItemPriority;
 
 			// Create the work item
@@ -237,11 +237,11 @@ namespace Welvenor
 			
 			// Create the WorkItemInfo
 			WorkItemInfo workItemInfo = new WorkItemInfo();
-			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
-			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;			
+			workItemInfo.UseCallerCallContext = wigStartInfo.UseCallerCallContext;
+			workItemInfo.UseCallerHttpContext = wigStartInfo.UseCallerHttpContext;			
 			workItemInfo.PostExecuteWorkItemCallback = postExecuteWorkItemCallback;
 			workItemInfo.CallToPostExecute = callToPostExecute;
-			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;			
+			workItemInfo.DisposeOfStateObjects = wigStartInfo.DisposeOfStateObjects;			
 			
 			// Create the work item
 			WorkItem workItem = new WorkItem(
@@ -272,12 +272,12 @@ namespace Welvenor
 			
 			// Create the WorkItemInfo
 			WorkItemInfo workItemInfo = new WorkItemInfo();
-			workItemInfo.z_bht_z = wigStartInfo.z_bht_z;
-			workItemInfo.z_bhu_z = wigStartInfo.z_bhu_z;
+			workItemInfo.UseCallerCallContext = wigStartInfo.UseCallerCallContext;
+			workItemInfo.UseCallerHttpContext = wigStartInfo.UseCallerHttpContext;
 			workItemInfo.PostExecuteWorkItemCallback = postExecuteWorkItemCallback;
 			workItemInfo.CallToPostExecute = callToPostExecute;
 			workItemInfo.WorkItemPriority = workItemPriority;
-			workItemInfo.z_bhv_z = wigStartInfo.z_bhv_z;			
+			workItemInfo.DisposeOfStateObjects = wigStartInfo.DisposeOfStateObjects;			
 			
 			// Create the work item
 			WorkItem workItem = new WorkItem(

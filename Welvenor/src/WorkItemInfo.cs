@@ -3,46 +3,46 @@ namespace Welvenor {
 	public class WorkItemInfo {
 		
 		/* instance variables... */
-		private bool isStopped = false;
-		private bool isPaused = false;
-		private bool usesMutex = false;
+		private bool useCallerCallContext = false;
+		private bool useCallerHttpContext = false;
+		private bool disposeOfStateObjects = false;
 		/// <summary>
-		/// A new instance starts with every flag false, this priority and group name, and state
-		/// Normal.
+		/// A new instance starts with every flag false, post-execute always, the default post-execute
+		/// callback, and priority Normal.
 		/// </summary>
-		private CallToPostExecute priority = Welvenor.CallToPostExecute.z_bck_z;
-		private PostExecuteWorkItemCallback groupName = SmartThreadPool.z_bdl_z;
-		private WorkItemPriority state = Welvenor.WorkItemPriority.Normal;
+		private CallToPostExecute callToPostExecute = Welvenor.CallToPostExecute.Always;
+		private PostExecuteWorkItemCallback postExecuteWorkItemCallback = SmartThreadPool.DefaultPostExecuteWorkItemCallback;
+		private WorkItemPriority workItemPriority = Welvenor.WorkItemPriority.Normal;
 		
 		/* instance constructors... */
-		/** Constructs a new ThreadInfo. */
+		/** Constructs a new WorkItemInfo. */
 		public WorkItemInfo( ) {
 		} // WorkItemInfo()
 		
-		/** Constructs a new ThreadInfo object from the given ThreadInfo object. */
+		/** Constructs a new WorkItemInfo from the given one. */
 		public WorkItemInfo(WorkItemInfo workItemInfo) {
 			// Each field is copied one by one, and a null argument throws NullReferenceException.
-			// This class keeps a state where WorkItemsGroupStartInfo keeps a debug flag.
-			isStopped = workItemInfo.isStopped;
-			isPaused = workItemInfo.isPaused;
-			usesMutex = workItemInfo.usesMutex;
-			priority = workItemInfo.priority;
-			groupName = workItemInfo.groupName;
-			state = workItemInfo.state;
+			// This class keeps a priority where WorkItemsGroupStartInfo keeps a start-suspended flag.
+			useCallerCallContext = workItemInfo.useCallerCallContext;
+			useCallerHttpContext = workItemInfo.useCallerHttpContext;
+			disposeOfStateObjects = workItemInfo.disposeOfStateObjects;
+			callToPostExecute = workItemInfo.callToPostExecute;
+			postExecuteWorkItemCallback = workItemInfo.postExecuteWorkItemCallback;
+			workItemPriority = workItemInfo.workItemPriority;
 		} // WorkItemInfo()
 		
 		/* instance properties... */
-		/** Gets or sets whether the thread is stopped. */
-		public bool z_bht_z { get { return isStopped; } set { isStopped = value; } } // IsStopped
-		/** Gets or sets whether the thread is paused. */
-		public bool z_bhu_z { get { return isPaused; } set { isPaused = value; } } // IsPaused
-		/** Gets or sets whether the thread uses a mutex. */
-		public bool z_bhv_z { get { return usesMutex; } set { usesMutex = value; } } // UsesMutex
-		/** Gets or sets the priority of the thread. */
-		public CallToPostExecute CallToPostExecute { get { return priority; } set { priority = value; } } // Priority
-		/** Gets or sets the group name of the thread. */
-		public PostExecuteWorkItemCallback PostExecuteWorkItemCallback { get { return groupName; } set { groupName = value; } } // GroupName
-		/** Gets or sets the current state of the thread. */
-		public WorkItemPriority WorkItemPriority { get { return state; } set { state = value; } } // State
+		/** Gets or sets whether the caller's call context is carried to the work item. */
+		public bool UseCallerCallContext { get { return useCallerCallContext; } set { useCallerCallContext = value; } }
+		/** Gets or sets whether the caller's HTTP context is carried to the work item. */
+		public bool UseCallerHttpContext { get { return useCallerHttpContext; } set { useCallerHttpContext = value; } }
+		/** Gets or sets whether a disposable state object is disposed after the work item. */
+		public bool DisposeOfStateObjects { get { return disposeOfStateObjects; } set { disposeOfStateObjects = value; } }
+		/** Gets or sets when the post-execute callback is called. */
+		public CallToPostExecute CallToPostExecute { get { return callToPostExecute; } set { callToPostExecute = value; } }
+		/** Gets or sets the post-execute callback. */
+		public PostExecuteWorkItemCallback PostExecuteWorkItemCallback { get { return postExecuteWorkItemCallback; } set { postExecuteWorkItemCallback = value; } }
+		/** Gets or sets the work item's priority. */
+		public WorkItemPriority WorkItemPriority { get { return workItemPriority; } set { workItemPriority = value; } }
 	} // class WorkItemInfo
 }

@@ -1,53 +1,53 @@
 using System.Windows.Forms;
 namespace Welvenor {
-	/** A helper class holding start information, such as whether it is stopped
-		or paused, whether it uses a mutex, as well as the Priority, the group
-		name and whether it runs in debug mode. */
+	/** A helper class holding start information: whether the caller's call and
+		HTTP contexts are carried, whether state objects are disposed, when and which
+		post-execute callback is called, and whether the group starts suspended. */
 	public class WorkItemsGroupStartInfo {
 		
 		/* instance variables... */
-		private bool isStopped = false;
-		private bool isPaused = false;
-		private bool usesMutex = false;
-		private CallToPostExecute priority = Welvenor.CallToPostExecute.z_bck_z;
-		private PostExecuteWorkItemCallback groupName = SmartThreadPool.z_bdl_z;
+		private bool useCallerCallContext = false;
+		private bool useCallerHttpContext = false;
+		private bool disposeOfStateObjects = false;
+		private CallToPostExecute callToPostExecute = Welvenor.CallToPostExecute.Always;
+		private PostExecuteWorkItemCallback postExecuteWorkItemCallback = SmartThreadPool.DefaultPostExecuteWorkItemCallback;
 		/// <summary>
-		/// This record carries the same fields as WorkItemInfo except that a debug-mode flag takes the
-		/// place of the state. A new instance starts not stopped, not paused, with no mutex,
-		/// default priority and group, and debug mode off.
+		/// This record carries the same fields as WorkItemInfo except that a start-suspended flag takes
+		/// the place of the priority. A new instance carries no context, disposes nothing, calls the
+		/// default post-execute callback always, and does not start suspended.
 		/// </summary>
-		private bool isDebugMode = false;
+		private bool startSuspended = false;
 
 		/* instance constructors... */
-		/** Constructs a new WindowInfo. */
+		/** Constructs a new WorkItemsGroupStartInfo. */
 		public WorkItemsGroupStartInfo( ) {
 		} // WorkItemsGroupStartInfo()
 		
-		/** Constructs a new WindowInfo object from the given WindowInfo object. */
+		/** Constructs a new WorkItemsGroupStartInfo from the given one. */
 		public WorkItemsGroupStartInfo(WorkItemsGroupStartInfo wigStartInfo) {
-			// The copy constructor duplicates every field, debug mode included, so later changes
+			// The copy constructor duplicates every field, start-suspended included, so later changes
 			// to either object do not affect the other. A null argument throws
 			// NullReferenceException.
-			isStopped = wigStartInfo.isStopped;
-			isPaused = wigStartInfo.isPaused;
-			usesMutex = wigStartInfo.usesMutex;
-			priority = wigStartInfo.priority;
-			groupName = wigStartInfo.groupName;
-			isDebugMode = wigStartInfo.isDebugMode;
+			useCallerCallContext = wigStartInfo.useCallerCallContext;
+			useCallerHttpContext = wigStartInfo.useCallerHttpContext;
+			disposeOfStateObjects = wigStartInfo.disposeOfStateObjects;
+			callToPostExecute = wigStartInfo.callToPostExecute;
+			postExecuteWorkItemCallback = wigStartInfo.postExecuteWorkItemCallback;
+			startSuspended = wigStartInfo.startSuspended;
 		} // WorkItemsGroupStartInfo()
 		
 		/* instance properties... */
-		/** Gets or sets whether the thread is stopped. */
-		public bool z_bht_z { get { return isStopped; } set { isStopped = value; } } // IsStopped
-		/** Gets or sets whether the thread is paused. */
-		public bool z_bhu_z { get { return isPaused; } set { isPaused = value; } } // IsPaused
-		/** Gets or sets whether the thread uses a mutex. */
-		public bool z_bhv_z { get { return usesMutex; } set { usesMutex = value; } } // UsesMutex
-		/** Gets or sets the priority of the thread. */
-		public CallToPostExecute CallToPostExecute { get { return priority; } set { priority = value; } } // Priority
-		/** Gets or sets the group name of the thread. */
-		public PostExecuteWorkItemCallback PostExecuteWorkItemCallback { get { return groupName; } set { groupName = value; } } // GroupName
+		/** Gets or sets whether the caller's call context is carried to the work item. */
+		public bool UseCallerCallContext { get { return useCallerCallContext; } set { useCallerCallContext = value; } }
+		/** Gets or sets whether the caller's HTTP context is carried to the work item. */
+		public bool UseCallerHttpContext { get { return useCallerHttpContext; } set { useCallerHttpContext = value; } }
+		/** Gets or sets whether a disposable state object is disposed after the work item. */
+		public bool DisposeOfStateObjects { get { return disposeOfStateObjects; } set { disposeOfStateObjects = value; } }
+		/** Gets or sets when the post-execute callback is called. */
+		public CallToPostExecute CallToPostExecute { get { return callToPostExecute; } set { callToPostExecute = value; } }
+		/** Gets or sets the post-execute callback. */
+		public PostExecuteWorkItemCallback PostExecuteWorkItemCallback { get { return postExecuteWorkItemCallback; } set { postExecuteWorkItemCallback = value; } }
 		/** Gets or sets whether the group starts suspended, waiting for its start call. */
-		public bool StartSuspended { get { return isDebugMode; } set { isDebugMode = value; } }
+		public bool StartSuspended { get { return startSuspended; } set { startSuspended = value; } }
 	} // class WorkItemsGroupStartInfo
 }
