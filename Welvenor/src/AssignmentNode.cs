@@ -57,9 +57,9 @@ namespace Welvenor
             return true;
         }
 
-        public override void z_pd_z(CompilerUtil aCompilerUtil)
+        public override void CollectLiterals(CompilerUtil aCompilerUtil)
         {
-            _value.z_pd_z(aCompilerUtil);
+            _value.CollectLiterals(aCompilerUtil);
         }
 
         public override int StatementSize(CompilerUtil aCompilerUtil)

@@ -151,7 +151,7 @@ namespace Welvenor
             }
         }
 
-        public override ParseNode z_qc_z()
+        public override ParseNode FirstArgument()
         {
             return _arguments[0];
         }
@@ -206,7 +206,7 @@ namespace Welvenor
         /// Calling this twice has no further effect. An empty block first gets a NilNode, which is
         /// then turned into its return form.
         /// </summary>
-        public override void z_qk_z()
+        public override void AddReturn()
         {
             if (_hasReturn)
             {
@@ -223,7 +223,7 @@ namespace Welvenor
             return _hasReturn;
         }
 
-        public override void z_qm_z()
+        public override void AppendNilReturn()
         {
             EnsureStatement();
 
@@ -247,30 +247,30 @@ namespace Welvenor
                 _statements = newNodes;
             }
 
-            z_qk_z();
+            AddReturn();
         }
 
-        public override void z_pd_z(CompilerUtil aCompilerUtil)
+        public override void CollectLiterals(CompilerUtil aCompilerUtil)
         {
             // The selector and the count literal stay null until CodeSize has run.
             if (_blockCopySelector != null)
             {
-                _blockCopySelector.z_pd_z(aCompilerUtil);
+                _blockCopySelector.CollectLiterals(aCompilerUtil);
             }
 
             if (_argumentCountLiteral != null)
             {
-                _argumentCountLiteral.z_pd_z(aCompilerUtil);
+                _argumentCountLiteral.CollectLiterals(aCompilerUtil);
             }
 
             foreach (ParseNode wrapper in _arguments)
             {
-                wrapper.z_pd_z(aCompilerUtil);
+                wrapper.CollectLiterals(aCompilerUtil);
             }
 
             foreach (ParseNode wrapper in _statements)
             {
-                wrapper.z_pd_z(aCompilerUtil);
+                wrapper.CollectLiterals(aCompilerUtil);
             }
         }
 

@@ -73,7 +73,7 @@ namespace Welvenor
 
         public override VObject z_ty_z() { return value; }
 
-        public override void z_pd_z(CompilerUtil aCompilerUtil)
+        public override void CollectLiterals(CompilerUtil aCompilerUtil)
         {
             int ct = aCompilerUtil.z_rt_z(value);
 

@@ -74,10 +74,10 @@ namespace Welvenor
 
             int numargs = methodArgs.Length;
             block.z_pb_z(compilerUtil);
-            // numtemps comes from the same z_rs_z call as literals, but before z_pd_z runs. Moving
+            // numtemps comes from the same z_rs_z call as literals, but before CollectLiterals runs. Moving
             // it later changes the count whenever that pass adds entries.
             int numtemps = compilerUtil.z_rs_z().Length;
-            block.z_pd_z(compilerUtil);
+            block.CollectLiterals(compilerUtil);
             block.z_qp_z(compilerUtil);
 
             int numliterals = compilerUtil.z_se_z();
@@ -92,7 +92,7 @@ namespace Welvenor
 
             int rowoffset = z_uk_z;
             // Emission must come after all three passes, since literal codes are assigned in
-            // z_pd_z.
+            // CollectLiterals.
             block.z_pu_z(stack, bytecodes_list, msgBreakArray, msgLocationArray, rowoffset);
 
             int maxStackDepth = stack.MaxDepth();
@@ -200,13 +200,13 @@ namespace Welvenor
 
         }
 
-        public override void z_qk_z()
+        public override void AddReturn()
         {
-            block.z_qk_z();
+            block.AddReturn();
         }
-        public override void z_qm_z()
+        public override void AppendNilReturn()
         {
-            block.z_qm_z();
+            block.AppendNilReturn();
         }
 
         public z_gs_z GetSelector()

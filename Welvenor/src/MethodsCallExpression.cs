@@ -40,10 +40,10 @@ namespace Welvenor {
             return receiverExpression;
         }
 
-        public override void z_pd_z(CompilerUtil aCompilerUtil) {
-            receiverExpression.z_pd_z(aCompilerUtil);
+        public override void CollectLiterals(CompilerUtil aCompilerUtil) {
+            receiverExpression.CollectLiterals(aCompilerUtil);
             foreach (ParseNode emsg in messageExpressions) {
-                emsg.z_pd_z(aCompilerUtil);
+                emsg.CollectLiterals(aCompilerUtil);
             }
         }
 

@@ -464,9 +464,8 @@ namespace Welvenor
             return 0;
         }
 
-        // Block protocol (HasNoArguments, HasReturn, z_qc_z FirstArgument, z_qk_z AddReturn,
-        // z_qm_z AppendNilReturn) and the receiver detach z_vc_z; BlockNode, MethodNode, z_tl_z
-        // and z_to_z override them.
+        // Block protocol (HasNoArguments, HasReturn, FirstArgument, AddReturn, AppendNilReturn) and
+        // DetachReceiver; BlockNode, MethodNode, z_tl_z and z_to_z override them.
         public virtual bool HasNoArguments()
         {
             return false;
@@ -482,20 +481,20 @@ namespace Welvenor
             return false;
         }
 
-        public virtual ParseNode z_qc_z()
+        public virtual ParseNode FirstArgument()
         {
             return null;
         }
 
-        public virtual void z_qk_z()
+        public virtual void AddReturn()
         {
         }
 
-        public virtual void z_qm_z()
+        public virtual void AppendNilReturn()
         {
         }
 
-        public virtual ParseNode z_vc_z()
+        public virtual ParseNode DetachReceiver()
         {
             return null;
         }
@@ -536,7 +535,7 @@ namespace Welvenor
             set { startLine = value; }
         }
 
-        public virtual void z_pd_z(CompilerUtil aCompilerUtil)
+        public virtual void CollectLiterals(CompilerUtil aCompilerUtil)
         {
         }
 

@@ -195,7 +195,7 @@ namespace Welvenor
             method.SetSource(mod);
             method.SetSource(fn);
             method.SetSource(end);
-            method.z_qk_z();
+            method.AddReturn();
             // gentext true keeps the source text and temp names in the compiled method.
             lastMethod = method.Compile(true, source);
             z_hs_z.Intern(selectorStr);
@@ -277,9 +277,9 @@ namespace Welvenor
             }
             BlockNode block = new BlockNode(new ParseNode[] { stmt });
             MethodNode method = new MethodNode(block, compilerUtil);
-            // Loader code uses z_qm_z where methods use z_qk_z. It is compiled without source text
+            // Loader code uses AppendNilReturn where methods use AddReturn. It is compiled without source text
             // under the selector "dummy".
-            method.z_qm_z();
+            method.AppendNilReturn();
             z_hn_z compiled = method.Compile(false, source);
             ProcessScheduler.ExecuteMethod(compiled);
         }
@@ -382,7 +382,7 @@ namespace Welvenor
             method.SetSource(mod);
             method.SetSource(prim);
             method.SetSource(end);
-            method.z_qk_z();
+            method.AddReturn();
             lastMethod = method.Compile(true, source);
             z_hs_z.Intern(selectorStr);
             if (install)

@@ -55,8 +55,8 @@ namespace Welvenor
             this.expression.PrintOn(sw, indent);
         }
 
-        public override void z_pd_z(CompilerUtil aCompilerUtil) {
-            this.expression.z_pd_z(aCompilerUtil);
+        public override void CollectLiterals(CompilerUtil aCompilerUtil) {
+            this.expression.CollectLiterals(aCompilerUtil);
         }
 
         public override int DiscardedSize(CompilerUtil aCompilerUtil) {

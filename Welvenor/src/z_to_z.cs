@@ -290,23 +290,23 @@ public class z_to_z : ParseNode {
   /// <summary>
   /// This detaches the receiver. Later passes check receiverNode for null because of this.
   /// </summary>
-  public override ParseNode z_vc_z() {
+  public override ParseNode DetachReceiver() {
     ParseNode result = receiverNode;
     receiverNode = null;
     return result;
-  }  // z_vc_z()
+  }  // DetachReceiver()
 
-  public override void z_pd_z(CompilerUtil aCompilerUtil) {
+  public override void CollectLiterals(CompilerUtil aCompilerUtil) {
     if (receiverNode != null) {
-      receiverNode.z_pd_z(aCompilerUtil);
+      receiverNode.CollectLiterals(aCompilerUtil);
     }
     if (selector != null) {
-      selector.z_pd_z(aCompilerUtil);
+      selector.CollectLiterals(aCompilerUtil);
     }
     foreach (ParseNode node in argNodes) {
-      node.z_pd_z(aCompilerUtil);
+      node.CollectLiterals(aCompilerUtil);
     }
-  }  // z_pd_z()
+  }  // CollectLiterals()
 
   private int sizeIfNilIfNotNil(CompilerUtil aCompilerUtil, bool forValue) {
     return 0;  // ifNil:ifNotNil:
@@ -427,7 +427,7 @@ public class z_to_z : ParseNode {
 
   private int sizeToDo(CompilerUtil aCompilerUtil, bool forValue) {
     ParseNode argBody = argNodes[2];
-    argBody.z_qc_z();
+    argBody.FirstArgument();
     int bodySize, loopBodySize;
     ParseNode argBlock=argNodes[5];
     int argInitSize;
@@ -638,7 +638,7 @@ public class z_to_z : ParseNode {
     if (!(argNodes[argNodes.Length - 1] is BlockNode) || argNodes[argNodes.Length - 1].ArgumentCount() != 1) {
       return false;
     }
-    if (!(argNodes[argNodes.Length - 1].z_qc_z().z_uc_z())) {
+    if (!(argNodes[argNodes.Length - 1].FirstArgument().z_uc_z())) {
       return false;
     }
     ParseNode limitArg, blockVar, stepArg;
@@ -658,7 +658,7 @@ public class z_to_z : ParseNode {
       optType = 12;
     }
     limitArg = argNodes[argNodes.Length-1];
-    blockVar = limitArg.z_qc_z();
+    blockVar = limitArg.FirstArgument();
     // The counter is assigned the receiver, which is the start value.
     ParseNode limitLoopBlock = new AssignmentNode((VariableNode)blockVar, receiverNode, aCompilerUtil);
     ParseNode iArg = argNodes[0];
