@@ -46,7 +46,7 @@ namespace Welvenor.Tests
 		[Fact]
 		public void ClassSourceInstallsItsMethods()
 		{
-			Assert.True(new Parser().z_ze_z(TallySource), Vm.ExceptionMessage());
+			Assert.True(new Parser().StatementCheck(TallySource), Vm.ExceptionMessage());
 
 			VClass tally = z_hs_z.FindClass("Tally");
 			z_hn_z countTo = tally.FindMethod(z_hs_z.Intern("countTo:1"));
@@ -68,7 +68,7 @@ namespace Welvenor.Tests
 		[Fact]
 		public void SnippetAnswersItsLastStatement()
 		{
-			z_hn_z method = new Parser().z_jz_z("var a = 6; a = a + 1; a * 6");
+			z_hn_z method = new Parser().CompileSnippet("var a = 6; a = a + 1; a * 6");
 			Assert.NotNull(method);
 			Assert.Equal(42, ProcessScheduler.ExecuteMethod(method).ClrObject());
 			// A snippet is compiled without installing its wrapper method anywhere.
@@ -79,7 +79,7 @@ namespace Welvenor.Tests
 		public void StoredSourceIsFiledOut()
 		{
 			string method = "function area() {\n\t\treturn w * h;\n\t}";
-			Assert.True(new Parser().z_ze_z("class Shape extends Object {\n\tvar w, h;\n\tstatic var made;\n\t" + method + "\n}\n"), Vm.ExceptionMessage());
+			Assert.True(new Parser().StatementCheck("class Shape extends Object {\n\tvar w, h;\n\tstatic var made;\n\t" + method + "\n}\n"), Vm.ExceptionMessage());
 			// What the class browser shows
 			Assert.Equal(method + "\n", z_hs_z.FindClass("Shape").MethodsString());
 			string path = Path.Combine(vm.Dir, "out.vs");
@@ -90,7 +90,7 @@ namespace Welvenor.Tests
 		[Fact]
 		public void BadSourceInstallsNothing()
 		{
-			Assert.Null(new Parser().z_in_z("class Unfinished extends Object {\n\tfunction ok() { return 1; }\n\tfunction bad( { }\n}\n", true));
+			Assert.Null(new Parser().CompileSource("class Unfinished extends Object {\n\tfunction ok() { return 1; }\n\tfunction bad( { }\n}\n", true));
 			Assert.Contains("line 3", Vm.ExceptionMessage());
 			Assert.Null(z_hs_z.FindClass("Unfinished"));
 		}

@@ -238,7 +238,7 @@ namespace Welvenor.Tests
 		public static void Define(string source)
 		{
 			bool ok = false;
-			Within(() => { ok = new Parser().z_ze_z(source); }, source);
+			Within(() => { ok = new Parser().StatementCheck(source); }, source);
 			Assert.True(ok, Vm.ExceptionMessage());
 		}
 

@@ -23,7 +23,7 @@ namespace Welvenor.Tests
 		/// </summary>
 		static string BuildAndRun(string className, string source, string exeName, out int exitCode)
 		{
-			Assert.True(new Parser().z_ze_z(source));
+			Assert.True(new Parser().StatementCheck(source));
 			try
 			{
 				MemoryStream image = new MemoryStream();

@@ -24,7 +24,7 @@ namespace Welvenor.Tests
 
 		public InstanceVariableTests(VmFixture fixture)
 		{
-			Assert.True(new Parser().z_ze_z(CellSource), Vm.ExceptionMessage());
+			Assert.True(new Parser().StatementCheck(CellSource), Vm.ExceptionMessage());
 		}
 
 		[Fact]

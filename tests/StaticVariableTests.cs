@@ -19,7 +19,7 @@ namespace Welvenor.Tests
 
 		public StaticVariableTests(VmFixture fixture)
 		{
-			Assert.True(new Parser().z_ze_z(CounterSource), Vm.ExceptionMessage());
+			Assert.True(new Parser().StatementCheck(CounterSource), Vm.ExceptionMessage());
 		}
 
 		[Fact]

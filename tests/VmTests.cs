@@ -217,7 +217,7 @@ namespace Welvenor.Tests
 		[Fact]
 		public void ShutdownStopsTheSchedulerThread()
 		{
-			Assert.True(new Parser().z_ze_z("class Probe extends Object {\n\tstatic primitive record() { \"Welvenor.Tests.SchedulerProbe,Welvenor.Tests Record\" }\n}\n"), Vm.ExceptionMessage());
+			Assert.True(new Parser().StatementCheck("class Probe extends Object {\n\tstatic primitive record() { \"Welvenor.Tests.SchedulerProbe,Welvenor.Tests Record\" }\n}\n"), Vm.ExceptionMessage());
 			ProcessScheduler.Execute("Probe.record();");
 			Assert.True(SchedulerProbe.Recorded.WaitOne(10000), "the scheduler did not run the process");
 			Assert.NotSame(Thread.CurrentThread, SchedulerProbe.Thread);

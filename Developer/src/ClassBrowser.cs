@@ -318,7 +318,7 @@ namespace Welvenor
 			// Reset first so shownClass reflects only what this parse defined. If nothing is
 			// defined it stays null, and DoClassLoad then falls back to the root node.
 			Vm.defineResultClass = null;
-			if (!new Parser().z_ze_z(text)) {
+			if (!new Parser().StatementCheck(text)) {
 				new Notifier("Compile error", Vm.ExceptionMessage()).ShowDialog();
 				return;
 			}
@@ -338,7 +338,7 @@ namespace Welvenor
 			sw.WriteLine("class " + cname + "{");
 			sw.WriteLine(text);
 			sw.WriteLine("}");
-			var func = new Parser().z_in_z(sw.ToString(), false);
+			var func = new Parser().CompileSource(sw.ToString(), false);
 			if (func != null) {
 				shownClass.AddMethod(func);
 				ShowMethodList(shownClass);

@@ -23,7 +23,7 @@ namespace Welvenor
 		/// "x = 1" becomes "x = 1;".
 		/// </summary>
 		public z_hn_z 
-		z_jz_z(string snippet)
+		CompileSnippet(string snippet)
 		{
 			snippet = snippet.Trim();
 			if (!(snippet.EndsWith(";"))&&(!(snippet.EndsWith("}"))))
@@ -36,18 +36,18 @@ namespace Welvenor
 			s+="}\n";
 			s+="}\n";
 
-			z_hn_z x =z_in_z(s,false);
+			z_hn_z x =CompileSource(s,false);
 			return x;
 		}
 
 		public bool 
-		z_ze_z(string s)
+		StatementCheck(string s)
 		{
 			// True only when the source parses and walks, with install set to true, and no loader
 			// statement fails. A text of loader statements alone compiles no method, so the error
 			// message decides rather than the returned method.
 			Vm.ExceptionMessage(null);
-			z_in_z(s,true);
+			CompileSource(s,true);
 			return Vm.ExceptionMessage() == null;
 		}
 		
@@ -56,7 +56,7 @@ namespace Welvenor
 		/// the same text is handed to ScriptCompiler.
 		/// </summary>
 		public z_hn_z
-		z_in_z(string s,bool install)
+		CompileSource(string s,bool install)
 		{
 			
 			string s2 = s + "\n";

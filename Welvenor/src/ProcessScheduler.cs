@@ -102,7 +102,7 @@ namespace Welvenor
 			Process p;
 			VObject retVal = null;
 
-			z_hn_z method = Vm.z_jz_z(text);
+			z_hn_z method = Vm.CompileSnippet(text);
 			if (method != null)
 			{
 				p = new Process(method);
@@ -127,7 +127,7 @@ namespace Welvenor
 		 */
 		public static void Execute(string text)
 		{
-			z_hn_z method = Vm.z_jz_z(text);
+			z_hn_z method = Vm.CompileSnippet(text);
 			if (method != null)
 			{
 				QueueMethod(method, new VObject[0]);

@@ -85,7 +85,7 @@ namespace Welvenor
 			bool compiled;
 			try {
 				dirStack.Push(Path.GetDirectoryName(loadFile) + "/");
-				compiled = new Parser().z_ze_z(srcText);
+				compiled = new Parser().StatementCheck(srcText);
 			} finally {
 				dirStack.Pop();
 			}

@@ -699,9 +699,9 @@ namespace Welvenor
         /// <summary>
         /// Compiles a snippet as the body of a throwaway static method; null when it does not compile.
         /// </summary>
-        internal static z_hn_z z_jz_z(string text)
+        internal static z_hn_z CompileSnippet(string text)
         {
-            return new Parser().z_jz_z(text);
+            return new Parser().CompileSnippet(text);
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Welvenor
     /// </summary>
     public class z_zf_z : z_xq_z
     {
-        public z_hn_z z_zg_z(string snippet)
+        public z_hn_z CompileSnippet(string snippet)
         {
             snippet = snippet.Trim();
             // Completes a bare statement with ";" unless it already ends a statement or block, so
@@ -25,16 +25,16 @@ namespace Welvenor
             src += snippet;
             src += "}\n";
             src += "}\n";
-            z_hn_z code = this.z_in_z(src, false);
+            z_hn_z code = this.CompileSource(src, false);
             return code;
         }
 
-        public bool z_ze_z(string s)
+        public bool StatementCheck(string s)
         {
-            return z_in_z(s, true) != null;
+            return CompileSource(s, true) != null;
         }
 
-        public z_hn_z z_in_z(string s, bool install)
+        public z_hn_z CompileSource(string s, bool install)
         {
             // The newline-padded text, not s, is what the walker keeps as source.
             string src = s + "\n";

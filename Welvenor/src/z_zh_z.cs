@@ -25,16 +25,16 @@ namespace Welvenor
             src += snippet;
             src += "}\n";
             src += "}\n";
-            z_hn_z code = this.z_in_z(src, false);
+            z_hn_z code = this.CompileSource(src, false);
             return code;
         }
 
-        public bool z_ze_z(string s)
+        public bool StatementCheck(string s)
         {
-            return z_in_z(s, true) != null;
+            return CompileSource(s, true) != null;
         }
 
-        public z_hn_z z_in_z(string s, bool install)
+        public z_hn_z CompileSource(string s, bool install)
         {
             // The walker receives this newline-padded text, not the caller's string.
             string src = s + "\n";
