@@ -70,7 +70,7 @@ namespace Welvenor.Tests
 		[Fact]
 		public void ColdStartFilesInTheStartupSource()
 		{
-			File.WriteAllText(Path.Combine(dir, z_pw_z.defaultPath1), "class OmWidget extends Object {\n function f() { return 1; }\n}\n");
+			File.WriteAllText(Path.Combine(dir, VeBase.defaultPath1), "class OmWidget extends Object {\n function f() { return 1; }\n}\n");
 
 			Vm.LoadStartupFile();
 

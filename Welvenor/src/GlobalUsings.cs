@@ -20,7 +20,6 @@ global using VmEnvironment = Welvenor.z_hs_z;
 global using UI = Welvenor.z_hs_z;
 global using VInteger = Welvenor.z_qr_z;
 global using ScriptFile = Welvenor.VeFileIO;
-global using VeBase = Welvenor.z_pw_z;
 global using TypeMapper = Welvenor.TypeResolver;
 global using TypeDescription = Welvenor.TypeResolver;
 global using ControlDescription = Welvenor.ControlFinder;

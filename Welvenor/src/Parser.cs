@@ -6,7 +6,7 @@ namespace Welvenor
 	/// <summary>
 	/// Summary description for Interactive.
 	/// </summary>
-	public class Parser:z_xq_z
+	public class Parser:Reserved
 	{
 		public 
 		Parser()

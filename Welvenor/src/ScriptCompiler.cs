@@ -6,7 +6,7 @@ namespace Welvenor
     /// Turns parser callbacks into message-send nodes and compiles them. nodeFactory and
     /// compilerUtil are rebuilt together whenever the current class changes.
     /// </summary>
-    public class ScriptCompiler : z_xq_z
+    public class ScriptCompiler : Reserved
     {
         public ScriptCompiler(bool install, System.String source)
         {

@@ -10,7 +10,7 @@ namespace Welvenor
 	/// </summary>
 	public class 
 	z_ajv_z 
-		: z_pw_z
+		: VeBase
 	{
 		private static string className = "VReader";
 		

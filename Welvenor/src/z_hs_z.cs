@@ -15,7 +15,7 @@ namespace Welvenor
 	/// restores all of it at once, so there is only one image per process.
 	/// </summary>
 	[Serializable]
-	public class z_hs_z: z_pw_z, ISerializable
+	public class z_hs_z: VeBase, ISerializable
 	{
 		#region properties
 

@@ -10,7 +10,7 @@ namespace Welvenor
     /// Compiles script text into a z_hn_z. Parse, tree-build and walk failures all return null
     /// instead of propagating.
     /// </summary>
-    public class z_zf_z : z_xq_z
+    public class z_zf_z : Reserved
     {
         public z_hn_z CompileSnippet(string snippet)
         {

@@ -10,7 +10,7 @@ namespace Welvenor
     /// Compiles script text into a z_hn_z through lexer, parser and tree walker. Any failure at any
     /// stage yields null rather than an exception.
     /// </summary>
-    public class z_zh_z : z_xq_z
+    public class z_zh_z : Reserved
     {
         public z_hn_z z_zi_z(string snippet)
         {

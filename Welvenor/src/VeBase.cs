@@ -6,7 +6,7 @@ namespace Welvenor
 	/// Constants shared by the image (z_hs_z), the file loader (VeFileIO) and the readers.
 	/// </summary>
 	[Serializable]
-	public class z_pw_z
+	public class VeBase
 	{
 		// Source files carry this extension; the IDE's file dialogs filter on *.vs.
 		public const string defaultSourceExtension = ".vs";
