@@ -329,7 +329,7 @@ namespace Welvenor
 			int best = -1;
 			for (int i = 0; i < offsets.Length; i++)
 			{
-				if (offsets[i] <= cx.z_ux_z && (best < 0 || offsets[i] > offsets[best]))
+				if (offsets[i] <= cx.programCounter && (best < 0 || offsets[i] > offsets[best]))
 					best = i;
 			}
 			if (best < 0)

@@ -167,10 +167,10 @@ namespace Welvenor
             method      = homeContext.z_it_z;
             byteCodes   = method.ByteCodes();
             literals = method.z_afn_z();
-            ix = aContext.z_ux_z;
+            ix = aContext.programCounter;
             rcvr = receiver = homeContext.z_qx_z;
             context     = aContext.context;
-            sp          = aContext.z_afo_z;
+            sp          = aContext.stackTop;
         }
         /// <summary>
         /// Lookup failure is reported on the error stream and then thrown as a VmException, which
@@ -418,7 +418,7 @@ namespace Welvenor
             cx.z_afb_z();
             for (int i = 0; i < parmCount; i++)
             {
-                cx.context[++cx.z_afo_z] = context[++start];
+                cx.context[++cx.stackTop] = context[++start];
             }
             
             // Pops the arguments and the block object beneath them from the caller's stack before
@@ -509,8 +509,8 @@ namespace Welvenor
         {
             if (aContext != null)
             {
-                aContext.z_ux_z = ix;
-                aContext.z_afo_z = sp;
+                aContext.programCounter = ix;
+                aContext.stackTop = sp;
             }
         }
 

@@ -350,19 +350,19 @@ namespace Welvenor {
         #endregion
         #region constructors
         public VBlock(Process process, z_jh_z context, int pc, int args) : base(z_hs_z.blockContextClass) {
-            // This runs before z_awa_z is assigned, so the z_afo_z that z_awb_z computes here uses
+            // This runs before z_awa_z is assigned, so the stackTop that z_awb_z computes here uses
             // the default 0 and ends as -1.
             z_awb_z();
             // The block keeps the home context of its creator rather than the creator itself, so
             // nested blocks share one home.
             z_avy_z = context.HomeContext();
             // The start pc is kept separately so z_afb_z can rewind the current pc to it.
-            z_awz_z = z_ux_z = pc;
+            z_awz_z = programCounter = pc;
             z_awa_z = args;
         }
 
         protected VBlock(SerializationInfo info, StreamingContext context) : base(info, context) {
-            // Called before the fields are restored, so as in the public constructor z_afo_z comes
+            // Called before the fields are restored, so as in the public constructor stackTop comes
             // out as -1 here.
             z_awb_z();
             z_avy_z = (z_jj_z) info.GetValue("home", typeof (z_jj_z));
@@ -377,9 +377,9 @@ namespace Welvenor {
 
         public override void z_awb_z() {
             base.z_awb_z();
-            // The top index sits one below the argument count, so a block with 2 args has z_afo_z
+            // The top index sits one below the argument count, so a block with 2 args has stackTop
             // = 1.
-            z_afo_z = z_awa_z - 1;
+            stackTop = z_awa_z - 1;
         }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) {
@@ -402,10 +402,10 @@ namespace Welvenor {
         }
 
         public void z_afb_z() {
-            z_ux_z = z_awz_z;
+            programCounter = z_awz_z;
             // Resetting the pc and emptying the top index lets the same block run again from the
             // start.
-            z_afo_z = -1;
+            stackTop = -1;
         }
 
         public override VObject Value() {

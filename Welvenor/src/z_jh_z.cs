@@ -5,7 +5,7 @@ namespace Welvenor{
 	/// <summary>
 	/// A Context: the activation record shared by method contexts (z_jj_z) and block contexts
 	/// (VBlock). It holds the operand stack (temporaries sit at its bottom in a method context),
-	/// the stack top z_afo_z, the pc z_ux_z and the sender link back to the calling context.
+	/// its stackTop, the programCounter and the sender link back to the calling context.
 	/// </summary>
 	[Serializable()]
 	public class z_jh_z : VObject {
@@ -15,28 +15,28 @@ namespace Welvenor{
 		public const int StackSlots = 32;
 
 		public VObject[] context;
-		public int z_afo_z;
-		public int z_ux_z;
+		public int stackTop;
+		public int programCounter;
 		protected z_jh_z sender;
 
 		public z_jh_z(VClass aClass) : base(aClass) {
-			z_ux_z = -1;
-			z_afo_z = -1;
+			programCounter = -1;
+			stackTop = -1;
 		}
 
 		// deserialization constructor
 		protected z_jh_z(SerializationInfo info, StreamingContext context) : base(info, context) {
 			// The keys must match the ones in GetObjectData.
-			z_ux_z = info.GetInt32("pc");
-			z_afo_z = info.GetInt32("sp");
+			programCounter = info.GetInt32("pc");
+			stackTop = info.GetInt32("sp");
 			this.context = (VObject[])info.GetValue("stack", typeof(VObject[]));
 			sender = (z_jh_z)info.GetValue("sender", typeof(z_jh_z));
 		}
 
 		public override void GetObjectData(SerializationInfo info, StreamingContext context) {
 			base.GetObjectData(info, context);
-			info.AddValue("pc", z_ux_z);
-			info.AddValue("sp", z_afo_z);
+			info.AddValue("pc", programCounter);
+			info.AddValue("sp", stackTop);
 			info.AddValue("stack", this.context, typeof(VObject[]));
 			info.AddValue("sender", sender, typeof(z_jh_z));
 		}
@@ -52,7 +52,7 @@ namespace Welvenor{
 				for (int i = 0; i < context.Length; i++)
 					context[i] = nilObject;
 			}
-			z_afo_z = -1;
+			stackTop = -1;
 		}
 
 		/// <summary>

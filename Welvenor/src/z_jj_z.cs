@@ -19,7 +19,7 @@ namespace Welvenor{
 			EnsureTemps(aMethod.z_axu_z());
 			// Both constructors add the method's z_axu_z after the base has run, so a deserialized
 			// record gets the same addition.
-			z_afo_z += aMethod.z_axu_z();
+			stackTop += aMethod.z_axu_z();
 		}
 		
 		// deserialization constructor
@@ -29,7 +29,7 @@ namespace Welvenor{
 			z_it_z = (z_hn_z)info.GetValue("method", typeof(z_hn_z));
 			z_qx_z = (VObject)info.GetValue("receiver", typeof(VObject));
 			EnsureTemps(z_it_z.z_axu_z());
-			z_afo_z += z_it_z.z_axu_z();
+			stackTop += z_it_z.z_axu_z();
 		}
 		
 		public override void GetObjectData(SerializationInfo info, StreamingContext context) {
