@@ -164,11 +164,11 @@ namespace Welvenor
         private void setupContext(Context aContext)
         {
             homeContext = aContext.HomeContext();
-            method      = homeContext.z_it_z;
+            method      = homeContext.method;
             byteCodes   = method.ByteCodes();
             literals = method.z_afn_z();
             ix = aContext.programCounter;
-            rcvr = receiver = homeContext.z_qx_z;
+            rcvr = receiver = homeContext.receiver;
             context     = aContext.context;
             sp          = aContext.stackTop;
         }

@@ -343,31 +343,31 @@ namespace Welvenor {
     [Serializable]
     public class VBlock : z_jh_z {
         #region fields
-        protected z_jj_z z_avy_z;
-        protected int z_awz_z;
-        protected int z_awa_z;
+        protected z_jj_z home;
+        protected int initPc;
+        protected int nArgs;
 
         #endregion
         #region constructors
         public VBlock(Process process, z_jh_z context, int pc, int args) : base(z_hs_z.blockContextClass) {
-            // This runs before z_awa_z is assigned, so the stackTop that z_awb_z computes here uses
+            // This runs before nArgs is assigned, so the stackTop that ResetStack computes here uses
             // the default 0 and ends as -1.
-            z_awb_z();
+            ResetStack();
             // The block keeps the home context of its creator rather than the creator itself, so
             // nested blocks share one home.
-            z_avy_z = context.HomeContext();
+            home = context.HomeContext();
             // The start pc is kept separately so z_afb_z can rewind the current pc to it.
-            z_awz_z = programCounter = pc;
-            z_awa_z = args;
+            initPc = programCounter = pc;
+            nArgs = args;
         }
 
         protected VBlock(SerializationInfo info, StreamingContext context) : base(info, context) {
             // Called before the fields are restored, so as in the public constructor stackTop comes
             // out as -1 here.
-            z_awb_z();
-            z_avy_z = (z_jj_z) info.GetValue("home", typeof (z_jj_z));
-            z_awz_z = info.GetInt32("initpc");
-            z_awa_z = info.GetInt32("nargs");
+            ResetStack();
+            home = (z_jj_z) info.GetValue("home", typeof (z_jj_z));
+            initPc = info.GetInt32("initpc");
+            nArgs = info.GetInt32("nargs");
         }
         #endregion
         #region methods
@@ -375,22 +375,22 @@ namespace Welvenor {
             return this;
         }
 
-        public override void z_awb_z() {
-            base.z_awb_z();
+        public override void ResetStack() {
+            base.ResetStack();
             // The top index sits one below the argument count, so a block with 2 args has stackTop
             // = 1.
-            stackTop = z_awa_z - 1;
+            stackTop = nArgs - 1;
         }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) {
             base.GetObjectData(info, context);
-            info.AddValue("home", z_avy_z, typeof (z_jj_z));
-            info.AddValue("initpc", z_awz_z);
-            info.AddValue("nargs", z_awa_z);
+            info.AddValue("home", home, typeof (z_jj_z));
+            info.AddValue("initpc", initPc);
+            info.AddValue("nargs", nArgs);
         }
 
         public override z_jj_z HomeContext() {
-            return z_avy_z;
+            return home;
         }
 
         public override bool IsContext() {
@@ -398,11 +398,11 @@ namespace Welvenor {
         }
 
         public int Nargs() {
-            return z_awa_z;
+            return nArgs;
         }
 
         public void z_afb_z() {
-            programCounter = z_awz_z;
+            programCounter = initPc;
             // Resetting the pc and emptying the top index lets the same block run again from the
             // start.
             stackTop = -1;

@@ -46,7 +46,7 @@ namespace Welvenor{
 		/// the size cannot depend on the method; a method context grows it with EnsureTemps. A
 		/// stack already restored by deserialization is kept. Every slot starts as nil.
 		/// </summary>
-		public virtual void z_awb_z() {
+		public virtual void ResetStack() {
 			if (context == null) {
 				context = new VObject[StackSlots];
 				for (int i = 0; i < context.Length; i++)

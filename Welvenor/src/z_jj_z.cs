@@ -8,14 +8,14 @@ namespace Welvenor{
 	/// </summary>
 	[Serializable()]
 	public class z_jj_z : z_jh_z {
-		public z_hn_z z_it_z;
-		public VObject z_qx_z;
+		public z_hn_z method;
+		public VObject receiver;
 		
 		public z_jj_z(VObject aReceiver, z_hn_z aMethod) : base(z_hs_z.methodContextClass) {
-			// z_awb_z runs before the fields are set, in both constructors.
-			z_awb_z();
-			z_it_z = aMethod;
-			z_qx_z = aReceiver;
+			// ResetStack runs before the fields are set, in both constructors.
+			ResetStack();
+			method = aMethod;
+			receiver = aReceiver;
 			EnsureTemps(aMethod.z_axu_z());
 			// Both constructors add the method's z_axu_z after the base has run, so a deserialized
 			// record gets the same addition.
@@ -24,18 +24,18 @@ namespace Welvenor{
 		
 		// deserialization constructor
 		protected z_jj_z(SerializationInfo info, StreamingContext context) : base (info, context) {
-			z_awb_z();
+			ResetStack();
 			// The keys "method" and "receiver" must match the ones in GetObjectData.
-			z_it_z = (z_hn_z)info.GetValue("method", typeof(z_hn_z));
-			z_qx_z = (VObject)info.GetValue("receiver", typeof(VObject));
-			EnsureTemps(z_it_z.z_axu_z());
-			stackTop += z_it_z.z_axu_z();
+			method = (z_hn_z)info.GetValue("method", typeof(z_hn_z));
+			receiver = (VObject)info.GetValue("receiver", typeof(VObject));
+			EnsureTemps(method.z_axu_z());
+			stackTop += method.z_axu_z();
 		}
 		
 		public override void GetObjectData(SerializationInfo info, StreamingContext context) {
 			base.GetObjectData (info, context);
-			info.AddValue("method", z_it_z, typeof(z_hn_z));
-			info.AddValue("receiver", z_qx_z, typeof(VObject));
+			info.AddValue("method", method, typeof(z_hn_z));
+			info.AddValue("receiver", receiver, typeof(VObject));
 		}
 		
 		/// <summary>
@@ -46,11 +46,11 @@ namespace Welvenor{
 		}
 		
 		public z_hn_z Method() {
-			return z_it_z;
+			return method;
 		}
 		
 		public VObject Receiver() {
-			return z_qx_z;
+			return receiver;
 		}
 		
 		/// <summary>
@@ -67,9 +67,9 @@ namespace Welvenor{
 		public override String ToString() {
 			StringWriter result = new StringWriter();
 			
-			result.Write(z_qx_z.GetClass().ToString());
+			result.Write(receiver.GetClass().ToString());
 			result.Write("(");
-			result.Write(z_it_z.z_avt_z().ToString());
+			result.Write(method.z_avt_z().ToString());
 			result.Write(")");
 			return result.ToString();
 		}
