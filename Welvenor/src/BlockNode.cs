@@ -79,7 +79,7 @@ namespace Welvenor
             if (HasReturn())
             {
                 z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-                stack.z_pv_z(1);
+                stack.Pop(1);
                 return;
             }
 
@@ -101,11 +101,11 @@ namespace Welvenor
         public override void GenerateCode(CompileStack stack, System.Collections.Generic.List<byte> bytecodes, System.Collections.Generic.List<int> msgBreakArray, System.Collections.Generic.List<int[]> msgLocationArray, int rowoffset)
         {
             bytecodes.Add(137);
-            stack.z_px_z(this);
+            stack.Push(this);
             this._argumentCountLiteral.GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
             this._blockCopySelector.EmitSend(stack, 1, bytecodes);
             EmitLongJump(this._bodySize, 164, bytecodes);
-            stack.z_px_z(this);
+            stack.Push(this);
 
             // Arguments are stored from last to first. Each store pops, so the value on top goes
             // to the last argument.
@@ -122,7 +122,7 @@ namespace Welvenor
                 bytecodes.Add(125);
             }
 
-            stack.z_pv_z(1);
+            stack.Pop(1);
         }
 
         public override void z_pb_z(CompilerUtil aCompilerUtil)
@@ -147,7 +147,7 @@ namespace Welvenor
             if (_statements.Length == 0)
             {
                 _statements = new ParseNode[1];
-                _statements[0] = ParseNode.z_ro_z;
+                _statements[0] = ParseNode.nilNode;
             }
         }
 
@@ -234,7 +234,7 @@ namespace Welvenor
 
             // Example: statements a, b become a, b, NilNode.AsReturn(). Nothing is appended when
             // the last statement is already the NilNode instance itself.
-            if ((object)_statements[_statements.Length - 1] != (object)ParseNode.z_ro_z)
+            if ((object)_statements[_statements.Length - 1] != (object)ParseNode.nilNode)
             {
                 ParseNode[] newNodes = new ParseNode[_statements.Length + 1];
 
@@ -243,7 +243,7 @@ namespace Welvenor
                     newNodes[i] = _statements[i];
                 }
 
-                newNodes[_statements.Length] = ParseNode.z_ro_z;
+                newNodes[_statements.Length] = ParseNode.nilNode;
                 _statements = newNodes;
             }
 

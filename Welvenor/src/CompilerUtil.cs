@@ -59,12 +59,12 @@ namespace Welvenor {
 			z_gs_z symbol;
 			symbol = z_hs_z.Intern("self");
 			z_hs_z.z_rl_z = symbol;
-			specialTemps[symbol] = ParseNode.z_qb_z = new VariableNode(symbol, 112, null);
-			specialTemps[symbol = z_hs_z.Intern("thisContext")] = ParseNode.z_rm_z = new VariableNode(symbol, 137, null);
-			specialTemps[symbol = z_hs_z.Intern("super")] = ParseNode.z_rn_z = new VariableNode(symbol, 133, null);
-			specialTemps[symbol = z_hs_z.Intern("nil")] = ParseNode.z_ro_z = new VariableNode(symbol, 115, null);
-			specialTemps[symbol = z_hs_z.Intern("false")] = ParseNode.z_rp_z = new VariableNode(symbol, 114, null);
-			specialTemps[symbol = z_hs_z.Intern("true")] = ParseNode.z_rq_z = new VariableNode(symbol, 113, null);
+			specialTemps[symbol] = ParseNode.selfNode = new VariableNode(symbol, 112, null);
+			specialTemps[symbol = z_hs_z.Intern("thisContext")] = ParseNode.thisContextNode = new VariableNode(symbol, 137, null);
+			specialTemps[symbol = z_hs_z.Intern("super")] = ParseNode.superNode = new VariableNode(symbol, 133, null);
+			specialTemps[symbol = z_hs_z.Intern("nil")] = ParseNode.nilNode = new VariableNode(symbol, 115, null);
+			specialTemps[symbol = z_hs_z.Intern("false")] = ParseNode.falseNode = new VariableNode(symbol, 114, null);
+			specialTemps[symbol = z_hs_z.Intern("true")] = ParseNode.trueNode = new VariableNode(symbol, 113, null);
 		} // CompilerUtil()
 		
 		/* instance constructors... */
@@ -377,45 +377,45 @@ namespace Welvenor {
 		} // z_ru_z()
 		
 		/** Compose and return a node representing a variable lookup ("push variable value") through the given literal, which is added to our literals. This is an optimized method which deals with the first 32 literals. */
-		public z_sf_z z_sb_z(z_gs_z aName, VObject aValue) {
+		public LiteralVariableNode z_sb_z(z_gs_z aName, VObject aValue) {
 			// Literal positions 0 to 31 map to codes 64 to 95. Larger positions get 1024 plus the
 			// position, so position 40 gives 1064.
 			int anInt = z_rt_z(aValue);
 			int index = anInt;
 			switch (index) {
-				case 0:           return new z_sf_z(aName, aValue, 64);
-				case 1:           return new z_sf_z(aName, aValue, 65);
-				case 2:           return new z_sf_z(aName, aValue, 66);
-				case 3:           return new z_sf_z(aName, aValue, 67);
-				case 4:           return new z_sf_z(aName, aValue, 68);
-				case 5:           return new z_sf_z(aName, aValue, 69);
-				case 6:           return new z_sf_z(aName, aValue, 70);
-				case 7:           return new z_sf_z(aName, aValue, 71);
-				case 8:           return new z_sf_z(aName, aValue, 72);
-				case 9:           return new z_sf_z(aName, aValue, 73);
-				case 10:          return new z_sf_z(aName, aValue, 74);
-				case 11:          return new z_sf_z(aName, aValue, 75);
-				case 12:          return new z_sf_z(aName, aValue, 76);
-				case 13:          return new z_sf_z(aName, aValue, 77);
-				case 14:          return new z_sf_z(aName, aValue, 78);
-				case 15:          return new z_sf_z(aName, aValue, 79);
-				case 16:          return new z_sf_z(aName, aValue, 80);
-				case 17:          return new z_sf_z(aName, aValue, 81);
-				case 18:          return new z_sf_z(aName, aValue, 82);
-				case 19:          return new z_sf_z(aName, aValue, 83);
-				case 20:          return new z_sf_z(aName, aValue, 84);
-				case 21:          return new z_sf_z(aName, aValue, 85);
-				case 22:          return new z_sf_z(aName, aValue, 86);
-				case 23:          return new z_sf_z(aName, aValue, 87);
-				case 24:          return new z_sf_z(aName, aValue, 88);
-				case 25:          return new z_sf_z(aName, aValue, 89);
-				case 26:          return new z_sf_z(aName, aValue, 90);
-				case 27:          return new z_sf_z(aName, aValue, 91);
-				case 28:          return new z_sf_z(aName, aValue, 92);
-				case 29:          return new z_sf_z(aName, aValue, 93);
-				case 30:          return new z_sf_z(aName, aValue, 94);
-				case 31:          return new z_sf_z(aName, aValue, 95);
-				default:          return new z_sf_z(aName, aValue, 1024 + anInt);
+				case 0:           return new LiteralVariableNode(aName, aValue, 64);
+				case 1:           return new LiteralVariableNode(aName, aValue, 65);
+				case 2:           return new LiteralVariableNode(aName, aValue, 66);
+				case 3:           return new LiteralVariableNode(aName, aValue, 67);
+				case 4:           return new LiteralVariableNode(aName, aValue, 68);
+				case 5:           return new LiteralVariableNode(aName, aValue, 69);
+				case 6:           return new LiteralVariableNode(aName, aValue, 70);
+				case 7:           return new LiteralVariableNode(aName, aValue, 71);
+				case 8:           return new LiteralVariableNode(aName, aValue, 72);
+				case 9:           return new LiteralVariableNode(aName, aValue, 73);
+				case 10:          return new LiteralVariableNode(aName, aValue, 74);
+				case 11:          return new LiteralVariableNode(aName, aValue, 75);
+				case 12:          return new LiteralVariableNode(aName, aValue, 76);
+				case 13:          return new LiteralVariableNode(aName, aValue, 77);
+				case 14:          return new LiteralVariableNode(aName, aValue, 78);
+				case 15:          return new LiteralVariableNode(aName, aValue, 79);
+				case 16:          return new LiteralVariableNode(aName, aValue, 80);
+				case 17:          return new LiteralVariableNode(aName, aValue, 81);
+				case 18:          return new LiteralVariableNode(aName, aValue, 82);
+				case 19:          return new LiteralVariableNode(aName, aValue, 83);
+				case 20:          return new LiteralVariableNode(aName, aValue, 84);
+				case 21:          return new LiteralVariableNode(aName, aValue, 85);
+				case 22:          return new LiteralVariableNode(aName, aValue, 86);
+				case 23:          return new LiteralVariableNode(aName, aValue, 87);
+				case 24:          return new LiteralVariableNode(aName, aValue, 88);
+				case 25:          return new LiteralVariableNode(aName, aValue, 89);
+				case 26:          return new LiteralVariableNode(aName, aValue, 90);
+				case 27:          return new LiteralVariableNode(aName, aValue, 91);
+				case 28:          return new LiteralVariableNode(aName, aValue, 92);
+				case 29:          return new LiteralVariableNode(aName, aValue, 93);
+				case 30:          return new LiteralVariableNode(aName, aValue, 94);
+				case 31:          return new LiteralVariableNode(aName, aValue, 95);
+				default:          return new LiteralVariableNode(aName, aValue, 1024 + anInt);
 			} // switch
 		} // z_sb_z()
 		

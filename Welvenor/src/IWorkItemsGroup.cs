@@ -24,16 +24,16 @@ namespace Welvenor {
 		/// Each overload leaves out some arguments: state, priority, post-execute callback or
 		/// CallToPostExecute flags.
 		/// </summary>
-		IWorkItemResult z_aie_z(WorkItemCallback callback);
-		IWorkItemResult z_aie_z(WorkItemCallback callback, WorkItemPriority workItemPriority);
-		IWorkItemResult z_aie_z(WorkItemCallback callback, object state);
-		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, WorkItemPriority workItemPriority);
-		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback);
-		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback, WorkItemPriority workItemPriority);
-		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback, CallToPostExecute callToPostExecute);
-		IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback, CallToPostExecute callToPostExecute, WorkItemPriority workItemPriority);
-		IWorkItemResult z_aie_z(WorkItemInfo workItemInfo, WorkItemCallback callback);
-		IWorkItemResult z_aie_z(WorkItemInfo workItemInfo, WorkItemCallback callback, object state);
+		IWorkItemResult QueueWorkItem(WorkItemCallback callback);
+		IWorkItemResult QueueWorkItem(WorkItemCallback callback, WorkItemPriority workItemPriority);
+		IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state);
+		IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, WorkItemPriority workItemPriority);
+		IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback);
+		IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback, WorkItemPriority workItemPriority);
+		IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback, CallToPostExecute callToPostExecute);
+		IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback, CallToPostExecute callToPostExecute, WorkItemPriority workItemPriority);
+		IWorkItemResult QueueWorkItem(WorkItemInfo workItemInfo, WorkItemCallback callback);
+		IWorkItemResult QueueWorkItem(WorkItemInfo workItemInfo, WorkItemCallback callback, object state);
 
 		void z_bcc_z();
 		bool z_bcc_z(TimeSpan timeout);
@@ -51,16 +51,16 @@ namespace Welvenor {
 
 	// the result of a queued work item
 	public interface IWorkItemResult {
-		object z_bbq_z();
-		object z_bbq_z(int millisecondsTimeout, bool exitContext);
-		object z_bbq_z(TimeSpan timeout, bool exitContext);
-		object z_bbq_z(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle);
-		object z_bbq_z(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle);
-		object z_bbq_z(out Exception e);
-		object z_bbq_z(int millisecondsTimeout, bool exitContext, out Exception e);
-		object z_bbq_z(TimeSpan timeout, bool exitContext, out Exception e);
-		object z_bbq_z(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e);
-		object z_bbq_z(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e);
+		object GetResult();
+		object GetResult(int millisecondsTimeout, bool exitContext);
+		object GetResult(TimeSpan timeout, bool exitContext);
+		object GetResult(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle);
+		object GetResult(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle);
+		object GetResult(out Exception e);
+		object GetResult(int millisecondsTimeout, bool exitContext, out Exception e);
+		object GetResult(TimeSpan timeout, bool exitContext, out Exception e);
+		object GetResult(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e);
+		object GetResult(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e);
 
 		bool z_bcm_z {
 			get;

@@ -31,7 +31,7 @@ namespace Welvenor
             {
                 this.EmitCodeWithIndex(128, bytecodes);
             }
-            stack.z_px_z(this);
+            stack.Push(this);
         }
 
         public override bool Equals(System.Object obj)

@@ -14,7 +14,7 @@ public class MethodCallExpression :MessageNode {
   }
 
   public void EmitSend(StackDepthCalculator stack, int nArgs, List<byte> bytecodes, bool supered) {
-    stack.z_pv_z(nArgs);
+    stack.Pop(nArgs);
     
     // One-byte forms. BytecodeSize repeats this test and must stay in step with it.
     if (! supered && (code <= 223) && (nArgs < 3)) {

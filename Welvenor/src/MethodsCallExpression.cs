@@ -20,9 +20,9 @@ namespace Welvenor {
             // receiver itself.
             for (int i = 0; i < messageExpressions.Length - 1; i++) {
                 bytecodes.Add((byte)136);    // dupRcvr
-                stack.z_px_z(this);
+                stack.Push(this);
                 messageExpressions[i].GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
-                stack.z_pv_z();
+                stack.Pop();
                 EmitPop(stack, bytecodes);
             }
             // messages must hold at least one expression. With none this index is -1 and throws.

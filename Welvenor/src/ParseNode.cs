@@ -11,12 +11,12 @@ namespace Welvenor
         /// <summary>
         /// These static slots are shared by every node and every compilation, not held per node.
         /// </summary>
-        protected static VariableNode z_qb_z;
-        protected static VariableNode z_rm_z;
-        protected static VariableNode z_rn_z;
-        protected static VariableNode z_ro_z;
-        protected static VariableNode z_rp_z;
-        protected static VariableNode z_rq_z;
+        protected static VariableNode selfNode;
+        protected static VariableNode thisContextNode;
+        protected static VariableNode superNode;
+        protected static VariableNode nilNode;
+        protected static VariableNode falseNode;
+        protected static VariableNode trueNode;
         protected string text; 
         protected bool isDeclared; 
         protected bool isStatic;
@@ -144,7 +144,7 @@ namespace Welvenor
         /// </summary>
         public void GenerateBranch(bool condition, int dist, StackDepthCalculator stack, List<byte> bytecodes)
         {
-            stack.z_pv_z(1);
+            stack.Pop(1);
             if (dist == 0) // last statement
             {
                 EmitPop(stack, bytecodes);
@@ -197,7 +197,7 @@ namespace Welvenor
         public virtual void GenerateStatement(StackDepthCalculator stack, List<byte> bytecodes, List<int> msgBreakArray, List<int[]> msgLocationArray, int rowoffset)
         {
             GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset); // gen code
-            stack.z_pv_z(); // remove it from the stack
+            stack.Pop(); // remove it from the stack
             EmitPop(stack, bytecodes);
         }
 

@@ -318,7 +318,7 @@ namespace Welvenor
 		{
 			IWorkItemsGroup worker;
 			worker = WorkerPool.z_aih_z(1);
-			worker.z_aie_z(callback);
+			worker.QueueWorkItem(callback);
 		}
 
 

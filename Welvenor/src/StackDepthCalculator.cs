@@ -14,18 +14,18 @@ namespace Welvenor
 			nodes = new Stack<ParseNode>();
 		}
 		
-		public void z_px_z(ParseNode node)
+		public void Push(ParseNode node)
 		{
 			nodes.Push(node);
 			maxDepth = System.Math.Max(nodes.Count,maxDepth);
 		}
 		
-		public void z_pv_z()
+		public void Pop()
 		{
-			z_pv_z(1);
+			Pop(1);
 		}
 		
-		public void z_pv_z(int n)
+		public void Pop(int n)
 		{
 			for(int i=0; i<n; ++i)
 			{

@@ -43,12 +43,12 @@ namespace Welvenor
                 {
                     bytecodes.Add((byte)code);
                 }
-                stack.z_px_z(this);
+                stack.Push(this);
                 return;
             }
             // Larger codes use mode byte 128 followed by the packed index.
             EmitCodeWithIndex(128, bytecodes);
-            stack.z_px_z(this);
+            stack.Push(this);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace Welvenor
                     {
                         EmitCodeWithIndex(129, bytecodes);
                         EmitPop(stack, bytecodes);
-                        stack.z_pv_z();
+                        stack.Pop();
                         return;
                     }
                     // Every other code uses mode byte 130 with the packed index.

@@ -523,44 +523,44 @@ namespace Welvenor {
 				remove { _workItem.z_bib_z -= value; }
 			}
 
-			public object z_bbq_z() {
+			public object GetResult() {
 				return _workItem.GetResult(-1, true, null);
 			}
 
-			public object z_bbq_z(int millisecondsTimeout, bool exitContext) {
+			public object GetResult(int millisecondsTimeout, bool exitContext) {
 				return _workItem.GetResult(millisecondsTimeout, exitContext, null);
 			}
 
-			public object z_bbq_z(TimeSpan timeout, bool exitContext) {
+			public object GetResult(TimeSpan timeout, bool exitContext) {
 				// Fractions of a millisecond are truncated; 2.9 ms waits 2 ms.
 				return _workItem.GetResult((int)timeout.TotalMilliseconds, exitContext, null);
 			}
 
-			public object z_bbq_z(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle) {
+			public object GetResult(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle) {
 				return _workItem.GetResult(millisecondsTimeout, exitContext, cancelWaitHandle);
 			}
 
-			public object z_bbq_z(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle) {
+			public object GetResult(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle) {
 				return _workItem.GetResult((int)timeout.TotalMilliseconds, exitContext, cancelWaitHandle);
 			}
 
-			public object z_bbq_z(out Exception e) {
+			public object GetResult(out Exception e) {
 				return _workItem.GetResult(-1, true, null, out e);
 			}
 
-			public object z_bbq_z(int millisecondsTimeout, bool exitContext, out Exception e) {
+			public object GetResult(int millisecondsTimeout, bool exitContext, out Exception e) {
 				return _workItem.GetResult(millisecondsTimeout, exitContext, null, out e);
 			}
 
-			public object z_bbq_z(TimeSpan timeout, bool exitContext, out Exception e) {
+			public object GetResult(TimeSpan timeout, bool exitContext, out Exception e) {
 				return _workItem.GetResult((int)timeout.TotalMilliseconds, exitContext, null, out e);
 			}
 
-			public object z_bbq_z(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e) {
+			public object GetResult(int millisecondsTimeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e) {
 				return _workItem.GetResult(millisecondsTimeout, exitContext, cancelWaitHandle, out e);
 			}
 
-			public object z_bbq_z(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e) {
+			public object GetResult(TimeSpan timeout, bool exitContext, WaitHandle cancelWaitHandle, out Exception e) {
 				return _workItem.GetResult((int)timeout.TotalMilliseconds, exitContext, cancelWaitHandle, out e);
 			}
 
@@ -587,7 +587,7 @@ namespace Welvenor {
 				get {
 					// Blocks until done and throws if the callback failed or the item was
 					// canceled.
-					return z_bbq_z();
+					return GetResult();
 				}
 			}
 

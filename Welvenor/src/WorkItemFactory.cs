@@ -18,7 +18,7 @@ namespace Welvenor
 			WorkItemsGroupStartInfo wigStartInfo, 
 			WorkItemCallback callback)
 		{
-			return z_bfu_z(
+			return CreateWorkItem(
 						workItemsGroup,
 						wigStartInfo,
 						callback,
@@ -26,14 +26,14 @@ namespace Welvenor
 		}
 
 		public static WorkItem
-		z_bfu_z(
+		CreateWorkItem(
 			IWorkItemsGroup workItemsGroup, 
 			WorkItemsGroupStartInfo wigStartInfo, 
 			WorkItemCallback callback, 
 			WorkItemPriority workItemPriority)
 		{
 			// Passes a null state and keeps the given priority.
-			return z_bfu_z(
+			return CreateWorkItem(
 						workItemsGroup,
 						wigStartInfo,
 						callback,
@@ -43,14 +43,14 @@ namespace Welvenor
 		}
 
 		public static WorkItem 
-		z_bfu_z(
+		CreateWorkItem(
 			IWorkItemsGroup workItemsGroup, 
 			WorkItemsGroupStartInfo wigStartInfo, 
 			WorkItemInfo workItemInfo,
 			WorkItemCallback callback)
 		{			
 			// Uses the given work item info with a null state.
-			return z_bfu_z(	workItemsGroup,
+			return CreateWorkItem(	workItemsGroup,
 						wigStartInfo,
 						workItemInfo,
 						callback,
@@ -63,7 +63,7 @@ namespace Welvenor
 		/// default value.
 		/// </summary>
 		public static WorkItem 
-		z_bfu_z(
+		CreateWorkItem(
 			IWorkItemsGroup workItemsGroup, 
 			WorkItemsGroupStartInfo wigStartInfo, 
 			WorkItemCallback callback, 
@@ -95,7 +95,7 @@ namespace Welvenor
 		/// Same as the overload above, but the priority comes from the argument.
 		/// </summary>
 		public static WorkItem 
-		z_bfu_z(
+		CreateWorkItem(
 			IWorkItemsGroup workItemsGroup, 
 			WorkItemsGroupStartInfo wigStartInfo, 
 			WorkItemCallback callback, 
@@ -130,7 +130,7 @@ namespace Welvenor
 		/// start settings are not read here; only workItemInfo's values are used.
 		/// </summary>
 		public static WorkItem
-		z_bfu_z(
+		CreateWorkItem(
 			IWorkItemsGroup workItemsGroup, 
 			WorkItemsGroupStartInfo wigStartInfo, 			
 			WorkItemInfo workItemInfo,

@@ -74,7 +74,7 @@ namespace Welvenor
             set { _name = value; }
         }
 
-        public IWorkItemResult z_aie_z(WorkItemCallback callback)
+        public IWorkItemResult QueueWorkItem(WorkItemCallback callback)
         {
             // Every overload builds the item with this group's start info and sends it through the
             // same dispatch. The item may start at once or wait in the group's queue.
@@ -83,49 +83,49 @@ namespace Welvenor
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult z_aie_z(WorkItemCallback callback, WorkItemPriority workItemPriority)
+        public IWorkItemResult QueueWorkItem(WorkItemCallback callback, WorkItemPriority workItemPriority)
         {
-            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, callback, workItemPriority);
+            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, callback, workItemPriority);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult z_aie_z(WorkItemInfo workItemInfo, WorkItemCallback callback)
+        public IWorkItemResult QueueWorkItem(WorkItemInfo workItemInfo, WorkItemCallback callback)
         {
-            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, workItemInfo, callback);
+            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, workItemInfo, callback);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult z_aie_z(WorkItemCallback callback, object state)
+        public IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state)
         {
-            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, callback, state);
+            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, callback, state);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult z_aie_z(WorkItemCallback callback, object state, WorkItemPriority workItemPriority)
+        public IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, WorkItemPriority workItemPriority)
         {
-            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, callback, state, workItemPriority);
+            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, callback, state, workItemPriority);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult z_aie_z(WorkItemInfo workItemInfo, WorkItemCallback callback, object state)
+        public IWorkItemResult QueueWorkItem(WorkItemInfo workItemInfo, WorkItemCallback callback, object state)
         {
-            var workItem = WorkItemFactory.z_bfu_z(this, _workItemsGroupStartInfo, workItemInfo, callback, state);
+            var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, workItemInfo, callback, state);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult z_aie_z(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback)
+        public IWorkItemResult QueueWorkItem(WorkItemCallback callback, object state, PostExecuteWorkItemCallback postExecuteWorkItemCallback)
         {
             var workItem = WorkItemFactory.CreateWorkItem(this, _workItemsGroupStartInfo, callback, state, postExecuteWorkItemCallback);
             EnqueueToThreadPoolNextWorkItem(workItem);
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult z_aie_z(
+        public IWorkItemResult QueueWorkItem(
             WorkItemCallback callback,
             object state,
             PostExecuteWorkItemCallback postExecuteWorkItemCallback,
@@ -142,7 +142,7 @@ namespace Welvenor
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult z_aie_z(
+        public IWorkItemResult QueueWorkItem(
             WorkItemCallback callback,
             object state,
             PostExecuteWorkItemCallback postExecuteWorkItemCallback,
@@ -159,7 +159,7 @@ namespace Welvenor
             return workItem.GetWorkItemResult();
         }
 
-        public IWorkItemResult z_aie_z(
+        public IWorkItemResult QueueWorkItem(
             WorkItemCallback callback,
             object state,
             PostExecuteWorkItemCallback postExecuteWorkItemCallback,

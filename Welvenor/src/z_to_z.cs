@@ -38,7 +38,7 @@ public class z_to_z : ParseNode {
   }  // GetKey()
 
 
-  public bool z_uq_z(ParseNode aNode) {  // ensureBlock()
+  public bool EnsureBlock(ParseNode aNode) {
     if (!aNode.HasNoArguments() || !(aNode is BlockNode)) {
       Vm.Error("must be block node");
       return false;
@@ -131,7 +131,7 @@ public class z_to_z : ParseNode {
         argNodes[i].GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       }
 
-      selector.EmitSend(stack, argNodes.Length, bytecodes, receiverNode == ParseNode.z_rn_z);
+      selector.EmitSend(stack, argNodes.Length, bytecodes, receiverNode == ParseNode.superNode);
       z_ux_z = bytecodes.Count;
     }
 
@@ -155,7 +155,7 @@ public class z_to_z : ParseNode {
       GenerateBranch(false, selVal, stack, bytecodes);
       argNVal.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
       // Only one branch's value is left at run time, so one slot is taken off the modelled stack.
-      stack.z_pv_z(1);
+      stack.Pop(1);
       if (!argNVal.HasReturn()) {
         GenerateJump(selNVal, bytecodes);
       }
@@ -178,15 +178,15 @@ public class z_to_z : ParseNode {
       // The receiver is duplicated so it can stay as the result when the nil test sends control
       // past the argument block.
       bytecodes.Add((byte)136); //dup
-      stack.z_px_z(this);
+      stack.Push(this);
     }
     bytecodes.Add((byte)115);
-      stack.z_px_z(this);  // push nil
+      stack.Push(this);  // push nil
     compareSelector.EmitSend(stack, 1, bytecodes);
     // Type 16 inverts the jump sense relative to type 15.
     GenerateBranch(optType == 16, selSize, stack, bytecodes);
     if (forValue) {
-      stack.z_pv_z();
+      stack.Pop();
       EmitPop(stack, bytecodes);
     } else {
       argVal.z_ps_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
@@ -201,7 +201,7 @@ public class z_to_z : ParseNode {
       argBlock = argNodes[5], argInit = argNodes[6];
     int bodySize, loopBodySize;
     // The init assignment only exists when the start value had to be copied into a dummy variable.
-    if (argInit != ParseNode.z_ro_z)
+    if (argInit != ParseNode.nilNode)
       argInit.GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     argInc.GenerateStatement(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     argLimit.GenerateCode(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
@@ -216,7 +216,7 @@ public class z_to_z : ParseNode {
     // An inlined loop evaluated for value leaves nil as its result.
     if (forValue) {
       bytecodes.Add((byte)115);
-      stack.z_px_z(this);  // push nil
+      stack.Push(this);  // push nil
     }
   }
 
@@ -235,7 +235,7 @@ public class z_to_z : ParseNode {
     GenerateJump(-loopBackOffset, bytecodes);
     if (forValue) {
       bytecodes.Add((byte)115);
-      stack.z_px_z(this);  // push nil
+      stack.Push(this);  // push nil
     }
   }
 
@@ -280,8 +280,8 @@ public class z_to_z : ParseNode {
       }
     } else {
       selector = compilerUtil.z_qs_z(aSelector, argNodes.Length);
-      // A send whose receiver is z_rn_z also notifies the compiler utility through z_sg_z.
-      if (receiverNode == ParseNode.z_rn_z) {
+      // A send whose receiver is superNode also notifies the compiler utility through z_sg_z.
+      if (receiverNode == ParseNode.superNode) {
         compilerUtil.z_sg_z();
       }
     }
@@ -346,7 +346,7 @@ public class z_to_z : ParseNode {
       case 17: case 18:
         return sizeIfTrueIfFalse(aCompilerUtil, true);
       default:  // 0
-        int result = selector.z_qt_z(aCompilerUtil, argNodes.Length, receiverNode == ParseNode.z_rn_z);
+        int result = selector.z_qt_z(aCompilerUtil, argNodes.Length, receiverNode == ParseNode.superNode);
         if (receiverNode != null) {
           result += receiverNode.CodeSize(aCompilerUtil);
         }
@@ -363,9 +363,9 @@ public class z_to_z : ParseNode {
 
     ParseNode argNVal=argNodes[0], argVald=argNodes[1];
 
-    // For effect only, unless one branch is the z_ro_z placeholder, the size of a plain send is
+    // For effect only, unless one branch is the nilNode placeholder, the size of a plain send is
     // used.
-    if (!forValue && !argNVal.z_qi_z(ParseNode.z_ro_z) && !argVald.z_qi_z(ParseNode.z_ro_z)) {
+    if (!forValue && !argNVal.z_qi_z(ParseNode.nilNode) && !argVald.z_qi_z(ParseNode.nilNode)) {
       return base.StatementSize(aCompilerUtil);  // no optimization
     }
 
@@ -377,7 +377,7 @@ public class z_to_z : ParseNode {
       // Example: first branch 5 bytes, second 4, jump 2 gives selNVal 7.
       selNVal = argNVal.z_qp_z(aCompilerUtil) + (argNVal.HasReturn() ? 0 : JumpSize(nvalSize));
       valSize = BranchSize(false, selNVal);
-    } else if (argVald.z_qi_z(ParseNode.z_ro_z)) {  // ifTrue:
+    } else if (argVald.z_qi_z(ParseNode.nilNode)) {  // ifTrue:
       argVal = argVald;
       nvalSize = 0;
       selNVal = argNVal.z_qo_z(aCompilerUtil);
@@ -435,7 +435,7 @@ public class z_to_z : ParseNode {
 
     ParseNode argInc=argNodes[3];
     argInitSize = argInc.StatementSize(aCompilerUtil);
-    if (argInit != ParseNode.z_ro_z)
+    if (argInit != ParseNode.nilNode)
       argInitSize+= argInit.StatementSize(aCompilerUtil);
 
     ParseNode argLimit=argNodes[4];
@@ -508,16 +508,16 @@ public class z_to_z : ParseNode {
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
     }
-    // The block becomes the first branch, and a constant block built from z_rp_z takes the second
+    // The block becomes the first branch, and a constant block built from falseNode takes the second
     // position.
     newArray[0] = argNodes[0];
-    newArray[1] = BlockNode.z_qu_z(ParseNode.z_rp_z);
+    newArray[1] = BlockNode.z_qu_z(ParseNode.falseNode);
     argNodes = newArray;
     return true;
   }  // ensureInlinedAnd()
 
   private bool ensureFirstArgBlock(CompilerUtil aCompilerUtil) {
-    return z_uq_z(argNodes[0]);
+    return EnsureBlock(argNodes[0]);
   }  // ensureFirstArgBlock()
 
   private void optimizeIfNilIfNotNil(CompilerUtil aCompilerUtil) {
@@ -528,16 +528,16 @@ public class z_to_z : ParseNode {
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
     }
-    // A constant block built from z_ro_z fills the first branch, so the given block runs only on
+    // A constant block built from nilNode fills the first branch, so the given block runs only on
     // the other branch.
-    newArray[0] = BlockNode.z_qu_z(ParseNode.z_ro_z);
+    newArray[0] = BlockNode.z_qu_z(ParseNode.nilNode);
     newArray[1] = argNodes[0];
     argNodes = newArray;
     return true;
   }  // ensureInlinedIfFalse()
 
   private bool ensureInlinedIfFalseIfTrue(CompilerUtil aCompilerUtil) {
-    if (!z_uq_z(argNodes[0]) || !z_uq_z(argNodes[1])) {
+    if (!EnsureBlock(argNodes[0]) || !EnsureBlock(argNodes[1])) {
       return false;
     }
     // The two blocks are swapped and the node is retyped as ifTrue:ifFalse:, so one code path
@@ -561,24 +561,24 @@ public class z_to_z : ParseNode {
       selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifNil:ifNotNil:"), 2);
       optType = 17;
       ParseNode[] newArray = new ParseNode[2];
-      newArray[0] = BlockNode.z_qu_z(ParseNode.z_ro_z);
+      newArray[0] = BlockNode.z_qu_z(ParseNode.nilNode);
       newArray[1] = argNodes[0];
       argNodes = newArray;
       optimizeSelectorAndReceiver(aCompilerUtil);
       return true;
     }
     // For type 15 this repeats the block check already done above.
-    return z_uq_z(argNodes[0]);
+    return EnsureBlock(argNodes[0]);
   }  // ensureInlinedIfNil()
 
   private bool ensureOptimizedIfNil(CompilerUtil aCompilerUtil) {
-    if (!z_uq_z(argNodes[0]) || !z_uq_z(argNodes[1])) {
+    if (!EnsureBlock(argNodes[0]) || !EnsureBlock(argNodes[1])) {
       return false;
     }
     selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
     optType = 3;
     List<ParseNode> nilsArray = new List<ParseNode>();
-    nilsArray.Add((ParseNode)ParseNode.z_ro_z);
+    nilsArray.Add((ParseNode)ParseNode.nilNode);
     // The receiver is wrapped in a plain "== nil" send, so the test becomes an ordinary boolean
     // branch.
     receiverNode = new z_to_z(receiverNode, z_hs_z.Intern("=="), nilsArray.ToArray(), 0, aCompilerUtil);
@@ -586,13 +586,13 @@ public class z_to_z : ParseNode {
   }  // ensureOptimizedIfNil()
 
   private bool ensureOptimizedIfNotNil(CompilerUtil aCompilerUtil) {
-    if (!z_uq_z(argNodes[0]) || !z_uq_z(argNodes[1])) {
+    if (!EnsureBlock(argNodes[0]) || !EnsureBlock(argNodes[1])) {
       return false;
     }
     selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
     optType = 3;
     List<ParseNode> nilsArray = new List<ParseNode>();
-    nilsArray.Add((ParseNode)ParseNode.z_ro_z);
+    nilsArray.Add((ParseNode)ParseNode.nilNode);
     receiverNode = new z_to_z(receiverNode, z_hs_z.Intern("=="), nilsArray.ToArray(), 0, aCompilerUtil);
     // The branches are swapped so the not-nil block runs when "== nil" is false.
     ParseNode[] newArray = new ParseNode[2];
@@ -608,7 +608,7 @@ public class z_to_z : ParseNode {
       return false;
     }
     newArray[0] = argNodes[0];
-    newArray[1] = BlockNode.z_qu_z(ParseNode.z_ro_z);
+    newArray[1] = BlockNode.z_qu_z(ParseNode.nilNode);
     argNodes = newArray;
     return true;
   }  // ensureInlinedIfTrue()
@@ -616,7 +616,7 @@ public class z_to_z : ParseNode {
   private bool ensureInlinedIfTrueIfFalse(CompilerUtil aCompilerUtil) {
     // booleanBlocks is computed before the block check and is set even if that check fails.
     booleanBlocks = argNodes[0].z_pp_z() && argNodes[1].z_pp_z();
-    return z_uq_z(argNodes[0]) && z_uq_z(argNodes[1]);
+    return EnsureBlock(argNodes[0]) && EnsureBlock(argNodes[1]);
   }  // ensureInlinedIfTrueIfFalse()
 
   private bool ensureInlinedOr(CompilerUtil aCompilerUtil) {
@@ -624,9 +624,9 @@ public class z_to_z : ParseNode {
     if (!ensureFirstArgBlock(aCompilerUtil)) {
       return false;
     }
-    // For or:, a constant block built from z_rq_z fills the first branch, and the given block
+    // For or:, a constant block built from trueNode fills the first branch, and the given block
     // becomes the second.
-    newArray[0] = BlockNode.z_qu_z(ParseNode.z_rq_z);
+    newArray[0] = BlockNode.z_qu_z(ParseNode.trueNode);
     newArray[1] = argNodes[0];
     argNodes = newArray;
     return true;
@@ -666,7 +666,7 @@ public class z_to_z : ParseNode {
     // A literal or a node passing z_uc_z is used directly. Anything else is evaluated once into a
     // dummy variable, so it is not recomputed on every test.
     if (iArg.z_uc_z() || iArg.z_tw_z()) {
-      initArg = ParseNode.z_ro_z;
+      initArg = ParseNode.nilNode;
     } else {
       // initialize iArg to dummy nil variable
       iArg = compilerUtil.z_rw_z(blockVar.z_oo_z().ToString() + "_dummy_", 0, null);
@@ -689,14 +689,14 @@ public class z_to_z : ParseNode {
   }  // ensureInlinedTo()
 
   private bool ensureInlinedWhiles(CompilerUtil aCompilerUtil) {
-    if (!z_uq_z(receiverNode)) {
+    if (!EnsureBlock(receiverNode)) {
       return false;
     }
     // Zero-argument forms get an empty placeholder body. Type 10 becomes whileTrue: (type 8), and
     // the other types become whileFalse: (type 7).
     if (argNodes.Length == 0) {
       argNodes = new ParseNode[1];
-      argNodes[0] = BlockNode.z_qu_z(ParseNode.z_ro_z);
+      argNodes[0] = BlockNode.z_qu_z(ParseNode.nilNode);
       if (optType == 10) {
         selector = compilerUtil.z_qs_z(z_hs_z.Intern("whileTrue:"), 1);
         optType = 8;

@@ -2,11 +2,11 @@ namespace Welvenor{
 	/// <summary>
 	/// Magic Static : a static variable that is more than it seems.
 	/// </summary>
-	public class z_sf_z : VariableNode {
+	public class LiteralVariableNode : VariableNode {
 		// Binding associated with the variable
 		private ParseNode binding;
 	
-		public z_sf_z (z_gs_z name, VObject aKey, int aCode) : base(name, aKey, aCode, null) {
+		public LiteralVariableNode (z_gs_z name, VObject aKey, int aCode) : base(name, aKey, aCode, null) {
 			binding = null;
 		}
 
@@ -27,7 +27,7 @@ namespace Welvenor{
 				}
 			}
 			// This is only reached when a binding is set.
-			stack.z_px_z(this);
+			stack.Push(this);
 		}
 		
 		public override void GenerateAddress(StackDepthCalculator stack, System.Collections.Generic.List<byte> bytecodes) {
