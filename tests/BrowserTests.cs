@@ -200,7 +200,7 @@ namespace Welvenor.Tests
 			Edit(cb, "methodText", "function perimeter() { return 8; }");
 			Menu(cb, "saveMI");
 			Assert.Equal(new[] { "area()", "perimeter()" }, Items(cb, "instMethodsList").OrderBy(s => s));
-			Assert.Equal("function perimeter() { return 8; }", MethodOf(z_hs_z.FindClass(shape), "perimeter:0").z_hp_z());
+			Assert.Equal("function perimeter() { return 8; }", MethodOf(z_hs_z.FindClass(shape), "perimeter:0").GetText());
 		}
 
 		[Fact]
@@ -240,7 +240,7 @@ namespace Welvenor.Tests
 			Assert.StartsWith("line 2:", ide.Message(ide.Dialog()));
 			ide.Answer(null);
 			Assert.Equal("function area() { return 0 + ; }", Text(cb, "methodText"));
-			Assert.Equal("function area() { return 0; }", MethodOf(z_hs_z.FindClass(shape), "area:0").z_hp_z());
+			Assert.Equal("function area() { return 0; }", MethodOf(z_hs_z.FindClass(shape), "area:0").GetText());
 
 			Edit(cb, "methodText", "class " + shape + "Bad extends " + shape + " {\n\tfunction f( { }\n}");
 			ide.Click(cb, "saveMI");

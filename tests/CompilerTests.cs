@@ -51,12 +51,12 @@ namespace Welvenor.Tests
 			VClass tally = z_hs_z.FindClass("Tally");
 			z_hn_z countTo = tally.FindMethod(z_hs_z.Intern("countTo:1"));
 			Assert.Equal(1, countTo.z_afg_z());
-			Assert.StartsWith("function countTo(limit) {", countTo.z_hp_z());
-			Assert.EndsWith("else { return n; }\n\t}", countTo.z_hp_z());
+			Assert.StartsWith("function countTo(limit) {", countTo.GetText());
+			Assert.EndsWith("else { return n; }\n\t}", countTo.GetText());
 			Assert.NotNull(tally.FindMethod(z_hs_z.Intern("text:0")).primitiveMethod);
 			Assert.Null(tally.FindMethod(z_hs_z.Intern("make:1")));
 			Assert.Equal("static function make(start) {\n\t\tvar c = new Tally();\n\t\tc.init(start);\n\t\treturn c;\n\t}",
-				tally.GetClass().FindMethod(z_hs_z.Intern("make:1")).z_hp_z());
+				tally.GetClass().FindMethod(z_hs_z.Intern("make:1")).GetText());
 
 			// while, n++, for and if/else; a closure called with an argument; the literals.
 			Assert.Equal(33, Run("var c = Tally.make(1); c.countTo(4)"));

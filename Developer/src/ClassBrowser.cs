@@ -158,7 +158,7 @@ namespace Welvenor
 			if (!instMethodNames.TryGetValue(instMethodsList.SelectedItem.ToString(), out func)) return;
 			var method = shownClass.FindMethod(func);
 			if (method != null) {
-				methodText.Text = method.z_hp_z();
+				methodText.Text = method.GetText();
 			}
 		}
 
@@ -169,7 +169,7 @@ namespace Welvenor
 			if (!classMethodNames.TryGetValue(classMethodsList.SelectedItem.ToString(), out func)) return;
 			var method = shownClass.GetClass().FindMethod(func);
 			if (method != null) {
-				methodText.Text = method.z_hp_z();
+				methodText.Text = method.GetText();
 			}
 		}
 

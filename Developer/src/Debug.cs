@@ -307,7 +307,7 @@ namespace Welvenor
 				valueList.Items.Add(name + " = " + ValueString(value));
 			}
 
-			string source = home.Method().z_hp_z();
+			string source = home.Method().GetText();
 			sourceText.Lines = (source == null ? "" : source).Split('\n');
 			int row = CurrentRow(cx);
 			if (row >= 0 && row < sourceText.Lines.Length)

@@ -318,8 +318,8 @@ namespace Welvenor
         /// </summary>
         public override int CodeSize(CompilerUtil aCompilerUtil)
         {
-            _argumentCountLiteral = aCompilerUtil.z_qq_z(new SmallInteger(this._arguments.Length), false);
-            _blockCopySelector = aCompilerUtil.z_qs_z(Vm.StdSelectorBlockCopy(), 1);
+            _argumentCountLiteral = aCompilerUtil.LiteralOperand(new SmallInteger(this._arguments.Length), false);
+            _blockCopySelector = aCompilerUtil.SendOperand(Vm.StdSelectorBlockCopy(), 1);
             _bodySize = z_qp_z(aCompilerUtil) + (_hasReturn ? 0 : 1);
 
             foreach (ParseNode argNodeBloat in _arguments)

@@ -25,7 +25,7 @@ namespace Welvenor {
 			// selectors:
 			Vm.StdSelectorAdd(z_hs_z.Intern("+:1"));
 			// Each symbol here is the selector name, a colon and the argument count, so "at:put:"
-			// with two arguments becomes "at:put::2". z_qs_z builds the same form, so these keys
+			// with two arguments becomes "at:put::2". SendOperand builds the same form, so these keys
 			// must keep it.
 			Vm.StdSelectorSubtract(z_hs_z.Intern("-:1"));
 			Vm.StdSelectorLt(z_hs_z.Intern("<:1"));
@@ -98,14 +98,14 @@ namespace Welvenor {
 		//--- Literal handling...
 		
 		/** Compose and return a Literal operand that denotes the given object as a literal in our final byte code. */
-		public LiteralNode z_qq_z(VObject aLiteral) {
+		public LiteralNode LiteralOperand(VObject aLiteral) {
 			// Without an explicit flag, literals are deferred and not yet placed in the literals
 			// list.
-			return z_qq_z(aLiteral, true);
-		} // z_qq_z()
+			return LiteralOperand(aLiteral, true);
+		} // LiteralOperand()
 		
 		/** Compose (or re-use) and return a Literal operand that denotes the given object as a literal in our final byte code. */
-		public LiteralNode z_qq_z(VObject aLiteral, bool deferred) {
+		public LiteralNode LiteralOperand(VObject aLiteral, bool deferred) {
 			// Is there an existing Literal operand (so that we reuse that instance)?
 			LiteralNode literalOperand;
 			// An existing operand is returned whatever the deferred flag says. An operand first
@@ -125,10 +125,10 @@ namespace Welvenor {
 			} // if
 			literalOperands[aLiteral] = literalOperand; // put into the map
 			return literalOperand;
-		} // z_qq_z()
+		} // LiteralOperand()
 		
 		/** Compose (or re-use) and return a send operand for the given selector, qualified by its number of arguments. */
-		public MethodCallExpression z_qs_z(z_gs_z aSelector, int numargs) {
+		public MethodCallExpression SendOperand(z_gs_z aSelector, int numargs) {
 			// Is there an existing selector node (so that we reuse that instance)?
 			ParseNode aNode;
 			string aSelectorStr = aSelector.ToString();
@@ -152,7 +152,7 @@ namespace Welvenor {
 			aNode = z_rv_z(selectorSymb);
 			selectorNodes[selectorSymb] = aNode; // remember for reuse
 			return (MethodCallExpression)aNode;
-		} // z_qs_z()
+		} // SendOperand()
 		
 		/** Allocate a new temporary for the given name at the given scope level and register it. */
 		public ParseNode z_rw_z(string name, int level, ParseNode initvalue) {

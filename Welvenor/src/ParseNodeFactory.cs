@@ -122,7 +122,7 @@ namespace Welvenor
                 rawArray[i] = nodeArray[i].GetKey();
             }
 
-            return compilerUtil.z_qq_z(new Literal(Vm.ArrayClass(), rawArray));
+            return compilerUtil.LiteralOperand(new Literal(Vm.ArrayClass(), rawArray));
         }
 
         public ParseNode CreateLiteralNode(string txt, int type)
@@ -134,34 +134,34 @@ namespace Welvenor
 
                     // txt[1] skips the one-character prefix of the token.
                     case 104: // character
-                        return compilerUtil.z_qq_z(
+                        return compilerUtil.LiteralOperand(
                             new Literal(Vm.CharClass(), txt[1]));
 
                     // Invariant culture makes '.' the decimal separator whatever the machine's
                     // locale.
                     case 34: // decimal
-                        return compilerUtil.z_qq_z(
+                        return compilerUtil.LiteralOperand(
                             new z_tn_z(decimal.Parse(txt, CultureInfo.InvariantCulture)));
 
                     case 107: // integer
-                        return compilerUtil.z_qq_z(
+                        return compilerUtil.LiteralOperand(
                             ParseInteger(txt));
 
                     // Strips the outer quotes and collapses doubled quotes, so 'it''s' becomes
                     // it's.
                     case 105: // string
-                        return compilerUtil.z_qq_z(
+                        return compilerUtil.LiteralOperand(
                             new Literal(Vm.StringClass(),
                                 txt.Substring(1, txt.Length-2).Replace("''","'")));
 
                     default:
-                        return compilerUtil.z_qq_z(
+                        return compilerUtil.LiteralOperand(
                             z_hs_z.Intern(txt));
                 }
             }
             catch (Exception)
             {
-                return compilerUtil.z_qq_z(
+                return compilerUtil.LiteralOperand(
                     new Literal(Vm.StringClass(), txt));
             }
         }

@@ -37,7 +37,7 @@ namespace Welvenor
             {
                 values[i] = nodes[i].z_ty_z().ClrObject();
             }
-            return compilerUtil.z_qq_z(new VArray(values));
+            return compilerUtil.LiteralOperand(new VArray(values));
         }
 
         public void ClassBegin(System.String clsname, System.String parentname, System.String mapname)
@@ -109,13 +109,13 @@ namespace Welvenor
                 case SYMBOL_CONST:
                     return nodeFactory.CreateLiteralNode(txt, code);
                 case FALSE:
-                    return compilerUtil.z_qq_z(z_hs_z.falseObject);
+                    return compilerUtil.LiteralOperand(z_hs_z.falseObject);
                 case TRUE:
-                    return compilerUtil.z_qq_z(z_hs_z.trueObject);
+                    return compilerUtil.LiteralOperand(z_hs_z.trueObject);
                 case NIL:
                 case NULL:
                 case UNDEFINED:
-                    return compilerUtil.z_qq_z(z_hs_z.nilObject);
+                    return compilerUtil.LiteralOperand(z_hs_z.nilObject);
                 default:
                     return nodeFactory.CreateLiteralNode(txt, IDENT);
             }

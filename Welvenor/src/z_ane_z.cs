@@ -34,7 +34,7 @@ namespace Welvenor
 		private void 
 		AllocateTables()
 		{   
-			z_anm_z=new byte[charTableSize];
+			charTypes=new byte[charTableSize];
 			z_ann_z=new VObject[charTableSize];																		
 		}
 		
@@ -48,7 +48,7 @@ namespace Welvenor
 		public static byte z_ank_z	= 5;
 		public static byte z_anl_z		= 6;
 
-		public byte[] z_anm_z;	// Map From Character To Char Type
+		public byte[] charTypes;	// Map From Character To Char Type
 		public VObject[] z_ann_z;
 		public VObject z_ano_z;
 
@@ -61,26 +61,26 @@ namespace Welvenor
 		{
 			AllocateTables();
 			
-			z_anm_z[32] = z_ang_z;
-			z_anm_z[10] = z_ang_z;
-			z_anm_z[13] = z_ang_z;
-			z_anm_z[9] = z_ang_z;
-			z_anm_z[12] = z_ang_z;
+			charTypes[32] = z_ang_z;
+			charTypes[10] = z_ang_z;
+			charTypes[13] = z_ang_z;
+			charTypes[9] = z_ang_z;
+			charTypes[12] = z_ang_z;
 		
-			z_anm_z['"'] = z_anh_z;
-			z_anm_z['\''] = z_anh_z;
-			z_anm_z['('] = z_anh_z;
-			z_anm_z[')'] = z_anh_z;
-			z_anm_z[';'] = z_anh_z;
-			z_anm_z[','] = z_anh_z;
+			charTypes['"'] = z_anh_z;
+			charTypes['\''] = z_anh_z;
+			charTypes['('] = z_anh_z;
+			charTypes[')'] = z_anh_z;
+			charTypes[';'] = z_anh_z;
+			charTypes[','] = z_anh_z;
 		
-			z_anm_z['`'] = z_anh_z;
+			charTypes['`'] = z_anh_z;
 			
-			z_anm_z['#'] = z_ani_z;
+			charTypes['#'] = z_ani_z;
 			
-			z_anm_z['\\'] = z_anj_z;
+			charTypes['\\'] = z_anj_z;
 			
-			z_anm_z['|'] = z_ank_z;
+			charTypes['|'] = z_ank_z;
 		}
 		
 	}

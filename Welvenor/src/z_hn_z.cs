@@ -330,6 +330,6 @@ namespace Welvenor
             return z_hs_z.Intern(this.selectorString + ':' + this.nArgs);
         }
 
-        public string z_hp_z() { return this.text; }
+        public string GetText() { return this.text; }
     }
 }

@@ -731,11 +731,11 @@ namespace Welvenor
         {
             z_hn_z method = aClass.FindMethod(methodName);
             if (method != null)
-                dict[aClass.ToString()] = method.z_hp_z();
+                dict[aClass.ToString()] = method.GetText();
 
             method = aClass.GetClass().FindMethod(methodName);
             if (method != null)
-                dict[aClass.GetClass().ToString()] = method.z_hp_z();
+                dict[aClass.GetClass().ToString()] = method.GetText();
 
             foreach (VClass subclass in aClass.Subclasses())
             {
@@ -761,7 +761,7 @@ namespace Welvenor
             {
                 method = aClass.FindMethod(aSelector);
                 if (method != null)
-                    dict[aClass.ToString() + ">>" + aSelector.ToString()] = method.z_hp_z();
+                    dict[aClass.ToString() + ">>" + aSelector.ToString()] = method.GetText();
             }
 
             //do the class methods
@@ -769,7 +769,7 @@ namespace Welvenor
             {
                 method = aClass.GetClass().FindMethod(aSelector);
                 if (method != null)
-                    dict[aClass.GetClass().ToString() + ">>" + aSelector.ToString()] = method.z_hp_z();
+                    dict[aClass.GetClass().ToString() + ">>" + aSelector.ToString()] = method.GetText();
             }
 
             foreach (VClass subclass in aClass.Subclasses())

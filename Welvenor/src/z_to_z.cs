@@ -279,7 +279,7 @@ public class z_to_z : ParseNode {
         selector = aCompilerUtil.z_rv_z(z_hs_z.Intern("super"));
       }
     } else {
-      selector = compilerUtil.z_qs_z(aSelector, argNodes.Length);
+      selector = compilerUtil.SendOperand(aSelector, argNodes.Length);
       // A send whose receiver is superNode also notifies the compiler utility through z_sg_z.
       if (receiverNode == ParseNode.superNode) {
         compilerUtil.z_sg_z();
@@ -401,7 +401,7 @@ public class z_to_z : ParseNode {
   }  // sizeIfTrueIfFalse()
 
   private int sizeIfNil(CompilerUtil aCompilerUtil, bool forValue) {
-    compareSelector = compilerUtil.z_qs_z(z_hs_z.Intern("=="), 1);
+    compareSelector = compilerUtil.SendOperand(z_hs_z.Intern("=="), 1);
     codeSizes = new int[1];
 
     ParseNode argVal=argNodes[0];
@@ -542,7 +542,7 @@ public class z_to_z : ParseNode {
     }
     // The two blocks are swapped and the node is retyped as ifTrue:ifFalse:, so one code path
     // serves both orders.
-    selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
+    selector = compilerUtil.SendOperand(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
     optType = 3;
     ParseNode temp = argNodes[0];
     argNodes[0] = argNodes[1];
@@ -558,7 +558,7 @@ public class z_to_z : ParseNode {
     // ifNil:ifNotNil: is rewritten to type 17 with a placeholder first block. The recursive call
     // then turns it into ifTrue:ifFalse: on "receiver == nil".
     if (optType == 16) {  // ifNil:ifNotNil:
-      selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifNil:ifNotNil:"), 2);
+      selector = compilerUtil.SendOperand(z_hs_z.Intern("ifNil:ifNotNil:"), 2);
       optType = 17;
       ParseNode[] newArray = new ParseNode[2];
       newArray[0] = BlockNode.z_qu_z(ParseNode.nilNode);
@@ -575,7 +575,7 @@ public class z_to_z : ParseNode {
     if (!EnsureBlock(argNodes[0]) || !EnsureBlock(argNodes[1])) {
       return false;
     }
-    selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
+    selector = compilerUtil.SendOperand(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
     optType = 3;
     List<ParseNode> nilsArray = new List<ParseNode>();
     nilsArray.Add((ParseNode)ParseNode.nilNode);
@@ -589,7 +589,7 @@ public class z_to_z : ParseNode {
     if (!EnsureBlock(argNodes[0]) || !EnsureBlock(argNodes[1])) {
       return false;
     }
-    selector = compilerUtil.z_qs_z(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
+    selector = compilerUtil.SendOperand(z_hs_z.Intern("ifTrue:ifFalse:"), 2);
     optType = 3;
     List<ParseNode> nilsArray = new List<ParseNode>();
     nilsArray.Add((ParseNode)ParseNode.nilNode);
@@ -650,11 +650,11 @@ public class z_to_z : ParseNode {
         return false;
       }
     } else {
-      stepArg = compilerUtil.z_qq_z((VObject)new z_qr_z(1));
+      stepArg = compilerUtil.LiteralOperand((VObject)new z_qr_z(1));
     }
     // A form without by: is retyped as to:by:do: with type 12 and a step of 1.
     if (argNodes.Length < 3) {
-      selector = compilerUtil.z_qs_z(z_hs_z.Intern("to:by:do:"), 3);
+      selector = compilerUtil.SendOperand(z_hs_z.Intern("to:by:do:"), 3);
       optType = 12;
     }
     limitArg = argNodes[argNodes.Length-1];
@@ -698,17 +698,17 @@ public class z_to_z : ParseNode {
       argNodes = new ParseNode[1];
       argNodes[0] = BlockNode.z_qu_z(ParseNode.nilNode);
       if (optType == 10) {
-        selector = compilerUtil.z_qs_z(z_hs_z.Intern("whileTrue:"), 1);
+        selector = compilerUtil.SendOperand(z_hs_z.Intern("whileTrue:"), 1);
         optType = 8;
       } else {
-        selector = compilerUtil.z_qs_z(z_hs_z.Intern("whileFalse:"), 1);
+        selector = compilerUtil.SendOperand(z_hs_z.Intern("whileFalse:"), 1);
         optType = 7;
       }
       return true;
     }
     // The result of the block check is ignored here, so this path always reports success.
     ensureFirstArgBlock(aCompilerUtil);
-    selector = compilerUtil.z_qs_z(
+    selector = compilerUtil.SendOperand(
       z_hs_z.Intern(optType == 8 ? "whileTrue:" : "whileFalse:"), 1);
     return true;
   }  // ensureInlinedWhiles()
