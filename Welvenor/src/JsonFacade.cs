@@ -16,8 +16,7 @@ namespace Welvenor
         public static IDictionary fromJSON(string sJSON)
         {
             JSONObject jo = new JSONObject(sJSON);
-            IDictionary dict = jo.getDictionary();
-            return dict;
+            return jo.getDictionary();
         }
     }
 }

@@ -696,8 +696,7 @@ namespace Welvenor
 		public virtual int StatementSize(CompilerUtil aCompilerUtil)
         {
             // The +1 counts the pop that GenerateStatement appends.
-            int val = CodeSize(aCompilerUtil) + 1; 
-            return val;
+            return CodeSize(aCompilerUtil) + 1;
         }
 
         public virtual int z_qo_z(CompilerUtil aCompilerUtil)

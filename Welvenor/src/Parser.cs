@@ -36,8 +36,7 @@ namespace Welvenor
 			s+="}\n";
 			s+="}\n";
 
-			z_hn_z x =CompileSource(s,false);
-			return x;
+			return CompileSource(s,false);
 		}
 
 		public bool 

@@ -206,8 +206,7 @@ namespace Welvenor
                 return SuspendedContext.SuspendedContexts();
             }
             
-            Context[] list = {};
-            return list;
+            return new Context[0];
         }
         
         // Public access to suspended context (non destructive)
