@@ -10,7 +10,6 @@ namespace Welvenor
 	{
 		private TextBox screen;
 		private delegate void LocalDelegate();
-		private string pendingText;
 
 		public TranscriptWriter(TextBox transcript)
 			: base()
@@ -61,27 +60,24 @@ namespace Welvenor
 		{
 			if (screen == null) return;		
 
-			// Passed in a field because LocalDelegate takes no arguments.
+			// LocalDelegate takes no arguments, so the text goes in through the closure.
 			if (screen.InvokeRequired)
 			{
-				IAsyncResult result = screen.BeginInvoke(new LocalDelegate(delegate { pendingText = s; WriteOnThread(); }));
+				IAsyncResult result = screen.BeginInvoke(new LocalDelegate(delegate { WriteOnThread(s); }));
 				// Waits at most one second for the UI thread, then returns either way.
 				result.AsyncWaitHandle.WaitOne(1000, true);
 			}
 			else
-			{
-				pendingText = s;
-				WriteOnThread();
-			}
+				WriteOnThread(s);
 		}
 
-		private void WriteOnThread()
+		private void WriteOnThread(string s)
 		{
 			// Drops the older half before an append that would pass MaxLength; 1,000 characters
 			// keep their last 500.
-			if (screen.Text.Length + pendingText.Length > screen.MaxLength)
+			if (screen.Text.Length + s.Length > screen.MaxLength)
 				screen.Text = screen.Text.Substring(screen.Text.Length / 2);
-			screen.AppendText(pendingText);
+			screen.AppendText(s);
 		}
 
 		public override void WriteLine(string s)
