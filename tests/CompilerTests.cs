@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Welvenor;
 using Xunit;
@@ -63,6 +64,49 @@ namespace Welvenor.Tests
 			Assert.Equal(8, Run("var c = Tally.make(5); c.apply(function(x) { return x + 3; })"));
 			object[] literals = (object[])Run("var c = Tally.make(0); c.literals()");
 			Assert.Equal(new object[] { 1, 2.5m, 'c', "s", z_hs_z.Intern("sym"), new object[] { 3, 4 } }, literals);
+
+			// Removing a method answers it, also when it was never looked up.
+			z_hn_z text = tally.FindMethod(z_hs_z.Intern("text:0"));
+			Assert.Same(text, tally.RemoveMethod(z_hs_z.Intern("text:0")));
+		}
+
+		/// <summary>
+		/// Builds a method that answers one expression through the node factory, as the walkers do,
+		/// compiles it and runs it.
+		/// </summary>
+		static object RunNodes(Func<ParseNodeFactory, ParseNode> expression)
+		{
+			ParseNodeFactory f = new ParseNodeFactory(z_hs_z.Root(), "");
+			MethodNode method = (MethodNode)f.CreateMethodNode(false, "nodes", new ParseNode[0], new ParseNode[0], "", new[] { f.CreateReturnNode(expression(f)) }, false);
+			method.AddReturn();
+			return ProcessScheduler.ExecuteMethod(method.Compile(false, "")).ClrObject();
+		}
+
+		[Fact]
+		public void InlinedIfNilAnswersTheBlockOrTheReceiver()
+		{
+			Func<object, Func<ParseNodeFactory, ParseNode>> ifNil = receiver => f => f.CreateMessageNode(
+				f.GetCompilerUtil().LiteralOperand(VObject.FromClrObject(receiver)), "ifNil:",
+				new[] { f.CreateBlockNode(new ParseNode[0], new ParseNode[] { f.GetCompilerUtil().LiteralOperand(VObject.FromClrObject(3)) }, false) },
+				f.GetMsgIfNil_());
+			Assert.Equal(3, RunNodes(ifNil(null)));
+			Assert.Equal(5, RunNodes(ifNil(5)));
+		}
+
+		[Fact]
+		public void PerformWithArgumentsOfNoSymbolGoesToTheReceiver()
+		{
+			Assert.True(new Parser().StatementCheck("class Performer extends Object {\n}\n"), Vm.ExceptionMessage());
+			VClass performer = z_hs_z.FindClass("Performer");
+			ParseNodeFactory f = new ParseNodeFactory(performer, "");
+			MethodNode answer = (MethodNode)f.CreateMethodNode(false, "perform:withArguments:", new[] { f.CreateTempNode("a", 0), f.CreateTempNode("b", 0) },
+				new ParseNode[0], "", new[] { f.CreateReturnNode(f.GetCompilerUtil().z_sh_z("self")) }, false);
+			answer.AddReturn();
+			performer.AddMethod(answer.Compile(false, ""));
+
+			VObject instance = performer.NewInstance();
+			Assert.Same(instance, RunNodes(g => g.CreateMessageNode(g.GetCompilerUtil().LiteralOperand(instance), "perform:withArguments::2",
+				new ParseNode[] { g.GetCompilerUtil().LiteralOperand(VObject.FromClrObject("x")), g.GetCompilerUtil().LiteralOperand(VObject.FromClrObject(5)) }, g.GetMsgNormal())));
 		}
 
 		[Fact]

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using Microsoft.CSharp;
 using System.Threading;
+using System.Windows.Forms;
 using Welvenor;
 using Xunit;
 
@@ -149,6 +150,76 @@ namespace Welvenor.Tests
 		}
 
 		[Fact]
+		public void PerformPassesTheReceiverAndTheArguments()
+		{
+			FileIn("summer.vs", "class Summer extends Object {\n\tstatic function add(a, b) { return a * 10 + b; }\n\tstatic function me() { return this; }\n}\n");
+
+			VClass summer = z_hs_z.FindClass("Summer");
+			Assert.Equal(42, summer.Perform(z_hs_z.Intern("add:2"), VObject.FromClrObject(4), VObject.FromClrObject(2)).ClrObject());
+			Assert.Same(summer, summer.Perform(z_hs_z.Intern("me:0")));
+		}
+
+		/// <summary>
+		/// A primitive on the controls of a form that another thread runs is made on that thread, and
+		/// one on a tool strip's items on a pool thread: each on the collection, with the arguments of
+		/// its own call, and each answers nil.
+		/// </summary>
+		[Fact]
+		public void PrimitiveOnACollectionRunsOnItsOwnThread()
+		{
+			ManualResetEvent shown = new ManualResetEvent(false);
+			UiProbe.Strip = new ToolStrip();
+			Thread ui = new Thread(() => { UiProbe.Form = new Form(); UiProbe.Form.Shown += delegate { shown.Set(); }; Application.Run(UiProbe.Form); });
+			ui.Start();
+			Assert.True(shown.WaitOne(10000), "the form did not show");
+			try
+			{
+				FileIn("collections.vs",
+					"class UiProbe extends Object {\n\tstatic primitive form() { \"Welvenor.Tests.UiProbe,Welvenor.Tests GetForm\" }\n" +
+					"\tstatic primitive strip() { \"Welvenor.Tests.UiProbe,Welvenor.Tests GetStrip\" }\n}\n" +
+					"class UiForm extends Object maps System.Windows.Forms.Form {\n\tprimitive controls() { \"System.Windows.Forms.Control get_Controls\" }\n}\n" +
+					"class UiControls extends Object maps System.Windows.Forms.Control+ControlCollection {\n" +
+					"\tprimitive add(c) { \"System.Windows.Forms.Control+ControlCollection Add System.Windows.Forms.Control\" }\n}\n" +
+					"class UiButton extends Object maps System.Windows.Forms.Button {\n\tstatic primitive make() { \"System.Windows.Forms.Button .ctor\" }\n}\n" +
+					"class UiStrip extends Object maps System.Windows.Forms.ToolStrip {\n\tprimitive items() { \"System.Windows.Forms.ToolStrip get_Items\" }\n}\n" +
+					"class UiStripItems extends Object maps System.Windows.Forms.ToolStripItemCollection {\n" +
+					"\tprimitive add(text) { \"System.Windows.Forms.ToolStripItemCollection Add string\" }\n}\n");
+
+				Assert.Same(Vm.NilObject(), Vm.Eval("var f = UiProbe.form(); var c = f.controls(); var b = UiButton.make(); c.add(b)"));
+				Assert.Same(Vm.NilObject(), Vm.Eval("var s = UiProbe.strip(); var i = s.items(); i.add(\"x\")"));
+				for (int i = 0; i < 100 && (UiProbe.Form.Controls.Count == 0 || UiProbe.Strip.Items.Count == 0); i++)
+					Thread.Sleep(50);
+				Assert.IsType<Button>(Assert.Single(UiProbe.Form.Controls));
+				Assert.Equal("x", ((ToolStripItem)Assert.Single(UiProbe.Strip.Items)).Text);
+			}
+			finally
+			{
+				UiProbe.Form.Invoke((Action)UiProbe.Form.Close);
+				ui.Join();
+			}
+		}
+
+		[Fact]
+		public void ProcessesQueuedFromSeveralThreadsEachRunOnce()
+		{
+			FileIn("hits.vs", "class Hits extends Object {\n\tstatic primitive hit() { \"Welvenor.Tests.SchedulerProbe,Welvenor.Tests Hit\" }\n}\n");
+			z_hn_z hit = new Parser().CompileSnippet("Hits.hit()");
+
+			Thread[] queuers = new Thread[4];
+			for (int t = 0; t < queuers.Length; t++)
+			{
+				queuers[t] = new Thread(() => { for (int i = 0; i < 500; i++) while (!ProcessScheduler.QueueProcess(new Process(hit))) Thread.Sleep(1); });
+				queuers[t].Start();
+			}
+			foreach (Thread queuer in queuers)
+				queuer.Join();
+			for (int i = 0; i < 200 && SchedulerProbe.Hits < 2000; i++)
+				Thread.Sleep(50);
+			Thread.Sleep(200);
+			Assert.Equal(2000, SchedulerProbe.Hits);
+		}
+
+		[Fact]
 		public void BareVariableStatementAnswersTheVariable()
 		{
 			FileIn("adder.vs", "class Adder extends Object {\n\tstatic function f() { var a = 3; a = a + 4; a; return a; }\n}\n");
@@ -198,17 +269,42 @@ namespace Welvenor.Tests
 	}
 
 	/// <summary>
-	/// Bound to a Vs primitive: notes the thread the scheduler runs processes on.
+	/// Bound to Vs primitives: notes the thread the scheduler runs processes on, and counts calls.
 	/// </summary>
 	public static class SchedulerProbe
 	{
 		public static Thread Thread;
 		public static readonly ManualResetEvent Recorded = new ManualResetEvent(false);
+		public static int Hits;
+
+		public static void Hit()
+		{
+			Interlocked.Increment(ref Hits);
+		}
 
 		public static void Record()
 		{
 			Thread = Thread.CurrentThread;
 			Recorded.Set();
+		}
+	}
+
+	/// <summary>
+	/// Bound to Vs primitives: hands out a form that a thread of its own runs, and a tool strip.
+	/// </summary>
+	public static class UiProbe
+	{
+		public static Form Form;
+		public static ToolStrip Strip;
+
+		public static Form GetForm()
+		{
+			return Form;
+		}
+
+		public static ToolStrip GetStrip()
+		{
+			return Strip;
 		}
 	}
 

@@ -105,6 +105,7 @@ public class PrimitiveInvoker : VistaWalker {
      
     	// success is cleared only in the catch block below.
     	success = true;
+    	primitiveResult = null;
         try {
         	object targetObject = this.receiver.ClrObject();
         	
@@ -121,7 +122,7 @@ public class PrimitiveInvoker : VistaWalker {
                     // BeginInvoke returns without waiting, so the method, receiver and a copy of
                     // the arguments are captured before the fields can change.
                     MethodBase methodCopy = primitiveMethod;
-                    Object thisCopy = receiver;
+                    Object thisCopy = receiver.ClrValue();
                     object[] parms = new object[invokeArgs.Length];
                     Array.Copy(invokeArgs, parms, invokeArgs.Length);
                     ((System.Windows.Forms.Control.ControlCollection)targetObject).Owner.BeginInvoke(new DelegateInvoke(MakeMethodCallOnThread_), new object[] { methodCopy, thisCopy, parms });
@@ -131,7 +132,9 @@ public class PrimitiveInvoker : VistaWalker {
                 }
             }
             else if (targetObject is System.Windows.Forms.Layout.ArrangedElementCollection) {
-                System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(PerformSync_));
+                // The work item runs after this call has returned, so it takes the method, the
+                // target and a copy of the arguments, not the fields.
+                System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(PerformSync_), new object[] { primitiveMethod, receiver.ClrValue(), invokeArgs.Clone() });
             }
             else {
                 MakeMethodCall_(debug);
@@ -145,16 +148,16 @@ public class PrimitiveInvoker : VistaWalker {
             success = false;
         }
 
-        // The result is wrapped from primitiveResult, which this call may not have set on the
-        // asynchronous paths.
+        // The asynchronous paths leave primitiveResult null, so they answer nil.
         return Expression.FromClrObject(primitiveResult);
 
     }
 
-    private void PerformSync_(Object dummy) {
-        // Locking on the receiver means pool-thread calls on the same receiver run one at a time.
-        lock (this.receiver) {
-            primitiveMethod.Invoke(this.receiver, invokeArgs);
+    private void PerformSync_(Object call) {
+        object[] parts = (object[])call;
+        // Locking on the target means pool-thread calls on the same collection run one at a time.
+        lock (parts[1]) {
+            ((MethodBase)parts[0]).Invoke(parts[1], (object[])parts[2]);
         }
     }
 

@@ -1335,7 +1335,7 @@ namespace Welvenor
                         else
                         {
                             selector = Global.stdSelectorPerformWithArguments;
-                            argCount = 1;
+                            argCount = 2;
                             SendMessageToClass();
                         }
                         break;

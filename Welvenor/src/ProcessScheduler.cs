@@ -40,27 +40,31 @@ namespace Welvenor
 		 */
 		public static bool QueueProcess(Process aProcess)
 		{
-			// process queue full
-			if (processCount >= 50)
+			// Other threads queue while the scheduler's thread moves entries, so both hold the lock.
+			lock (processQueue)
 			{
-				return false;
+				// process queue full
+				if (processCount >= 50)
+				{
+					return false;
+				}
+
+				queueLocked = true;
+
+				processCount++;
+				// Shifts the tail up one slot so the new process lands right after the current one and
+				// runs next. Example: count 3, currentIndex 0, so after increment the slots 1..2 move
+				// to 2..3 and the new process goes into slot 1.
+				for (int i = (processCount - 2); i >= (currentIndex + 1); i--)
+				{
+					processQueue[i + 1] = processQueue[i];
+				}
+				// Min keeps the slot inside the live range when currentIndex is the last index, or
+				// when the queue was empty and the slot is 0.
+				processQueue[System.Math.Min(currentIndex + 1, processCount - 1)] = aProcess;
+
+				queueLocked = false;
 			}
-
-			queueLocked = true;
-
-			processCount++;
-			// Shifts the tail up one slot so the new process lands right after the current one and
-			// runs next. Example: count 3, currentIndex 0, so after increment the slots 1..2 move
-			// to 2..3 and the new process goes into slot 1.
-			for (int i = (processCount - 2); i >= (currentIndex + 1); i--)
-			{
-				processQueue[i + 1] = processQueue[i];
-			}
-			// Min keeps the slot inside the live range when currentIndex is the last index, or
-			// when the queue was empty and the slot is 0.
-			processQueue[System.Math.Min(currentIndex + 1, processCount - 1)] = aProcess;
-
-			queueLocked = false;
 
 			return true;
 		}
@@ -68,16 +72,18 @@ namespace Welvenor
 
 
 		/*
-		 * execute a method and wait for its result
+		 * execute a method and wait for its result; the arguments fill the method's first temporaries
 		 */
-		internal static VObject ExecuteMethod(z_hn_z method)
+		internal static VObject ExecuteMethod(z_hn_z method, VObject receiver = null, VObject[] arguments = null)
 		{
 			Process p;
 			VObject retVal = null;
 
 			if (method != null)
 			{
-				p = new Process(method);
+				MethodContext call = new MethodContext(receiver ?? Global.nilObject, method);
+				arguments?.CopyTo(call.context, 0);
+				p = new Process(call);
 				// Spins until the process reports completion, pumping Vm.ProcessIdle meanwhile; it
 				// never returns if the process never finishes.
 				do
@@ -175,8 +181,8 @@ namespace Welvenor
 		{
 			Process p;
 			p = new Process(block, sender, eventArgs);
-			// Busy-waits without yielding, and the process is not queued here, so completion has
-			// to come from elsewhere.
+			// Not queued: each z_afu_z call runs the next steps of the process on this thread,
+			// without yielding, until it completes.
 			do
 			{
 			}
@@ -234,13 +240,16 @@ namespace Welvenor
 				System.Threading.Thread.Sleep(20);
 			}
 
-			// Advances round-robin, wrapping to 0 past the last live entry.
-			if ((currentIndex = currentIndex + 1) >= processCount)
+			lock (processQueue)
 			{
-				currentIndex = 0;
-			}
+				// Advances round-robin, wrapping to 0 past the last live entry.
+				if ((currentIndex = currentIndex + 1) >= processCount)
+				{
+					currentIndex = 0;
+				}
 
-			currentProcess = processQueue[currentIndex];
+				currentProcess = processQueue[currentIndex];
+			}
 
 			if(currentProcess != null){
 				return true;
@@ -337,19 +346,22 @@ namespace Welvenor
 				Vm.RaiseProcessCallback(currentProcess.z_afr_z(), currentProcess.z_agn_z());
 			}
 
-			// Closes the gap left by the finished process, then nulls the now-unused top slot.
-			for (int i = currentIndex; i < (processCount - 1); i++)
+			lock (processQueue)
 			{
-				processQueue[i] = processQueue[i + 1];
-			}
+				// Closes the gap left by the finished process, then nulls the now-unused top slot.
+				for (int i = currentIndex; i < (processCount - 1); i++)
+				{
+					processQueue[i] = processQueue[i + 1];
+				}
 
-			currentProcess = null;
-			processQueue[(processCount = processCount - 1)] = null;
-			if (processCount == 0)
-			{
-				// currentIndex is not moved back otherwise, so the entry shifted into this slot is
-				// skipped until the next wrap.
-				currentIndex = 0;
+				currentProcess = null;
+				processQueue[(processCount = processCount - 1)] = null;
+				if (processCount == 0)
+				{
+					// currentIndex is not moved back otherwise, so the entry shifted into this slot is
+					// skipped until the next wrap.
+					currentIndex = 0;
+				}
 			}
 		}
 

@@ -1125,7 +1125,7 @@ namespace Welvenor
 				_t = retTree_;
 				_t = __t104;
 				_t = _t.getNextSibling();
-				o = f.Operator3(ASSIGN, a1, b, c);
+				o = f.Operator3(QUESTION, a1, b, c);
 				break;
 			}
 			case LTHAN:
@@ -2817,7 +2817,8 @@ namespace Welvenor
 					
 					// IsTemp decides which list a statement joins, and the relative order within
 					// each list is preserved.
-					if (s.IsTemp()) temps.Add(s);
+					if (s == null) Vm.Error("break, continue, do, switch, try, labels and empty statements are not supported");
+					else if (s.IsTemp()) temps.Add(s);
 					else            stmts.Add(s);
 				}
 			}    // ( ... )*
@@ -3395,7 +3396,8 @@ namespace Welvenor
 			VistaExpression s = statement(_t, f);
 			_t = retTree_;
 			
-			if (s.IsTemp()) temps.Add(s);
+			if (s == null) Vm.Error("break, continue, do, switch, try, labels and empty statements are not supported");
+			else if (s.IsTemp()) temps.Add(s);
 			else            stmts.Add(s);
 			
 			retTree_ = _t;

@@ -581,10 +581,10 @@ public class SmalltalkWalker : antlr.TreeParser
 					switch ( _t.Type ) {
 					case CASCADED_MESSAGES:
 					{
-						// The cascade gets the original receiver x, not the result of the first
-						// chain, so every cascaded message goes to the same object. The first
-						// chain is passed in as the first cascade entry.
-						self=cascades(_t,f,x,self);
+						// The cascade's receiver is the receiver of the first chain's last message,
+						// which the cascade evaluates once. The first chain's last message is
+						// passed in as the first cascade entry.
+						self=cascades(_t,f,self.DetachReceiver(),self);
 						_t = retTree_;
 						break;
 					}
@@ -1025,7 +1025,7 @@ public class SmalltalkWalker : antlr.TreeParser
 	
 	/// <summary>
 	/// Needs at least one cascaded message. Each is built against the same rcvr, never against the
-	/// previous message's result.
+	/// previous message's result, and leaves its receiver to the cascade.
 	/// </summary>
 	public  void cascadedMessages(AST _t,
 		ParseNodeFactory f, ParseNode rcvr, List<ParseNode> msgs
@@ -1041,6 +1041,7 @@ public class SmalltalkWalker : antlr.TreeParser
 					if (((_t.Type==BINARY_MESSAGE || _t.Type==KEYWORD_MESSAGE || _t.Type==UNARY_MESSAGE))) {
 						node=message(_t,f,rcvr);
 						_t = retTree_;
+						node.DetachReceiver();
 						msgs.Add(node);
 					}
 					else {

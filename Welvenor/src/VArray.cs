@@ -108,9 +108,9 @@ namespace Welvenor
 			info.AddValue("arrayCount", length);
 			for (int i = 0; (i < length); i = (i + 1))
 			{
-                // Only items implementing ISerializable are stored. All other items are written as
-                // a null of type Object, so they do not survive a round trip.
-                if (items[i] is ISerializable)
+                // Only items that can be serialized are stored. All other items are written as a
+                // null of type Object, so they do not survive a round trip.
+                if (items[i] != null && items[i].GetType().IsSerializable)
 				{
                     info.AddValue(("type" + i), items[i].GetType(), typeof(System.Type));
                     info.AddValue(("arrayItem" + i), items[i], items[i].GetType());

@@ -284,9 +284,7 @@ namespace Welvenor {
         }
 
         public VMethod RemoveMethod (VSymbol selector) {
-            // The returned method comes from the cache, not the table, so it is null unless the
-            // selector was looked up since the last flush.
-            VMethod method = CachedMethod(selector);
+            VMethod method = FindMethod(selector);
             FlushCache(selector);
             methods.Remove(selector);
             return method;

@@ -417,11 +417,11 @@ namespace Welvenor
 		        {
 		            z_hn_z aMethod;
 
-		            // Throws if ValueClass is null. The arguments are not forwarded to the method,
-		            // and an unknown selector yields nilObject instead of an error.
+		            // Throws if ValueClass is null. An unknown selector yields nilObject instead of an
+		            // error.
 		            if ((aMethod = ValueClass.LookupMethod(selector)) != null)
 		            {
-		                return ProcessScheduler.ExecuteMethod(aMethod);
+		                return ProcessScheduler.ExecuteMethod(aMethod, this, arguments);
 		            }
 
 		            return nilObject;

@@ -495,10 +495,9 @@ namespace Welvenor {
             int count = items.Count;
             info.AddValue("listCount", count);
             for (int i = 0; i < count; i++) {
-                // Items that do not implement ISerializable are stored as null, so after a round
-                // trip they come back as nil in the same position and the list length is
-                // preserved.
-                if (items[i] is ISerializable) {
+                // Items that cannot be serialized are stored as null, so after a round trip they
+                // come back as nil in the same position and the list length is preserved.
+                if (items[i] != null && items[i].GetType().IsSerializable) {
                     info.AddValue("type" + i, items[i].GetType(), typeof (Type));
                     info.AddValue("listItem" + i, items[i], items[i].GetType());
                 } else {

@@ -188,6 +188,7 @@ public class z_to_z : ParseNode {
     if (forValue) {
       stack.Pop();
       EmitPop(stack, bytecodes);
+      argVal.z_pu_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     } else {
       argVal.z_ps_z(stack, bytecodes, msgBreakArray, msgLocationArray, rowoffset);
     }
