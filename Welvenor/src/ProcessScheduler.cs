@@ -29,11 +29,6 @@ namespace Welvenor
 
 		public static volatile SmartThreadPool WorkerPool;
 
-		/*
-		 * prevent spurious access while moving elements in processQueue
-		 */
-		private static bool queueLocked = false;
-
 
 		/*
 		 * queue a process to the processQueue
@@ -49,8 +44,6 @@ namespace Welvenor
 					return false;
 				}
 
-				queueLocked = true;
-
 				processCount++;
 				// Shifts the tail up one slot so the new process lands right after the current one and
 				// runs next. Example: count 3, currentIndex 0, so after increment the slots 1..2 move
@@ -62,8 +55,6 @@ namespace Welvenor
 				// Min keeps the slot inside the live range when currentIndex is the last index, or
 				// when the queue was empty and the slot is 0.
 				processQueue[System.Math.Min(currentIndex + 1, processCount - 1)] = aProcess;
-
-				queueLocked = false;
 			}
 
 			return true;
@@ -235,11 +226,6 @@ namespace Welvenor
 		 */
 		private static bool NextProcess()
 		{
-			while (queueLocked)
-			{
-				System.Threading.Thread.Sleep(20);
-			}
-
 			lock (processQueue)
 			{
 				// Advances round-robin, wrapping to 0 past the last live entry.
@@ -336,11 +322,6 @@ namespace Welvenor
 		 */
 		private static void CompleteProcess()
 		{
-			while (queueLocked)
-			{
-				Thread.Sleep(20);
-			}
-
 			if (currentProcess.z_afr_z() != null)
 			{
 				Vm.RaiseProcessCallback(currentProcess.z_afr_z(), currentProcess.z_agn_z());
